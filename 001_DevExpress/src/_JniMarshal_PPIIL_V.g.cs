@@ -1,0 +1,6 @@
+using System;
+using Android.Runtime;
+
+// Metadata.xml XPath method reference: path="/signatures/method[@jni-signature='(IIL)V']"
+[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
+internal delegate void _JniMarshal_PPIIL_V (IntPtr jnienv, IntPtr klass, int p0, int p1, IntPtr p2);

@@ -1,0 +1,6 @@
+using System;
+using Android.Runtime;
+
+// Metadata.xml XPath method reference: path="/signatures/method[@jni-signature='(II)I']"
+[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
+internal delegate int _JniMarshal_PPII_I (IntPtr jnienv, IntPtr klass, int p0, int p1);

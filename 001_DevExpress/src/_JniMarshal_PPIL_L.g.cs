@@ -1,0 +1,6 @@
+using System;
+using Android.Runtime;
+
+// Metadata.xml XPath method reference: path="/signatures/method[@jni-signature='(IL)L']"
+[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
+internal delegate IntPtr _JniMarshal_PPIL_L (IntPtr jnienv, IntPtr klass, int p0, IntPtr p1);

@@ -1,0 +1,6 @@
+using System;
+using Android.Runtime;
+
+// Metadata.xml XPath method reference: path="/signatures/method[@jni-signature='(I)I']"
+[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
+internal delegate int _JniMarshal_PPI_I (IntPtr jnienv, IntPtr klass, int p0);

@@ -1,0 +1,2 @@
+using DevExpress.CollectionView.Android;
+using DevExpress.Maui.Core;

@@ -1,0 +1,15 @@
+using Sporty.Shared.Dal.PersistenceModels;
+
+namespace Sporty.Shared.Dal.Stores;
+public interface ICachedFormResponseStore : IGenericStore<CachedFormResponse>{}
+
+public class CachedFormResponseStore : GenericStore<CachedFormResponseStore, CachedFormResponse>, ICachedFormResponseStore
+{
+
+
+    public void DeleteAllForEvent(int eventId)
+    {
+        // Raw SQL, so the table name must stay in step with the CachedFormResponse class.
+        Connection.Execute("DELETE FROM CachedFormResponse WHERE EventId = ?", eventId);
+    }
+}

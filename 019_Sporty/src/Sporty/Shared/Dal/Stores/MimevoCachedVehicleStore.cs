@@ -1,0 +1,15 @@
+using Sporty.Shared.Dal.PersistenceModels.Mimevo;
+using Sporty.Shared.Interfaces.Mimevo;
+
+namespace Sporty.Shared.Dal.Stores;
+
+public class MimevoCachedVehicleStore : GenericStore<MimevoCachedVehicleStore, MimevoCachedVehicle>, IMimevoCachedVehicleStore
+{
+    /// <summary>
+    /// Removes every cached vehicle belonging to the event.
+    /// </summary>
+    public void DeleteAllForEvent(int eventId)
+    {
+        Connection.Execute("DELETE FROM MimevoCachedVehicle WHERE EventId = ?", eventId);
+    }
+}

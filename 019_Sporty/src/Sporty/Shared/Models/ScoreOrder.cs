@@ -1,0 +1,7 @@
+namespace Sporty.Shared.Models;
+
+public enum ScoreOrder
+{
+    Standard,
+    Backwards
+}

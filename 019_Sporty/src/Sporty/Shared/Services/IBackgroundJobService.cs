@@ -1,0 +1,8 @@
+namespace Sporty.Shared.Services;
+
+public interface IBackgroundJobService
+{
+    int StoredJobCount();
+
+    Task ProcessInternetJobsAsync();
+}

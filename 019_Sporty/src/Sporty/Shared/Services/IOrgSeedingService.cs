@@ -1,0 +1,6 @@
+namespace Sporty.Shared.Services;
+
+public interface IOrgSeedingService
+{
+    Task SeedOrganisationFromApi(int organisationId, bool organisationRefresh);
+}

@@ -1,0 +1,11 @@
+namespace GarmeRen.Enums;
+
+/// <summary>
+/// Ad slot sizes.
+/// </summary>
+public enum AdSize
+{
+    Banner,
+    MediumRectangle,
+    SmartBanner
+}

@@ -1,0 +1,11 @@
+namespace GarmeRen.Enums;
+
+/// <summary>
+/// iOS is spelled as the member name.
+/// </summary>
+public enum BorderStyle
+{
+    NotSet,
+    iOS,
+    RemoveAll
+}

@@ -1,0 +1,11 @@
+namespace GarmeRen.Enums;
+
+/// <summary>
+/// Offline is kept distinct from a poor connection.
+/// </summary>
+public enum ConnectionStatus
+{
+    Connected,
+    PoorConnection,
+    Offline
+}

@@ -1,0 +1,11 @@
+namespace GarmeRen.Enums;
+
+/// <summary>
+/// Separates no results from results shown with none picked.
+/// </summary>
+public enum EngineSealSearchOutcome
+{
+    NoApiResults,
+    ResultSelected,
+    HasResultButNoneSelected
+}

@@ -1,0 +1,24 @@
+using GarmeRen.JsonConverters;
+using Newtonsoft.Json;
+
+namespace GarmeRen.Enums;
+
+/// <summary>
+/// Unknown values in JSON fall back to NotSet through the converter rather than failing
+/// deserialisation.
+/// </summary>
+[JsonConverter(typeof(DefaultUnknownEnumConverter), (int)NotSet)]
+public enum MappingFieldType
+    {
+        NotSet,
+        OfficialName,
+        EventId,
+        DriverFirstName,
+        DriverLastName,
+        Breach,
+        ReinspectionOfficialName,
+        ReinspectionDate,
+        ReinspectionEventId,
+        ReinspectionCompliant,
+        ReinspectionPhotos
+    }

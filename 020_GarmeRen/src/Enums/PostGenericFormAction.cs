@@ -1,0 +1,10 @@
+namespace GarmeRen.Enums;
+
+/// <summary>
+/// Chooses between the create and update endpoints.
+/// </summary>
+public enum PostGenericFormAction
+{
+    Create,
+    Update
+}

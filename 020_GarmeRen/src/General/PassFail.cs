@@ -1,0 +1,11 @@
+namespace GarmeRen.General;
+
+/// <summary>
+/// NotRecorded is first, so a default value means not recorded.
+/// </summary>
+public enum PassFail
+{
+    NotRecorded,
+    Pass,
+    Fail
+}

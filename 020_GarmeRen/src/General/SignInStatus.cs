@@ -1,0 +1,11 @@
+namespace GarmeRen.General;
+
+/// <summary>
+/// Default is NotSignedIn.
+/// </summary>
+public enum SignInStatus
+{
+    NotSignedIn,
+
+    SignedIn
+}

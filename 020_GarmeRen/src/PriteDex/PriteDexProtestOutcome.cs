@@ -1,0 +1,11 @@
+namespace GarmeRen.PriteDex;
+
+/// <summary>
+/// Pending is the default.
+/// </summary>
+public enum PriteDexProtestOutcome
+{
+    Pending,
+    Successful,
+    Failed
+}

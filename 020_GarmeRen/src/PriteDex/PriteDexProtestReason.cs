@@ -1,0 +1,10 @@
+namespace GarmeRen.PriteDex;
+
+/// <summary>
+/// ProtestInfringement is 0 and value 1 is unused.
+/// </summary>
+public enum PriteDexProtestReason
+{
+    ProtestInfringement,
+    TechnicalProtest = 2
+}

@@ -1,0 +1,12 @@
+namespace GarmeRen.PriteDex;
+
+/// <summary>
+/// Pending is the default.
+/// </summary>
+public enum PriteDexProtestRefundStatus
+{
+    Pending,
+    YesCash,
+    NoOfficeToFix,
+    NoUnsuccessful
+}

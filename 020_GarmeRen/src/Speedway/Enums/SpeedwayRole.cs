@@ -1,0 +1,9 @@
+namespace GarmeRen.Speedway.Enums;
+
+/// <summary>
+/// Implicit values from 0; Scrutineer is 6, last.
+/// </summary>
+public enum SpeedwayRole
+{
+    None, Driver, Official, Mentor, Steward, Referee, Scrutineer
+}

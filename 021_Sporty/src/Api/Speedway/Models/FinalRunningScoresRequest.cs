@@ -1,0 +1,1 @@
+namespace Sporty.Api.Speedway.Models;

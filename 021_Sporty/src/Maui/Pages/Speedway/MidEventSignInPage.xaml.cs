@@ -1,0 +1,10 @@
+namespace Sporty.Maui.Pages.Speedway;
+
+public partial class MidEventSignInPage : ContentPage
+{
+    public MidEventSignInPage()
+    {
+        // Builds the XAML layout; the ScrollView field stays null until then.
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,48 @@
+using SQLite;
+using Selbenor.Shared.Interfaces;
+using System;
+using System.IO;
+
+namespace Selbenor.Maui.Ioc;
+
+public class SqliteShared : ISqliteHelper
+{
+
+    private SQLiteConnection _existingConnection;
+
+    /// <summary>
+    /// SharedCache and FullMutex let a single connection be used from several threads.
+    /// </summary>
+    public const SQLiteOpenFlags Flags =
+        // open the database in read/write mode
+        SQLiteOpenFlags.ReadWrite |
+        // create the database if it doesn't exist
+        SQLiteOpenFlags.Create |
+        // enable multi-threaded database access
+        SQLiteOpenFlags.SharedCache |
+        SQLiteOpenFlags.FullMutex;
+
+    public SQLiteConnection NewConnection()
+    {
+        var docs = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+        if (!Directory.Exists(docs))
+        {
+            Directory.CreateDirectory(docs);
+        }
+
+        var fullname = Path.Combine(docs, "selbenor190211.db");
+        // Passing true stores DateTime values as ticks.
+        return new SQLiteConnection(fullname, Flags, true);
+    }
+
+    /// <summary>
+    /// One connection is created lazily and reused; the ??= is not itself guarded against two
+    /// threads racing.
+    /// </summary>
+    public SQLiteConnection CurrentConnection()
+    {
+        _existingConnection ??= NewConnection();
+
+        return _existingConnection;
+    }
+}

@@ -1,0 +1,65 @@
+using DevExpress.Maui.Editors;
+using Microsoft.Maui.Controls.Xaml;
+using Selbenor.Shared.Dal;
+using Selbenor.Shared.Models;
+using Selbenor.Shared.Services;
+using Selbenor.Shared.ViewModels;
+
+namespace Selbenor.Shared.Pages.News;
+
+[XamlCompilation(XamlCompilationOptions.Compile)]
+public partial class NewsPage : ContentPage
+{
+    /// <summary>
+    /// Created once in the constructor and bound as BindingContext, so the XAML bindings and Load
+    /// always act on this same instance.
+    /// </summary>
+    private NewsPageViewModel _vm;
+
+    private bool _wasLoaded;
+
+    public NewsPage()
+    {
+        InitializeComponent();
+
+        _vm = new NewsPageViewModel(DbManager.Instance.ActiveOrganisationId, new DialogService(), new NewsService());
+        BindingContext = _vm;
+    }
+
+    protected override async void OnAppearing()
+    {
+        base.OnAppearing();
+
+        // OnAppearing runs again after returning from a pushed article page; this guard keeps the
+        // list from reloading then.
+        if (_wasLoaded)
+        {
+            return;
+        }
+
+        await _vm.Load();
+        _wasLoaded = true;
+
+        // Begin/EndRefresh after loading makes the ListView re-lay out its rows.
+        NewsItems.BeginRefresh();
+        NewsItems.EndRefresh();
+    }
+
+    private void ListView_OnItemSelected(object sender, SelectedItemChangedEventArgs e)
+    {
+        if (e.SelectedItem is not NewsUi news)
+        {
+            return;
+        }
+
+        // Setting IsRead before navigating lets the card's bound FontWeight reflect the read
+        // state.
+        news.IsRead = true;
+
+        ((ListView)sender).SelectedItem = null;
+
+        var newsItemPage = new NewsItemPage(news);
+
+        Navigation.PushAsync(newsItemPage);
+    }
+}

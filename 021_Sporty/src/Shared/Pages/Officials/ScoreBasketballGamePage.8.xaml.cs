@@ -1,0 +1,34 @@
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
+using Sporty.Shared.PageModels;
+using Sporty.Shared.PageModels.Officials;
+using Sporty.Shared.Controls.Officials;
+using Sporty.Shared.Models.Officials;
+using Sporty.Shared.Services.Api;
+
+namespace Sporty.Shared.Pages.Officials;
+
+[XamlFilePath("Pages\\Officials\\ScoreBasketballGamePage.xaml")]
+public partial class ScoreBasketballGamePage : ContentPage
+{
+    public ScoreBasketballGamePage(ScoreBasketballGamePageModel pageModel)
+    {
+        // InitializeComponent builds the controls declared in the paired XAML file, and named
+        // elements stay null until it runs, so any setup touching them must follow this call.
+        InitializeComponent();
+    }
+
+    private sealed class AwardChangedHandler
+    {
+        public AwardChangedHandler(AwardControl awardControl)
+        {
+        }
+
+        internal sealed class State
+        {
+            public State()
+            {
+            }
+        }
+    }
+}

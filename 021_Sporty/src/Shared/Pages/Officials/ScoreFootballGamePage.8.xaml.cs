@@ -1,0 +1,19 @@
+using Sporty.Shared.Dal.PersistenceModels.Officials;
+using Sporty.Shared.Dal.ViewModels;
+using Sporty.Shared.Models;
+using Sporty.Shared.Services.UIServices;
+
+namespace Sporty.Shared.Pages.Officials;
+
+public partial class ScoreFootballGamePage : ContentPage
+{
+    #region Fields
+
+    /// <summary>
+    /// Readonly, so both are set only while the page is constructed and never replaced afterward.
+    /// </summary>
+    private readonly ScoringViewModel _scoringViewModel;
+    private readonly UIClientScorecardFactory _gameBoardFactory;
+
+    #endregion Fields
+}

@@ -1,0 +1,11 @@
+using Sporty.Api.Officials.Rugby.Events.Scoring;
+using Sporty.Api.Officials.Rugby.Events.Setup;
+
+namespace Sporty.Shared.Pages.Officials;
+
+/// <summary>
+/// Declares no members, so it behaves as a plain ContentPage.
+/// </summary>
+public class ScoreRugbyGamePage : ContentPage
+{
+}

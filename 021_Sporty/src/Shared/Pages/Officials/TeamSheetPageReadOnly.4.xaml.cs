@@ -1,0 +1,10 @@
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
+
+namespace Sporty.Shared.Pages.Officials
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class TeamSheetPageReadOnly : ContentPage
+    {
+    }
+}

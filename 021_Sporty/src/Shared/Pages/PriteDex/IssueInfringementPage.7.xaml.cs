@@ -1,0 +1,24 @@
+using System;
+using Sporty.Application.PriteDex;
+using Sporty.Api.PriteDex.Endpoints;
+using Sporty.Api.PriteDex.Models;
+
+namespace Sporty.Shared.Pages.PriteDex;
+
+public partial class IssueInfringementPage : ContentPage
+{
+    private void OnDateSelected(object sender, DateChangedEventArgs e)
+    {
+        var dayAfterRace = e.NewDate.AddDays(1);
+        // Validity date resets to the day after the race whenever the race date changes, e.g. race
+        // 10 June gives 11 June.
+        ValidUntilDatePicker.Date = dayAfterRace;
+        // Minimum is the day after the race, so the race day itself is also excluded.
+        ValidUntilDatePicker.MinimumDate = dayAfterRace; // Prevent selecting dates before race date
+    }
+
+    private void OnBackClicked(object sender, EventArgs e)
+    {
+        Navigation.PopAsync();
+    }
+}

@@ -1,0 +1,33 @@
+using Sporty.Maui.Extensions;
+using Sporty.Shared.ViewModels.Speedway;
+
+namespace Sporty.Shared.Pages.Speedway;
+
+public partial class AddClassPage : ContentPage
+{
+	public AddClassPage()
+	{
+		InitializeComponent();
+	}
+
+	protected override void OnAppearing()
+	{
+		base.OnAppearing();
+
+		if (BindingContext is AddClassPageModel pm)
+		{
+			pm.ClassTapped += PmOnClassTapped;
+		}
+	}
+
+	private void PmOnClassTapped(object? sender, EventArgs e)
+	{
+		ClassPicker.FocusFix();
+
+        if (BindingContext is AddClassPageModel pm)
+        {
+            // Each tap resets the choice to the first class; null when Classes is null or empty.
+            pm.SelectedClass = pm.Classes?.FirstOrDefault() ?? null;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using GarmeRen.Services;
+using Sporty.ViewModels.Speedway;
+using Sporty.Utilities;
+using GarmeRen.Enums;
+using Microsoft.Maui.Controls;
+using GarmeRen.Attributes;
+using Sporty.Constants;
+using SkiaSharp;
+
+
+namespace Sporty.Shared.Pages.Speedway;
+
+public partial class VehiclePage : ContentPage
+{
+    public VehiclePage()
+    {
+        InitializeComponent();
+    }
+
+    protected override void OnAppearing()
+    {
+        base.OnAppearing();
+
+        // Refresh the BindingContext to ensure the page gets updated
+        var currentBindingContext = BindingContext;
+        // Clearing it first matters: reassigning the same object raises no change, so the bindings
+        // would not re-read the values.
+        BindingContext = null;
+        BindingContext = currentBindingContext;
+    }
+
+}

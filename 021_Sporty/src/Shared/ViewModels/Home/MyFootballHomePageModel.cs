@@ -1,0 +1,204 @@
+using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
+using Microsoft.Maui.Devices;
+using Sporty.Application.Services;
+using GarmeRen.Abstractions;
+using GarmeRen.Models;
+using Sporty.Maui;
+using Sporty.Shared.Dal.Stores;
+using Sporty.Shared.Factories;
+using Sporty.Shared.Services;
+using Sporty.Shared.Utils;
+
+namespace Sporty.Shared.ViewModels.Home;
+
+/// <summary>
+/// Home page model for football; the organisation comes from Org, which has to be set before the
+/// page appears.
+/// </summary>
+public class MyFootballHomePageModel:
+	BasePageModel
+{
+	private readonly IDialogService _dialogService;
+	private readonly INavigationService _navigationService;
+	private readonly PageFactory _pageFactory;
+	private readonly UserStore _userStore;
+	private readonly INoticesService _noticesService;
+	private readonly IOrganisationService _organisationService;
+	private bool _initRun = false;
+
+	public MyFootballHomePageModel(IDialogService dialogService,
+		INavigationService navigationService,
+		PageFactory pageFactory,
+		UserStore userStore,
+		INoticesService noticesService,
+		IOrganisationService organisationService)
+	{
+		_dialogService = dialogService;
+		_navigationService = navigationService;
+		_pageFactory = pageFactory;
+		_userStore = userStore;
+		_noticesService = noticesService;
+		_organisationService = organisationService;
+
+		// iOS gets a 50-unit top margin for the settings button and other platforms get 20.
+		if (DeviceInfo.Platform == DevicePlatform.iOS)
+			SettingsMargin = new Thickness(0, 50, 20, 0);
+		else
+			SettingsMargin = new Thickness(0, 20, 20, 0);
+    }
+
+	private bool _showSplash = false;
+	public bool ShowSplash
+	{
+		get => _showSplash;
+		set
+		{
+			if (_showSplash == value)
+			{
+				return;
+			}
+			_showSplash = value;
+			OnPropertyChanged(nameof(ShowSplash));
+		}
+	}
+
+	private string _primaryBtnText;
+
+	public string PrimaryBtnText
+	{
+		get => _primaryBtnText;
+		set
+		{
+			if (string.Equals(_primaryBtnText, value, StringComparison.Ordinal))
+			{
+				return;
+			}
+			_primaryBtnText = value;
+			OnPropertyChanged(nameof(PrimaryBtnText));
+		}
+	}
+	
+	private Thickness _settingsMargin;
+	public Thickness SettingsMargin
+	{
+		get => _settingsMargin;
+		set
+		{
+			if (_settingsMargin == value)
+			{
+				return;
+			}
+			_settingsMargin = value;
+			OnPropertyChanged(nameof(SettingsMargin));
+		}
+	}
+	/// <summary>
+	/// Async void, so an exception thrown after the first await is not returned to the caller, and
+	/// ShowSplash stays as it was.
+	/// </summary>
+	public override async void OnAppearing()
+	{
+		base.OnAppearing();
+
+		var user = Store.ActiveUser();
+		if (user != null)
+		{
+			PrimaryBtnText = "MY GAMES";
+		}
+		else
+		{
+			PrimaryBtnText = "SIGN IN";
+		}
+
+		// Org.Value is read here, so Org must already be set when the page appears.
+		_organisationService.SetActiveOrganisation(Org.Value);
+		var homepage = await _organisationService.GetOrganisationHomepageAsync(Org.Value);
+		StyleUtil.SetOrganisationStyles(homepage.OrganisationSetting);
+
+		// A homepage served from the cache is styled at once, then fetched again with updateCache
+		// so the next appearance uses fresh settings.
+		if (!homepage.WasLoadedFromApi)
+		{
+			await _organisationService.GetOrganisationHomepageAsync(Org.Value, updateCache: true); // force
+		}
+
+		// Notice subscriptions, push topics and the automatic jump to the officials area run only
+		// on the first appearance of this instance, not each time the user comes back to the page.
+		if (!_initRun)
+		{
+			_initRun = true;
+			await _noticesService.GetNoticeSubscriptionsAsync(Org.Value, forceApiCall: true);
+			await _noticesService.SubscribeToPushTopics();
+
+			await OpenOfficialsIfLoggedIn();
+		}
+
+		ShowSplash = false;
+	}
+
+	public string SplashImage => App.SplashImage();
+
+	/// <summary>
+	/// Pushes the officials page straight away when a user is already stored, so a signed-in user
+	/// skips the home screen.
+	/// </summary>
+	private async Task OpenOfficialsIfLoggedIn()
+	{
+		var hasUser = _userStore.HasActiveUser();
+		if (hasUser)
+		{
+			IsLoading = true;
+			var getPageTask = _pageFactory.GetLoginOrGamePageAsync(LoginTarget.Officials);
+			var page = await getPageTask;
+			// IsLoading is cleared only when the push succeeds; if it throws, the flag stays true.
+			await _navigationService.PushAsync(page, false, true);
+			IsLoading = false;
+		}
+    }
+
+	/// <summary>
+	/// The getter creates a new command each time it is read.
+	/// </summary>
+	public ICommand ClickCommand => new AsyncRelayCommand<string>(async str =>
+    {
+	    // The command parameter is lower-cased before matching, so "Login" and "LOGIN" both route
+	    // to login. A null parameter falls through to the default toast.
+	    switch (str?.ToLower())
+	    {
+		    case "login":
+			    
+			    IsLoading = true;
+			    // Short delay after IsLoading is set before the page factory call.
+			    await Task.Delay(200);
+			    var getPageTask = _pageFactory.GetLoginOrGamePageAsync(LoginTarget.Officials);
+                var page = await getPageTask;
+                await _navigationService.PushAsync(page, false, true);
+			    IsLoading = false;
+			    break;
+		    case "settings":
+			    var p = _pageFactory.GetSettingsPage(Org);
+			    await _navigationService.PushAsync(p, false, true);
+			    break;
+		    default:
+			    _dialogService.Toast($"Unable to locate an action for '{str}'", true);
+			    break;
+        }
+    });
+
+	private NamedOrg _org;
+
+	public NamedOrg Org
+	{
+		get => _org;
+		set
+		{
+			if (Equals(_org, value))
+			{
+				return;
+			}
+			_org = value;
+			OnPropertyChanged(nameof(Org));
+		}
+	}
+}

@@ -1,0 +1,211 @@
+using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
+using Microsoft.Maui.Devices;
+using Sporty.Application.Services;
+using GarmeRen.Abstractions;
+using GarmeRen.Enums;
+using GarmeRen.Models;
+using Sporty.Maui;
+using Sporty.Shared.Dal.Stores;
+using Sporty.Shared.Factories;
+using Sporty.Shared.Services;
+using Sporty.Shared.Utils;
+
+namespace Sporty.Shared.ViewModels.Home;
+
+/// <summary>
+/// Home page model for rugby; OrgId must be set before the page appears, because every organisation
+/// call uses it.
+/// </summary>
+public class MyRugbyHomePageModel:
+	BasePageModel
+{
+	private readonly IDialogService _dialogService;
+	private readonly INavigationService _navigationService;
+	private readonly PageFactory _pageFactory;
+	private readonly UserStore _userStore;
+	private readonly INoticesService _noticesService;
+	private readonly IOrganisationService _organisationService;
+	private bool _initRun = false;
+
+
+	public MyRugbyHomePageModel(IDialogService dialogService,
+		INavigationService navigationService,
+		PageFactory pageFactory,
+		UserStore userStore,
+		INoticesService noticesService,
+		IOrganisationService organisationService)
+	{
+		_dialogService = dialogService;
+		_navigationService = navigationService;
+		_pageFactory = pageFactory;
+		_userStore = userStore;
+		_noticesService = noticesService;
+		_organisationService = organisationService;
+
+        // iOS gets a 50-unit top margin for the settings button and other platforms get 20.
+        if (DeviceInfo.Platform == DevicePlatform.iOS)
+			SettingsMargin = new Thickness(0, 50, 20, 0);
+		else
+			SettingsMargin = new Thickness(0, 20, 20, 0);
+		
+    }
+
+	private int _orgId;
+
+	public int OrgId
+	{
+		get => _orgId;
+		set
+		{
+			if (_orgId == value)
+			{
+				return;
+			}
+			_orgId = value;
+			OnPropertyChanged(nameof(OrgId));
+		}
+	}
+	
+	/// <summary>
+	/// Starts true, so the splash covers the page until the first OnAppearing completes.
+	/// </summary>
+	private bool _showSplash = true;
+	public bool ShowSplash
+	{
+		get => _showSplash;
+		set
+		{
+			if (_showSplash == value)
+			{
+				return;
+			}
+			_showSplash = value;
+			OnPropertyChanged(nameof(ShowSplash));
+		}
+	}
+
+    private string _primaryBtnText;
+
+    public string PrimaryBtnText
+	{
+		get => _primaryBtnText;
+		set
+		{
+			if (string.Equals(_primaryBtnText, value, StringComparison.Ordinal))
+			{
+				return;
+			}
+			_primaryBtnText = value;
+			OnPropertyChanged(nameof(PrimaryBtnText));
+		}
+	}
+
+	private Thickness _settingsMargin;
+	public Thickness SettingsMargin
+	{
+		get => _settingsMargin;
+		set
+		{
+			if (_settingsMargin == value)
+			{
+				return;
+			}
+			_settingsMargin = value;
+			OnPropertyChanged(nameof(SettingsMargin));
+		}
+	}
+
+	/// <summary>
+	/// Lets the view show extra content outside production.
+	/// </summary>
+	public bool IsNotProd => CurrentEnv != AvailableEnv.Production;
+
+	/// <summary>
+	/// Async void; if any await throws, ShowSplash is never cleared and the splash stays visible.
+	/// </summary>
+	public override async void OnAppearing()
+	{
+        base.OnAppearing();
+
+        var user = Store.ActiveUser();
+        if (user != null)
+        {
+	        PrimaryBtnText = "MY GAMES";
+        }
+        else
+        {
+	        PrimaryBtnText = "SIGN IN";
+        }
+
+        _organisationService.SetActiveOrganisation(OrgId);
+		var homepage = await _organisationService.GetOrganisationHomepageAsync(OrgId);
+		StyleUtil.SetOrganisationStyles(homepage.OrganisationSetting);
+
+		// A cached homepage is used for styling straight away, then refetched with updateCache for
+		// later appearances.
+		if (!homepage.WasLoadedFromApi)
+		{
+			await _organisationService.GetOrganisationHomepageAsync(OrgId, updateCache:true); // force
+		}
+
+		// Subscriptions and auto-navigation to the officials area run only on the first appearance
+		// of this instance.
+		if (!_initRun)
+		{
+			_initRun = true;
+			await _noticesService.GetNoticeSubscriptionsAsync(OrgId, forceApiCall: true);
+			await _noticesService.SubscribeToPushTopics();
+
+			await OpenOfficialsIfLoggedIn();
+		}
+		// The splash is hidden only after any auto-navigation has finished.
+		ShowSplash = false;
+	}
+
+	public string SplashImage => App.SplashImage();
+
+	/// <summary>
+	/// Opens the officials area when a user is already stored.
+	/// </summary>
+	private async Task OpenOfficialsIfLoggedIn()
+	{
+		var hasUser = _userStore.HasActiveUser();
+		if (hasUser)
+		{
+			IsLoading = true;
+			var getPageTask = _pageFactory.GetLoginOrGamePageAsync(LoginTarget.Officials);
+			var page = await getPageTask;
+			await _navigationService.PushAsync(page, false, true);
+			IsLoading = false;
+		}
+    }
+
+	/// <summary>
+	/// A new command is built each time the getter is read; the parameter is lower-cased, and a
+	/// null one reaches the default toast.
+	/// </summary>
+	public ICommand ClickCommand => new AsyncRelayCommand<string>(async str =>
+    {
+	    switch (str?.ToLower())
+	    {
+		    case "login":
+			    
+			    IsLoading = true;
+			    await Task.Delay(200);
+			    var getPageTask = _pageFactory.GetLoginOrGamePageAsync(LoginTarget.Officials);
+                var page = await getPageTask;
+                await _navigationService.PushAsync(page, false, true);
+			    IsLoading = false;
+			    break;
+		    case "settings":
+			    // The settings page is always opened for MyRugbyManager, whatever OrgId holds.
+			    var p = _pageFactory.GetSettingsPage(NamedOrg.MyRugbyManager);
+			    await _navigationService.PushAsync(p, false, true);
+			    break;
+		    default:
+			    _dialogService.Toast($"Unable to locate an action for '{str}'", true);
+			    break;
+        }
+    });
+}

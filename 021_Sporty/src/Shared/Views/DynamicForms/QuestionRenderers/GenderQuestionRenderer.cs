@@ -1,0 +1,10 @@
+using GarmeRen.SportyForms;
+using GarmeRen.SportyForms.Enums;
+
+namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers;
+
+/// <summary>
+/// Dropdown that only changes the question type.
+/// </summary>
+public class GenderQuestionRenderer()
+    : DropDownQuestionRenderer(QuestionType.Gender);

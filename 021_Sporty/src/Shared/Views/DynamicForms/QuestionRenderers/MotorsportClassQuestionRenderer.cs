@@ -1,0 +1,9 @@
+using GarmeRen.SportyForms;
+using GarmeRen.SportyForms.Enums;
+
+namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers;
+
+/// <summary>
+/// Dropdown that only changes the question type.
+/// </summary>
+public class MotorsportClassQuestionRenderer() : DropDownQuestionRenderer(QuestionType.MotorsportClass);

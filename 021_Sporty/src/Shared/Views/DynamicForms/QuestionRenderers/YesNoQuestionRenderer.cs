@@ -1,0 +1,50 @@
+using GarmeRen.Extensions;
+using GarmeRen.SportyForms;
+using GarmeRen.SportyForms.Enums;
+using Sporty.Shared.Views.Fields;
+
+namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers;
+
+public class YesNoQuestionRenderer : QuestionRenderBase
+{
+    public YesNoQuestionRenderer()
+        : base(QuestionType.YesNo)
+    {
+    }
+
+    public override View CreateView(SportyFormQuestion question, SportyFormSection[] allSections, bool isEnabled, Action sectionChanged = null)
+    {
+        // Built before the field so dependent sections are hidden even if the value is never
+        // changed.
+        var conditionSetup = BuildConditionalSetup(question, allSections);
+
+        if (question.IsReadOnly)
+        {
+            isEnabled = false;
+        }
+        
+        SpYesNoField field = new()
+        {
+            Title = question.QuestionText,
+            IsEnabled = isEnabled,
+            IsRequired = question.IsRequired
+        };
+
+        // An existing answer sets the value but does not run the conditions, so its dependent
+        // sections stay hidden until the value changes.
+        if (!string.IsNullOrWhiteSpace(question.Answer))
+        {
+            field.Value = question.Answer.ToBool();
+        }
+
+        field.ValueChanged += (_, args) =>
+        {
+            // A cleared value is stored as "False".
+            question.Answer = args.GetValueOrDefault() ? "True" : "False";
+
+            ProcessConditions(conditionSetup, f => f.ToBool() == args);
+        };
+
+        return field;
+    }
+}

@@ -1,0 +1,25 @@
+using Xamarin.Forms;
+
+namespace GardaRia.Controls
+{
+    /// <summary>
+    /// An image with a configurable circle background colour.
+    /// </summary>
+    public class CircleImage : Image
+    {
+        /// <summary>
+        /// Color.Default leaves the platform's own background in place.
+        /// </summary>
+        public static readonly BindableProperty CircleBackgroundColorProperty = BindableProperty.Create(
+            nameof(CircleBackgroundColor),
+            typeof(Color),
+            typeof(CircleImage),
+            Color.Default);
+
+        public Color CircleBackgroundColor
+        {
+            get => (Color) GetValue(CircleBackgroundColorProperty);
+            set => SetValue(CircleBackgroundColorProperty, value);
+        }
+    }
+}

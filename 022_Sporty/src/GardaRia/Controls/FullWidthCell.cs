@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace GardaRia.Controls
+{
+    /// <summary>
+    /// Base cell for full-width rows such as NewsItemCell.
+    /// </summary>
+    public class FullWidthCell : ViewCell
+    {
+        public FullWidthCell()
+        {
+        }
+    }
+}

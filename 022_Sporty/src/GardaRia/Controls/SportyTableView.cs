@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+
+namespace GardaRia.Controls
+{
+    /// <summary>
+    /// A distinct table view type, built from a supplied root.
+    /// </summary>
+    public class SportyTableView : TableView
+    {
+        public SportyTableView(TableRoot root)
+            : base(root)
+        {
+        }
+    }
+}

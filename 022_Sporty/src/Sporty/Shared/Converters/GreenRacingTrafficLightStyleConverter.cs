@@ -1,0 +1,67 @@
+using Sporty.Api.Speedway.Response;
+using System;
+using System.Globalization;
+using Xamarin.Forms;
+
+namespace Sporty.Shared.Converters
+{
+    /// <summary>
+    /// Chooses between the "SpeedwayTrafficLightGreen" and "SpeedwayTrafficLight" resources. Green
+    /// is returned only when the bound object has no alert. Any other input falls back to the
+    /// warning style.
+    /// </summary>
+    public class GreenRacingTrafficLightStyleConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (value is LicenceResponse rsvpLicenceResponse)
+            {
+                if (rsvpLicenceResponse.HasAmberAlert || rsvpLicenceResponse.HasPreventionAlert)
+                {
+                    return Application.Current.Resources["SpeedwayTrafficLight"];
+                }
+                else
+                {
+                    return Application.Current.Resources["SpeedwayTrafficLightGreen"];
+                }
+            }
+            else if (value is Api.PriteDex.Response.LicenceResponse priteDexLicenceResponse)
+            {
+                // A pritedex licence also needs a current registration to show green. Any other
+                // status gets the warning style even when there are no alerts.
+                if (priteDexLicenceResponse.HasAmberAlert || priteDexLicenceResponse.HasPreventionAlert || priteDexLicenceResponse.RegistrationStatus != Core.General.RegistrationStatus.Current)
+                {
+                    return Application.Current.Resources["SpeedwayTrafficLight"];
+                }
+                else
+                {
+                    return Application.Current.Resources["SpeedwayTrafficLightGreen"];
+                }
+            }
+            else if (value is VehicleResponse vehicleResponse)
+            {
+                if (!vehicleResponse.HasPreventionAlert && !vehicleResponse.HasAmberAlert)
+                {
+                    return Application.Current.Resources["SpeedwayTrafficLightGreen"];
+                }
+                else
+                {
+                    return Application.Current.Resources["SpeedwayTrafficLight"];
+                }
+            }
+            else
+            {
+                // Null and unrecognised types get the warning style, so an unknown value never
+                // shows green.
+                return Application.Current.Resources["SpeedwayTrafficLight"];
+            }
+        }
+        /// <summary>
+        /// The style is one-way only; UnsetValue tells the binding to leave the source unchanged.
+        /// </summary>
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return BindableProperty.UnsetValue;
+        }
+    }
+}

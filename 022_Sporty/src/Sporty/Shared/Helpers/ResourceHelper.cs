@@ -1,0 +1,26 @@
+using Xamarin.Forms;
+
+namespace Sporty.Shared.Helpers
+{
+    public class ResourceHelper
+    {
+        public static OnPlatform<double> GetFontSizeSmall()
+        {
+            return Get<OnPlatform<double>>("FontSizeSmall");
+        }
+
+        public static OnPlatform<string> FontFamilyFontAwesomeSolid()
+        {
+            return Get<OnPlatform<string>>("FontAwesomeSolid");
+        }
+        public static Color Colour(string name)
+        {
+            return Get<Color>(name);
+        }
+
+        static T Get<T>(string name)
+        {
+            return (T)Xamarin.Forms.Application.Current.Resources[name];
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Sporty.Shared.Pages.PriteDex
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ApprovalPage : ContentPage
+    {
+        /// <summary>
+        /// BindingContext is not set here; the Logout button needs one exposing LogoutCommand.
+        /// </summary>
+        public ApprovalPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using Sporty.Shared.ViewModels.PriteDex;
+using System;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Sporty.Shared.Pages.PriteDex
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class SignInRaceMeetPage : ContentPage
+    {
+        /// <summary>
+        /// The page model arrives as BindingContext after construction, so event wiring waits for
+        /// OnAppearing.
+        /// </summary>
+        public SignInRaceMeetPage()
+        {
+            InitializeComponent();
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+
+            // The two casts are checked separately, so one context of either or both types gets
+            // the matching handlers.
+            var m = BindingContext as SignInRaceMeetPageModel;
+
+            if (m != null)
+            {
+                m.DateTapped += PmOnDateTapped;
+                m.TrackTapped += PmOnTrackTapped;
+            }
+
+            var m2 = BindingContext as SuccessPopupBaseModel;
+
+            if (m2 != null)
+            {
+                m2.SuccessPopup += PmOnSuccessPopup;
+            }
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            
+            // Detaching here mirrors OnAppearing, so a page that appears again holds one handler
+            // per event rather than stacking duplicates.
+            var m = BindingContext as SignInRaceMeetPageModel;
+
+            if (m != null)
+            {
+                m.DateTapped -= PmOnDateTapped;
+                m.TrackTapped -= PmOnTrackTapped;
+            }
+
+            var m2 = BindingContext as SuccessPopupBaseModel;
+
+            if (m2 != null)
+            {
+                m2.SuccessPopup -= PmOnSuccessPopup;
+            }
+        }
+
+        private void PmOnDateTapped(object sender, EventArgs e)
+        {
+            // Focusing the picker opens its native dialog.
+            DatePicker.Focus();
+        }
+
+        private async void PmOnSuccessPopup(object sender, EventArgs e)
+        {
+            // Each step is awaited: fade in over 500 ms, hold 2 s, slide down by the display
+            // height, then close the page.
+            await SuccessCircleObject.FadeTo(1, 500);
+            await System.Threading.Tasks.Task.Delay(2000);
+            
+            await SuccessCircleObject.TranslateTo(SuccessCircleObject.X, DeviceDisplay.MainDisplayInfo.Height, 500);
+            await Navigation.PopAsync(true);
+        }
+
+        private void PmOnTrackTapped(object sender, EventArgs e)
+        {
+            TrackPicker.Focus();
+        }
+    }
+}

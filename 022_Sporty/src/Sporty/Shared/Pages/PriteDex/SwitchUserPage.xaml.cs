@@ -1,0 +1,17 @@
+namespace Sporty.Shared.Pages.PriteDex
+{
+    using Xamarin.Forms;
+    using Xamarin.Forms.Xaml;
+
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class SwitchUserPage : ContentPage
+    {
+        /// <summary>
+        /// Binding context is never set here; page bindings rely on it being assigned externally.
+        /// </summary>
+        public SwitchUserPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

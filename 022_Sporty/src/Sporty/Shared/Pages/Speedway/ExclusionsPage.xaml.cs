@@ -1,0 +1,17 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Sporty.Shared.Pages.Speedway
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ExclusionsPage : ContentPage
+    {
+        /// <summary>
+        /// BindingContext is not set here; it must supply Exclusions and SelectedResultCommand.
+        /// </summary>
+        public ExclusionsPage()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

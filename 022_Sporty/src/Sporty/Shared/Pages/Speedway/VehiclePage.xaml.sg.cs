@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Sporty.Shared.Pages.Speedway {
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	public partial class VehiclePage : ContentPage {
+		public VehiclePage() {
+			// Builds the compiled layout; named elements stay null until this runs.
+			InitializeComponent();
+		}
+	}
+}

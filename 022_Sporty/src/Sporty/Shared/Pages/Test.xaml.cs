@@ -1,0 +1,14 @@
+using Xamarin.Forms.Xaml;
+
+namespace Sporty.Shared.Pages
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class Test : Xamarin.Forms.ContentPage
+    {
+        public Test()
+        {
+            // Builds the single red 20x20 circle image declared in the XAML.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Sporty.Shared.Services
+{
+    /// <summary>
+    /// Info messages are dropped on purpose; nothing is written anywhere.
+    /// </summary>
+    public class Logger : Core.Services.ILogger
+    {
+        public void Info(string message)
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using Sporty.Api.Mimevo.Response;
+
+namespace Sporty.Shared.ViewModels.Mimevo
+{
+    /// <summary>
+    /// Holds a set of questions and a set of products from a form response.
+    /// </summary>
+    public class FormDataPackage
+    {
+        public List<Question> Questions { get; set; }
+        public List<Question> Products { get; set; }
+    }
+}
