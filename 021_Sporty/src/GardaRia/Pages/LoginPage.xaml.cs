@@ -1,6 +1,6 @@
 using GarmeRen.Abstractions;
-using Selbenor.Shared.Utils;
-using Selbenor.Shared.ViewModels.Officials;
+using Sporty.Shared.Utils;
+using Sporty.Shared.ViewModels.Officials;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 
@@ -44,7 +44,7 @@ public partial class LoginPage : ContentPage
 
         // The tapped span's CommandParameter holds the page URL; a tap without a parameter would
         // throw here.
-        var target = new Selbenor.Shared.Pages.WebPageWithAd(args.Parameter.ToString(), string.Empty, true);
+        var target = new Sporty.Shared.Pages.WebPageWithAd(args.Parameter.ToString(), string.Empty, true);
         Navigation.PushAsync(target);
     }
 

@@ -40,6 +40,6 @@ public interface IPageFactory
     Page PhotoCardPage(Shared.Dal.PersistenceModels.PhotoCard[] photoCard, int orgId);
 	ContentPage GetMimevoPage(LoginTarget loginTarget);
     ContentPage GetCustomSplashPage(int organisationId);
-	Page GetSettingsPage(Core.Models.NamedOrg namedOrg);
+	Page GetSettingsPage(GarmeRen.Models.NamedOrg namedOrg);
     
 }

@@ -1,5 +1,5 @@
 using GarmeRen.General;
-using Selbenor.Shared.Dal.PersistenceModels.Officials;
+using Sporty.Shared.Dal.PersistenceModels.Officials;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -13,20 +13,20 @@ using GarmeRen.Enums;
 using GarmeRen.Extensions;
 using GarmeRen.Officials;
 using GarmeRen.Users;
-using Selbenor.Shared.Dal;
-using Selbenor.Shared.Factories;
-using Selbenor.Shared.Ioc;
-using Selbenor.Shared.Pages;
-using Selbenor.Shared.Pages.Search;
-using Selbenor.Shared.Services;
+using Sporty.Shared.Dal;
+using Sporty.Shared.Factories;
+using Sporty.Shared.Ioc;
+using Sporty.Shared.Pages;
+using Sporty.Shared.Pages.Search;
+using Sporty.Shared.Services;
 using Sharpnado.Shades;
-using Selbenor.Shared.Utils;
+using Sporty.Shared.Utils;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Selbenor.Shared
+namespace Sporty.Shared
 {
     public partial class App : Application
     {

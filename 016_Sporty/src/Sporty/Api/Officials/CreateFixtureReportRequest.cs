@@ -10,7 +10,7 @@ public class CreateFixtureReportRequest
 {
     public int OrgFormId { get; set; }
     public int FixtureId { get; set; }
-    public Core.Officials.TeamSide HomeAway { get; set; }
+    public GarmeRen.Officials.TeamSide HomeAway { get; set; }
     public int? ResponseId { get; set; }
     public SubmitFormAnswersRequest Answers { get; set; } = default!;
 }

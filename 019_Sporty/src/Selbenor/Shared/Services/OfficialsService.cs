@@ -5,13 +5,13 @@ using System.Threading;
 using System.Threading.Tasks;
 using CommonServiceLocator;
 using Microsoft.Extensions.Logging;
-using Selbenor.Api.Officials;
-using Selbenor.Api.Officials.ApiModels;
-using Selbenor.Api.Officials.Request;
-using Selbenor.Api.Officials.Response;
-using Selbenor.Application;
-using Selbenor.Application.Dal.PersistenceModels;
-using Selbenor.Application.Utils;
+using Sporty.Api.Officials;
+using Sporty.Api.Officials.ApiModels;
+using Sporty.Api.Officials.Request;
+using Sporty.Api.Officials.Response;
+using Sporty.Application;
+using Sporty.Application.Dal.PersistenceModels;
+using Sporty.Application.Utils;
 using GarmeRen;
 using GarmeRen.Abstractions;
 using GarmeRen.Enums;
@@ -19,17 +19,17 @@ using GarmeRen.Exceptions;
 using GarmeRen.Extensions;
 using GarmeRen.General;
 using GarmeRen.Officials;
-using Selbenor.Shared;
-using Selbenor.Shared.Dal;
-using Selbenor.Shared.Dal.PersistenceModels;
-using Selbenor.Shared.Dal.PersistenceModels.Officials;
-using Selbenor.Shared.Dal.Repository;
-using Selbenor.Shared.Dal.Stores;
-using Selbenor.Shared.Dto;
-using Selbenor.Shared.Extensions;
+using Sporty.Shared;
+using Sporty.Shared.Dal;
+using Sporty.Shared.Dal.PersistenceModels;
+using Sporty.Shared.Dal.PersistenceModels.Officials;
+using Sporty.Shared.Dal.Repository;
+using Sporty.Shared.Dal.Stores;
+using Sporty.Shared.Dto;
+using Sporty.Shared.Extensions;
 
 
-namespace Selbenor.Shared.Services
+namespace Sporty.Shared.Services
 {
     public class OfficialsService
     {

@@ -57,7 +57,7 @@ public class DbManager
         _connection.CreateTable<OrganisationSetting>();
         _connection.CreateTable<HomepageMenuItem>();
         _connection.CreateTable<Contact>();
-        _connection.CreateTable<Core.General.Models.GalleryAsset>();
+        _connection.CreateTable<GarmeRen.General.Models.GalleryAsset>();
         _connection.CreateTable<GalleryFolder>();
         _connection.CreateTable<News>();
         _connection.CreateTable<RegistrationForm>();

@@ -246,7 +246,7 @@ namespace Sporty.Shared.Managers
 
                     if (!active)
                     {
-                        user.RegistrationRole = Core.Enums.RegistrationRole.None;
+                        user.RegistrationRole = GarmeRen.Enums.RegistrationRole.None;
                     }
 
                     // The profile image comes from the first organisation form response id only.

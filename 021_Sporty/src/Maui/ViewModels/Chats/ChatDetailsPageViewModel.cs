@@ -556,7 +556,7 @@ public class ChatDetailsPageViewModel : BindableModel
         get =>
             new AsyncRelayCommand(async () =>
             {
-                await _navigationService.PushAsync(new ChatMembers(TeamMembers, CurrentUsers.Any(m => m.Permission != Core.Officials.PlayerTeamPermission.None)), animated: false);
+                await _navigationService.PushAsync(new ChatMembers(TeamMembers, CurrentUsers.Any(m => m.Permission != GarmeRen.Officials.PlayerTeamPermission.None)), animated: false);
             });
     }
 
@@ -645,7 +645,7 @@ public class ChatDetailsPageViewModel : BindableModel
     {
         if (TokenHelper.IsLoggedIn())
         {
-            var userTeamMembers = TeamMembers.Where(t => t.IsDeviceUser && t.Permission != Core.Officials.PlayerTeamPermission.None).ToList();
+            var userTeamMembers = TeamMembers.Where(t => t.IsDeviceUser && t.Permission != GarmeRen.Officials.PlayerTeamPermission.None).ToList();
             if (userTeamMembers.Any())
             {
                 return userTeamMembers;

@@ -1,7 +1,7 @@
 using Android.App;
-using Selbenor.Shared.Interfaces;
+using Sporty.Shared.Interfaces;
 
-namespace Selbenor.Maui.Ioc;
+namespace Sporty.Maui.Ioc;
 
 public class NotificationControl : INotificationControl
 {

@@ -1,8 +1,8 @@
-using Selbenor.Shared.Interfaces;
+using Sporty.Shared.Interfaces;
 using Android.Content.PM;
 using Microsoft.Maui.ApplicationModel;
 
-namespace Selbenor.Maui.Ioc;
+namespace Sporty.Maui.Ioc;
 
 /// <summary>
 /// Both calls need a current activity, or the null-forgiving access throws.

@@ -1,9 +1,9 @@
 using SQLite;
-using Selbenor.Shared.Interfaces;
+using Sporty.Shared.Interfaces;
 using System;
 using System.IO;
 
-namespace Selbenor.Maui.Ioc;
+namespace Sporty.Maui.Ioc;
 
 public class SqliteShared : ISqliteHelper
 {

@@ -1,11 +1,11 @@
-using Selbenor.Application.Utils;
+using Sporty.Application.Utils;
 using GarmeRen.Extensions;
-using Selbenor.Shared;
-using Selbenor.Shared.Interfaces;
-using Selbenor.Shared.Pages;
-using Selbenor.Shared.Services;
+using Sporty.Shared;
+using Sporty.Shared.Interfaces;
+using Sporty.Shared.Pages;
+using Sporty.Shared.Services;
 
-namespace Selbenor.Maui.Services;
+namespace Sporty.Maui.Services;
 
 public class LocalLogService
 {

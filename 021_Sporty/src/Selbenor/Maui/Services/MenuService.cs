@@ -1,30 +1,30 @@
 using Acr.UserDialogs;
 using Microsoft.Extensions.Logging;
-using Selbenor.Application.Dal.Repository;
-using Selbenor.Application.Dal.Repository.Interfaces;
-using Selbenor.Application.Factories;
-using Selbenor.Application.Services;
-using Selbenor.Application.Utils;
+using Sporty.Application.Dal.Repository;
+using Sporty.Application.Dal.Repository.Interfaces;
+using Sporty.Application.Factories;
+using Sporty.Application.Services;
+using Sporty.Application.Utils;
 using GarmeRen;
 using GarmeRen.Abstractions;
 using GarmeRen.Extensions;
-using Selbenor.Maui.Models;
-using Selbenor.Maui.Pages.Chats;
-using Selbenor.Maui.Utils;
-using Selbenor.Shared;
-using Selbenor.Shared.Dal.Repository;
-using Selbenor.Shared.Dal.Stores;
-using Selbenor.Shared.Dal.StoreModels;
-using Selbenor.Shared.Extensions;
-using Selbenor.Shared.Factories;
-using Selbenor.Shared.Helpers;
-using Selbenor.Shared.Helpers.OrgRules;
-using Selbenor.Shared.Interfaces;
-using Selbenor.Shared.Pages;
-using Selbenor.Shared.Services;
-using Selbenor.Shared.ViewModels.Officials;
+using Sporty.Maui.Models;
+using Sporty.Maui.Pages.Chats;
+using Sporty.Maui.Utils;
+using Sporty.Shared;
+using Sporty.Shared.Dal.Repository;
+using Sporty.Shared.Dal.Stores;
+using Sporty.Shared.Dal.StoreModels;
+using Sporty.Shared.Extensions;
+using Sporty.Shared.Factories;
+using Sporty.Shared.Helpers;
+using Sporty.Shared.Helpers.OrgRules;
+using Sporty.Shared.Interfaces;
+using Sporty.Shared.Pages;
+using Sporty.Shared.Services;
+using Sporty.Shared.ViewModels.Officials;
 
-namespace Selbenor.Maui.Services;
+namespace Sporty.Maui.Services;
 
 /// <summary>
 /// Builds the account action sheet and runs the option whose text the user picks.
@@ -205,6 +205,6 @@ public class MenuService : IMenuService
         InMemSettings.ChatAuthToken = null;
 
         // Account deletion runs last, after push, officials, chats and chat token are cleared.
-        Selbenor.Shared.Helpers.TokenHelper.DeleteSelbenorAccount();
+        Sporty.Shared.Helpers.TokenHelper.DeleteSportyAccount();
     }
 }

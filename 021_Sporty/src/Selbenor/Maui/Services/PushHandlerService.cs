@@ -1,20 +1,20 @@
-using Selbenor.Application.Dal.PersistenceModels.Chat;
-using Selbenor.Application.Services;
+using Sporty.Application.Dal.PersistenceModels.Chat;
+using Sporty.Application.Services;
 using GarmeRen;
 using GarmeRen.Abstractions;
 using GarmeRen.Extensions;
 using GarmeRen.Models.PushNotifications;
-using Selbenor.Maui.Pages.Chats;
-using Selbenor.Shared;
-using Selbenor.Shared.Dal.Repository;
-using Selbenor.Shared.Dal.Stores;
-using Selbenor.Shared.Dal.StoreModels;
-using Selbenor.Shared.Factories;
-using Selbenor.Shared.Helpers;
-using Selbenor.Shared.Pages;
-using Selbenor.Shared.Services;
+using Sporty.Maui.Pages.Chats;
+using Sporty.Shared;
+using Sporty.Shared.Dal.Repository;
+using Sporty.Shared.Dal.Stores;
+using Sporty.Shared.Dal.StoreModels;
+using Sporty.Shared.Factories;
+using Sporty.Shared.Helpers;
+using Sporty.Shared.Pages;
+using Sporty.Shared.Services;
 
-namespace Selbenor.Maui.Services;
+namespace Sporty.Maui.Services;
 
 public class PushHandlerService : IPushHandlerService
 {

@@ -4,20 +4,20 @@ using Flurl.Http;
 using Microsoft.Extensions.DependencyInjection;
 using GarmeRen;
 using GarmeRen.Dal.PersistenceModels.Officials;
-using Selbenor.Application;
+using Sporty.Application;
 using CommonServiceLocator;
 using GarmeRen.Dal.Stores;
 using GarmeRen.Extensions;
-using Selbenor.Shared;
-using Selbenor.Shared.Dal.Repository;
-using Selbenor.Shared.Services;
-using Selbenor.Shared.Helpers;
-using Selbenor.Shared.Interfaces;
-using Selbenor.Maui.Models;
-using Selbenor.Maui.ViewModels;
-using Selbenor.Shared.Dal.Stores;
+using Sporty.Shared;
+using Sporty.Shared.Dal.Repository;
+using Sporty.Shared.Services;
+using Sporty.Shared.Helpers;
+using Sporty.Shared.Interfaces;
+using Sporty.Maui.Models;
+using Sporty.Maui.ViewModels;
+using Sporty.Shared.Dal.Stores;
 
-namespace Selbenor.Maui.Services;
+namespace Sporty.Maui.Services;
 
 public interface IScorerCodeService
 {

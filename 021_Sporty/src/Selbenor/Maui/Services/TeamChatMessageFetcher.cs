@@ -1,8 +1,8 @@
 using CommonServiceLocator;
-using Selbenor.Application.Dal.PersistenceModels.Chat;
-using Selbenor.Application.Dal.Stores;
+using Sporty.Application.Dal.PersistenceModels.Chat;
+using Sporty.Application.Dal.Stores;
 
-namespace Selbenor.Maui.Services;
+namespace Sporty.Maui.Services;
 
 /// <summary>
 /// Pages team chat messages newest to oldest, reading the local store first and topping it up from

@@ -2,9 +2,9 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
-using Selbenor.Api.PriteDex.Response;
-using Selbenor.Api.Speedway.Response;
-using Selbenor.Application.Services;
+using Sporty.Api.PriteDex.Response;
+using Sporty.Api.Speedway.Response;
+using Sporty.Application.Services;
 using GarmeRen;
 using GarmeRen.Abstractions;
 using GarmeRen.Enums;
@@ -13,35 +13,35 @@ using GarmeRen.PriteDex;
 using GarmeRen.Models;
 using GarmeRen.Mimevo;
 using GarmeRen.Speedway.Enums;
-using Selbenor.Maui.Pages;
-using Selbenor.Maui.Pages.Chats;
-using Selbenor.Maui.ViewModels;
-using Selbenor.Shared.Dal.PersistenceModels;
-using Selbenor.Shared.Dal.PersistenceModels.Officials;
-using Selbenor.Shared.Dal.Stores;
-using Selbenor.Shared.Extensions;
-using Selbenor.Shared.Helpers;
-using Selbenor.Shared.Pages;
-using Selbenor.Shared.Pages.Officials;
-using Selbenor.Shared.Pages.PhotoId;
-using Selbenor.Shared.Services;
-using Selbenor.Shared.ViewModels;
-using Selbenor.Shared.ViewModels.Home;
-using Selbenor.Shared.ViewModels.PriteDex;
-using Selbenor.Shared.ViewModels.Mimevo;
-using Selbenor.Shared.ViewModels.Officials;
-using Selbenor.Shared.ViewModels.PhotoId;
-using Selbenor.Shared.ViewModels.Speedway;
+using Sporty.Maui.Pages;
+using Sporty.Maui.Pages.Chats;
+using Sporty.Maui.ViewModels;
+using Sporty.Shared.Dal.PersistenceModels;
+using Sporty.Shared.Dal.PersistenceModels.Officials;
+using Sporty.Shared.Dal.Stores;
+using Sporty.Shared.Extensions;
+using Sporty.Shared.Helpers;
+using Sporty.Shared.Pages;
+using Sporty.Shared.Pages.Officials;
+using Sporty.Shared.Pages.PhotoId;
+using Sporty.Shared.Services;
+using Sporty.Shared.ViewModels;
+using Sporty.Shared.ViewModels.Home;
+using Sporty.Shared.ViewModels.PriteDex;
+using Sporty.Shared.ViewModels.Mimevo;
+using Sporty.Shared.ViewModels.Officials;
+using Sporty.Shared.ViewModels.PhotoId;
+using Sporty.Shared.ViewModels.Speedway;
 using GardaRia.Dal.PersistenceModels;
 using GardaRia.Pages;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using PriteDexModels = Selbenor.Shared.ViewModels.PriteDex;
-using MimevoModels = Selbenor.Shared.ViewModels.Mimevo;
-using SpeedwayModels = Selbenor.Shared.ViewModels.Speedway;
+using PriteDexModels = Sporty.Shared.ViewModels.PriteDex;
+using MimevoModels = Sporty.Shared.ViewModels.Mimevo;
+using SpeedwayModels = Sporty.Shared.ViewModels.Speedway;
 
-namespace Selbenor.Shared.Factories
+namespace Sporty.Shared.Factories
 {
     /// <summary>
     /// Maps app state (sport, organisation, login target, role, licence payment) to the page shown
@@ -111,8 +111,8 @@ namespace Selbenor.Shared.Factories
 
             foreach (var n in ns)
             {
-                // Example: Selbenor.Shared.ViewModels.Officials.ApprovalPageModel becomes
-                // Selbenor.Shared.Pages.Officials.ApprovalPage. The second Replace removes every
+                // Example: Sporty.Shared.ViewModels.Officials.ApprovalPageModel becomes
+                // Sporty.Shared.Pages.Officials.ApprovalPage. The second Replace removes every
                 // occurrence of "Model", not just the suffix, so a namespace or class name
                 // containing "Model" elsewhere changes too.
                 pageType =
@@ -334,7 +334,7 @@ namespace Selbenor.Shared.Factories
             // disabled home page wins regardless of CustomAppSettings.
             if (AppSettings.IsMyRugby)
             {
-                return new Selbenor.Maui.Pages.Home.MyRugbyHomePageDisabled();
+                return new Sporty.Maui.Pages.Home.MyRugbyHomePageDisabled();
             }
 
             // The null-conditional makes missing CustomAppSettings fall through every
@@ -414,7 +414,7 @@ namespace Selbenor.Shared.Factories
                 // An unrecognised role clears the stored account before sending the user to the
                 // officials login, so nothing cached survives into the next sign-in.
                 default:
-                    TokenHelper.DeleteSelbenorAccount();
+                    TokenHelper.DeleteSportyAccount();
                     return new LoginPage(LoginTarget.Officials);
             }
 
@@ -523,7 +523,7 @@ namespace Selbenor.Shared.Factories
 
             if (userLoginDetails is null)
             {
-                TokenHelper.DeleteSelbenorAccount();
+                TokenHelper.DeleteSportyAccount();
                 return new LoginPage(LoginTarget.MIMEVOOfficials);
             }
 
@@ -614,7 +614,7 @@ namespace Selbenor.Shared.Factories
 
             if (userLoginDetails is null)
             {
-                TokenHelper.DeleteSelbenorAccount();
+                TokenHelper.DeleteSportyAccount();
                 return new LoginPage(LoginTarget.SpeedwayOfficials);
             }
 
@@ -644,7 +644,7 @@ namespace Selbenor.Shared.Factories
                     }
 
                 default:
-                    TokenHelper.DeleteSelbenorAccount();
+                    TokenHelper.DeleteSportyAccount();
 
                     return new LoginPage(LoginTarget.SpeedwayOfficials);
             }
@@ -728,7 +728,7 @@ namespace Selbenor.Shared.Factories
                 {
                     if (!hasChats)
                     {
-                        TokenHelper.DeleteSelbenorAccount();
+                        TokenHelper.DeleteSportyAccount();
                         return loginPage;
                     }
                 }

@@ -390,14 +390,14 @@ public class DriversLicencePageModel : MimevoBasePageModel
                 var options = new HashSet<string>();
                 if (AccessingAs == MimevoRole.Official)
                 {
-                    if (CurrentUser.RegistrationRole.HasFlag(Core.Enums.RegistrationRole.Official))
+                    if (CurrentUser.RegistrationRole.HasFlag(GarmeRen.Enums.RegistrationRole.Official))
                     {
                         // A user holding both roles gets "Report Injury" twice, but the HashSet
                         // keeps only one copy.
                         options.Add("Report Injury");
                     }
 
-                    if (CurrentUser.RegistrationRole.HasFlag(Core.Enums.RegistrationRole.ClerkOfCourse))
+                    if (CurrentUser.RegistrationRole.HasFlag(GarmeRen.Enums.RegistrationRole.ClerkOfCourse))
                     {
                         options.Add("Decision Report");
                         options.Add("Report Injury");

@@ -70,7 +70,7 @@ public class InquiryPageModel : MimevoBasePageModel
             var response = await _formService.GetGenericFormAsync(new
             {
                 eid = SelectedEvent.Id
-            }.ToDictionary(), Core.Enums.FormGroup.MimevoLicenceInquiry);
+            }.ToDictionary(), GarmeRen.Enums.FormGroup.MimevoLicenceInquiry);
             var sportyForm = new FormResponseToSportyFormAdapter().Adapt(response);
             // An existing inquiry only needs the last section, as the follow-up. A new inquiry
             // gets every section except the last one.
@@ -145,7 +145,7 @@ public class InquiryPageModel : MimevoBasePageModel
                     {
                         lid = Licence.Id,
                         eid = SelectedEvent.Id
-                    }.ToDictionary(), Core.Enums.FormGroup.MimevoLicenceInquiry, SportyForm.AnswersRequest());
+                    }.ToDictionary(), GarmeRen.Enums.FormGroup.MimevoLicenceInquiry, SportyForm.AnswersRequest());
                 }
                 ShowSuccessPopup = true;
             });

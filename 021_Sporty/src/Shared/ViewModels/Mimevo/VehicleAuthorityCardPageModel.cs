@@ -87,7 +87,7 @@ public class VehicleAuthorityCardPageModel : VehicleOnlyBasePageModel
     ShowSuccessPopup = true;
   }));
 
-  private Core.Models.PassFailListItem? _selectedPassFailSummaryItem;
+  private GarmeRen.Models.PassFailListItem? _selectedPassFailSummaryItem;
 
   /// <summary>
   /// A required array question counts as answered when it has at least one array answer, even if

@@ -30,7 +30,7 @@ public class VehicleCertificateDescriptionAuditPageModel(IMimevoFormService form
             }
         });
 
-    private readonly Core.Enums.FormGroup _formGroup = FormGroup.MimevoCertificateDescriptionAudit;
+    private readonly GarmeRen.Enums.FormGroup _formGroup = FormGroup.MimevoCertificateDescriptionAudit;
 
     public SportyForm DisplayForm
     {

@@ -189,7 +189,7 @@ public class VehicleCviPageModel(IMimevoFormService formService) : VehicleBasePa
             if (LoadMode == LoadModeType.Driver)
             {
                 var form = await _formService.GetGenericFormAsync(new { VehicleId = Vehicle.AssetId, FormResponseId = FormResponseId.Value }.ToDictionary(),
-                    Core.Enums.FormGroup.MimevoDriverCvi);
+                    GarmeRen.Enums.FormGroup.MimevoDriverCvi);
                 // The raw response is kept because submit writes answers back into it.
                 _sportyForm = form;
             }

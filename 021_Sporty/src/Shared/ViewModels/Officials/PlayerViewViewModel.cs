@@ -74,7 +74,7 @@ namespace Sporty.Shared.ViewModels.Officials
             CanSetFrontRow = (Fixture.DoesSupportFrontRowPlayers);
             CanSetGoalkeeper = Fixture.DoesSupportGoalkeeperPlayers;
 
-            if (Fixture.SportType == Core.General.SportType.Rugby_League)
+            if (Fixture.SportType == GarmeRen.General.SportType.Rugby_League)
             {
                 //set rugby league stuff
                 CanSetRugbyLeaguePosition = true;

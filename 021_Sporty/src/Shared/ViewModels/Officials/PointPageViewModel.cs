@@ -21,7 +21,7 @@ public class PointPageViewModel : BaseViewModel
     private readonly int _fixtureId;
     private readonly double _maxGameMinuteTime;
     private readonly OfficialsService _officialsService;
-    private readonly Core.Officials.TeamSide _side;
+    private readonly GarmeRen.Officials.TeamSide _side;
     private readonly int _teamId;
     private readonly UnitOfWork _unitOfWork;
     private Point _existingPoint;

@@ -63,7 +63,7 @@ namespace Sporty.Shared.ViewModels.Speedway
             new RelayCommand(async () =>
             {
                 if (IsLoading) return;
-                if (Licence.SignInStatus == Core.General.SignInStatus.SignedIn)
+                if (Licence.SignInStatus == GarmeRen.General.SignInStatus.SignedIn)
                 {
                     DialogService.Toast("You have already signed in today");
                     return;

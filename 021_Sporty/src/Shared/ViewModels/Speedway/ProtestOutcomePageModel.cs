@@ -37,8 +37,8 @@ namespace Sporty.Shared.ViewModels.Speedway
             }
         }
 
-        private Core.Speedway.Enums.SpeedwayRole _speedwayUserRole;
-        public Core.Speedway.Enums.SpeedwayRole SpeedwayUserRole
+        private GarmeRen.Speedway.Enums.SpeedwayRole _speedwayUserRole;
+        public GarmeRen.Speedway.Enums.SpeedwayRole SpeedwayUserRole
         {
             get => _speedwayUserRole;
             set

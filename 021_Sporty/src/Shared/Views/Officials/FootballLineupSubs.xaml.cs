@@ -156,11 +156,11 @@ public partial class FootballLineupSubs : ContentView
     {
         get => new RelayCommand(() =>
         {
-            var gameEventTypeOff = Fixture.SportType == Core.General.SportType.Football
+            var gameEventTypeOff = Fixture.SportType == GarmeRen.General.SportType.Football
                 ? GameEventType.FootballSubOff
                 : GameEventType.FutsalSubOff;
 
-            var gameEventTypeOn = Fixture.SportType == Core.General.SportType.Football
+            var gameEventTypeOn = Fixture.SportType == GarmeRen.General.SportType.Football
                 ? GameEventType.FootballSubOn
                 : GameEventType.FutsalSubOn;
 

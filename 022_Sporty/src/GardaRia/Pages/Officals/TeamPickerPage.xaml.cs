@@ -1,8 +1,8 @@
 using GarmeRen.Officials;
-using Selbenor.Shared.Dto;
-using Selbenor.Shared.Interfaces;
-using Selbenor.Shared.Pages.Officials;
-using Selbenor.Shared.Services;
+using Sporty.Shared.Dto;
+using Sporty.Shared.Interfaces;
+using Sporty.Shared.Pages.Officials;
+using Sporty.Shared.Services;
 using System;
 using System.Linq;
 using System.Windows.Input;
@@ -17,9 +17,9 @@ namespace GardaRia.Pages.Officals
     {
         private readonly int _fixtureId;
         private readonly TeamSide _side;
-        private readonly Selbenor.Shared.Services.OfficialsService _officialsService;
+        private readonly Sporty.Shared.Services.OfficialsService _officialsService;
         private bool _pageLoaded;
-        private readonly Selbenor.Shared.Dal.Repository.OfficialsRepository _officialsRepository;
+        private readonly Sporty.Shared.Dal.Repository.OfficialsRepository _officialsRepository;
         private readonly INavigationService _navigationService;
 
         public TeamPickerPage(int fixtureId, TeamSide side)
@@ -29,8 +29,8 @@ namespace GardaRia.Pages.Officals
             InitializeComponent();
             // The XAML bindings resolve against this page's own properties.
             BindingContext = this;
-            _officialsRepository = Dal.Repository.BaseRepository<Selbenor.Shared.Dal.Repository.OfficialsRepository>.Current;
-            _officialsService = new Selbenor.Shared.Services.OfficialsService();
+            _officialsRepository = Dal.Repository.BaseRepository<Sporty.Shared.Dal.Repository.OfficialsRepository>.Current;
+            _officialsService = new Sporty.Shared.Services.OfficialsService();
             _navigationService = CommonServiceLocator.ServiceLocator.Current.GetInstance<INavigationService>();
         }
 
@@ -125,7 +125,7 @@ namespace GardaRia.Pages.Officals
                     TotalMembersPlaying = _officialsRepository.NumberOfTeamMembersPlayingForThisFixture(_fixtureId, x.Id, _side)
                 }).ToArray();
 
-                var teamsForGradeView = new Selbenor.Shared.Views.TeamsForGradeView(gradedTeams.Key, _fixtureId, teamDtos, this, _side)
+                var teamsForGradeView = new Sporty.Shared.Views.TeamsForGradeView(gradedTeams.Key, _fixtureId, teamDtos, this, _side)
                 {
                     HorizontalOptions = LayoutOptions.StartAndExpand
                 };

@@ -2,7 +2,7 @@ using GardaRia.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.PancakeView;
 
-namespace Selbenor.Shared.Views
+namespace Sporty.Shared.Views
 {
     public partial class ScoreSubmissionConfirmation : ContentView
     {
@@ -112,7 +112,7 @@ namespace Selbenor.Shared.Views
             var header = new PancakeView
             {
                 CornerRadius = new CornerRadius(10, 10, 0, 0),
-                BackgroundColor = (Color)AppResource("SelbenorDarkGrey"),
+                BackgroundColor = (Color)AppResource("SportyDarkGrey"),
                 HeightRequest = 50,
                 Content = headerGrid
             };

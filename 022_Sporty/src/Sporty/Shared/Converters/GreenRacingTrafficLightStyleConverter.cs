@@ -29,7 +29,7 @@ namespace Sporty.Shared.Converters
             {
                 // A pritedex licence also needs a current registration to show green. Any other
                 // status gets the warning style even when there are no alerts.
-                if (priteDexLicenceResponse.HasAmberAlert || priteDexLicenceResponse.HasPreventionAlert || priteDexLicenceResponse.RegistrationStatus != Core.General.RegistrationStatus.Current)
+                if (priteDexLicenceResponse.HasAmberAlert || priteDexLicenceResponse.HasPreventionAlert || priteDexLicenceResponse.RegistrationStatus != GarmeRen.General.RegistrationStatus.Current)
                 {
                     return Application.Current.Resources["SpeedwayTrafficLight"];
                 }

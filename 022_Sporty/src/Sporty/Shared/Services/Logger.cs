@@ -3,7 +3,7 @@ namespace Sporty.Shared.Services
     /// <summary>
     /// Info messages are dropped on purpose; nothing is written anywhere.
     /// </summary>
-    public class Logger : Core.Services.ILogger
+    public class Logger : GarmeRen.Services.ILogger
     {
         public void Info(string message)
         {

@@ -123,22 +123,22 @@ namespace Sporty.Shared.Services
             _cachedFormResponseStore.DeleteAllForEvent(mimevoEvent.Id);
             // One cached form per form group; the group tells these forms apart when they are read
             // back.
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoLicenceInjury, mimevoEvent, eventData.DriverInjuryFormContents));
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoLicenceInfringement, mimevoEvent, eventData.DriverInfringementFormContents));
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoLicenceCheck, mimevoEvent, eventData.DriverCheckFormContents));
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoObservation, mimevoEvent, eventData.DriverObservationFormContents));
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoProtest, mimevoEvent, eventData.DriverProtestFormContents));
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoLicenceInquiry, mimevoEvent, eventData.DriverInquiryFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoLicenceInjury, mimevoEvent, eventData.DriverInjuryFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoLicenceInfringement, mimevoEvent, eventData.DriverInfringementFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoLicenceCheck, mimevoEvent, eventData.DriverCheckFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoObservation, mimevoEvent, eventData.DriverObservationFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoProtest, mimevoEvent, eventData.DriverProtestFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoLicenceInquiry, mimevoEvent, eventData.DriverInquiryFormContents));
 
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoVehicleSafetyAudit, mimevoEvent, eventData.VehicleSafetyAuditFormContents));
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoTechnicalInspection, mimevoEvent, eventData.VehicleTechnicalInspectionFormContents));
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoVehicleIssue, mimevoEvent, eventData.VehicleIssueFormContents));
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoPostSessionInspection, mimevoEvent, eventData.VehiclePostSessionInspectionFormContents));
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoAuthorityCard, mimevoEvent, eventData.VehicleAuthorityFormContents));
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoLicenceSafetyCheck, mimevoEvent, eventData.VehicleSafetyCheckFormContents));
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoCertificateDescriptionAudit, mimevoEvent, eventData.VehicleCodFormFormContents));
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoVehicleSafetyStructure, mimevoEvent, eventData.VehicleSafetyStructureFormContents));
-            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(Core.Enums.FormGroup.MimevoVehicleSeal, mimevoEvent, eventData.VehicleSealsFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoVehicleSafetyAudit, mimevoEvent, eventData.VehicleSafetyAuditFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoTechnicalInspection, mimevoEvent, eventData.VehicleTechnicalInspectionFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoVehicleIssue, mimevoEvent, eventData.VehicleIssueFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoPostSessionInspection, mimevoEvent, eventData.VehiclePostSessionInspectionFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoAuthorityCard, mimevoEvent, eventData.VehicleAuthorityFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoLicenceSafetyCheck, mimevoEvent, eventData.VehicleSafetyCheckFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoCertificateDescriptionAudit, mimevoEvent, eventData.VehicleCodFormFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoVehicleSafetyStructure, mimevoEvent, eventData.VehicleSafetyStructureFormContents));
+            _cachedFormResponseStore.Add(CachedFormResponse.FromFormResponse(GarmeRen.Enums.FormGroup.MimevoVehicleSeal, mimevoEvent, eventData.VehicleSealsFormContents));
         }
     }
 }

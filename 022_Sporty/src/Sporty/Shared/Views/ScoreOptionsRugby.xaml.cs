@@ -3,7 +3,7 @@ namespace Sporty.Shared.Views
   using System;
   using System.Collections;
   using System.Collections.Generic;
-  using Core.Officials;
+  using GarmeRen.Officials;
   using Xamarin.Forms;
   using Xamarin.Forms.Xaml;
 

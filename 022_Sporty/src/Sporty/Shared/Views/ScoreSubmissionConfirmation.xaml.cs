@@ -71,9 +71,9 @@ namespace Sporty.Shared.Views
         /// <summary>
         /// False when SportType is null, and the same holds for IsTouch.
         /// </summary>
-        public bool IsSoftball => SportType == Core.General.SportType.Softball;
+        public bool IsSoftball => SportType == GarmeRen.General.SportType.Softball;
 
-        public bool IsTouch => SportType == Core.General.SportType.TouchFootball;
+        public bool IsTouch => SportType == GarmeRen.General.SportType.TouchFootball;
 
         public bool IsTieBreaker
         {

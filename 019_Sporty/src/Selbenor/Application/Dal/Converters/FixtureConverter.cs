@@ -1,9 +1,9 @@
-using Selbenor.Api.Officials.ApiModels;
+using Sporty.Api.Officials.ApiModels;
 using GarmeRen.Extensions;
-using Selbenor.Shared.Dal.PersistenceModels.Officials;
-using Selbenor.Shared.Extensions;
+using Sporty.Shared.Dal.PersistenceModels.Officials;
+using Sporty.Shared.Extensions;
 
-namespace Selbenor.Application.Dal.Converters;
+namespace Sporty.Application.Dal.Converters;
 
 /// <summary>
 /// Maps fixtures from the officials service to stored records; the create and update paths must

@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
 using SQLite;
-using Selbenor.Api.Officials;
+using Sporty.Api.Officials;
 using GarmeRen.Enums;
 using GarmeRen.Models;
 
 #pragma warning disable CS8618
 
-namespace Selbenor.Application.Dal.PersistenceModels;
+namespace Sporty.Application.Dal.PersistenceModels;
 
 /// <summary>
 /// Report row for a fixture. Completion entries are stored as JSON in the _CompletedInfoCachedJson

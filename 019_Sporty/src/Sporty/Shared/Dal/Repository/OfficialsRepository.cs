@@ -163,17 +163,17 @@ public class OfficialsRepository : BaseRepository<OfficialsRepository>
         }
 
         // Rugby league starting.
-        if (RugbyLeagueTeamNumbersAutoStarting.Contains(member.Position) && fixture.SportType == Core.General.SportType.RugbyLeague)
+        if (RugbyLeagueTeamNumbersAutoStarting.Contains(member.Position) && fixture.SportType == GarmeRen.General.SportType.RugbyLeague)
         {
             member.IsStarting = true;
         }
 
-        if (RugbyLeagueTeamNumbersAutoStarting.Contains(member.Position) && fixture.SportType == Core.General.SportType.WomensRugbyLeague)
+        if (RugbyLeagueTeamNumbersAutoStarting.Contains(member.Position) && fixture.SportType == GarmeRen.General.SportType.WomensRugbyLeague)
         {
             member.IsStarting = true;
         }
 
-        if (RugbyLeagueTeamNumbersAutoStarting.Contains(member.Position) && fixture.SportType == Core.General.SportType.WheelchairRugbyLeague)
+        if (RugbyLeagueTeamNumbersAutoStarting.Contains(member.Position) && fixture.SportType == GarmeRen.General.SportType.WheelchairRugbyLeague)
         {
             member.IsStarting = true;
         }
@@ -347,7 +347,7 @@ public class OfficialsRepository : BaseRepository<OfficialsRepository>
         // Set-based sports share the Generic events instead of events of their own sport.
         if (fixture.SportType.IsSetBasedSport())
         {
-            return GameEvents.FirstOrDefault(x => x.SportId == (int)Core.General.SportType.Generic && x.Name.Equals(score, StringComparison.OrdinalIgnoreCase));
+            return GameEvents.FirstOrDefault(x => x.SportId == (int)GarmeRen.General.SportType.Generic && x.Name.Equals(score, StringComparison.OrdinalIgnoreCase));
         }
 
         // Matches on the sport id, not the sport name; returns null when the sport has no event of
@@ -375,7 +375,7 @@ public class OfficialsRepository : BaseRepository<OfficialsRepository>
         // caller never receives an empty array. Its Sport keeps the caller's unstripped name.
         if (events.Count == 0)
         {
-            events.Add(new StaticGameEvent { EventId = Enums.GameEventType.GenericPoint.Value, Name = Enums.GameEventType.GenericPoint.DisplayName, Sport = sport, Points = Enums.GameEventType.GenericPoint.Points, Selectable = selectableOnly, SportId = (int)Core.General.SportType.Generic });
+            events.Add(new StaticGameEvent { EventId = Enums.GameEventType.GenericPoint.Value, Name = Enums.GameEventType.GenericPoint.DisplayName, Sport = sport, Points = Enums.GameEventType.GenericPoint.Points, Selectable = selectableOnly, SportId = (int)GarmeRen.General.SportType.Generic });
         }
 
         return events.ToArray();
@@ -537,7 +537,7 @@ public class OfficialsRepository : BaseRepository<OfficialsRepository>
     /// <param name="side">The side.</param>
     /// <returns>
     /// </returns>
-    public int NumberOfTeamMembersPlayingForThisFixture(int fixtureId, int originalTeamId, Core.Officials.TeamSide side)
+    public int NumberOfTeamMembersPlayingForThisFixture(int fixtureId, int originalTeamId, GarmeRen.Officials.TeamSide side)
     {
         // Counts by the original team and side, so a player listed on the other side is not
         // counted.
@@ -550,7 +550,7 @@ public class OfficialsRepository : BaseRepository<OfficialsRepository>
     /// <param name="fixtureId">The fixture identifier.</param>
     /// <param name="memberIds">The member identifiers to keep.</param>
     /// <param name="side">The side.</param>
-    public void RemoveTeamSheetMembersNotInList(int fixtureId, ICollection<int> memberIds, Core.Officials.TeamSide side)
+    public void RemoveTeamSheetMembersNotInList(int fixtureId, ICollection<int> memberIds, GarmeRen.Officials.TeamSide side)
     {
         // An empty memberIds list removes every member of that side for the fixture. Rows are
         // loaded first, then deleted.
@@ -716,7 +716,7 @@ public class OfficialsRepository : BaseRepository<OfficialsRepository>
                 teamSheetMember.IsStarting = true;
             }
         }
-        else if (fixture.SportType == Core.General.SportType.RugbyLeague || fixture.SportType == Core.General.SportType.WomensRugbyLeague || fixture.SportType == Core.General.SportType.WheelchairRugbyLeague)
+        else if (fixture.SportType == GarmeRen.General.SportType.RugbyLeague || fixture.SportType == GarmeRen.General.SportType.WomensRugbyLeague || fixture.SportType == GarmeRen.General.SportType.WheelchairRugbyLeague)
         {
             if (RugbyLeagueTeamNumbersAutoStarting.Contains(teamSheetMemberPosition))
             {

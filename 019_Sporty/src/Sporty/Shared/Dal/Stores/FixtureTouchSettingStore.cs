@@ -17,7 +17,7 @@ public class FixtureTouchSettingStore : GenericStore<FixtureTouchSettingStore, T
             setting = AddDefault(new TouchFixtureSettings
             {
                 FixtureId = fixture.Id,
-                FirstSideToTapOff = Core.Officials.TeamSide.NotSelected,
+                FirstSideToTapOff = GarmeRen.Officials.TeamSide.NotSelected,
                 MaxPeriods = fixture.GamePeriodSettings.NumberOfPeriods,
                 CurrentPeriodNumber = isDisputed ? fixture.GamePeriodSettings.NumberOfPeriods : 1,
                 PeriodDurationMinutes = fixture.GamePeriodSettings?.PeriodDuration ?? 20,

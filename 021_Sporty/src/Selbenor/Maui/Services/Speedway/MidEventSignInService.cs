@@ -1,13 +1,13 @@
 using Microsoft.Extensions.Logging;
-using Selbenor.Api.Speedway;
-using Selbenor.Api.Speedway.Models;
-using Selbenor.Api.Speedway.Response;
+using Sporty.Api.Speedway;
+using Sporty.Api.Speedway.Models;
+using Sporty.Api.Speedway.Response;
 using GarmeRen.Extensions;
-using Selbenor.Shared.Factories;
-using Selbenor.Shared.Services;
-using Selbenor.Shared.ViewModels.Speedway;
+using Sporty.Shared.Factories;
+using Sporty.Shared.Services;
+using Sporty.Shared.ViewModels.Speedway;
 
-namespace Selbenor.Maui.Services.Speedway;
+namespace Sporty.Maui.Services.Speedway;
 
 public interface IMidEventSignInService
 {

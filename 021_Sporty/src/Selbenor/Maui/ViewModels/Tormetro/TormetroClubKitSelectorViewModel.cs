@@ -1,20 +1,20 @@
-using Selbenor.Api.Tormetro.Enums;
-using Selbenor.Api.Tormetro.Models;
-using Selbenor.Api.Tormetro.Services;
-using Selbenor.Application.Services;
-using Selbenor.Shared.Services;
-using Selbenor.Shared.ViewModels;
+using Sporty.Api.Tormetro.Enums;
+using Sporty.Api.Tormetro.Models;
+using Sporty.Api.Tormetro.Services;
+using Sporty.Application.Services;
+using Sporty.Shared.Services;
+using Sporty.Shared.ViewModels;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using CommonServiceLocator;
 using Microsoft.Extensions.DependencyInjection;
-using Selbenor.Application.Dal.Repository;
-using Selbenor.Maui.Pages.Tormetro;
-using Selbenor.Shared.Dal.PersistenceModels.Officials;
-using Selbenor.Shared.Extensions;
+using Sporty.Application.Dal.Repository;
+using Sporty.Maui.Pages.Tormetro;
+using Sporty.Shared.Dal.PersistenceModels.Officials;
+using Sporty.Shared.Extensions;
 
-namespace Selbenor.Maui.ViewModels.Tormetro;
+namespace Sporty.Maui.ViewModels.Tormetro;
 
 /// <summary>
 /// Picks one outfield and one goalkeeper kit for a team's fixture. Both lists and both selections

@@ -1,16 +1,16 @@
-using Selbenor.Api.Tormetro.Enums;
-using Selbenor.Api.Tormetro.Models;
-using Selbenor.Api.Tormetro.Services;
-using Selbenor.Maui.Pages.Tormetro;
-using Selbenor.Shared.Dal.PersistenceModels.Officials;
-using Selbenor.Shared.Extensions;
-using Selbenor.Shared.ViewModels;
+using Sporty.Api.Tormetro.Enums;
+using Sporty.Api.Tormetro.Models;
+using Sporty.Api.Tormetro.Services;
+using Sporty.Maui.Pages.Tormetro;
+using Sporty.Shared.Dal.PersistenceModels.Officials;
+using Sporty.Shared.Extensions;
+using Sporty.Shared.ViewModels;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using CommonServiceLocator;
-using Selbenor.Application.Dal.Repository;
+using Sporty.Application.Dal.Repository;
 
-namespace Selbenor.Maui.ViewModels.Tormetro;
+namespace Sporty.Maui.ViewModels.Tormetro;
 
 /// <summary>
 /// Shows the kits currently chosen for a team's fixture. A placeholder stands in for any type that

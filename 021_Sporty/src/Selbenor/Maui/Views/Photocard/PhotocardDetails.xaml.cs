@@ -1,7 +1,7 @@
 using Microsoft.Maui.Controls;
-using Selbenor.Shared.Controls;
+using Sporty.Shared.Controls;
 
-namespace Selbenor.Maui.Views.Photocard;
+namespace Sporty.Maui.Views.Photocard;
 
 public partial class PhotocardDetails : ContentView
 {

@@ -3,7 +3,7 @@ using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 
-namespace Selbenor.Maui.Views.Photocard;
+namespace Sporty.Maui.Views.Photocard;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class PhotocardMenu : ContentView

@@ -1,11 +1,11 @@
 using DevExpress.Maui.Editors;
 using Microsoft.Maui.Controls.Xaml;
-using Selbenor.Shared.Dal;
-using Selbenor.Shared.Models;
-using Selbenor.Shared.Services;
-using Selbenor.Shared.ViewModels;
+using Sporty.Shared.Dal;
+using Sporty.Shared.Models;
+using Sporty.Shared.Services;
+using Sporty.Shared.ViewModels;
 
-namespace Selbenor.Shared.Pages.News;
+namespace Sporty.Shared.Pages.News;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class NewsPage : ContentPage

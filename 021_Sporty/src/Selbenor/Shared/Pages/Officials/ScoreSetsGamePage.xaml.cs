@@ -1,6 +1,6 @@
-using Selbenor.Controls;
+using Sporty.Controls;
 
-namespace Selbenor.Shared.Pages.Officials;
+namespace Sporty.Shared.Pages.Officials;
 
 public partial class ScoreSetsGamePage : ContentPage
 {
@@ -18,7 +18,7 @@ public partial class ScoreSetsGamePage : ContentPage
             };
 
             var header = new PancakeView();
-            header.SetValue(VisualElement.BackgroundColorProperty, FindResource("SelbenorDarkGrey"));
+            header.SetValue(VisualElement.BackgroundColorProperty, FindResource("SportyDarkGrey"));
 
             var headerGrid = new Grid();
 

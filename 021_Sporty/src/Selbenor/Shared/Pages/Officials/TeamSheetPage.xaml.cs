@@ -1,11 +1,11 @@
   using Microsoft.Maui.Controls.PlatformConfiguration;
   using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
   using Microsoft.Maui.Controls.Xaml;
-  using Selbenor.Maui.Extensions;
-  using Selbenor.Shared.Dto;
-  using Selbenor.Shared.ViewModels.Officials;
+  using Sporty.Maui.Extensions;
+  using Sporty.Shared.Dto;
+  using Sporty.Shared.ViewModels.Officials;
 
-  namespace Selbenor.Shared.Pages.Officials;
+  namespace Sporty.Shared.Pages.Officials;
 
   [XamlCompilation(XamlCompilationOptions.Compile)]
   public partial class TeamSheetPage : ContentPage

@@ -1,11 +1,11 @@
 using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Controls.Xaml;
-using Selbenor.Controls;
-using Selbenor.Shared.Converters;
+using Sporty.Controls;
+using Sporty.Shared.Converters;
 using GardaRia.Controls;
 
-namespace Selbenor.Shared.Pages.Officials;
+namespace Sporty.Shared.Pages.Officials;
 
 public partial class TeamSheetPageReadOnly : ContentPage
 {
@@ -42,7 +42,7 @@ public partial class TeamSheetPageReadOnly : ContentPage
             {
                 Padding = new Thickness(0)
             };
-            cardContent.SetValue(VisualElement.BackgroundColorProperty, FindStaticResource("SelbenorDarkGrey"));
+            cardContent.SetValue(VisualElement.BackgroundColorProperty, FindStaticResource("SportyDarkGrey"));
 
             var memberGrid = new Grid
             {

@@ -1,16 +1,16 @@
 using Microsoft.Maui.Controls.Xaml;
 
-using Selbenor.Shared.Dto;
-using Selbenor.Shared.Repositories.Officials;
-using Selbenor.Shared.Services;
-using Selbenor.Shared.Services.Interfaces;
+using Sporty.Shared.Dto;
+using Sporty.Shared.Repositories.Officials;
+using Sporty.Shared.Services;
+using Sporty.Shared.Services.Interfaces;
 
-namespace Selbenor.Shared.Pages.Officials;
+namespace Sporty.Shared.Pages.Officials;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class TeamSheetPageReadOnly : ContentPage
 {
-	public TeamSheetPageReadOnly(SelbenorUserDialogs dialogs, ITeamSheetRepository teamSheetRepository, TeamSheetDto teamSheet)
+	public TeamSheetPageReadOnly(SportyUserDialogs dialogs, ITeamSheetRepository teamSheetRepository, TeamSheetDto teamSheet)
 	{
 		// InitializeComponent creates the XAML-named elements, so it must run before the team
 		// configuration calls.

@@ -7,7 +7,7 @@ using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Graphics;
 
-namespace Selbenor.Shared.Pages.Officials
+namespace Sporty.Shared.Pages.Officials
 {
     public partial class TeamSheetPageReadOnly : Microsoft.Maui.Controls.ContentPage
     {
@@ -29,19 +29,19 @@ namespace Selbenor.Shared.Pages.Officials
                 tapGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
                 itemLayout.GestureRecognizers.Add(tapGesture);
 
-                var memberCard = new Selbenor.Controls.PancakeView();
+                var memberCard = new Sporty.Controls.PancakeView();
                 memberCard.Padding = new Thickness(10, 5, 10, 0);
                 memberCard.SetValue(VisualElement.BackgroundColorProperty, FindResource("TextLightMedium"));
-                var borderMarkup = new Selbenor.Controls.BorderMarkupExtension();
-                borderMarkup.SetValue(Selbenor.Controls.BorderMarkupExtension.ColorProperty, Colors.Transparent);
+                var borderMarkup = new Sporty.Controls.BorderMarkupExtension();
+                borderMarkup.SetValue(Sporty.Controls.BorderMarkupExtension.ColorProperty, Colors.Transparent);
                 // ProvideValue is called with no service provider, so the markup extension must
                 // build its border from its own properties alone.
-                var border = ((IMarkupExtension<Selbenor.Controls.BorderMarkup>)borderMarkup).ProvideValue(null);
-                memberCard.SetValue(Selbenor.Controls.PancakeView.BorderProperty, border);
+                var border = ((IMarkupExtension<Sporty.Controls.BorderMarkup>)borderMarkup).ProvideValue(null);
+                memberCard.SetValue(Sporty.Controls.PancakeView.BorderProperty, border);
 
                 var cardContent = new StackLayout();
                 cardContent.Padding = new Thickness(0);
-                cardContent.SetValue(VisualElement.BackgroundColorProperty, FindResource("SelbenorDarkGrey"));
+                cardContent.SetValue(VisualElement.BackgroundColorProperty, FindResource("SportyDarkGrey"));
 
                 var rowGrid = new Grid();
                 // Column 0 is a fixed 60 for the position badge, column 1 takes the remaining
@@ -79,11 +79,11 @@ namespace Selbenor.Shared.Pages.Officials
                 positionLabel.WidthRequest = 50;
                 positionLabel.HorizontalTextAlignment = TextAlignment.Center;
                 positionLabel.VerticalTextAlignment = TextAlignment.Center;
-                var positionConverter = new Selbenor.Shared.Converters.DefaultTeamPositionConverter();
+                var positionConverter = new Sporty.Shared.Converters.DefaultTeamPositionConverter();
                 // The converter needs the fixture, which lives on the page rather than on the
                 // member. It gets its own binding to the page context before it is used for
                 // Position.
-                positionConverter.SetBinding(Selbenor.Shared.Converters.DefaultTeamPositionConverter.FixtureProperty, new Binding("BindingContext.Fixture", source: page));
+                positionConverter.SetBinding(Sporty.Shared.Converters.DefaultTeamPositionConverter.FixtureProperty, new Binding("BindingContext.Fixture", source: page));
                 positionLabel.SetBinding(Label.TextProperty, new Binding("Position", converter: positionConverter));
                 positionGrid.Children.Add(positionLabel);
 

@@ -1,4 +1,4 @@
-namespace Selbenor.Shared.Pages.PhotoId;
+namespace Sporty.Shared.Pages.PhotoId;
 
 using System;
 using Shared.ViewModels.PhotoId;

@@ -1,10 +1,10 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
-using Selbenor.Maui.Extensions;
-using Selbenor.Shared.ViewModels.PriteDex;
+using Sporty.Maui.Extensions;
+using Sporty.Shared.ViewModels.PriteDex;
 using System.Linq;
 
-namespace Selbenor.Shared.Pages.PriteDex;
+namespace Sporty.Shared.Pages.PriteDex;
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class AddClassPage : ContentPage
 {

@@ -1,7 +1,7 @@
 using CommunityToolkit.Maui.Alerts;
 using CommunityToolkit.Maui.Core;
 
-namespace Selbenor.Shared.Pages.PriteDex;
+namespace Sporty.Shared.Pages.PriteDex;
 
 public partial class LocateLicencePage : ContentPage
 {

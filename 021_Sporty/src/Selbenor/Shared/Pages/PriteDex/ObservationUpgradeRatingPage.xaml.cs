@@ -1,7 +1,7 @@
-using Selbenor.Maui.Extensions;
-using Selbenor.Shared.ViewModels.PriteDex;
+using Sporty.Maui.Extensions;
+using Sporty.Shared.ViewModels.PriteDex;
 
-namespace Selbenor.Shared.Pages.PriteDex;
+namespace Sporty.Shared.Pages.PriteDex;
 
 public partial class ObservationUpgradeRatingPage : ContentPage
 {

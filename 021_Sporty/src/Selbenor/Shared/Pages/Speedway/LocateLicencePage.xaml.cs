@@ -1,7 +1,7 @@
-using Selbenor.Shared.ViewModels;
-using Selbenor.Shared.ViewModels.Speedway;
+using Sporty.Shared.ViewModels;
+using Sporty.Shared.ViewModels.Speedway;
 
-namespace Selbenor.Shared.Pages.Speedway;
+namespace Sporty.Shared.Pages.Speedway;
 
 public partial class LocateLicencePage : ContentPage
 {

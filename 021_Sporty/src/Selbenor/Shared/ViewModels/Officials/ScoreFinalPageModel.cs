@@ -1,15 +1,15 @@
 using System;
 using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.Input;
-using Selbenor.Application.Models.Officials;
-using Selbenor.Api.Officials.Models.Requests;
+using Sporty.Application.Models.Officials;
+using Sporty.Api.Officials.Models.Requests;
 using GarmeRen;
 using GarmeRen.Exceptions;
-using Selbenor.Shared.Dal.PersistenceModels.Officials;
-using Selbenor.Shared.Services;
-using Selbenor.Shared.Utilities;
+using Sporty.Shared.Dal.PersistenceModels.Officials;
+using Sporty.Shared.Services;
+using Sporty.Shared.Utilities;
 
-namespace Selbenor.Shared.ViewModels.Officials;
+namespace Sporty.Shared.ViewModels.Officials;
 
 public class ScoreFinalPageModel : BasePageModel
 {

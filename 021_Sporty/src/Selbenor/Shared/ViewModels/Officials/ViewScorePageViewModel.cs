@@ -3,27 +3,27 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
-using Selbenor.Api.Officials.ApiModels;
-using Selbenor.Application.Dal.Repository;
+using Sporty.Api.Officials.ApiModels;
+using Sporty.Application.Dal.Repository;
 using GarmeRen;
 using GarmeRen.Extensions;
 using GarmeRen.Officials;
-using Selbenor.Shared.Dal.PersistenceModels.Officials;
-using Selbenor.Shared.Dal.Repository;
-using Selbenor.Shared.Dal.Stores;
-using Selbenor.Shared.Extensions;
-using Selbenor.Shared.Models;
-using Selbenor.Shared.Pages;
-using Selbenor.Shared.Services;
+using Sporty.Shared.Dal.PersistenceModels.Officials;
+using Sporty.Shared.Dal.Repository;
+using Sporty.Shared.Dal.Stores;
+using Sporty.Shared.Extensions;
+using Sporty.Shared.Models;
+using Sporty.Shared.Pages;
+using Sporty.Shared.Services;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Point = Selbenor.Shared.Dal.PersistenceModels.Officials.Point;
+using Point = Sporty.Shared.Dal.PersistenceModels.Officials.Point;
 
-namespace Selbenor.Shared.ViewModels.Officials
+namespace Sporty.Shared.ViewModels.Officials
 {
     /// <summary>
     /// View model for one recorded fixture: loads both teams' points from the local repository,

@@ -2,17 +2,17 @@ using System.Collections.ObjectModel;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Flurl.Http;
-using Selbenor.Api.PriteDex;
-using Selbenor.Api.PriteDex.Requests;
-using Selbenor.Api.PriteDex.Response;
+using Sporty.Api.PriteDex;
+using Sporty.Api.PriteDex.Requests;
+using Sporty.Api.PriteDex.Response;
 using GarmeRen.Extensions;
 using GarmeRen.Models;
-using Selbenor.Shared.Extensions;
-using Selbenor.Shared.Managers;
-using Selbenor.Shared.Services;
-using Selbenor.Shared.ViewModels.PriteDex.CheckInOut;
+using Sporty.Shared.Extensions;
+using Sporty.Shared.Managers;
+using Sporty.Shared.Services;
+using Sporty.Shared.ViewModels.PriteDex.CheckInOut;
 
-namespace Selbenor.Shared.ViewModels.PriteDex;
+namespace Sporty.Shared.ViewModels.PriteDex;
 /// <summary>
 /// View model for the injury report form; Save stays disabled until every required answer,
 /// selection, description and at least one photo are present.

@@ -1,17 +1,17 @@
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
-using Selbenor.Api.PriteDex.Response;
+using Sporty.Api.PriteDex.Response;
 using GarmeRen;
 using GarmeRen.Enums;
 using GarmeRen.PriteDex;
-using Selbenor.Shared.Helpers;
-using Selbenor.Shared.Managers;
-using Selbenor.Shared.Models;
-using Selbenor.Shared.ViewModels.PriteDex;
-using Selbenor.Shared.ViewModels.Speedway;
+using Sporty.Shared.Helpers;
+using Sporty.Shared.Managers;
+using Sporty.Shared.Models;
+using Sporty.Shared.ViewModels.PriteDex;
+using Sporty.Shared.ViewModels.Speedway;
 using Flurl;
 using static GarmeRen.PriteDex.PriteDexRole;
-namespace Selbenor.Shared.ViewModels.PriteDex;
+namespace Sporty.Shared.ViewModels.PriteDex;
 /// <summary>
 /// Lists licence search results and opens the chosen driver's licence page.
 /// </summary>

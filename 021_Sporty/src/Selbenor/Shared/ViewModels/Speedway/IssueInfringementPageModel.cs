@@ -3,15 +3,15 @@ using System.Windows.Input;
 using Microsoft.Maui.Controls;
 using CommunityToolkit.Mvvm.Input;
 using Flurl.Http;
-using Selbenor.Api.Speedway;
-using Selbenor.Api.Speedway.Models;
-using Selbenor.Api.Speedway.Requests;
-using Selbenor.Api.Speedway.Response;
+using Sporty.Api.Speedway;
+using Sporty.Api.Speedway.Models;
+using Sporty.Api.Speedway.Requests;
+using Sporty.Api.Speedway.Response;
 using GarmeRen.Extensions;
-using Selbenor.Shared.Managers;
+using Sporty.Shared.Managers;
 using Task = System.Threading.Tasks.Task;
 
-namespace Selbenor.Shared.ViewModels.Speedway;
+namespace Sporty.Shared.ViewModels.Speedway;
 
 /// <summary>
 /// View model for issuing an infringement against the licence in Licence, which must be set before
@@ -35,7 +35,7 @@ public class IssueInfringementPageModel : SuccessPopupBaseModel
         _currentUser = userManager.CurrentUser();
 
         // This hint mirrors the prefix filter in EnteredRule, so the two must be changed together.
-        if (_currentUser.SpeedwayRole == Core.Speedway.Enums.SpeedwayRole.OwnerDriver)
+        if (_currentUser.SpeedwayRole == GarmeRen.Speedway.Enums.SpeedwayRole.OwnerDriver)
         {
             Message = "You can only search rules starting with M or R";
         }
@@ -292,9 +292,9 @@ public class IssueInfringementPageModel : SuccessPopupBaseModel
         }
     }
 
-    Core.Models.SelectListItem<int>[] _classes = [];
+    GarmeRen.Models.SelectListItem<int>[] _classes = [];
 
-    public Core.Models.SelectListItem<int>[] Classes
+    public GarmeRen.Models.SelectListItem<int>[] Classes
     {
         get => _classes;
         set
@@ -368,7 +368,7 @@ public class IssueInfringementPageModel : SuccessPopupBaseModel
 
             if (!value.IsNullOrWhiteSpace())
             {
-                if (_currentUser.SpeedwayRole == Core.Speedway.Enums.SpeedwayRole.OwnerDriver)
+                if (_currentUser.SpeedwayRole == GarmeRen.Speedway.Enums.SpeedwayRole.OwnerDriver)
                 {
                     if (!(value.StartsWith("M", StringComparison.CurrentCultureIgnoreCase)
                           || value.StartsWith("R", StringComparison.CurrentCultureIgnoreCase)))
@@ -379,7 +379,7 @@ public class IssueInfringementPageModel : SuccessPopupBaseModel
                         return;
                     }
                 }
-                else if (_currentUser.SpeedwayRole == Core.Speedway.Enums.SpeedwayRole.Official)
+                else if (_currentUser.SpeedwayRole == GarmeRen.Speedway.Enums.SpeedwayRole.Official)
                 {
                    if(!value.StartsWith("R", StringComparison.CurrentCultureIgnoreCase))
                     {
@@ -462,7 +462,7 @@ public class IssueInfringementPageModel : SuccessPopupBaseModel
 
             // The primary class always comes first and is preselected, followed by the additional
             // classes. Setting Licence to null throws here.
-            List<Core.Models.SelectListItem<int>> classes =
+            List<GarmeRen.Models.SelectListItem<int>> classes =
             [
                 new()
                 {
@@ -470,7 +470,7 @@ public class IssueInfringementPageModel : SuccessPopupBaseModel
                 }
             ];
 
-            classes.AddRange(_licence.AdditionalClasses.Select(x => new Core.Models.SelectListItem<int>
+            classes.AddRange(_licence.AdditionalClasses.Select(x => new GarmeRen.Models.SelectListItem<int>
             {
                 Text  =  x.Name
               , Value = x.Id
@@ -585,9 +585,9 @@ public class IssueInfringementPageModel : SuccessPopupBaseModel
     /// </summary>
     public bool IsSoundRule => SelectedRule?.RuleNumber?.StartsWith("MS5-1") == true;
 
-    Core.Models.SelectListItem<int>? _selectedClass;
+    GarmeRen.Models.SelectListItem<int>? _selectedClass;
 
-    public Core.Models.SelectListItem<int>? SelectedClass
+    public GarmeRen.Models.SelectListItem<int>? SelectedClass
     {
         get => _selectedClass;
         set

@@ -1,6 +1,6 @@
 using Flurl.Http;
 
-namespace Selbenor.Shared.ViewModels.Speedway;
+namespace Sporty.Shared.ViewModels.Speedway;
 
 /// <summary>
 /// Empty page model.

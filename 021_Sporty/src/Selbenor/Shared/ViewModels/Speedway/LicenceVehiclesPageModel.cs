@@ -3,13 +3,13 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Microsoft.Maui.Controls;
 using CommunityToolkit.Mvvm.Input;
-using Selbenor.Api.Speedway.Models;
-using Selbenor.Api.Speedway.Response;
+using Sporty.Api.Speedway.Models;
+using Sporty.Api.Speedway.Response;
 using GarmeRen.Extensions;
 using GarmeRen.Speedway.Enums;
 using Task = System.Threading.Tasks.Task;
 
-namespace Selbenor.Shared.ViewModels.Speedway;
+namespace Sporty.Shared.ViewModels.Speedway;
 
 /// <summary>
 /// Lists, links and unlinks vehicles for Licence, which must be set before the page appears.

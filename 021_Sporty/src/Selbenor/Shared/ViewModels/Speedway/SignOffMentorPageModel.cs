@@ -3,13 +3,13 @@ using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Storage;
-using Selbenor.Api.Speedway;
-using Selbenor.Api.Speedway.Requests;
-using Selbenor.Api.Speedway.Response;
-using Selbenor.Shared.Extensions;
-using Selbenor.Shared.Services;
+using Sporty.Api.Speedway;
+using Sporty.Api.Speedway.Requests;
+using Sporty.Api.Speedway.Response;
+using Sporty.Shared.Extensions;
+using Sporty.Shared.Services;
 
-namespace Selbenor.Shared.ViewModels.Speedway;
+namespace Sporty.Shared.ViewModels.Speedway;
 
 /// <summary>
 /// Page model for a mentor sign-off: at least one photo must be taken before the licence held in

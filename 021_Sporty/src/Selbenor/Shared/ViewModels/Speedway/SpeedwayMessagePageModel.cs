@@ -1,13 +1,13 @@
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
-using Selbenor.Api.Speedway;
+using Sporty.Api.Speedway;
 using GarmeRen.Abstractions;
 using GarmeRen.Speedway.Enums;
-using Selbenor.Shared.Dal.PersistenceModels.Officials;
-using Selbenor.Shared.Extensions;
-using Selbenor.Shared.Managers;
+using Sporty.Shared.Dal.PersistenceModels.Officials;
+using Sporty.Shared.Extensions;
+using Sporty.Shared.Managers;
 
-namespace Selbenor.Shared.ViewModels.Speedway;
+namespace Sporty.Shared.ViewModels.Speedway;
 
 /// <summary>
 /// Status page model: refreshes the user's speedway role and licences each time the page appears

@@ -1,4 +1,4 @@
-namespace Selbenor.Shared.ViewModels.Speedway;
+namespace Sporty.Shared.ViewModels.Speedway;
 
 /// <summary>
 /// Base for speedway pages that show a success popup once a submit completes.

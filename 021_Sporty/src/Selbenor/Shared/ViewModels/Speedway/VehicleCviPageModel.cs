@@ -1,15 +1,15 @@
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
-using Selbenor.Api.Speedway;
-using Selbenor.Api.Speedway.Response;
+using Sporty.Api.Speedway;
+using Sporty.Api.Speedway.Response;
 using GarmeRen.Abstractions;
 using GarmeRen.Extensions;
-using GarmeRen.SelbenorForms;
-using GarmeRen.SelbenorForms.Enums;
-using Selbenor.Shared.ViewModels.Speedway.Base;
+using GarmeRen.SportyForms;
+using GarmeRen.SportyForms.Enums;
+using Sporty.Shared.ViewModels.Speedway.Base;
 
-namespace Selbenor.Shared.ViewModels.Speedway;
+namespace Sporty.Shared.ViewModels.Speedway;
 
 /// <summary>
 /// Vehicle inspection form model: walks the form section by section, jumping ahead to unanswered
@@ -17,18 +17,18 @@ namespace Selbenor.Shared.ViewModels.Speedway;
 /// </summary>
 public class VehicleCviPageModel : VehicleBasePageModel
 {
-    private readonly IModelAdapter<FormResponse, SelbenorForm> _formAdapter;
-    private SelbenorForm _displayForm;
+    private readonly IModelAdapter<FormResponse, SportyForm> _formAdapter;
+    private SportyForm _displayForm;
     private int _sectionIndex;
     private bool _hasLoaded;
     private FormResponse _selbenorForm;
-    private readonly Core.Enums.SuperFormGroup _superFormGroup = Core.Enums.SuperFormGroup.SpeedwayCvi;
+    private readonly GarmeRen.Enums.SuperFormGroup _superFormGroup = GarmeRen.Enums.SuperFormGroup.SpeedwayCvi;
     private LoadModeType _loadMode;
     private int? _formResponseId;
 
     public VehicleCviPageModel()
     {
-        _formAdapter = new SpeedwayVehicleSingleDriverSectionFormResultToSelbenorForm();
+        _formAdapter = new SpeedwayVehicleSingleDriverSectionFormResultToSportyForm();
     }
 
     public override ICommand BackCommand
@@ -56,7 +56,7 @@ public class VehicleCviPageModel : VehicleBasePageModel
         }
     }
 
-    public SelbenorForm DisplayForm
+    public SportyForm DisplayForm
     {
         get => _displayForm;
         private set
@@ -96,7 +96,7 @@ public class VehicleCviPageModel : VehicleBasePageModel
         }
     }
 
-    private bool ValidateSectionAnswered(SelbenorFormSection section)
+    private bool ValidateSectionAnswered(SportyFormSection section)
     {
         // A required question counts as answered when it has a single answer, or, for an array
         // question, at least one array answer.
@@ -109,7 +109,7 @@ public class VehicleCviPageModel : VehicleBasePageModel
     {
         get
         {
-            return new Command<SelbenorFormSection>(_ =>
+            return new Command<SportyFormSection>(_ =>
             {
                 // Once every required pass/fail field is answered, Next jumps: to 999 (past every
                 // section) if all required fields are done, otherwise to the first section still
@@ -234,7 +234,7 @@ public class VehicleCviPageModel : VehicleBasePageModel
         IsLoading = true;
         await ErrorWrapperAsync(async () =>
         {
-            //this differs from the normal pattern of converting to SelbenorForm, mainly because of the need for the guid which is on the response
+            //this differs from the normal pattern of converting to SportyForm, mainly because of the need for the guid which is on the response
             _selbenorForm = LoadMode switch
             {
                 LoadModeType.Edit => await SpeedwayApiClient.GetFormAsync(Vehicle.AssetId, _superFormGroup, true),

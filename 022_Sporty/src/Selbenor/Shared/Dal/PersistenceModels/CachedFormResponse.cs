@@ -1,11 +1,11 @@
 using Newtonsoft.Json;
-using Selbenor.Api.Mimevo.Response;
+using Sporty.Api.Mimevo.Response;
 using GarmeRen.Enums;
-using Selbenor.Shared.Dal.PersistenceModels.Mimevo;
+using Sporty.Shared.Dal.PersistenceModels.Mimevo;
 using SQLite;
 using System;
 
-namespace Selbenor.Shared.Dal.PersistenceModels
+namespace Sporty.Shared.Dal.PersistenceModels
 {
     public class CachedFormResponse
     {

@@ -1,6 +1,6 @@
 using SQLite;
 
-namespace Selbenor.Shared.Dal.PersistenceModels
+namespace Sporty.Shared.Dal.PersistenceModels
 {
     public class MigrationSetting
     {

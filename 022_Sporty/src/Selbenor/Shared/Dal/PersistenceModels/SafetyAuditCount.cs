@@ -1,7 +1,7 @@
 using SQLite;
 using System;
 
-namespace Selbenor.Shared.Dal.PersistenceModels
+namespace Sporty.Shared.Dal.PersistenceModels
 {
     public class SafetyAuditCount
     {

@@ -1,10 +1,10 @@
 using System.Linq.Expressions;
-using Selbenor.Api.Mimevo.Models;
+using Sporty.Api.Mimevo.Models;
 using GarmeRen.Services;
-using Selbenor.Shared.Helpers.Extensions;
-using Selbenor.Shared.Messages;
-using Selbenor.Shared.Services.Mimevo;
-using Selbenor.Shared.Views.Mimevo;
+using Sporty.Shared.Helpers.Extensions;
+using Sporty.Shared.Messages;
+using Sporty.Shared.Services.Mimevo;
+using Sporty.Shared.Views.Mimevo;
 using Xamarin.Auth;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.CommunityToolkit.UI.Views.Options;
@@ -12,7 +12,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Selbenor.Shared.Pages.Mimevo
+namespace Sporty.Shared.Pages.Mimevo
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MeetDetailPage : ContentPage

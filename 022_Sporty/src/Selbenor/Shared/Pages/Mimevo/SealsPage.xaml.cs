@@ -1,10 +1,10 @@
 using GarmeRen.BatchApi.PriteDex;
-using Selbenor.Shared.ViewModels.Mimevo;
+using Sporty.Shared.ViewModels.Mimevo;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Selbenor.Shared.Pages.Mimevo
+namespace Sporty.Shared.Pages.Mimevo
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SealsPage : ContentPage

@@ -3,15 +3,15 @@ using System.Threading.Tasks;
 using CarouselView.FormsPlugin.Abstractions;
 using GarmeRen.Officials;
 using GarmeRen.Tools;
-using Selbenor.Shared.Dal.PersistenceModels.Officials;
-using Selbenor.Shared.Helpers;
-using Selbenor.Shared.Interfaces;
-using Selbenor.Shared.Utils;
-using Selbenor.Shared.ViewModels.Officials;
+using Sporty.Shared.Dal.PersistenceModels.Officials;
+using Sporty.Shared.Helpers;
+using Sporty.Shared.Interfaces;
+using Sporty.Shared.Utils;
+using Sporty.Shared.ViewModels.Officials;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
-namespace Selbenor.Shared.Pages.Officials
+namespace Sporty.Shared.Pages.Officials
 {
     public partial class GamesPage : ContentPage, IPage
     {

@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
-using Selbenor.Shared.Interfaces;
-using Selbenor.Shared.ViewModels.Officials;
+using Sporty.Shared.Interfaces;
+using Sporty.Shared.ViewModels.Officials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace Selbenor.Shared.Pages.Officials
+namespace Sporty.Shared.Pages.Officials
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PointPage : ContentPage,IPage

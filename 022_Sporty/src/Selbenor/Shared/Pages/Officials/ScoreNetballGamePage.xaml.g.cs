@@ -4,7 +4,7 @@
 using GarmeRen.Officials;
 using Xamarin.Forms;
 
-namespace Selbenor.Shared.Pages.Officials
+namespace Sporty.Shared.Pages.Officials
 {
     public partial class ScoreNetballGamePage : global::Xamarin.Forms.ContentPage
     {

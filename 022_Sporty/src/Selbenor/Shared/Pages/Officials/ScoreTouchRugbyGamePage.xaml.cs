@@ -1,12 +1,12 @@
 using System;
-using Selbenor.Shared.Translations;
-using Selbenor.Shared.Util;
-using Selbenor.Shared.ViewModels.Officials;
+using Sporty.Shared.Translations;
+using Sporty.Shared.Util;
+using Sporty.Shared.ViewModels.Officials;
 using Xamarin.Forms;
 using Xamarin.Forms.PancakeView;
 using Xamarin.Forms.Xaml;
 
-namespace Selbenor.Shared.Pages.Officials
+namespace Sporty.Shared.Pages.Officials
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ScoreTouchRugbyGamePage : ContentPage, Interfaces.IPage

@@ -1,13 +1,13 @@
 using System;
-using Selbenor.Shared.Dto;
-using Selbenor.Shared.Interfaces;
-using Selbenor.Shared.ViewModels.Officials;
+using Sporty.Shared.Dto;
+using Sporty.Shared.Interfaces;
+using Sporty.Shared.ViewModels.Officials;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
 
-namespace Selbenor.Shared.Pages.Officials
+namespace Sporty.Shared.Pages.Officials
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TeamSheetPage : ContentPage, IPage

@@ -1,13 +1,13 @@
 using FFImageLoading.Forms;
 using GarmeRen.General;
-using Selbenor.Shared.Converters;
-using Selbenor.Shared.Interfaces;
-using Selbenor.Shared.ViewModels.Officials;
+using Sporty.Shared.Converters;
+using Sporty.Shared.Interfaces;
+using Sporty.Shared.ViewModels.Officials;
 using Xamarin.Forms;
 using Xamarin.Forms.PancakeView;
 using Xamarin.Forms.Xaml;
 
-namespace Selbenor.Shared.Pages.Officials
+namespace Sporty.Shared.Pages.Officials
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ViewTouchScorePage : ContentPage, IPage
@@ -254,7 +254,7 @@ namespace Selbenor.Shared.Pages.Officials
             mainGrid.Children.Add(PointsList);
 
             // Footer with submission details and actions
-            var footerGrid = new Grid { BackgroundColor = FindResource<Color>("SelbenorBlack") };
+            var footerGrid = new Grid { BackgroundColor = FindResource<Color>("SportyBlack") };
             Grid.SetColumn(footerGrid, 0);
             Grid.SetColumnSpan(footerGrid, 2);
             Grid.SetRow(footerGrid, 2);

@@ -1,10 +1,10 @@
 using System;
 using System.Threading.Tasks;
-using Selbenor.Shared.ViewModels.PriteDex;
+using Sporty.Shared.ViewModels.PriteDex;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
-namespace Selbenor.Shared.Pages.PriteDex
+namespace Sporty.Shared.Pages.PriteDex
 {
     public partial class ProtestOutcomePage : ContentPage
     {

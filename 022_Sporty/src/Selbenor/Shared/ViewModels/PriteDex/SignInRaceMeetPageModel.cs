@@ -4,21 +4,21 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Selbenor.Api.PriteDex;
-using Selbenor.Api.PriteDex.Requests;
-using Selbenor.Api.PriteDex.Response;
+using Sporty.Api.PriteDex;
+using Sporty.Api.PriteDex.Requests;
+using Sporty.Api.PriteDex.Response;
 using GarmeRen.Abstractions;
 using GarmeRen.Extensions;
 using GarmeRen.General;
 using GarmeRen.PriteDex;
-using Selbenor.Shared.Dal.PersistenceModels.Officials;
-using Selbenor.Shared.Managers;
-using Selbenor.Shared.Models;
-using Selbenor.Shared.Services;
+using Sporty.Shared.Dal.PersistenceModels.Officials;
+using Sporty.Shared.Managers;
+using Sporty.Shared.Models;
+using Sporty.Shared.Services;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
 
-namespace Selbenor.Shared.ViewModels.PriteDex
+namespace Sporty.Shared.ViewModels.PriteDex
 {
     /// <summary>
     /// Defines the <see cref="SignInRaceMeetPageModel" />.

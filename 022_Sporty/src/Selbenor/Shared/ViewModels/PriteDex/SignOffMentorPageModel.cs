@@ -4,15 +4,15 @@ using System.Linq;
 using System.Windows.Input;
 using Plugin.Media.Abstractions;
 using Plugin.Permissions.Abstractions;
-using Selbenor.Api.PriteDex;
-using Selbenor.Api.PriteDex.Requests;
-using Selbenor.Api.PriteDex.Response;
-using Selbenor.Shared.Extensions;
-using Selbenor.Shared.Services;
+using Sporty.Api.PriteDex;
+using Sporty.Api.PriteDex.Requests;
+using Sporty.Api.PriteDex.Response;
+using Sporty.Shared.Extensions;
+using Sporty.Shared.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
-namespace Selbenor.Shared.ViewModels.PriteDex
+namespace Sporty.Shared.ViewModels.PriteDex
 {
     /// <summary>
     /// Defines the <see cref="SignOffMentorPageModel" />.

@@ -188,12 +188,12 @@ namespace Sporty.Shared.Dal.Stores
         {
             var sportType = Connection.Table<Fixture>().First(x => x.Id == fixtureId).SportType;
             AdditionalPositions additional = new AdditionalPositions();
-            if (sportType == Core.General.SportType.SoftballZalderen)
+            if (sportType == GarmeRen.General.SportType.SoftballZalderen)
             {
                 // For softball this may insert default lineup rows for the team.
                 additional = SoftballLineupStore.Current.AdditionalPositions(fixtureId, teamId);
             }
-            else if (sportType == Core.General.SportType.JuniorRugby)
+            else if (sportType == GarmeRen.General.SportType.JuniorRugby)
             {
                 additional = new AdditionalPositionsService().MemberPositionsForFixture(fixtureId);
             }

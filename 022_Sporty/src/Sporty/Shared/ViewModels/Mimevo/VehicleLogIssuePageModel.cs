@@ -19,9 +19,9 @@ namespace Sporty.Shared.ViewModels.Mimevo
     public class VehicleLogIssuePageModel : VehicleBasePageModel
     {
         private readonly IMimevoFormService _formService;
-        private readonly Core.Abstractions.IModelAdapter<Api.Mimevo.Response.FormResponse, SportyForm> _formAdapter;
+        private readonly GarmeRen.Abstractions.IModelAdapter<Api.Mimevo.Response.FormResponse, SportyForm> _formAdapter;
 
-        private readonly Core.Enums.FormGroup _formGroup = FormGroup.MimevoVehicleIssue;
+        private readonly GarmeRen.Enums.FormGroup _formGroup = FormGroup.MimevoVehicleIssue;
 
         public VehicleLogIssuePageModel(IMimevoFormService formService)
         {

@@ -28,7 +28,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
 	public class VehiclePostSessionInspectionPageModel : VehicleBasePageModel
     {
         private readonly IMimevoFormService _formService;
-        private readonly Core.Abstractions.IModelAdapter<FormResponse, SportyForm> _formAdapter;
+        private readonly GarmeRen.Abstractions.IModelAdapter<FormResponse, SportyForm> _formAdapter;
         
         private readonly FormGroup _formGroup = FormGroup.MimevoPostSessionInspection;
 

@@ -31,7 +31,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
 	public class VehicleSafetyAuditPageModel : VehicleBasePageModel
 	{
 		private readonly IMimevoFormService _formService;
-		private readonly Core.Abstractions.IModelAdapter<FormResponse, SportyForm> _formAdapter;
+		private readonly GarmeRen.Abstractions.IModelAdapter<FormResponse, SportyForm> _formAdapter;
 
 		private readonly FormGroup _formGroup = FormGroup.MimevoVehicleSafetyAudit;
 

@@ -124,7 +124,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
             
             foreach (var section in DisplayForm.Sections)
             {
-                var item = section.Questions.FirstOrDefault(q => q.QuestionType == Core.SportyForms.Enums.QuestionType.PassFail);
+                var item = section.Questions.FirstOrDefault(q => q.QuestionType == GarmeRen.SportyForms.Enums.QuestionType.PassFail);
                 if (item != null)
                 {
                     response.Add(new PassFailListItem

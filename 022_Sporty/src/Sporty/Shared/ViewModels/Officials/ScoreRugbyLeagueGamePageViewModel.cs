@@ -1,7 +1,7 @@
 namespace Sporty.Shared.ViewModels.Officials
 {
-    using Core.Extensions;
-    using Core.Officials;
+    using GarmeRen.Extensions;
+    using GarmeRen.Officials;
     using Dal;
     using Dal.PersistenceModels.Officials;
     using Dto;
@@ -14,7 +14,7 @@ namespace Sporty.Shared.ViewModels.Officials
     using System.Diagnostics;
     using System.Linq;
     using System.Threading.Tasks;
-    using Core.Exceptions;
+    using GarmeRen.Exceptions;
     using Pages.Officials;
     using Services;
     using Acr.UserDialogs;

@@ -8,7 +8,7 @@ using Sporty.Shared.Managers;
 using Xamarin.CommunityToolkit.Helpers;
 using Xamarin.Forms;
 
-using Core.Speedway.Enums;
+using GarmeRen.Speedway.Enums;
 
 /// <summary>
 /// Waiting screen. Each time it appears it asks the server for the user's role and licence. Once
@@ -18,7 +18,7 @@ public class ApprovalPageModel : BasePageModel
 {
     private readonly ISpeedwayApiClient _speedwayApiClient;
     private readonly IUserManager _userManager;
-    private Core.Abstractions.LoginTarget _loginTarget;
+    private GarmeRen.Abstractions.LoginTarget _loginTarget;
 
     public ApprovalPageModel(ISpeedwayApiClient speedwayApiClient, IUserManager userManager)
     {
@@ -33,7 +33,7 @@ public class ApprovalPageModel : BasePageModel
     });
 
 
-    public Core.Abstractions.LoginTarget LoginTarget
+    public GarmeRen.Abstractions.LoginTarget LoginTarget
     {
         get { return _loginTarget; }
         set

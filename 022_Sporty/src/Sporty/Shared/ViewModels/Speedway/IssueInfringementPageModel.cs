@@ -37,7 +37,7 @@ namespace Sporty.Shared.ViewModels.Speedway {
       // Captured once here, so role checks and the last-track update use this snapshot rather than
       // a fresh read.
       _currentUser = userManager.CurrentUser();
-      if (_currentUser.SpeedwayRole == Core.Speedway.Enums.SpeedwayRole.Chairman)
+      if (_currentUser.SpeedwayRole == GarmeRen.Speedway.Enums.SpeedwayRole.Chairman)
         Message = "You can only search rules starting with M or R";
       else
         Message = "You can only search rules starting with R";
@@ -315,7 +315,7 @@ namespace Sporty.Shared.ViewModels.Speedway {
         // entry clears them.
         if (!value.IsNullOrWhiteSpace()) {
           // Roles other than Chairman and Steward get no prefix restriction.
-          if (_currentUser.SpeedwayRole == Core.Speedway.Enums.SpeedwayRole.Chairman) {
+          if (_currentUser.SpeedwayRole == GarmeRen.Speedway.Enums.SpeedwayRole.Chairman) {
             if (!value.StartsWith("M", StringComparison.CurrentCultureIgnoreCase)
                 && !value.StartsWith("R", StringComparison.CurrentCultureIgnoreCase)) {
               DialogService.Toast("You can only search for rules starting with M or R", true);
@@ -325,7 +325,7 @@ namespace Sporty.Shared.ViewModels.Speedway {
               OnPropertyChanged(nameof(EnteredRule));
               return;
             }
-          } else if (_currentUser.SpeedwayRole == Core.Speedway.Enums.SpeedwayRole.Steward
+          } else if (_currentUser.SpeedwayRole == GarmeRen.Speedway.Enums.SpeedwayRole.Steward
                      && !value.StartsWith("R", StringComparison.CurrentCultureIgnoreCase)) {
             DialogService.Toast("You can only search for rules starting with R", true);
             enteredRule = "";

@@ -72,7 +72,7 @@ namespace Sporty.Shared.ViewModels.Speedway
         {
             // The role starts as Unknown. If the request fails, the stored user is left unchanged
             // and the error is swallowed, so the page still shows.
-            var role = Core.Speedway.Enums.SpeedwayRole.Unknown;
+            var role = GarmeRen.Speedway.Enums.SpeedwayRole.Unknown;
             try
             {
                 var response = await _speedwayApiClient.MeAsync();

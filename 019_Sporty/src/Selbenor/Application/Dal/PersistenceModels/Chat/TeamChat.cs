@@ -1,7 +1,7 @@
 using System;
 using SQLite;
 
-namespace Selbenor.Application.Dal.PersistenceModels.Chat;
+namespace Sporty.Application.Dal.PersistenceModels.Chat;
 /// <summary>
 /// One row per team, keyed by the supplied TeamId. This class raises no change notifications.
 /// </summary>

@@ -1,7 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using Sqlite = SQLite;
 
-namespace Selbenor.Application.Dal.PersistenceModels.Chat;
+namespace Sporty.Application.Dal.PersistenceModels.Chat;
 
 public partial class TeamChatMessage : ObservableObject
 {

@@ -3,7 +3,7 @@ using SQLite;
 
 #pragma warning disable CS8618
 // ReSharper disable UnassignedGetOnlyAutoProperty
-namespace Selbenor.Application.Dal.PersistenceModels.Officials;
+namespace Sporty.Application.Dal.PersistenceModels.Officials;
 /// <summary>
 /// Id is the key and is supplied by the caller, not generated.
 /// </summary>

@@ -6,7 +6,7 @@ using GarmeRen.Helpers;
 using GarmeRen.Models;
 #pragma warning disable CS8618
 
-namespace Selbenor.Application.Dal.PersistenceModels.Officials;
+namespace Sporty.Application.Dal.PersistenceModels.Officials;
 
 /// <summary>
 /// Game settings for one fixture, one row per FixtureId. Disputed periods are stored as a JSON int

@@ -2,7 +2,7 @@ using SQLite;
 
 #pragma warning disable CS8618
 // ReSharper disable UnassignedGetOnlyAutoProperty
-namespace Selbenor.Application.Dal.PersistenceModels.Officials;
+namespace Sporty.Application.Dal.PersistenceModels.Officials;
 
 /// <summary>
 /// SQLite assigns Id, and nothing here keeps UserId unique.

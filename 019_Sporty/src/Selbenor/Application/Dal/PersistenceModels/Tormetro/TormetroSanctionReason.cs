@@ -2,7 +2,7 @@ using SQLite;
 
 #pragma warning disable CS8618
 // ReSharper disable UnassignedGetOnlyAutoProperty
-namespace Selbenor.Application.Dal.PersistenceModels.Tormetro;
+namespace Sporty.Application.Dal.PersistenceModels.Tormetro;
 /// <summary>
 /// There is no primary key, so SQLite-net cannot update or delete these rows by object.
 /// </summary>

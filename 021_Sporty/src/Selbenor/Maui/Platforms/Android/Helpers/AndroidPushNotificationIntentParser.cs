@@ -1,6 +1,6 @@
-using Selbenor.Maui.Utils.PushNotification;
+using Sporty.Maui.Utils.PushNotification;
 
-namespace Selbenor.Maui.Platforms.Android.Helpers;
+namespace Sporty.Maui.Platforms.Android.Helpers;
 
 /// <summary>
 /// Reads push values from the extras of an Android intent, e.g. one launched by tapping a

@@ -1,7 +1,7 @@
 using Firebase.Messaging;
-using Selbenor.Maui.Utils.PushNotification;
+using Sporty.Maui.Utils.PushNotification;
 
-namespace Selbenor.Maui.Platforms.Android.Helpers;
+namespace Sporty.Maui.Platforms.Android.Helpers;
 
 // Our custom concrete push notification parser for Android
 internal class AndroidPushNotificationParser : PushNotificationParser

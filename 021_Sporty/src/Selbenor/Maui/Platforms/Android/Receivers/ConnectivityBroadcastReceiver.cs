@@ -3,7 +3,7 @@ using Android.Content;
 using Android.Net;
 using Microsoft.Maui.Networking;
 
-namespace Selbenor.Maui.Platforms.Android.Receivers;
+namespace Sporty.Maui.Platforms.Android.Receivers;
 
 [BroadcastReceiver(Enabled = true, Exported = false)]
 [IntentFilter(new[] { ConnectivityManager.ConnectivityAction })]

@@ -12,7 +12,7 @@ using Xamarin.Forms;
 
 namespace Sporty.Shared.Dal.PersistenceModels.Officials
 {
-    public class Fixture : Core.Models.BindableModel, IId
+    public class Fixture : GarmeRen.Models.BindableModel, IId
     {
         public int? AwayScore { get; set; }
 
