@@ -1,13 +1,12 @@
 using Plugin.Firebase.Auth;
 using Microsoft.Maui.Controls.Maps;
 using Microsoft.Maui.LifecycleEvents;
+#if ANDROID
 using Plugin.Firebase.Core.Platforms.Android;
-using Sporty.Application.Services.General;
-using Sporty.Maui.Handlers;
+#endif
 using CommunityToolkit.Maui;
 using CommunityToolkit.Maui.Core;
 using Autofac.Extras.CommonServiceLocator;
-using Sporty.Maui.Providers;
 using ZXing.Net.Maui.Controls;
 
 // ReSharper disable UnusedVariable
@@ -16,17 +15,36 @@ namespace Sporty.Maui;
 
 public static class MauiProgram
 {
+    public static MauiApp CreateMauiApp()
+    {
+        var builder = MauiApp.CreateBuilder();
+        builder
+            .UseMauiApp<App>()
+            .UseMauiCommunityToolkit()
+            .RegisterFirebaseServices()
+            .ConfigureFonts(fonts =>
+            {
+                fonts.AddFont("FontAwesomeSolid.otf", "FontAwesomeSolid");
+                fonts.AddFont("FontAwesomeRegular.otf", "FontAwesomeRegular");
+                fonts.AddFont("FontAwesomeBrands.otf", "FontAwesomeBrands");
+            });
+
+        return builder.Build();
+    }
+
     /// <summary>
     /// Adds an Android OnCreate lifecycle hook so CrossFirebase is initialized with the activity
     /// before Firebase Auth is resolved from the container.
     /// </summary>
     private static MauiAppBuilder RegisterFirebaseServices(this MauiAppBuilder builder)
     {
+#if ANDROID
         builder.ConfigureLifecycleEvents(events =>
         {
             events.AddAndroid(android => android.OnCreate((activity, _) =>
                                                               CrossFirebase.Initialize(activity)));
         });
+#endif
 
         // Resolved lazily through a factory, so CrossFirebaseAuth.Current is read on first request
         // rather than at registration time.
