@@ -12,6 +12,7 @@ global using Microsoft.Maui.Graphics;
 global using GestureRecognizers = Microsoft.Maui.Controls.GestureRecognizers;
 global using Shape = Microsoft.Maui.Controls.Shapes.Shape;
 global using MainThread = Microsoft.Maui.ApplicationModel.MainThread;
+global using SelectionChangedEventArgs = Microsoft.Maui.Controls.SelectionChangedEventArgs;
 global using GardaRia.Controls;
 global using System.Diagnostics.CodeAnalysis;
 global using System.Globalization;

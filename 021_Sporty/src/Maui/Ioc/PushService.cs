@@ -1,5 +1,7 @@
+#if ANDROID
 using Android.Util;
 using Firebase.Messaging;
+#endif
 using Microsoft.Extensions.Logging;
 using GarmeRen;
 using GarmeRen.Enums;
@@ -26,6 +28,7 @@ public class PushService : IPushService
 	/// <param name="unsubscribe">List of tags to Unsubscribe from.</param>
 	public async Task RegisterTagsAsync(string[] tags, string[] unsubscribe)
 	{
+#if ANDROID // Firebase topics through the Android binding; elsewhere nothing is subscribed.
 		await Task.Run(() =>
 			{
 				if (string.IsNullOrWhiteSpace(MainActivity.NotificationRegistrationId))
@@ -72,10 +75,12 @@ public class PushService : IPushService
 				Log.Info("SPORTY", "Registered with Firebase for tags " + string.Join(", ", tags));
 			}
 		).ConfigureAwait(false);
+#endif
 	}
 
     public async Task UnsubscribeAsync(string topic)
     {
+#if ANDROID
 		await Task.Run(() =>
 		{
 			// Without a registration id this returns before storing anything, so no pending
@@ -112,6 +117,7 @@ public class PushService : IPushService
 				// Nothing to do, unsubscribe will be handled in Background when it connects to the network
 			}
 		}).ConfigureAwait(false);
+#endif
     }
 
     /// <summary>
@@ -120,6 +126,7 @@ public class PushService : IPushService
     /// <param name="topic"></param>
     public async Task SubscribeAsync(string topic)
     {
+#if ANDROID
 		await Task.Run(() =>
 		{
 			if (string.IsNullOrWhiteSpace(MainActivity.NotificationRegistrationId))
@@ -138,6 +145,7 @@ public class PushService : IPushService
 				FirebaseMessaging.Instance.SubscribeToTopic(eTopic);
 			}
 		}).ConfigureAwait(false);
+#endif
     }
 
     public PushService(ILogger<PushService> logger)

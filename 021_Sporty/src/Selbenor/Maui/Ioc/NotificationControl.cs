@@ -1,4 +1,6 @@
+#if ANDROID
 using Android.App;
+#endif
 using Sporty.Shared.Interfaces;
 
 namespace Sporty.Maui.Ioc;
@@ -10,7 +12,9 @@ public class NotificationControl : INotificationControl
 	/// </summary>
 	public void ClearBadgeCount()
 	{
+#if ANDROID // Android's notification manager; elsewhere there is no badge to clear.
 		var notificationManager = (NotificationManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.NotificationService);
 		notificationManager.CancelAll();
+#endif
     }
 }

@@ -9,15 +9,6 @@ namespace Sporty.Shared.Pages.Mimevo;
 public partial class VehiclePage : ContentPage
 {
 
-	public VehiclePage(VehiclePageModel model)
-    {
-        InitializeComponent();
-        BindingContext = AsBindingContext(model);
-        // The "as" cast yields null when the resource is missing or not a HashSet<string>; a
-        // missing key throws instead, so the XAML must define ActionsMenu.
-        SetMenuOptions(model, this.Resources["ActionsMenu"] as HashSet<string>);
-    }
-
     private static void SetMenuOptions(VehiclePageModel model, HashSet<string> menuOptions)
     {
         // A null model is skipped here, leaving the page with a null binding context and no menu.

@@ -13,23 +13,6 @@ namespace Sporty.Shared.Pages.Officials;
 /// </summary>
 public partial class ScoreBasketballGamePage : ContentPage
 {
-    /// <summary>
-    /// Initializes a new instance of the <see cref="ScoreBasketballGamePage"/> class.
-    /// </summary>
-    public ScoreBasketballGamePage()
-    {
-        InitializeComponent();
-        // InitializeComponent must run first, because it assigns PointsList at its end.
-        // MainDisplayInfo.Height is in pixels, not device-independent units, so a 2400 px tall
-        // screen requests 1200.
-        PointsList.HeightRequest = DeviceDisplay.MainDisplayInfo.Height / 2;
-    }
-
-    private void PlayerPicker_OnSelectedIndexChanged(object? sender, EventArgs e)
-    {
-        // Dropping focus once a player is chosen closes the picker instead of leaving it open.
-        PlayerPicker.Unfocus();
-    }
 
     /// <summary>
     /// Builds the whole page in code. The names are registered and the fields assigned last, so the

@@ -13,14 +13,6 @@ public partial class ScoreBasketballGamePage : ContentPage
 {
 	#region Constructors
 
-	/// <summary>
-	/// Initializes a new instance of the <see cref="ScoreBasketballGamePage" /> class.
-	/// </summary>
-	public ScoreBasketballGamePage()
-    {
-        InitializeComponent();
-    }
-
     #endregion
 
     #region Private Methods
@@ -175,26 +167,6 @@ public partial class ScoreBasketballGamePage : ContentPage
 
             return periodLayout;
         });
-    }
-
-    /// <summary>
-    /// Looks up a resource on the page first and then on the application.
-    /// </summary>
-    private object FindResource(string key)
-    {
-        // Page resources are checked first so they override application ones with the same key.
-        if (Resources != null && Resources.TryGetValue(key, out var value))
-        {
-            return value;
-        }
-
-        if (Application.Current?.Resources != null && Application.Current.Resources.TryGetValue(key, out value))
-        {
-            return value;
-        }
-
-        // An unknown key yields null rather than throwing.
-        return null;
     }
 
     #endregion

@@ -11,12 +11,6 @@ namespace Sporty.Shared.Pages.Officials;
 [XamlFilePath("Pages\\Officials\\ScoreBasketballGamePage.xaml")]
 public partial class ScoreBasketballGamePage : ContentPage
 {
-    public ScoreBasketballGamePage(ScoreBasketballGamePageModel pageModel)
-    {
-        // InitializeComponent builds the controls declared in the paired XAML file, and named
-        // elements stay null until it runs, so any setup touching them must follow this call.
-        InitializeComponent();
-    }
 
     private sealed class AwardChangedHandler
     {

@@ -12,10 +12,6 @@ using Maui = Microsoft.Maui;
 
 public partial class ScoreFootballGamePage : ContentPage
 {
-	public ScoreFootballGamePage()
-	{
-		InitializeComponent();
-	}
 
 	/// <summary>
 	/// Builds one period card. Its binding context is a single scoring period.

@@ -22,12 +22,6 @@ public partial class ScoreHockeyGamePage : ContentPage
     ScrollView Scrollie;
     VerticalStackLayout PointsList;
 
-    public ScoreHockeyGamePage()
-    {
-        _log = Ioc.Default.GetRequiredService<ILog>();
-        InitializeComponent();
-    }
-
     /// <summary>
     /// Tells nullable analysis that these fields are assigned here, so the constructor satisfies
     /// non-null rules by calling this method.
@@ -447,39 +441,6 @@ public partial class ScoreHockeyGamePage : ContentPage
 
         Content = mainGrid;
     }
-
-    private void PlayerPicker_OnSelectedIndexChanged(object? sender, EventArgs e)
-    {
-        // Forwards the raw index, which is -1 when the picker has no selection.
-        if (BindingContext is ScoreHockeyGameViewModel vm)
-            vm.PlayerPickerSelectionIndex = GoalScorerPlayerPicker.SelectedIndex;
-    }
-
-    protected override async void OnDisappearing()
-    {
-        base.OnDisappearing();
-
-        if (BindingContext is ScoreHockeyGameViewModel vm)
-            await vm.PageDissappearing();
-    }
-
-    protected override async void OnAppearing()
-    {
-        base.OnAppearing();
-
-        // The method is async void, so any exception from the view model is caught here; otherwise
-        // it would escape and could not be awaited.
-        try
-        {
-            if (BindingContext is ScoreHockeyGameViewModel vm)
-                await vm.PageAppearing();
-        }
-        catch (Exception ex)
-        {
-            _log.Exception(ex);
-            await Shell.Current.ShowError();
-        }
-    }
     
     int pagesScrolliesAreContainedWithin;
     protected override async void OnSizeAllocated(double width, double height)
@@ -500,11 +461,4 @@ public partial class ScoreHockeyGamePage : ContentPage
     }
 
     private int _pointListHeight;
-    void PointsList_OnSizeChanged(object? sender, EventArgs e)
-    {
-        // Overwrites any ListHeight set in OnSizeAllocated each time the scroll view resizes.
-        _pointListHeight = (int)PointsList.Height;
-        if (BindingContext is ScoreHockeyGameViewModel vm)
-            vm.ListHeight = _pointListHeight;
-    }
 }

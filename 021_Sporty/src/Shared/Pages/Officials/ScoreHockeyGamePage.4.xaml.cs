@@ -7,10 +7,6 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class ScoreHockeyGamePage : ContentPage
 {
-    public ScoreHockeyGamePage()
-    {
-        InitializeComponent();
-    }
 
     /// <summary>
     /// Looks in the page's own resources first, then the application's. The application

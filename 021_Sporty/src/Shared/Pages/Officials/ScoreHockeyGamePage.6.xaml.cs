@@ -29,12 +29,6 @@ using IDispatcher = Sporty.Application.Providers.IDispatcher;
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ScoreHockeyGamePage : ContentPage
 {
-    public ScoreHockeyGamePage()
-    {
-        InitializeComponent();
-        
-        this.SetDynamicResource(BackgroundProperty, "AppBackgroundColorKey");
-    }
 
     /// <summary>
     /// Builds one score row: the minute badge in the centre, with the point details and icon on the

@@ -9,16 +9,6 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class ScoreRugbyGamePage : ContentPage
 {    
-    /// <summary>
-    /// Bindings are applied after InitializeComponent because the named elements don't exist until
-    /// then.
-    /// </summary>
-    public ScoreRugbyGamePage()
-        {
-            InitializeComponent();
-
-            ApplyBindings();
-        }
 
     private void ApplyBindings()
     {

@@ -6,6 +6,6 @@ namespace Sporty.Shared.Pages.Officials;
 /// <summary>
 /// Declares no members, so it behaves as a plain ContentPage.
 /// </summary>
-public class ScoreRugbyGamePage : ContentPage
+public partial class ScoreRugbyGamePage : ContentPage
 {
 }

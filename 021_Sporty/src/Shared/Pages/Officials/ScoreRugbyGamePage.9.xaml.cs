@@ -11,18 +11,8 @@ using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Application.Interfaces.Officials;
 using Sporty.Shared.Models;
 
-[XamlFilePath("Pages\\Officials\\ScoreRugbyGamePage.xaml")]
 public partial class ScoreRugbyGamePage : ContentPage
 {
-	public ScoreRugbyGamePage()
-	{
-#nullable disable
-		this.InitializeComponent();
-#nullable restore
-
-		this.BindingContext = new ScoreRugbyGamePageViewModel(
-            (IRugbyService)MauiProgram.CurrentServiceProvider.GetService(typeof(IRugbyService))) { Page = this };
-	}
 
 	// Builds one row of the score list for a ScoreRow item.
 	private object LoadScoreRowTemplate()

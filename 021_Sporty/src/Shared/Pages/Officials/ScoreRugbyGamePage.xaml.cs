@@ -13,7 +13,6 @@ using static Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific.Picker;
 
 namespace Sporty.Shared.Pages.Officials;
 
-[XamlFilePath("Pages\\Officials\\ScoreRugbyGamePage.xaml")]
 public partial class ScoreRugbyGamePage : ContentPage
 {
     private readonly bool _resolvingDisputes;

@@ -22,16 +22,6 @@ public partial class ScoreRugbyLeagueGamePage : ContentPage
     private ScrollView Scrollie;
     private VerticalStackLayout PointsList;
 
-    public ScoreRugbyLeagueGamePage(ScoreRugbyLeagueGamePageViewModel vm)
-    {
-        InitializeComponent();
-        // Set after the tree is built, so every binding created there resolves against this view
-        // model.
-        BindingContext = vm;
-
-        ShowMyTeamIcon = SportyPrefs.MyTeamId.HasValue;
-    }
-
     /// <summary>
     /// Resources is replaced first, so later GetResource calls only find page keys added above
     /// them.
@@ -440,27 +430,5 @@ public partial class ScoreRugbyLeagueGamePage : ContentPage
             return value;
 
         return null;
-    }
-
-    private void PlayerPicker_OnSelectedIndexChanged(object sender, EventArgs e)
-    {
-        // SelectedIndex is -1 when nothing is chosen, for example after the list is cleared.
-        // Returning here keeps -1 from being used as a list index.
-        if (PlayerPicker.SelectedIndex < 0)
-            return;
-
-        if (BindingContext is ScoreRugbyLeagueGamePageViewModel vm)
-        {
-            var selectedPlayer = vm.HomeAndAwayTeamPlayers[PlayerPicker.SelectedIndex];
-        }
-    }
-
-    private void ManageScoreView_OnScoreClicked(object? sender, ScoreEventArgs e)
-    {
-        if (BindingContext is ScoreRugbyLeagueGamePageViewModel vm)
-        {
-            vm.HomeScore += 1;
-            vm.AwayScore += 1;
-        }
     }
 }

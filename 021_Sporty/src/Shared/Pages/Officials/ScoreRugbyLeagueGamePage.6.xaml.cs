@@ -8,10 +8,6 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class ScoreRugbyLeagueGamePage : ContentPage
 {
-    public ScoreRugbyLeagueGamePage()
-    {
-        InitializeComponent();
-    }
 
     /// <summary>
     /// Builds the view for one scoring period. Unsourced bindings resolve against the period

@@ -8,10 +8,6 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class ScoreSetsGamePage : Microsoft.Maui.Controls.ContentPage
 {
-    public ScoreSetsGamePage()
-    {
-        this.LoadFromXaml(typeof(ScoreSetsGamePage));
-    }
 
     private DataTemplate CreateScoreRowTemplate()
     {

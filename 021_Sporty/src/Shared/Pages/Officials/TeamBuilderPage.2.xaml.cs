@@ -23,10 +23,8 @@ using Sporty.Shared.Views.Officials;
 
 namespace Sporty.Shared.Pages.Officials;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class TeamBuilderPage : ContentPage
 {
-    public TeamBuilderPage() => InitializeComponent();
 
     private void InitializeComponent()
     {

@@ -1,12 +1,7 @@
 namespace Sporty.Shared.Pages.Officials;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class TeamBuilderPage : ContentPage
 {
-    public TeamBuilderPage()
-    {
-        InitializeComponent();
-    }
 
     /// <summary>
     /// Builds one square team-member tile: photo, a check icon shown when the item's IsSelected is

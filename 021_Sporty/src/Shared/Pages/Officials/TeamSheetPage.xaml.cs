@@ -14,16 +14,6 @@ public partial class TeamSheetPage : ContentPage
   private TeamSheetPage Page;
   private Picker PositionPicker;
 
-  /// <summary>
-  /// Builds the whole visual tree in code and binds it to the view model; the bindings below assume
-  /// it exposes the named properties and commands.
-  /// </summary>
-  public TeamSheetPage(TeamSheetPageViewModel viewModel)
-  {
-      InitializeComponent();
-      BindingContext = viewModel;
-  }
-
   private void InitializeComponent()
   {
       Page = this;

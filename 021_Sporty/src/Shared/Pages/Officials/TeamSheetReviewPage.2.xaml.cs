@@ -12,30 +12,6 @@ public partial class TeamSheetReviewPage : ContentPage
     private Picker PositionPicker;
     private ScrollView ScrollView;
     private StackLayout MemberList;
-
-    public TeamSheetReviewPage(TeamSheetReviewPageModel vm)
-    {
-        InitializeComponent();
-        BindingContext = vm;
-        // Subscribed once here; the handler unsubscribes itself on each pick, so every later
-        // re-subscribe must be matched by a pick or the handler runs more than once per change.
-        PositionPicker.SelectedIndexChanged += OnSelectedIndexChanged;
-
-        // Runs when the picker is shown again, restoring the handler removed in
-        // OnSelectedIndexChanged.
-        vm.PositionPickerVisible += (position) =>
-        {
-            // Re-enable the changed method and scroll content to top
-            PositionPicker.SelectedIndexChanged += OnSelectedIndexChanged;
-            ScrollView.ScrollToAsync(0, 0, false);
-        };
-
-        vm.SetMemberList += (list) =>
-        {
-            MemberList.BindingContext = list;
-            vm.DisplayMembers(vm.SelectedList);
-        };
-    }
     
     private void OnSelectedIndexChanged(object sender, EventArgs e)
     {

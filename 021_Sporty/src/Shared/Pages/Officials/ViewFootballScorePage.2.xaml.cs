@@ -11,13 +11,6 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class ViewFootballScorePage : ContentPage
 {
-    public ViewFootballScorePage()
-    {
-        InitializeComponent();
-        // This must run after InitializeComponent, because assigning Content replaces whatever the
-        // XAML set. Run earlier, the XAML content would overwrite the code-built layout.
-        BuildScoreLayout();
-    }
 
     private void BuildScoreLayout()
     {

@@ -12,7 +12,6 @@ using View = Microsoft.Maui.Controls.View;
 
 namespace Sporty.Shared.Pages.Officials
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
 
     public partial class ViewFootballScorePage : ContentPage
     {

@@ -5,12 +5,6 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class ViewFootballScorePage : ContentPage
 {
-	public ViewFootballScorePage()
-	{
-		InitializeComponent();
-
-		Shell.SetFlyoutBehavior(this, FlyoutBehavior.Disabled);
-	}
 
     protected override bool OnBackButtonPressed()
     {

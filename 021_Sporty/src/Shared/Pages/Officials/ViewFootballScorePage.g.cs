@@ -1,6 +1,5 @@
 namespace Sporty.Shared.Pages.Officials
 {
-    [global::Microsoft.Maui.Controls.Xaml.XamlCompilationAttribute(global::Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
     public partial class ViewFootballScorePage : global::Microsoft.Maui.Controls.ContentPage
     {
     }

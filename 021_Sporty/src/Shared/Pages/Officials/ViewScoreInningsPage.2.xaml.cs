@@ -8,13 +8,6 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class ViewScoreInningsPage : ContentPage
 {
-    /// <summary>
-    /// Layout and bindings come only from InitializeComponent below.
-    /// </summary>
-    public ViewScoreInningsPage()
-    {
-        InitializeComponent();
-    }
 
     /// <summary>
     /// Builds the view in code; bindings resolve against BindingContext, which this page never

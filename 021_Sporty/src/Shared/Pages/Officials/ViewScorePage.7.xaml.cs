@@ -10,16 +10,8 @@ namespace Sporty.Shared.Pages.Officials
     /// <summary>
     /// Page for Officials to View Board and Event Scores
     /// </summary>
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ViewScorePage : ContentPage
     {
-        /// <summary>
-        /// Creates the page
-        /// </summary>
-        public ViewScorePage()
-        {
-            InitializeComponent();
-        }
 
         /// <summary>
         /// Template for a score row: home events on the left, the event minute in the middle, away events on the right

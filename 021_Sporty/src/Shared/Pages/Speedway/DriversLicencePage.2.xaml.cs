@@ -23,14 +23,6 @@ namespace Sporty.Shared.Pages.Speedway;
 
 public partial class DriversLicencePage : ContentPage
 {
-    /// <summary>
-    /// Partial class, so the XAML-generated half supplies the rest of the page. This constructor
-    /// does no setup of its own and never calls InitializeComponent.
-    /// </summary>
-    public DriversLicencePage()
-    {
-
-    }
 
     /// <summary>
     /// Nested and sealed, so only this page can create or extend it.

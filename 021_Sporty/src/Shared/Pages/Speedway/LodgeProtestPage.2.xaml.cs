@@ -9,10 +9,6 @@ namespace Sporty.Shared.Pages.Speedway;
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class LodgeProtestPage : ContentPage
 {
-	public LodgeProtestPage()
-	{
-		InitializeComponent();
-	}
 
 	private void InitializeComponent()
 	{

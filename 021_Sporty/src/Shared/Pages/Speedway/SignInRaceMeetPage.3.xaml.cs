@@ -17,7 +17,6 @@ using System.Collections.Immutable;
 
 namespace Sporty.Shared.Pages.Speedway;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class SignInRaceMeetPage
    : ContentPage
 {

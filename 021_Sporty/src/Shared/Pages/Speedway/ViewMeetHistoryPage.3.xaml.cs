@@ -8,11 +8,6 @@ namespace Sporty.Shared.Pages.Speedway;
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ViewMeetHistoryPage : ContentPage
 {
-    public ViewMeetHistoryPage(ViewMeetHistoryPageModel viewModel)
-    {
-        InitializeComponent();
-        BindingContext = viewModel;
-    }
 
     // Header for the meet number column of the meets list.
     private DataTemplate CreateNumberHeaderTemplate()

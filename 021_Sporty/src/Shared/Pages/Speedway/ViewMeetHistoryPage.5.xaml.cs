@@ -6,10 +6,6 @@ namespace Sporty.Shared.Pages.Speedway;
 
 public partial class ViewMeetHistoryPage : ContentPage
 {
-    public ViewMeetHistoryPage()
-    {
-        InitializeComponent();
-    }
 
     private DataTemplate CreateTrackClassHeaderTemplate()
     {

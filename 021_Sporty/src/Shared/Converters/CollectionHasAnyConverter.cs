@@ -1,0 +1,20 @@
+using System.Collections;
+using System.Globalization;
+
+namespace Sporty.Shared.Converters;
+
+/// <summary>
+/// True when the bound collection has at least one item; null gives false.
+/// </summary>
+public class CollectionHasAnyConverter : IValueConverter
+{
+    public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+    {
+        return value is IEnumerable items && items.GetEnumerator().MoveNext();
+    }
+
+    public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+    {
+        throw new NotImplementedException();
+    }
+}
