@@ -1,3 +1,4 @@
+using Sporty.Api.Officials.Response;
 using Sporty.Api.PriteDex.Response;
 using Sporty.Api.PriteDex.Requests;
 using GarmeRen.SportyForms;

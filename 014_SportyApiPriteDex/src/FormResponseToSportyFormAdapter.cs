@@ -1,3 +1,4 @@
+using Sporty.Api.Officials.Response;
 using System.Linq;
 using Sporty.Api.PriteDex.Response;
 using GarmeRen.Abstractions;
@@ -10,7 +11,7 @@ namespace Sporty.Api.PriteDex
     /// Builds a fresh SportyForm on every Adapt call and keeps it in Form; one instance is not
     /// suited to adapting two forms at once, since both share _currentSection and Form.
     /// </summary>
-    public class FormResponseToSportyFormAdapter : IModelAdapter<Response.FormResponse, SportyForm>
+    public class FormResponseToSportyFormAdapter : IModelAdapter<FormResponse, SportyForm>
     {
         private SportyFormSection _currentSection;
 

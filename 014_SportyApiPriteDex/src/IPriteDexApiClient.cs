@@ -1,3 +1,4 @@
+using Sporty.Api.Officials.Response;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Sporty.Api.PriteDex.Requests;

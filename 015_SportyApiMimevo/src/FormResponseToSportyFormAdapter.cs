@@ -1,6 +1,8 @@
+using Sporty.Api.Officials.Response;
 using GarmeRen.Abstractions;
 using Sporty.Api.Mimevo.Response;
 using GarmeRen.SportyForms;
+using Option = GarmeRen.SportyForms.Option;
 
 namespace Sporty.Api.Mimevo;
 

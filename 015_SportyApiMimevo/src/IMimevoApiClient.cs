@@ -1,3 +1,5 @@
+using Sporty.Api.Officials.Requests;
+using Sporty.Api.Officials.Response;
 using Sporty.Api.Mimevo.Models;
 using Sporty.Api.Mimevo.Requests;
 using Sporty.Api.Mimevo.Response;

@@ -1,6 +1,7 @@
 using Sporty.Api.Speedway.Requests;
 using GarmeRen.Abstractions;
 using GarmeRen.SportyForms;
+using Sporty.Api.Officials.Response;
 
 namespace Sporty.Api.Speedway;
 
@@ -11,7 +12,7 @@ public static class Extensions
     /// question order within each section. A form with no sections or no questions yields an empty
     /// request.
     /// </summary>
-    public static SubmitFormAnswersRequest AnswersRequest(this Response.FormResponse form)
+    public static SubmitFormAnswersRequest AnswersRequest(this FormResponse form)
     {
         var questions = form
             .SelectMany(section => section.Questions)

@@ -1,3 +1,4 @@
+using Sporty.Api.Officials.Response;
 using Sporty.Api.Speedway.Response;
 using GarmeRen.Abstractions;
 using GarmeRen.SportyForms;

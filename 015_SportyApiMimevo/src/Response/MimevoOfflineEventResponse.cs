@@ -1,3 +1,4 @@
+using Sporty.Api.Officials.Response;
 namespace Sporty.Api.Mimevo.Response;
 
 /// <summary>

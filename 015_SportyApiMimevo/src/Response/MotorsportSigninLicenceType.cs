@@ -38,4 +38,8 @@ public enum MotorsportSigninLicenceType
 
     [Description("Entrant")]
     Entrant,
+
+    Competition,
+    Sporting,
+    None,
 }

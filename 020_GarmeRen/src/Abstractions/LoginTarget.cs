@@ -13,5 +13,6 @@ public enum LoginTarget
     Mimevo,
     MimevoDriver,
     Pop,
-    Chat2Team
+    Chat2Team,
+    ADMIN, AdminMimevo, AdminPriteDex, AdminSpeedway, Default, Games, General, MARSHAL, MENTOR, MIMEVOOfficials, MimevoLiveScore, MimevoPriteDex, MiniKart, Motorsport, MotorsportDriver, None, OFFICIAL_MOBILE, Orientation, SpeedwayOfficials, User, Wall, WebPageLoggedIn, Chat = Chat2Team, MIMEVO = Mimevo, MimevoDriverPortal = MimevoDriver, PriteDexDriverPortal = PriteDexDriver, SpeedwayDriverPortal = SpeedwayDriver
 }

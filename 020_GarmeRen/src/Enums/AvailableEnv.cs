@@ -7,5 +7,6 @@ public enum AvailableEnv
 {
     Prod = 1,
     Uat = 2,
-    Demo = 3
+    Demo = 3,
+    CI, Production = Prod, UAT = Uat
 }

@@ -7,5 +7,6 @@ public enum BorderStyle
 {
     NotSet,
     iOS,
-    RemoveAll
+    RemoveAll,
+    Underline
 }

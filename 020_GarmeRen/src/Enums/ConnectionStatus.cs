@@ -7,5 +7,6 @@ public enum ConnectionStatus
 {
     Connected,
     PoorConnection,
-    Offline
+    Offline,
+    Online = Connected, NoInternet = Offline
 }

@@ -7,5 +7,6 @@ public enum EngineSealSearchOutcome
 {
     NoApiResults,
     ResultSelected,
-    HasResultButNoneSelected
+    HasResultButNoneSelected,
+    NoResult = NoApiResults, ResultFound = ResultSelected, Found = ResultSelected, Cancelled = HasResultButNoneSelected
 }

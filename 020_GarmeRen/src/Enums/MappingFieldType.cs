@@ -20,5 +20,6 @@ public enum MappingFieldType
         ReinspectionDate,
         ReinspectionEventId,
         ReinspectionCompliant,
-        ReinspectionPhotos
+        ReinspectionPhotos,
+        AssetName, BreachType, CurrentUserFullname, Event, FirstName, Firstname, LastName, Lastname, LoggedInUsersName, Meet, MimevoEvent, MimevoEventObservation, MimevoFirstName, MimevoInjuryReportName, MimevoLastName, MimevoOfficialsName, Name, UserName, None = NotSet
     }

@@ -6,5 +6,6 @@ namespace GarmeRen.Enums;
 public enum PostGenericFormAction
 {
     Create,
-    Update
+    Update,
+    Signature, Default = Create, Post = Create, Put = Update
 }

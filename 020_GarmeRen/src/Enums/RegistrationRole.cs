@@ -107,5 +107,6 @@ namespace GarmeRen.Enums
         /// them and GetEnumDescriptionOrName falls back to the member name.
         /// </summary>
         CodAuditor = 1 << 17, AScrutineer = 1 << 18,
+        Administrator = 1 << 19, ArModerator = 1 << 20, ArSuperUser = 1 << 21, Auditor = 1 << 22, AuthorityCardInspector = 1 << 23, ClerkOfCourse = 1 << 24, EventLogIssuer = 1 << 25, Moderator = 1 << 26, Owner = 1 << 27, TeamManager = 1 << 28
     }
 }

@@ -6,7 +6,8 @@ namespace GarmeRen.Enums;
 public enum SuperFormFixtureReportType
 {
     Form = 0,
-    Player = 1
+    Player = 1,
+    OrgSetForm, ReferencePlayer
 }
 
 public enum SuperFormFixtureReportReportFor
@@ -14,5 +15,6 @@ public enum SuperFormFixtureReportReportFor
     OwnTeam = 0,
     OppositionTeam = 1,
     BothTeams = 2,
-    Referee = 3
+    Referee = 3,
+    AwaySide, HomeSide, Inline, Universal
 }

@@ -7,5 +7,6 @@ public enum PassFail
 {
     NotRecorded,
     Pass,
-    Fail
+    Fail,
+    None = NotRecorded, Passed = Pass, Failed = Fail
 }

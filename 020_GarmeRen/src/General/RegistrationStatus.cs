@@ -12,5 +12,6 @@ public enum RegistrationStatus
     TransferPending,
     TransferDeclined,
     Transferred,
-    PaymentFailed
+    PaymentFailed,
+    Registered
 }

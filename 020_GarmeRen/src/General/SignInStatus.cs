@@ -7,5 +7,6 @@ public enum SignInStatus
 {
     NotSignedIn,
 
-    SignedIn
+    SignedIn,
+    RaceMeetAttended, RaceMeetNotAttended, SignedInAlready
 }

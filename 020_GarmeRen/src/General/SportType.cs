@@ -84,5 +84,6 @@ public enum SportType
     TriathlonSchoolSport = 159,
     YachtingSchoolSport = 160,
     DragonBoatingSchoolSport = 161,
-    PickleballSchoolSport = 162
+    PickleballSchoolSport = 162,
+    AustralianFootball = 163, Baseball = 164, Basketball_3_v_3 = 165, BeachSoccer = 166, BeachVolleyball = 167, Cricket = 168, FloorBall = 169, Football7A = 170, FootballFriendly = 171, Football_5_A_Side = 172, Football_Beach_Soccer = 173, Football_Futsal = 174, Generic = 175, Hockey_Indoor = 176, IgnoredSport = 177, IndoorCricket = 178, Lacrosse_Soft = 179, Lawnmowing = 180, League9s = 181, LeagueNines = 182, MixedSoftball = 183, ModifiedSoftball = 184, None = 185, NswCaltexRugbyLeague = 186, Padel_Tennis = 187, PhoenixJunior = 188, Ping_pong = 189, RugbyLeague9S = 190, RugbyLeague9s = 191, RugbyLeagueRnd3 = 192, RugbySchoolSport = 193, Rugby_7s = 194, Rugby_League = 195, Rugby_League_9s = 196, Rugby_league_Tackle = 197, Soccer = 198, SoccerSchoolSport = 199, Softball_13_A_Side = 200, SportyTouch = 201, Tennis_Doubles = 202, Tennis_Singles = 203, Tennis_Singles_and_Doubles = 204, TouchRugby = 205, Touch_Rugby = 206, Touch_Rugby_AU = 207, Volleyball_4X4 = 208, Volleyball_4s = 209, Volleyball_Beach = 210, Volleyball_Beach_2_v_2 = 211, Volleyball_Indoor = 212, Volleyball_Indoor_Sitting = 213, Volleyball_Mixed = 214, Volleyball_Segunda = 215, Volleyball_Veterans = 216, Volleyball_Women = 217, WheelchairRugbyLeague = 218, WomensRugbyLeague = 219, iSportPersonIdNameOnly = 220, iSportPersonIdOnly = 221, indoor_volleyball_3_v_3 = 222, indoor_volleyball_6_v_6 = 223
 }

@@ -11,6 +11,7 @@ namespace GarmeRen.Mimevo
         None = 0,
         Driver = 1,
         Official = 2,
-        Entrant = 4
+        Entrant = 4,
+        Competitor = 1 << 3, Inspector = 1 << 4, Marshal = 1 << 5, MimevoClubAdmin = 1 << 6, NonOfficial = 1 << 7, TechnicalStaff = 1 << 8, MimevoDriver = Driver
     }
 }

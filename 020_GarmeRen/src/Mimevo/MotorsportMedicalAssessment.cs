@@ -14,5 +14,6 @@ public enum MotorsportMedicalAssessment
     JuniorMedicalDeclaration,
     NationalMedicalDeclaration,
     InternationalMedicalCard,
-    NotSet = 9999
+    NotSet = 9999,
+    NoMedicalRequired
 }

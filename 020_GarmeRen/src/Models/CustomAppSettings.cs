@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using GarmeRen.Extensions;
 using GarmeRen.General;
-using GarmeRen.Peldavel;
 
 namespace GarmeRen.Models;
 
@@ -10,7 +9,7 @@ public class CustomAppSettings
 {
     public int OrgId { get; set; }
     public SportType SportType { get; set; }
-    public bool UseSafeArea => OrgId == (int) NamedOrg.Seltabex;
+    public bool UseSafeArea => OrgId == (int) NamedOrg.Ksnz;
     
     private SportType[] _sportTypes = Array.Empty<SportType>();
     public SportType[] SportTypes

@@ -5,6 +5,7 @@ namespace GarmeRen.Officials
     /// </summary>
     public enum InningState
     {
-        Top,Bottom
+        Top,Bottom,
+        TopInning = Top
     }
 }

@@ -9,6 +9,7 @@ namespace GarmeRen.Officials
     [Flags]
     public enum PlayerTag
     {
-        None,  FrontRow = 1, StartingPlayer = 2, Captain=4, Goalkeeper=8
+        None,  FrontRow = 1, StartingPlayer = 2, Captain=4, Goalkeeper=8,
+        Starting = StartingPlayer
     }
 }

@@ -1,4 +1,3 @@
-using GarmeRen.Attributes;
 using GarmeRen.Enums;
 using System.ComponentModel;
 

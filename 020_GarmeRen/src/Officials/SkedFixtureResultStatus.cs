@@ -5,6 +5,7 @@ namespace GarmeRen.Officials
         /// <summary>
         /// Agreed is 0, so a default status reads as agreed.
         /// </summary>
-        Agreed, TeamADisputed, TeamBDisputed, BothDisputed
+        Agreed, TeamADisputed, TeamBDisputed, BothDisputed,
+        None, Result, inprogress
     }
 }

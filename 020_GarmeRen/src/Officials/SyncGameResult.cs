@@ -6,6 +6,7 @@ namespace GarmeRen.Officials
         /// None is 0 and the default result.
         /// </summary>
         None,
-        PurgedLocalTeamScoreAndAdded
+        PurgedLocalTeamScoreAndAdded,
+        Synced, FailedToSync, Ok = Synced, Success = Synced, Updated = Synced, Completed = Synced, Finished = Synced, SyncedAndFinalised = Synced, GameStarted = Synced
     }
 }

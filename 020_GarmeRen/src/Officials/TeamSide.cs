@@ -9,7 +9,8 @@ namespace GarmeRen.Officials
     {
         Home,
         Away,
-        None=99
+        None=99,
+        BothTeams, Neutral, NotInContext, NotSelected, NotSet, Undefined, Unknown, HomeTeam = Home, AwayTeam = Away
     }
      
 }

@@ -7,5 +7,6 @@ public enum PriteDexProtestOutcome
 {
     Pending,
     Successful,
-    Failed
+    Failed,
+    Unsuccessful = Failed
 }

@@ -6,5 +6,6 @@ namespace GarmeRen.PriteDex;
 public enum PriteDexProtestReason
 {
     ProtestInfringement,
-    TechnicalProtest = 2
+    TechnicalProtest = 2,
+    ProtestingAnInfringement = ProtestInfringement, LodgingTechnicalProtest = TechnicalProtest
 }

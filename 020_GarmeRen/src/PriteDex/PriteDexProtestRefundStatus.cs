@@ -8,5 +8,6 @@ public enum PriteDexProtestRefundStatus
     Pending,
     YesCash,
     NoOfficeToFix,
-    NoUnsuccessful
+    NoUnsuccessful,
+    NoRefund, RefundRequired
 }

@@ -31,4 +31,5 @@ public enum PriteDexRoadRating
 
     [Description("Unrated Non Gearbox")]
     UnratedNonGearbox,
+    NA, NoRating
 }

@@ -12,4 +12,5 @@ public enum PriteDexRole
     Mentor,
     Steward,
     Referee,
+    Athlete, AuthorisedOfficial, ClubOfficial, Competitor, DriverOfficial, GeneralOfficial, Inactive, TechnicalOfficial, MENTOR = Mentor
 }

@@ -10,5 +10,6 @@ namespace GarmeRen.PriteDex
         ClubRated,
         Tier1,
         Tier2,
+        AA, NA, NoRating
     }
 }

@@ -7,6 +7,7 @@ namespace GarmeRen.Speedway
     {
         Pending,
         Successful,
-        Failed
+        Failed,
+        Unsuccessful = Failed
     }
 }

@@ -7,6 +7,7 @@ namespace GarmeRen.Speedway
     {
         ProtestInfringement,
         ProtestNonDecision,
-        TechnicalProtest
+        TechnicalProtest,
+        ProtestingAnInfringement = ProtestInfringement, ProtestingANonDecisionByOfficialOrRaceResults = ProtestNonDecision, LodgingATechnicalProtest = TechnicalProtest
     }
 }

@@ -8,6 +8,7 @@ namespace GarmeRen.Speedway
         Pending,
         YesCash,
         NoOfficeToFix,
-        NoUnsuccessful
+        NoUnsuccessful,
+        PaidDirectLORRIBEX, Refunded, ProtestedUnsuccessful = NoUnsuccessful
     }
 }

@@ -3,13 +3,11 @@ global using System.Linq;
 global using System.Text.RegularExpressions;
 global using DevExpress.Maui;
 global using Microsoft.Maui.Controls;
-global using Microsoft.Maui.Controls.Compatibility;
 global using Microsoft.Maui.Controls.Xaml;
 global using DevExpress.Maui.Controls;
 global using DevExpress.Maui.Editors;
 global using DevExpress.Maui.Core;
 global using Microsoft.Maui.Graphics;
-global using GestureRecognizers = Microsoft.Maui.Controls.GestureRecognizers;
 global using Shape = Microsoft.Maui.Controls.Shapes.Shape;
 global using MainThread = Microsoft.Maui.ApplicationModel.MainThread;
 global using SelectionChangedEventArgs = Microsoft.Maui.Controls.SelectionChangedEventArgs;
@@ -20,7 +18,7 @@ global using System.Globalization;
 namespace Sporty.Maui;
 
 /// <summary>
-/// Holds the project's global using directives; the aliases pin GestureRecognizers, Shape and
+/// Holds the project's global using directives; the aliases pin Shape and
 /// MainThread to the MAUI types where several imported namespaces would clash.
 /// </summary>
 public class GlobalUsing

@@ -6,6 +6,7 @@ namespace GarmeRen.Models.PushNotifications
     public enum PushNotificationType
     {
         Notice,
-        Chat
+        Chat,
+        OfficialsAppeal
     }
 }

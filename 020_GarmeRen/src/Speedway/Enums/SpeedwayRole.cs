@@ -5,5 +5,6 @@ namespace GarmeRen.Speedway.Enums;
 /// </summary>
 public enum SpeedwayRole
 {
-    None, Driver, Official, Mentor, Steward, Referee, Scrutineer
+    None, Driver, Official, Mentor, Steward, Referee, Scrutineer,
+    Admin, Athlete, CheckedInStaff, DrivingStandardsOfficial, GeneralPublic, Inactive, OfficialsAppAdmin, OwnerDriver, Participant, SafetyOfficial, ScrutineerOrInspector, Secretary, Technical, TechnicalOfficial
 }

@@ -5,6 +5,7 @@ namespace GarmeRen.SportyForms.Enums
         /// <summary>
         /// Equals is 1 and Contains 2; zero names no comparer.
         /// </summary>
-        Equals =1, Contains
+        Equals =1, Contains,
+        Is = Equals
     }
 }

@@ -85,6 +85,7 @@ namespace GarmeRen.SportyForms.Enums
         /// </summary>
         MimevoDriver = 170,
         MimevoEngineSeal = 171,
-        MimevoTrack = 143
+        MimevoTrack = 143,
+        CheckBox, DocumentName, DropDown, Grid, Integer, Licences, ListButton, Mimevo, MultipleChoice, MultipleLineText, OnboardCameras, PassPortAddress, SingleSelect, StaticInformation, Text, Vehicle
     }
 }

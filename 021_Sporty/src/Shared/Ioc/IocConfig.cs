@@ -24,7 +24,6 @@ using Sporty.Application.Dal.Repository;
 using Sporty.Maui.Ioc;
 using Sporty.Maui.Services;
 using Sporty.Maui.Services.Speedway;
-using Sporty.Shared.Classes;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Dal.Repository;
 using Sporty.Shared.Interfaces;
@@ -41,7 +40,7 @@ public class IocConfig
     public static TimeSpan FlushInterval = new(0, 0, 1);
     public static string LogPath = Path.Combine(FileSystem.AppDataDirectory, "Sporty.log");
 
-    private static IContainer _container;
+    private static Autofac.IContainer _container;
 
     public static void Initalize()
     {

@@ -91,7 +91,7 @@ public class DialogService : IDialogService
         return UserDialogs.Instance.ConfirmAsync(message, title, okText, cancelText);
     }
 
-    public async Task<(bool Ok, string Value)> PromptAsync(string title, string message, string okText, string cancelText) 
+    public async Task<(bool ok, string value)> PromptAsync(string title, string message, string okText, string cancelText) 
     {
         // Empty placeholder, default keyboard. Value is returned even when Ok is false.
         var result = await UserDialogs.Instance.PromptAsync(message, title, okText, cancelText, "",  InputType.Default);

@@ -1,5 +1,3 @@
-using Sporty.Application.Feature;
-using Sporty.Application.Feature.PriteDex.Views;
 using CommunityToolkit.Maui;
 using CommunityToolkit.Maui.Views;
 using Microsoft.Extensions.Logging;

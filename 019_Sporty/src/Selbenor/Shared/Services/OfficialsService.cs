@@ -19,6 +19,7 @@ using GarmeRen.Exceptions;
 using GarmeRen.Extensions;
 using GarmeRen.General;
 using GarmeRen.Officials;
+using GarmeRen.Models;
 using Sporty.Shared;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Dal.PersistenceModels;
@@ -330,19 +331,19 @@ namespace Sporty.Shared.Services
             var rlLineups = GenericStore<RugbyLeagueLineupStore, RugbyLeagueLineup>.Current.LineupForTeamFixture(
                 fixtureId);
             var positionList = new List<SelectListItemInt>();
-            if (hasDefault) positionList.Add(new SelectListItemInt { DisplayText = "N/A", Value = null });
+            if (hasDefault) positionList.Add(new SelectListItemInt { Text = "N/A" });
 
             foreach (var rlLineup in rlLineups)
                 if (rlLineup.MemberId.HasValue)
                     positionList.Add(new SelectListItemInt
                     {
-                        DisplayText = $"{rlLineup.PositionNumber}. {rlLineup.PositionName} (in use)",
+                        Text = $"{rlLineup.PositionNumber}. {rlLineup.PositionName} (in use)",
                         Value = rlLineup.PositionNumber
                     });
                 else
                     positionList.Add(new SelectListItemInt
                     {
-                        DisplayText = $"{rlLineup.PositionNumber}. {rlLineup.PositionName}",
+                        Text = $"{rlLineup.PositionNumber}. {rlLineup.PositionName}",
                         Value = rlLineup.PositionNumber
                     });
 
@@ -354,19 +355,19 @@ namespace Sporty.Shared.Services
             var footballLineups =
                 GenericStore<FootballLineupStore, FootballLineup>.Current.LineupForTeamFixtureOrDefault(fixtureId);
             var positionList = new List<SelectListItemInt>();
-            if (hasDefault) positionList.Add(new SelectListItemInt { DisplayText = "N/A", Value = null });
+            if (hasDefault) positionList.Add(new SelectListItemInt { Text = "N/A" });
 
             foreach (var footballLineup in footballLineups)
                 if (footballLineup.MemberId.HasValue)
                     positionList.Add(new SelectListItemInt
                     {
-                        DisplayText = $"{footballLineup.PositionNumber} (in use)",
+                        Text = $"{footballLineup.PositionNumber} (in use)",
                         Value = footballLineup.PositionNumber
                     });
                 else
                     positionList.Add(new SelectListItemInt
                     {
-                        DisplayText = $"{footballLineup.PositionNumber}",
+                        Text = $"{footballLineup.PositionNumber}",
                         Value = footballLineup.PositionNumber
                     });
 
@@ -993,7 +994,7 @@ namespace Sporty.Shared.Services
                     IsForeignPlayer = player.IsForeignPlayer,
                     HasProContract = player.HasProContract,
                     IsNonPlayer = player.IsNonPlayer,
-                    TeamMemberType = player.IsGameDayPlayer? TeamMemberType.GameDayPlayer : TeamMemberType.Normal
+                    TeamMemberType = player.IsGameDayPlayer? TeamMemberType.GameDayPlayer : TeamMemberType.NormalPlayer
                 });
             }
         }
@@ -1266,7 +1267,7 @@ namespace Sporty.Shared.Services
                 }
                 catch (Exception)
                 {
-                    return SyncGameResult.FailedToSync;
+                    return GarmeRen.Officials.SyncGameResult.FailedToSync;
                 }
 
 
@@ -1281,7 +1282,7 @@ namespace Sporty.Shared.Services
                 catch (Exception ex)
                 {
                     _logger.LogError(ex, "SyncGameResult");
-                    return SyncGameResult.FailedToSync;
+                    return GarmeRen.Officials.SyncGameResult.FailedToSync;
                 }
 
                 try
@@ -1295,17 +1296,17 @@ namespace Sporty.Shared.Services
                 catch (Exception ex)
                 {
                     _logger.LogError(ex, "SyncGameResult");
-                    return SyncGameResult.FailedToSync;
+                    return GarmeRen.Officials.SyncGameResult.FailedToSync;
                 }
 
-                if (cancellationToken.IsCancellationRequested) return SyncGameResult.FailedToSync;
+                if (cancellationToken.IsCancellationRequested) return GarmeRen.Officials.SyncGameResult.FailedToSync;
 
                 var results = new List<GetResultResponse>();
 
                 if (homeScores != null) results.Add(homeScores);
                 if (awayScores != null) results.Add(awayScores);
 
-                if (results.Count == 0) return SyncGameResult.FailedToSync;
+                if (results.Count == 0) return GarmeRen.Officials.SyncGameResult.FailedToSync;
 
 
                 // Both homeScores and awayScores are dereferenced here, although the guard above
@@ -1379,7 +1380,7 @@ namespace Sporty.Shared.Services
                         if (fixture.SportType.IsSetBasedSport())
                         {
                             //Set based sports use sets won as score (e.g. 1-0)
-                            fixture.LocalHomeScore = scoreResults.homeWins;
+                            fixture.LocalHomeScore = scoreResults.home;
                         }
                         else
                         {
@@ -1389,7 +1390,7 @@ namespace Sporty.Shared.Services
                     else if (fixture.SportType.IsSetBasedSport())
                     {
                         //Set based sports use sets won as score (e.g. 1-0)
-                        fixture.LocalAwayScore = scoreResults.awayWins;
+                        fixture.LocalAwayScore = scoreResults.away;
                     }
                     else
                     {
@@ -1440,7 +1441,7 @@ namespace Sporty.Shared.Services
                     }
                 }
 
-                return SyncGameResult.Synced;
+                return GarmeRen.Officials.SyncGameResult.Synced;
             }
             catch (NotFoundException ex)
             {
@@ -1455,7 +1456,7 @@ namespace Sporty.Shared.Services
                 _logger.LogError(ex, "SyncGameResult");
             }
 
-            return SyncGameResult.FailedToSync;
+            return GarmeRen.Officials.SyncGameResult.FailedToSync;
         }
 
         /// <summary>
@@ -1532,7 +1533,7 @@ namespace Sporty.Shared.Services
                 {
                     // 1932 AFL - This call failed causing the export to CSV to fail.
                     var syncResult = await SyncGameResult(fixtureId, true, cancellationToken);
-                    if (syncResult == SyncGameResult.Synced) return;
+                    if (syncResult == GarmeRen.Officials.SyncGameResult.Synced) return;
                 }
 
                 var teamsIdsToSubmit = new List<int>();

@@ -12,7 +12,6 @@ using GarmeRen;
 using GarmeRen.Abstractions;
 using GarmeRen.Enums;
 using GarmeRen.Extensions;
-using GarmeRen.Interfaces;
 using Sporty.Shared.Dal.PersistenceModels;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Helpers;

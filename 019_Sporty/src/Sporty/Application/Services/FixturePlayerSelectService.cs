@@ -1,4 +1,5 @@
 using GarmeRen.Enums;
+using GarmeRen.General;
 using GarmeRen.Extensions;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Services;

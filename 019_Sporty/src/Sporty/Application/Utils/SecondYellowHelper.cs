@@ -8,7 +8,7 @@ namespace Sporty.Application.Utils;
 
 public static class SecondYellowHelper
 {
-    public static void CheckForSecondYellowCards(ICollection<Point> points)
+    public static void CheckForSecondYellowCards(this ICollection<Point> points)
     {
         // Ordering by SystemTime makes pairs follow issue order; points without a player key
         // cannot be grouped and are skipped.

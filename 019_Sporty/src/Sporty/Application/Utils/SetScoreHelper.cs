@@ -1,4 +1,4 @@
-using Sporty.Api.Officials.ApiModels.GetResultResponse;
+using static Sporty.Api.Officials.ApiModels.GetResultResponse;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 
 namespace Sporty.Application.Utils;

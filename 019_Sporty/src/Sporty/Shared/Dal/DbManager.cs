@@ -5,7 +5,6 @@ using GardaRia.Dal.PersistenceModels;
 using Sporty.Application.Dal.PersistenceModels.Chat;
 using Sporty.Shared.Dto;
 using Sporty.Shared.Interfaces;
-using Sporty.Shared.Interfaces.Serivces;
 using TeamChat = Sporty.Application.Dal.PersistenceModels.Chat.TeamChat;
 using News = Sporty.Shared.Dal.PersistenceModels.News;
 // ReSharper disable NotResolvedInText
@@ -148,6 +147,17 @@ public class DbManager
         return InsertOrReplace(data);
     }
 
+
+    public bool UpsertGalleryFolders(IEnumerable<GalleryFolder> data) => InsertOrReplace(data);
+
+    public void DeleteGalleryFolders(IEnumerable<GalleryFolder> data)
+    {
+        foreach (var folder in data)
+        {
+            _connection.Delete(folder);
+            _connection.Table<GarmeRen.General.Models.GalleryAsset>().Delete(x => x.ContainerId == folder.ContainerId);
+        }
+    }
 
     public bool SaveNewsArticle(News data)
     {

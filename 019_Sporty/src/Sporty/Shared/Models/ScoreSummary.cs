@@ -5,8 +5,6 @@ using GarmeRen.Extensions;
 using GarmeRen.General;
 using GarmeRen.Models;
 using GarmeRen.Officials;
-using GarmeRen.Officials.GameTimeEntities;
-using Sporty.Shared.Dal.Models;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Dal.Stores;
 using Sporty.Shared.Extensions;

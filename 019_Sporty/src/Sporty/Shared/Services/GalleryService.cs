@@ -2,7 +2,10 @@ using Sporty.Api.General;
 using Sporty.Api.General.ApiModels;
 using GarmeRen.General.Models;
 using GardaRia.Dal.PersistenceModels;
-using System.Text.Json;
+using Mapster;
+using GarmeRen.Extensions;
+using Sporty.Shared.Dal;
+using Sporty.Shared.Extensions;
 
 namespace Sporty.Shared.Services;
 
@@ -16,7 +19,7 @@ public class GalleryService : ServiceBase, IGalleryService
 
 	public async Task<GalleryFolder[]> GetGalleryFoldersAsync(int organisationId, bool refresh)
 	{
-		var galleryFolders = GalleryFolder.GetAllOrganisationFolders(organisationId);
+		var galleryFolders = DbManager.Instance.GetGalleryFolders(organisationId);
 		if (galleryFolders.Length > 0 && !refresh)
 		{
 			return galleryFolders;
@@ -38,40 +41,31 @@ public class GalleryService : ServiceBase, IGalleryService
 					return galleryFolders;
 				}
 
-				galleryFolders = apiFolders.Select(x => new GalleryFolder(x, organisationId)).ToArray();
+				galleryFolders = apiFolders.Adapt<GalleryFolder[]>();
+				galleryFolders.With(x => x.OrganisationId = organisationId);
 
-				var existingGalleryFolders = GalleryFolder.GetAllOrganisationFolders(organisationId);
+				var existingGalleryFolders = DbManager.Instance.GetGalleryFolders(organisationId);
 				var toInsertOrUpdate = galleryFolders.Where(x =>
 					{
-						var existing = existingGalleryFolders.FirstOrDefault(e => e.FolderId == x.FolderId);
-						// Contents are compared after a JSON round trip, so whitespace-only
-						// differences do not count as a change.
-						return existing == null || JsonDocument.Parse(existing.Contents).RootElement.ToString() != JsonDocument.Parse(x.Contents).RootElement.ToString();
+						var existing = existingGalleryFolders.FirstOrDefault(e => e.ContainerId == x.ContainerId);
+						return existing == null || existing.ToJson() != x.ToJson();
 					})
 					.ToList();
 
-				// Local folders whose FolderId is absent from the API result are removed. This
+				// Local folders whose ContainerId is absent from the API result are removed. This
 				// only runs when the API returned at least one folder.
-				var toDelete = existingGalleryFolders.Where(x => galleryFolders.All(s => s.FolderId != x.FolderId)).ToList();
+				var toDelete = existingGalleryFolders.Where(x => galleryFolders.All(s => s.ContainerId != x.ContainerId)).ToList();
 
 				if (toInsertOrUpdate.Count > 0)
 				{
-					_dbContext.GalleryFolders.UpsertRange(toInsertOrUpdate);
+					DbManager.Instance.UpsertGalleryFolders(toInsertOrUpdate);
 				}
 
 				if (toDelete.Count > 0)
 				{
-					// Assets are read before the folders are removed so they can be matched to the
-					// deleted folders by MainFolder.
-					var existingAssets = GalleryFolderAsset.GetAllForOrganisation(organisationId);
-					_dbContext.GalleryFolders.RemoveRange(toDelete);
-					var assetsForDeletedFolders = existingAssets.Where(x => toDelete.Any(f => f.FolderId == x.MainFolder)).ToArray();
-					if (assetsForDeletedFolders.Length > 0)
-					{
-						_dbContext.GalleryFolderAssets.RemoveRange(assetsForDeletedFolders);
-					}
+					// The stored assets of the deleted folders go with them.
+					DbManager.Instance.DeleteGalleryFolders(toDelete);
 				}
-				_dbContext.SaveChanges();
 			}
 			catch (Exception e)
 			{
@@ -81,7 +75,7 @@ public class GalleryService : ServiceBase, IGalleryService
 
 		// This re-reads from the database rather than returning the mapped array, so the result is
 		// sorted and reflects what was actually saved.
-		return GalleryFolder.GetAllOrganisationFolders(organisationId).OrderBy(r => r.MainFolder)
+		return DbManager.Instance.GetGalleryFolders(organisationId).OrderBy(r => r.MainFolder)
 			.ThenBy(x => x.Name)
 			.ToArray();
 	}

@@ -4,8 +4,8 @@ public interface IDialogService
 {
     Task AlertAsync(string title, string message, string okText);
     Task DisplayAlert(string title, string message, string okText);
-    Task<bool> ConfirmAsync(string title, string message, string okText,
-        string cancelText);
+    Task<bool> ConfirmAsync(string title = null, string message = null, string okText = "OK",
+        string cancelText = "Cancel");
 
     Task<string> ActionSheetAsync(string title, string cancel, string destructive, params string[] buttons);
 

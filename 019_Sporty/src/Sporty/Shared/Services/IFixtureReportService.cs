@@ -2,6 +2,7 @@ using Sporty.Api.Officials;
 using Sporty.Api.Officials.Response;
 using Sporty.Application.Dal.PersistenceModels;
 using GarmeRen.Officials;
+using FixtureReport = Sporty.Application.Dal.PersistenceModels.FixtureReport;
 
 namespace Sporty.Shared.Services;
 

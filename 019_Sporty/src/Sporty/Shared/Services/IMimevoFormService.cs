@@ -1,4 +1,6 @@
 using Sporty.Api.Mimevo.Requests;
+using Sporty.Api.Officials.Requests;
+using Sporty.Api.Officials.Response;
 using Sporty.Api.Mimevo.Response;
 using GarmeRen.Enums;
 

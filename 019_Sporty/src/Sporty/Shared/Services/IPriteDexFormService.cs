@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Sporty.Api.PriteDex.Requests;
 using Sporty.Api.PriteDex.Response;
+using Sporty.Api.Officials.Response;
 using GarmeRen.Enums;
 
 namespace Sporty.Shared.Services;

@@ -1,11 +1,12 @@
 using Microsoft.Extensions.Logging;
 using Sporty.Api.Mimevo;
 using Sporty.Api.Mimevo.Requests;
+using Sporty.Api.Officials.Requests;
+using Sporty.Api.Officials.Response;
 using Sporty.Api.Mimevo.Response;
 using GarmeRen.Abstractions;
 using GarmeRen.Enums;
 using GarmeRen.Extensions;
-using GarmeRen.ViewModels;
 using Sporty.Shared.Dal.PersistenceModels;
 using Sporty.Shared.Dal.PersistenceModels.Mimevo;
 using Sporty.Shared.Dal.Stores;

@@ -1,6 +1,5 @@
 using Mapster;
 using Sporty.Api.General.ApiModels;
-using GarmeRen.Networking;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Dal.PersistenceModels;
 

@@ -6,7 +6,6 @@ using Sporty.Shared.Dal;
 using Sporty.Shared.Extensions;
 using Sporty.Shared.Interfaces;
 using GardaRia.Api;
-using GardaRia.Dal.Interfaces;
 using GardaRia.Dal.PersistenceModels;
 
 namespace Sporty.Shared.Services;

@@ -4,7 +4,6 @@ using Sporty.Application.Services;
 using GarmeRen.Extensions;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Dto;
-using GardaRia.Api.ApiModels;
 using GardaRia.Dal.PersistenceModels;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,7 @@
 using Sporty.Api.PriteDex;
 using Sporty.Api.PriteDex.Requests;
 using Sporty.Api.PriteDex.Response;
+using Sporty.Api.Officials.Response;
 using GarmeRen.Abstractions;
 using GarmeRen.Enums;
 using GarmeRen.Extensions;

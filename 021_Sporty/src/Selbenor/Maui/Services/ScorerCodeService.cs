@@ -19,13 +19,6 @@ using Sporty.Shared.Dal.Stores;
 
 namespace Sporty.Maui.Services;
 
-public interface IScorerCodeService
-{
-    bool CanPromptUserForScorerCode();
-
-    Task PromptUserForScorerCodeAsync(Func<Task> successAction);
-}
-
 /// <summary>
 /// Prompts for a Team Access Code, grants the team through OfficialsService, then forces a re-sync.
 /// </summary>

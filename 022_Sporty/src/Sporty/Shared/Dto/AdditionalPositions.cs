@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Dynamic;
 using System.Linq;
 using Mapster;
-using Sporty.Shared.Dal.DataModels;
-using Sporty.Shared.Dal.DataModels.Officials;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 
 namespace Sporty.Shared.Dto

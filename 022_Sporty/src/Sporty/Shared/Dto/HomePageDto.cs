@@ -1,4 +1,3 @@
-using GardaRia.Dal.DataModels;
 using GardaRia.Dal.PersistenceModels;
 
 namespace Sporty.Shared.Dto

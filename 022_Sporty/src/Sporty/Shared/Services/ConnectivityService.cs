@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using GarmeRen;
 using GarmeRen.Abstractions;
 using GarmeRen.Extensions;
-using Xamarin.Essentials;
+using Microsoft.Maui.Networking;
 
 namespace Sporty.Shared.Services {
     public class ConnectivityService : IConnectivityService {
@@ -27,6 +27,8 @@ namespace Sporty.Shared.Services {
         public bool IsWifi => Connectivity.ConnectionProfiles.Contains(ConnectionProfile.WiFi);
 
         public bool IsConnected => HasInternetAccess();
+
+        public event EventHandler<bool> ConnectivityChanged;
 
         /// <summary>
         /// Resetting the date to MinValue makes the next check hit the network.

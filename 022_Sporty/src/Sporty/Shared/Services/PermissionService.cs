@@ -1,8 +1,6 @@
-using Plugin.Permissions;
-using Plugin.Permissions.Abstractions;
 using System;
 using System.Threading.Tasks;
-using Xamarin.Forms;
+using Sporty.Application.Enums;
 
 namespace Sporty.Shared.Services
 {
@@ -15,28 +13,34 @@ namespace Sporty.Shared.Services
             _dialogService = dialogService;
         }
 
-        /// <summary>
-        /// Builds a default message that puts the permission's name into the text.
-        /// </summary>
-        public async Task<bool> GetPermissionAsync(Permission permission)
+        public async Task<bool> GetCameraPermissionAsync(string message)
         {
-            return await GetPermissionAsync(permission, $"This app needs permission to {permission}. Please open you phones settings and allow access for HighlightCam to access {permission}.");
+            return await GetCameraPermissionAsync(DevicePermission.Camera, message);
         }
 
-        public async Task<bool> GetPermissionAsync(Permission permission, string message)
+        /// <summary>
+        /// MAUI's Limited has no twin here and reads as Granted.
+        /// </summary>
+        public async Task<DevicePermissionStatus> CheckCameraStatusAsync()
+        {
+            Enum.TryParse((await Permissions.CheckStatusAsync<Permissions.Camera>()).ToString(), out DevicePermissionStatus status);
+            return status;
+        }
+
+        public async Task<bool> GetCameraPermissionAsync(DevicePermission permission, string message)
         {
             try
             {
                 //To get results, we need to request the value even if we don't show the rational.
-                var status = await CrossPermissions.Current.CheckPermissionStatusAsync(permission);
+                var status = await Permissions.CheckStatusAsync<Permissions.Camera>();
 
                 if (status != PermissionStatus.Granted)
                 {
                     // The rationale alert is queued on the main thread and not awaited, so the
                     // system request below goes ahead without waiting for the user to dismiss it.
-                    if (await CrossPermissions.Current.ShouldShowRequestPermissionRationaleAsync(permission))
+                    if (Permissions.ShouldShowRationale<Permissions.Camera>())
                     {
-                        Device.BeginInvokeOnMainThread(async () =>
+                        MainThread.BeginInvokeOnMainThread(async () =>
                         {
                             await _dialogService.AlertAsync(
                                 "Permission required",
@@ -47,13 +51,8 @@ namespace Sporty.Shared.Services
 
                     try
                     {                     
-                        var results = await CrossPermissions.Current.RequestPermissionsAsync(permission);
-                        // If the request throws or the result has no entry for this permission,
-                        // the status from the first check is kept.
-                        if (results != null && results.ContainsKey(permission))
-                        {
-                            status = results[permission];
-                        }
+                        // If the request throws, the status from the first check is kept.
+                        status = await Permissions.RequestAsync<Permissions.Camera>();
                     }
                     catch
                     {
@@ -70,7 +69,7 @@ namespace Sporty.Shared.Services
                 // non-granted status shows it.
                 if (status != PermissionStatus.Unknown)
                 {
-                    Device.BeginInvokeOnMainThread(async () =>
+                    MainThread.BeginInvokeOnMainThread(async () =>
                     {
                         await _dialogService.AlertAsync(
                             "Permission Denied",

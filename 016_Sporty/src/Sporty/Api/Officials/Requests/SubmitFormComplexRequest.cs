@@ -6,4 +6,10 @@ namespace Sporty.Api.Officials.Requests;
 public class SubmitFormComplexRequest
 {
     public SubmitFormAnswersRequestAnswer[] Questions { get; set; } = default!;
+    public SubmitFormRequestProduct[] Products { get; set; }
+}
+
+public class SubmitFormRequestProduct
+{
+    public int Id { get; set; }
 }

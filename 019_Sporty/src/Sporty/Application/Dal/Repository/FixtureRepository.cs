@@ -5,7 +5,6 @@ using GarmeRen.Enums;
 using GarmeRen.General;
 using Sporty.Shared.Dal.PersistenceModels;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Shared.Dal.Repository.Repository;
 
 namespace Sporty.Application.Dal.Repository;
 

@@ -4,7 +4,7 @@ using Sporty.Api.PriteDex.Response;
 using Sporty.Api.Mimevo.Response;
 using GarmeRen.Enums;
 using Sporty.Shared.Dal.PersistenceModels.Mimevo;
-using FormResponse = Sporty.Api.Mimevo.Response.FormResponse;
+using FormResponse = Sporty.Api.Officials.Response.FormResponse;
 
 namespace Sporty.Shared.Dal.PersistenceModels
 {
@@ -73,11 +73,11 @@ namespace Sporty.Shared.Dal.PersistenceModels
 		}
 
 		[SQLite.Ignore]
-		public Sporty.Api.PriteDex.Response.FormResponse PriteDexFormResponse
+		public FormResponse PriteDexFormResponse
 		{
 			get
 			{
-				return JsonConvert.DeserializeObject<Sporty.Api.PriteDex.Response.FormResponse>(_CachedJson);
+				return JsonConvert.DeserializeObject<FormResponse>(_CachedJson);
 			}
 			set
 			{

@@ -3,7 +3,6 @@ using GarmeRen.Extensions;
 using Sporty.Shared.Extensions;
 using Sporty.Shared.Dal.PersistenceModels;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Shared.Dal.Views;
 using Microsoft.Extensions.Logging;
 using GardaRia.Dal.Repository;
 using SQLite;

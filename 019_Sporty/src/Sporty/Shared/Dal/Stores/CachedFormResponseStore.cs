@@ -1,7 +1,6 @@
 using Sporty.Shared.Dal.PersistenceModels;
 
 namespace Sporty.Shared.Dal.Stores;
-public interface ICachedFormResponseStore : IGenericStore<CachedFormResponse>{}
 
 public class CachedFormResponseStore : GenericStore<CachedFormResponseStore, CachedFormResponse>, ICachedFormResponseStore
 {

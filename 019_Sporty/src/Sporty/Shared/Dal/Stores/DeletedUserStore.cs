@@ -5,7 +5,6 @@ using GarmeRen.Extensions;
 namespace Sporty.Shared.Dal.Stores;
 
 
-public interface IDeletedUserStore : IGenericStore<DeletedUser>{}
 // ReSharper disable once InconsistentNaming
 
 public class DeletedUserStore : GenericStore<DeletedUserStore, DeletedUser>, IDeletedUserStore

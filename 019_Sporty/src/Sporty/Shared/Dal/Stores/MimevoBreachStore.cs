@@ -1,6 +1,5 @@
 using GarmeRen.Extensions;
 using Sporty.Shared.Dal.PersistenceModels.Mimevo;
-using Sporty.Shared.Interfaces.Mimevo;
 
 namespace Sporty.Shared.Dal.Stores;
 

@@ -1,7 +1,6 @@
 using GarmeRen.Extensions;
 using Sporty.Shared.Dal.PersistenceModels.Mimevo;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Shared.Interfaces.Mimevo;
 
 namespace Sporty.Shared.Dal.Stores;
 

@@ -1,5 +1,4 @@
 using Sporty.Shared.Dal.PersistenceModels.Mimevo;
-using Sporty.Shared.Interfaces.Mimevo;
 
 namespace Sporty.Shared.Dal.Stores;
 

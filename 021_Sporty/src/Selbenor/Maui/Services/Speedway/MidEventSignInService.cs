@@ -9,11 +9,6 @@ using Sporty.Shared.ViewModels.Speedway;
 
 namespace Sporty.Maui.Services.Speedway;
 
-public interface IMidEventSignInService
-{
-    Task PerformSignInAsync(LicenceResponse licence, BasicVehicle vehicle, int popsRequired = 1);
-}
-
 /// <summary>
 /// Moves a vehicle that passed scrutineering into a race meet sign-in.
 /// </summary>

@@ -49,7 +49,7 @@ namespace Sporty.Shared.Dal.PersistenceModels.Mimevo
         public string ParametersJson { get; set; }
         public int Failures { get; set; }
 
-        public static QueuedMethod FromType<T>(string methodName, object[] parameters)
+        public static QueuedMethod FromType<T>(string methodName, params object[] parameters)
         {
             var t = typeof(T);
             return new QueuedMethod

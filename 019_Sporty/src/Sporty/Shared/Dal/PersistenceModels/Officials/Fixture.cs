@@ -580,6 +580,10 @@ public class Fixture : BindableModel, IId, IFixture, IFixtureModifiedTime
     /// </summary>
     public string SeasonSportGrade => $"{Season} {Sport}, {Grade}";
 
+    public bool HasLocationGps => LocationLat != 0 || LocationLng != 0;
+
+    public bool HasPeriod => GamePeriodSettings?.NumberOfPeriods > 0;
+
     /// <summary>
     /// Every property derived from the sport name is raised here so bindings refresh.
     /// </summary>

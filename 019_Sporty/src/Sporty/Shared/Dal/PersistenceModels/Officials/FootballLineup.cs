@@ -1,6 +1,5 @@
 using SQLite;
 using Sporty.Api.Officials;
-using GarmeRen.Import.Football;
 using GarmeRen.Models;
 using Sporty.Shared.Enums;
 using Sporty.Shared.Interfaces;

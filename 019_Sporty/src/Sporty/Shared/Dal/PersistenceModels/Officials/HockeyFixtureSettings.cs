@@ -1,6 +1,5 @@
 using SQLite;
 using GarmeRen.Models;
-using Sporty.Shared.Dal.Models.TypeHandlers;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using GarmeRen.General;
 using GarmeRen.Models;
 using GarmeRen.Officials;
-using GarmeRen.Officials.Tormetro;
 
 namespace Sporty.Shared.Dal.PersistenceModels.Officials;
 

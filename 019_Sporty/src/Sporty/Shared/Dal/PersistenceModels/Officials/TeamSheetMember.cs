@@ -1,5 +1,4 @@
 using GarmeRen.Officials;
-using GarmeRen.Partials;
 using SQLite;
 using TeamSide = GarmeRen.Officials.TeamSide;
 

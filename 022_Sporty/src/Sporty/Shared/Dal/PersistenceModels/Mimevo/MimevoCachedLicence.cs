@@ -18,6 +18,8 @@ namespace Sporty.Shared.Dal.PersistenceModels.Mimevo
 		public int Id { get; set; }
 		public int EventId { get; set; }
 		public int OrganisationFormResponseId { get; set; }
+		public DateTime? LastSignInDate { get; set; }
+		public DateTime? LastObservationRequested { get; set; }
 		/// <summary>
 		/// The parsed value is kept after the first read. Assigning a new value updates the JSON
 		/// but not the kept copy, so a later read can still return the old object.
@@ -47,6 +49,9 @@ namespace Sporty.Shared.Dal.PersistenceModels.Mimevo
 		public string LastName { get; set; }
 		public string FirstName { get; set; }
 		public string _CachedJson { get; set; }
+
+		public static MimevoCachedLicence Create(int eventId, LicenceResponse licence, int organisationFormResponseId)
+			=> new MimevoCachedLicence { Licence = licence, EventId = eventId, OrganisationFormResponseId = organisationFormResponseId };
 
 		/// <summary>
 		/// Adds at most one row per licence, for its first organisation form response id, because

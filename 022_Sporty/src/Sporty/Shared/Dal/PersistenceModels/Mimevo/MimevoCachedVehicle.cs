@@ -27,11 +27,13 @@ namespace Sporty.Shared.Dal.PersistenceModels.Mimevo
 			{
 				VehicleId = value.AssetId;
 				ChassisId = value.ChassisId;
+				LogbookNumber = value.LogbookNumber;
 				_CachedJson = JsonConvert.SerializeObject(value);
 			}
 		}
 		public int VehicleId { get; set; }
 		public string ChassisId { get; set; }
+		public int? LogbookNumber { get; set; }
 		public string _CachedJson { get; set; }
 
 		public static MimevoCachedVehicle[] FromOfflineList(MimevoEvent mimevoEvent, VehicleResponse[] vehicles)

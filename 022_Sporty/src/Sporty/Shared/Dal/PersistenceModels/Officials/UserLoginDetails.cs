@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using Sporty.Api.PriteDex.Response;
 using Sporty.Api.Mimevo.Response;
 using Sporty.Api.Speedway.Response;
-using Sporty.Api.Speedway.Response.TracksResponse;
+using static Sporty.Api.Speedway.Response.TracksResponse;
 using GarmeRen.Enums;
 using GarmeRen.Extensions;
 using GarmeRen.PriteDex;

@@ -1,0 +1,28 @@
+// Stand-in for the club-portal server that the API clients call: a minimal API on 127.0.0.1 over the data set in data.json.
+using Sporty.ApiServer;
+
+var builder = WebApplication.CreateBuilder(args);
+var urls = builder.Configuration["urls"] ?? "http://127.0.0.1:5080";
+if (urls.Split(';').Any(u => new Uri(u).Host is not ("127.0.0.1" or "localhost")))
+{
+    Console.Error.WriteLine($"--urls {urls}: the stand-in serves 127.0.0.1 only");
+    return 1;
+}
+builder.WebHost.UseUrls(urls);
+builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
+builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.PropertyNamingPolicy = null);
+var data = new Data(builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data.json"));
+var quiet = args.Contains("--quiet");
+
+var app = builder.Build();
+app.Use(async (ctx, next) =>
+{
+    await next();
+    if (!quiet) Console.WriteLine($"{ctx.Request.Method} {ctx.Request.Path}{ctx.Request.QueryString} -> {ctx.Response.StatusCode}");
+});
+Organisations.Map(app, data);
+Accounts.Map(app, data);
+PhotoIds.Map(app, data);
+app.MapFallback((HttpContext ctx) => Results.NotFound(new { Message = $"{ctx.Request.Method} {ctx.Request.Path} is not served by the stand-in" }));
+app.Run();
+return 0;

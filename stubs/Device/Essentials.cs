@@ -1,0 +1,166 @@
+// Stand-ins for the phone's MAUI Essentials (Preferences, SecureStorage, FileSystem, device/app info, launchers) that throw on plain net10.0.
+using System.Globalization;
+using System.Reflection;
+using System.Text.Json;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.ApplicationModel.Communication;
+using Microsoft.Maui.ApplicationModel.DataTransfer;
+using Microsoft.Maui.Devices;
+using Microsoft.Maui.Networking;
+using Microsoft.Maui.Storage;
+
+namespace Sporty.Device;
+
+public static class Essentials
+{
+    // What the app opened outside itself (browser, dialer, mail, share): printed with the next screen.
+    public static readonly List<string> Opened = new();
+
+    public static void Install(string dataDir, Loop loop)
+    {
+        // The UI thread is the loop's thread.
+        typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
+            .Invoke(null, [(Func<bool>)(() => !loop.IsDispatchRequired), (Action<Action>)(a => loop.Enqueue(a))]);
+        var prefs = new FileStore(Path.Combine(dataDir, "preferences.json"));
+        var appInfo = new AppInfoStandIn();
+        Set(typeof(Preferences), prefs);
+        Set(typeof(SecureStorage), new SecureStore(new FileStore(Path.Combine(dataDir, "securestorage.json"))));
+        Set(typeof(FileSystem), new FileSystemStandIn(dataDir));
+        Set(typeof(AppInfo), appInfo);
+        Set(typeof(DeviceInfo), new DeviceInfoStandIn());
+        Set(typeof(DeviceDisplay), new DeviceDisplayStandIn());
+        Set(typeof(Connectivity), new ConnectivityStandIn());
+        Set(typeof(Launcher), new Opener());
+        Set(typeof(Browser), new Opener());
+        Set(typeof(Email), new Opener());
+        Set(typeof(PhoneDialer), new Opener());
+        Set(typeof(Share), new Opener());
+        // MAUI's own version tracking, over the preferences above.
+        var vt = typeof(VersionTracking).Assembly.GetType("Microsoft.Maui.ApplicationModel.VersionTrackingImplementation")!;
+        Set(typeof(VersionTracking), Activator.CreateInstance(vt, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, [prefs, appInfo], null)!);
+    }
+
+    static void Set(Type facade, object impl) =>
+        (facade.GetMethod("SetDefault", BindingFlags.Static | BindingFlags.NonPublic)
+         ?? facade.GetMethod("SetCurrent", BindingFlags.Static | BindingFlags.NonPublic)!).Invoke(null, [impl]);
+}
+
+// Key/value pairs kept in a JSON file under --data, so they last across runs as on a phone.
+sealed class FileStore : IPreferences
+{
+    readonly string _file;
+    readonly Dictionary<string, string> _values;
+
+    public FileStore(string file)
+    {
+        _file = file;
+        _values = File.Exists(file) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(file)) ?? new() : new();
+    }
+
+    static string K(string key, string? shared) => shared == null ? key : $"{shared}/{key}";
+    void Save() => File.WriteAllText(_file, JsonSerializer.Serialize(_values));
+
+    public bool ContainsKey(string key, string? sharedName = null) => _values.ContainsKey(K(key, sharedName));
+    public void Remove(string key, string? sharedName = null) { _values.Remove(K(key, sharedName)); Save(); }
+    public void Clear(string? sharedName = null)
+    {
+        foreach (var k in _values.Keys.Where(k => sharedName == null ? !k.Contains('/') : k.StartsWith(sharedName + "/")).ToList()) _values.Remove(k);
+        Save();
+    }
+
+    public void Set<T>(string key, T value, string? sharedName = null)
+    {
+        if (value == null) { Remove(key, sharedName); return; }
+        _values[K(key, sharedName)] = value switch
+        {
+            DateTime d => d.ToBinary().ToString(CultureInfo.InvariantCulture),
+            DateTimeOffset d => d.ToString("O", CultureInfo.InvariantCulture),
+            IFormattable f => f.ToString(null, CultureInfo.InvariantCulture),
+            _ => value.ToString()!
+        };
+        Save();
+    }
+
+    public T Get<T>(string key, T defaultValue, string? sharedName = null)
+    {
+        if (!_values.TryGetValue(K(key, sharedName), out var s)) return defaultValue;
+        var t = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+        if (t == typeof(DateTime)) return (T)(object)DateTime.FromBinary(long.Parse(s, CultureInfo.InvariantCulture));
+        if (t == typeof(DateTimeOffset)) return (T)(object)DateTimeOffset.Parse(s, CultureInfo.InvariantCulture);
+        return (T)Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
+    }
+}
+
+sealed class SecureStore(FileStore store) : ISecureStorage
+{
+    public Task<string?> GetAsync(string key) => Task.FromResult(store.Get<string?>(key, null));
+    public Task SetAsync(string key, string value) { store.Set(key, value); return Task.CompletedTask; }
+    public bool Remove(string key) { var had = store.ContainsKey(key); store.Remove(key); return had; }
+    public void RemoveAll() => store.Clear();
+}
+
+sealed class FileSystemStandIn(string dataDir) : IFileSystem
+{
+    public string CacheDirectory => Directory.CreateDirectory(Path.Combine(dataDir, "cache")).FullName;
+    public string AppDataDirectory => Directory.CreateDirectory(Path.Combine(dataDir, "files")).FullName;
+    // The app package's files are the ones copied beside the program.
+    public Task<Stream> OpenAppPackageFileAsync(string filename) => Task.FromResult<Stream>(File.OpenRead(Path.Combine(AppContext.BaseDirectory, filename)));
+    public Task<bool> AppPackageFileExistsAsync(string filename) => Task.FromResult(File.Exists(Path.Combine(AppContext.BaseDirectory, filename)));
+}
+
+sealed class AppInfoStandIn : IAppInfo
+{
+    public string PackageName => "com.sporty.app";
+    public string Name => "Sporty";
+    public string VersionString => "1.0.0";
+    public Version Version => new(1, 0, 0);
+    public string BuildString => "1";
+    public AppTheme RequestedTheme => AppTheme.Light;
+    public AppPackagingModel PackagingModel => AppPackagingModel.Packaged;
+    public LayoutDirection RequestedLayoutDirection => LayoutDirection.LeftToRight;
+    public void ShowSettingsUI() => Essentials.Opened.Add("app settings");
+}
+
+sealed class DeviceInfoStandIn : IDeviceInfo
+{
+    public string Model => "Device stand-in";
+    public string Manufacturer => "Sporty";
+    public string Name => "device";
+    public string VersionString => "14";
+    public Version Version => new(14, 0);
+    public DevicePlatform Platform => DevicePlatform.Android;
+    public DeviceIdiom Idiom => DeviceIdiom.Phone;
+    public DeviceType DeviceType => DeviceType.Virtual;
+}
+
+sealed class DeviceDisplayStandIn : IDeviceDisplay
+{
+    public bool KeepScreenOn { get; set; }
+    public DisplayInfo MainDisplayInfo => new(1080, 2340, 2.75, DisplayOrientation.Portrait, DisplayRotation.Rotation0, 60);
+    public event EventHandler<DisplayInfoChangedEventArgs>? MainDisplayInfoChanged { add { } remove { } }
+}
+
+sealed class ConnectivityStandIn : IConnectivity
+{
+    public IEnumerable<ConnectionProfile> ConnectionProfiles => [ConnectionProfile.WiFi];
+    public NetworkAccess NetworkAccess => NetworkAccess.Internet;
+    public event EventHandler<ConnectivityChangedEventArgs>? ConnectivityChanged { add { } remove { } }
+}
+
+// Whatever the app hands to another app is recorded and printed, not opened.
+sealed class Opener : ILauncher, IBrowser, IEmail, IPhoneDialer, IShare
+{
+    static Task<bool> Rec(string what) { Essentials.Opened.Add(what); return Task.FromResult(true); }
+    public Task<bool> CanOpenAsync(Uri uri) => Task.FromResult(true);
+    public Task<bool> OpenAsync(Uri uri) => Rec($"launch {uri}");
+    public Task<bool> OpenAsync(OpenFileRequest request) => Rec($"file {request.File?.FullPath}");
+    public Task<bool> TryOpenAsync(Uri uri) => Rec($"launch {uri}");
+    public Task<bool> OpenAsync(Uri uri, BrowserLaunchOptions options) => Rec($"browser {uri}");
+    public bool IsComposeSupported => true;
+    public Task ComposeAsync(EmailMessage? m) => Rec($"email to {string.Join(",", m?.To ?? [])}: {m?.Subject}");
+    public bool IsSupported => true;
+    public void Open(string number) => Essentials.Opened.Add($"dial {number}");
+    public Task RequestAsync(ShareTextRequest r) => Rec($"share {r.Title} {r.Text} {r.Uri}".Trim());
+    public Task RequestAsync(ShareFileRequest r) => Rec($"share file {r.File?.FullPath}");
+    public Task RequestAsync(ShareMultipleFilesRequest r) => Rec($"share files {string.Join(",", r.Files?.Select(f => f.FullPath) ?? [])}");
+}
