@@ -11,7 +11,7 @@ static class Accounts
     public static JsonObject? User(Data d, HttpRequest request)
     {
         var auth = request.Headers.Authorization.ToString();
-        var token = auth.StartsWith("bearer ", StringComparison.OrdinalIgnoreCase) ? auth[7..].Trim() : request.Headers["apikey"].ToString();
+        var token = auth.StartsWith("bearer ", StringComparison.OrdinalIgnoreCase) ? auth[7..].Trim() : "";
         lock (d) return d.Tokens.TryGetValue(token, out var userId) ? d.Find("users", "Id", userId) : null;
     }
 

@@ -3,17 +3,14 @@ using System.Threading.Tasks;
 using Flurl.Http;
 using Microsoft.Extensions.DependencyInjection;
 using GarmeRen;
-using GarmeRen.Dal.PersistenceModels.Officials;
 using Sporty.Application;
 using CommonServiceLocator;
-using GarmeRen.Dal.Stores;
 using GarmeRen.Extensions;
 using Sporty.Shared;
 using Sporty.Shared.Dal.Repository;
 using Sporty.Shared.Services;
 using Sporty.Shared.Helpers;
 using Sporty.Shared.Interfaces;
-using Sporty.Maui.Models;
 using Sporty.Maui.ViewModels;
 using Sporty.Shared.Dal.Stores;
 
