@@ -31,4 +31,7 @@ public sealed class Data(string file)
     }
 
     public static JsonNode? Copy(JsonNode? node) => node?.DeepClone();
+
+    public static DateTime? Date(JsonNode? node) =>
+        DateTime.TryParse(node?.ToString(), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AdjustToUniversal | System.Globalization.DateTimeStyles.AssumeUniversal, out var t) ? t : null;
 }

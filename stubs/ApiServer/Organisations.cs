@@ -50,7 +50,7 @@ static class Organisations
         org.MapGet("/absentee", (int organisationId) => Results.Json((bool?)d.Find("organisations", "Id", organisationId)!["Absentee"] ?? false));
 
         org.MapGet("/news", (int organisationId, int? page, int? pageSize) =>
-            Page(Of(d, "news", organisationId).OrderByDescending(n => (int?)n["SortOrder"] ?? 0).ThenByDescending(n => (DateTime?)n["Date"]), page ?? 1, pageSize ?? 100));
+            Page(Of(d, "news", organisationId).OrderByDescending(n => (int?)n["SortOrder"] ?? 0).ThenByDescending(n => Data.Date(n["Date"])), page ?? 1, pageSize ?? 100));
 
         org.MapGet("/news/{newsId:int}", (int organisationId, int newsId) =>
             Of(d, "news", organisationId).FirstOrDefault(n => (int?)n["Id"] == newsId) is { } n
@@ -60,7 +60,7 @@ static class Organisations
         {
             var rows = Of(d, "notices", organisationId)
                 .Where(n => siteIds == null || siteIds.Length == 0 || siteIds.Contains((int?)n["SiteId"] ?? 0))
-                .OrderByDescending(n => (DateTime?)n["SentOn"]).ToList();
+                .OrderByDescending(n => Data.Date(n["SentOn"])).ToList();
             var size = Math.Max(pageSize ?? 20, 1);
             return Results.Json(new
             {

@@ -24,6 +24,7 @@ Organisations.Map(app, data);
 Accounts.Map(app, data);
 PhotoIds.Map(app, data);
 Tormetro.Map(app, data);
+Chat.Map(app, data);
 app.MapFallback((HttpContext ctx) => Results.NotFound(new { Message = $"{ctx.Request.Method} {ctx.Request.Path} is not served by the stand-in" }));
 app.Run();
 return 0;

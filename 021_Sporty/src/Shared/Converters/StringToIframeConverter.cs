@@ -17,7 +17,7 @@ public class StringToIframeConverter : IValueConverter
         {
             return new HtmlWebViewSource
             {
-                Html = value.ToString().GetIframe(width: DeviceDisplay.MainDisplayInfo.Width, density: DeviceDisplay.MainDisplayInfo.Density)
+                Html = value.ToString().GetIframe(DeviceDisplay.MainDisplayInfo.Width, DeviceDisplay.MainDisplayInfo.Density)
             };
         }
 

@@ -1,5 +1,6 @@
 using Sporty.Shared.Controls;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
+using Point = Sporty.Shared.Dal.PersistenceModels.Officials.Point;
 using System.Globalization;
 
 namespace Sporty.Shared.Converters;

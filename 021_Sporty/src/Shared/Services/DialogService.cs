@@ -31,8 +31,8 @@ public class DialogService : IDialogService
             TextColor = Colors.Green,
             ActionButtonTextColor = Colors.Yellow,
             CornerRadius = new CornerRadius(10),
-            Font = Font.SystemFontOfSize(14),
-            ActionButtonFont = Font.SystemFontOfSize(14),
+            Font = Microsoft.Maui.Font.SystemFontOfSize(14),
+            ActionButtonFont = Microsoft.Maui.Font.SystemFontOfSize(14),
             CharacterSpacing = 0.5
 
         };

@@ -53,7 +53,7 @@ public class MimevoFormService : IMimevoFormService
             // The method name and argument order are stored for later replay against
             // IMimevoApiClient, so they must keep matching that method's signature. The form
             // group is stored as its value rather than the object.
-            _queuedMethodStore.Add(QueuedMethod.FromType<IMimevoApiClient>("PostGenericFormAsync", routeValues, formGroup.Value, data, action));
+            _queuedMethodStore.Add(QueuedMethod.FromType<IMimevoApiClient>("SendGenericFormAsync", routeValues, formGroup.Value, data, action));
             return;
         }
 

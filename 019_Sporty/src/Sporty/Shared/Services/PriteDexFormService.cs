@@ -44,7 +44,7 @@ public class PriteDexFormService : IPriteDexFormService
 	{
 		if (await _connectivityService.IsOfflineOrHasPoorConnectionAsync())
 		{
-			_queuedMethodStore.Add(QueuedMethod.FromType<IPriteDexApiClient>("PostGenericFormAsync", new object[] { routeValues, formGroup.Value, data, action}));
+			_queuedMethodStore.Add(QueuedMethod.FromType<IPriteDexApiClient>("SendGenericFormAsync", new object[] { routeValues, formGroup.Value, data, action}));
 			return;
 		}
 		await _apiClient.SendGenericFormAsync(routeValues, formGroup, data, action);

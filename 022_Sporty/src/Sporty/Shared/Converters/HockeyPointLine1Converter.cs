@@ -1,7 +1,7 @@
 using Sporty.Shared.Dal.PersistenceModels.Officials;
+using Point = Sporty.Shared.Dal.PersistenceModels.Officials.Point;
 using System;
 using System.Globalization;
-using Xamarin.Forms;
 
 namespace Sporty.Shared.Converters
 {
@@ -18,27 +18,27 @@ namespace Sporty.Shared.Converters
                 {
                     case "goal":
                     case "shootout goal":
-                        c = Color.DodgerBlue;
+                        c = Colors.DodgerBlue;
                         break;
                     // Any score type not listed below is drawn in dark grey.
                     case "green card":
-                        c = Color.Green;
+                        c = Colors.Green;
                         break;
                     case "yellow card":
-                        c = Color.FromHex("#f5c000");
+                        c = Color.FromArgb("#f5c000");
                         break;
                     case "red card":
-                        c = Color.Red;
+                        c = Colors.Red;
                         break;
                     default:
-                        c = Color.DarkGray;
+                        c = Colors.DarkGray;
                         break;
                 }
 
                 var f = new FormattedString();
                 // Produces two bold spans, for example "12 MIN " in black followed by "YELLOW
                 // CARD" in #f5c000. The trailing space separates them.
-                f.Spans.Add(new Span { FontSize = 10, FontAttributes = FontAttributes.Bold, Text = $"{p.GameEventMinute} MIN ", TextColor = Color.Black });
+                f.Spans.Add(new Span { FontSize = 10, FontAttributes = FontAttributes.Bold, Text = $"{p.GameEventMinute} MIN ", TextColor = Colors.Black });
                 f.Spans.Add(new Span { FontSize = 10, FontAttributes = FontAttributes.Bold, Text = $"{p.ScoreType.ToUpper()}", TextColor = c });
 
                 return f;

@@ -1,8 +1,8 @@
 using GarmeRen.Extensions;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
+using Point = Sporty.Shared.Dal.PersistenceModels.Officials.Point;
 using System;
 using System.Globalization;
-using Xamarin.Forms;
 
 namespace Sporty.Shared.Converters
 {

@@ -1,4 +1,3 @@
-using Xamarin.Forms;
 
 namespace Sporty.Shared.Helpers
 {
@@ -20,7 +19,7 @@ namespace Sporty.Shared.Helpers
 
         static T Get<T>(string name)
         {
-            return (T)Xamarin.Forms.Application.Current.Resources[name];
+            return (T)Microsoft.Maui.Controls.Application.Current.Resources[name];
         }
     }
 }
