@@ -1,7 +1,8 @@
 // Stand-in for the club-portal server that the API clients call: a minimal API on 127.0.0.1 over the data set in data.json.
 using Sporty.ApiServer;
 
-var builder = WebApplication.CreateBuilder(args);
+var quiet = args.Contains("--quiet");
+var builder = WebApplication.CreateBuilder(args.Where(a => a != "--quiet").ToArray());
 var urls = builder.Configuration["urls"] ?? "http://127.0.0.1:5080";
 if (urls.Split(';').Any(u => new Uri(u).Host is not ("127.0.0.1" or "localhost")))
 {
@@ -12,7 +13,6 @@ builder.WebHost.UseUrls(urls);
 builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
 builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.PropertyNamingPolicy = null);
 var data = new Data(builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data.json"));
-var quiet = args.Contains("--quiet");
 
 var app = builder.Build();
 app.Use(async (ctx, next) =>
@@ -25,6 +25,7 @@ Accounts.Map(app, data);
 PhotoIds.Map(app, data);
 Tormetro.Map(app, data);
 Chat.Map(app, data);
+Officials.Map(app, data);
 app.MapFallback((HttpContext ctx) => Results.NotFound(new { Message = $"{ctx.Request.Method} {ctx.Request.Path} is not served by the stand-in" }));
 app.Run();
 return 0;

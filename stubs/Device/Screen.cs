@@ -223,7 +223,11 @@ public sealed class Screen(Window window)
             case Page p when p is not ContentPage: return;
             case Picker or Label or InputView or Button or ImageButton: return;
         }
-        foreach (var child in ((IVisualTreeElement)el).GetVisualChildren().OfType<Element>().ToList()) Walk(child, inner);
+        foreach (var child in ((IVisualTreeElement)el).GetVisualChildren().OfType<Element>().ToList())
+        {
+            try { Walk(child, inner); }
+            catch (Exception e) { _out.AppendLine($"{new string(' ', inner * 2)}[{child.GetType().Name} could not be shown: {e.Message}]"); }
+        }
     }
 
     static string Source(ImageSource? s) => s switch
@@ -459,6 +463,10 @@ public sealed class Screen(Window window)
 sealed class ReferenceEqualityComparer2 : IEqualityComparer<(object, object)>
 {
     public static readonly ReferenceEqualityComparer2 Instance = new();
-    public bool Equals((object, object) a, (object, object) b) => ReferenceEquals(a.Item1, b.Item1) && ReferenceEquals(a.Item2, b.Item2);
-    public int GetHashCode((object, object) x) => HashCode.Combine(System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(x.Item1), System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(x.Item2));
+    // Rows are the same row while their list and item are the same objects (items that are values: equal values).
+    static bool ByValue(object o) => o is string || o.GetType().IsValueType;
+    public bool Equals((object, object) a, (object, object) b) =>
+        ReferenceEquals(a.Item1, b.Item1) && (ReferenceEquals(a.Item2, b.Item2) || a.Item2 != null && ByValue(a.Item2) && a.Item2.Equals(b.Item2));
+    public int GetHashCode((object, object) x) => HashCode.Combine(System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(x.Item1),
+        x.Item2 == null ? 0 : ByValue(x.Item2) ? x.Item2.GetHashCode() : System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(x.Item2));
 }

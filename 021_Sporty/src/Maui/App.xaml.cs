@@ -227,7 +227,7 @@ public partial class App
         }
         else
         {
-            mainPage = new NavigationPage(new OrganisationSearchPage());
+            mainPage = new NavigationPage(new OrganisationSearchPage(false));
         }
 
         // Dynamic resources let a later change to NavBarColour or NavBarTextColour restyle the bar

@@ -1,4 +1,3 @@
-using Xamarin.Forms;
 
 namespace GardaRia.Controls
 {
@@ -8,13 +7,13 @@ namespace GardaRia.Controls
     public class CircleImage : Image
     {
         /// <summary>
-        /// Color.Default leaves the platform's own background in place.
+        /// Null leaves the platform's own background in place.
         /// </summary>
         public static readonly BindableProperty CircleBackgroundColorProperty = BindableProperty.Create(
             nameof(CircleBackgroundColor),
             typeof(Color),
             typeof(CircleImage),
-            Color.Default);
+            null);
 
         public Color CircleBackgroundColor
         {

@@ -1,5 +1,4 @@
 using Sporty.Shared.Utils;
-using Xamarin.Forms;
 
 namespace GardaRia.Controls
 {

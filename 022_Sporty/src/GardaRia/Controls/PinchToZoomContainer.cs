@@ -1,6 +1,4 @@
 using System;
-using Xamarin.Forms;
-using Xamarin.Forms.Internals;
 
 namespace GardaRia.Controls
 {

@@ -1,4 +1,3 @@
-using Xamarin.Forms;
 
 namespace GardaRia.Controls
 {
@@ -62,7 +61,7 @@ namespace GardaRia.Controls
 
         private void TextDetailDateCell_Tapped(object sender, System.EventArgs e)
         {
-            View.BackgroundColor = Color.White;
+            View.BackgroundColor = Colors.White;
         }
     }
 }

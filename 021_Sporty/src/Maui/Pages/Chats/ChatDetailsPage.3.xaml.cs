@@ -1,5 +1,4 @@
 using Plugin.Firebase.Firestore;
-using Plugin.Firebase.Firestore.EventListeners;
 using Microsoft.Maui.Controls;
 using Plugin.Firebase.Auth;
 

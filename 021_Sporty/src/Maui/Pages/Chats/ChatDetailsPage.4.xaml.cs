@@ -2,18 +2,13 @@ using System.Collections.ObjectModel;
 using Microsoft.Extensions.Logging;
 using Sporty.Api.Chat;
 using Sporty.Api.Chat.Models;
-using Sporty.Application.Options;
 using GarmeRen.Extensions;
 using GarmeRen.Services;
-using GarmeRen.Interface;
-using Sporty.Application.Services.External;
-using GarmeRen.Options;
 using Sporty.Maui.Models;
 using Sporty.Maui.Services;
 using Sporty.Maui.ViewModels;
 using Sporty.Maui.ViewModels.Chats;
 using IDispatcher = Microsoft.Maui.Dispatching.IDispatcher;
-using CommunityToolkit.Maui.Media;
 
 namespace Sporty.Maui.Pages.Chats;
 

@@ -1,19 +1,15 @@
 using System;
 using CommonServiceLocator;
-using CommunityToolkit.Maui.Core.Extensions;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
-using Sporty.Application.Dal.PersistenceModels.Auth;
 using Sporty.Application.Dal.PersistenceModels.Chat;
 using Sporty.Application.Interfaces;
 using Sporty.Maui.Models;
 using Sporty.Maui.ViewModels.Chats;
 using Sporty.Shared.Pages;
-using Sporty.Shared.Requests;
 using Sporty.Shared.Utils;
 using Humanizer;
 using Mapster;
-using Sporty.Application.Constants;
 using Application = Microsoft.Maui.Controls.Application;
 
 namespace Sporty.Maui.Pages.Chats;
@@ -80,16 +76,20 @@ public partial class ChatDetails : ContentPage
         Vm.MessageAddedEvent += OnMessagedAdded;
         // AdjustResize shrinks the page when the keyboard opens, keeping the input visible;
         // disappearing restores AdjustPan for other pages.
+#if ANDROID
         Microsoft.Maui.ApplicationModel.Platform.CurrentActivity?.Window?
             .SetSoftInputMode(Android.Views.SoftInput.AdjustResize);
+#endif
 
         await Vm.Load();
     }
     
     protected override async void OnDisappearing()
     {
+#if ANDROID
         Microsoft.Maui.ApplicationModel.Platform.CurrentActivity?.Window?
             .SetSoftInputMode(Android.Views.SoftInput.AdjustPan);
+#endif
 
         Vm.MessageAddedEvent -= OnMessagedAdded;
         await Vm.Unload();

@@ -1,6 +1,4 @@
-using CommunityToolkit.Maui.Extensions;
 using Microsoft.Maui.Controls.Xaml;
-using Sporty.Shared.PageModels.Mimevo;
 
 namespace Sporty.Shared.Pages.Mimevo;
 

@@ -1,8 +1,6 @@
 using Microsoft.Maui.Controls;
-using Sporty.Application.Queries.Mimevo;
 using Sporty.Shared.ViewModels.Mimevo;
 using Sporty.Shared.Views;
-using SportyApi.Maui.Platforms.Android;
 
 namespace Sporty.Shared.Pages.Mimevo;
 

@@ -1,7 +1,5 @@
 using Microsoft.Maui.Controls;
 using Sporty.Application.Extensions;
-using Sporty.Application.Extensions.Messages;
-using Sporty.Application.ViewModels.Mimevo;
 using Sporty.Shared.Views.Mimevo;
 
 namespace Sporty.Shared.Pages.Mimevo;

@@ -1,4 +1,3 @@
-using Sporty.Maui.Extensions;
 using Sporty.Shared.ViewModels.PriteDex;
 
 namespace Sporty.Shared.Pages.PriteDex;

@@ -1,6 +1,5 @@
 using DevExpress.Maui.Controls;
 using Sporty.Api.PriteDex.Models;
-using GarmeRen.Common.Models;
 using GarmeRen.PriteDex;
 
 namespace Sporty.Shared.Pages.PriteDex;

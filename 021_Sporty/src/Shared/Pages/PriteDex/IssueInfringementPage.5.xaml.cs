@@ -1,5 +1,4 @@
 using Sporty.Shared.ViewModels.PriteDex;
-using Sporty.Api.PriteDex.Request;
 using Sporty.Api.PriteDex.Models;
 using Sporty.Api.PriteDex.Response;
 using Humanizer;

@@ -1,6 +1,4 @@
 using System;
-using Sporty.Application.PriteDex;
-using Sporty.Api.PriteDex.Endpoints;
 using Sporty.Api.PriteDex.Models;
 
 namespace Sporty.Shared.Pages.PriteDex;

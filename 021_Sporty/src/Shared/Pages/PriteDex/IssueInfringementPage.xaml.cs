@@ -1,7 +1,6 @@
 using CommunityToolkit.Maui.Alerts;
 using DevExpress.Maui.Editors;
 using GarmeRen.PriteDex;
-using Sporty.Maui.Extensions;
 using Sporty.Shared.ViewModels.PriteDex;
 using GardaRia.Controls;
 using ZXing.Aztec.Internal;

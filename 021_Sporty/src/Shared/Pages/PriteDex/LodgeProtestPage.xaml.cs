@@ -1,6 +1,3 @@
-using Sporty.Maui.Contracts.Alerting;
-using Sporty.Maui.Extensions;
-using Sporty.Maui.Extensions.Env;
 using Sporty.Shared.ViewModels.PriteDex;
 
 namespace Sporty.Shared.Pages.PriteDex;

@@ -1,10 +1,5 @@
 using Sporty.Controls;
 using GarmeRen.PriteDex;
-using GarmeRen.PriteDex.Infringement;
-using GarmeRen.PriteDex.Meet;
-using GarmeRen.PriteDex.Protest;
-using GarmeRen.PriteDex.Random;
-using Sporty.Shared.Adapters;
 using Sporty.Shared.Helpers;
 using Sporty.Shared.Models;
 using Sporty.Shared.Views;

@@ -1,4 +1,3 @@
-using Sporty.Maui.Extensions;
 using Sporty.Shared.ViewModels.PriteDex;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq.Expressions;

@@ -5,11 +5,9 @@ using Sporty.Api.Speedway.Response;
 using Sporty.Application.Services;
 using GarmeRen.Helpers;
 using GarmeRen.Models;
-using GarmeRen.Models.General;
 using Sporty.Shared.Enums;
 using Sporty.Shared.Extensions;
 using Sporty.Shared.Helpers;
-using Sporty.Shared.Services.Dialog;
 using Sporty.Shared.ViewModels.Speedway;
 
 namespace Sporty.Shared.Pages.Speedway;

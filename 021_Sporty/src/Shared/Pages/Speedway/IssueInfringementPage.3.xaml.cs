@@ -1,6 +1,4 @@
 using Sporty.Api.Speedway.Response;
-using Sporty.Application.Maui.Interfaces;
-using Sporty.Shared.Grids.Models;
 using Sporty.Shared.ViewModels.Speedway;
 
 namespace Sporty.Shared.Pages.Speedway;

@@ -1,5 +1,4 @@
 using Sporty.Shared.ViewModels.Speedway;
-using Sporty.Maui.Extensions;
 
 namespace Sporty.Shared.Pages.Speedway;
 

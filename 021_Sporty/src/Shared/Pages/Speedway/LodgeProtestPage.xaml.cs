@@ -1,4 +1,3 @@
-using Sporty.Maui.Extensions;
 using Sporty.Shared.ViewModels.Speedway;
 
 namespace Sporty.Shared.Pages.Speedway;

@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using Sporty.Controls;
 using GarmeRen.Helpers;
-using Sporty.ViewModels.MIMEVO.Models;
 using Sporty.Shared.ViewModels;
 using Sporty.Shared.Helpers;
 using Sporty.Shared.Views;

@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Behaviors;
 
 namespace Sporty.Shared.Pages.Speedway;
 

@@ -1,7 +1,6 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Sporty.Shared.ViewModels.Speedway;
-using Sporty.Shared.Dependency;
 using Sporty.Shared.Helpers;
 
 namespace Sporty.Shared.Pages.Speedway;

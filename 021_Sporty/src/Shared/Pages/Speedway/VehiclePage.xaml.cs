@@ -1,10 +1,6 @@
 using GarmeRen.Services;
-using Sporty.ViewModels.Speedway;
-using Sporty.Utilities;
 using GarmeRen.Enums;
 using Microsoft.Maui.Controls;
-using GarmeRen.Attributes;
-using Sporty.Constants;
 using SkiaSharp;
 
 

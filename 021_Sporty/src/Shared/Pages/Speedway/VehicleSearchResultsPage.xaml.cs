@@ -1,4 +1,3 @@
-using Sporty.ViewModels.Speedway;
 
 namespace Sporty.Shared.Pages.Speedway;
 

@@ -2,11 +2,8 @@ using DevExpress.Maui.DataGrid;
 
 using Microsoft.Maui;
 
-using CommunityToolkit.Maui.Behaviors;
 using Sporty.Api.Speedway.Response;
 using Sporty.Controls;
-using Sporty.Shared.Context;
-using Sporty.Shared.Constants;
 using Sporty.Shared.Converters;
 using Sporty.Shared.Helpers;
 using Sporty.Shared.Services;

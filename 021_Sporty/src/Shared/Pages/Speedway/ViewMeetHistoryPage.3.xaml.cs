@@ -1,5 +1,4 @@
 using Sporty.Shared.Models;
-using Sporty.Shared.Models.Speedway;
 using Sporty.Shared.ViewModels.Speedway;
 using Vm = Sporty.Shared.ViewModels.Speedway.ViewMeetHistoryPageModel;
 

@@ -1,12 +1,7 @@
-using Sporty.Api.Common.Models;
 using Sporty.Api.Speedway;
 using Sporty.Api.Speedway.Models;
-using Sporty.Application.Speedway.Models;
-using GarmeRen.Common;
-using Sporty.Shared.Pages.Elements;
 
 using DevExpress.Maui.Core;
-using DevExpress.Maui.DataForm;
 
 using static System.Int32;
 

@@ -1,5 +1,4 @@
 using DevExpress.Maui.DataGrid;
-using Sporty.Shared.Pages.Gymnastencore;
 using Sporty.Shared.ViewModels.Speedway;
 
 namespace Sporty.Shared.Pages.Speedway;

@@ -1,7 +1,5 @@
 using Flurl.Http;
 using Sporty.Api.Speedway.Response;
-using Sporty.Shared.Cache;
-using Sporty.Shared.Context.Display;
 using Sporty.Shared.Services;
 
 namespace Sporty.Shared.Pages.Speedway;

@@ -3,14 +3,8 @@ using Sporty.Api.Speedway;
 using Sporty.Api.Speedway.Response;
 using GarmeRen;
 using GarmeRen.Enums;
-using Sporty.Shared.Custom;
-using Sporty.Shared.Dtos;
 using Sporty.Shared.Enums;
-using Sporty.Shared.ExtensionMethods;
 using Sporty.Shared.Managers;
-using Sporty.Shared.Models.Navigation;
-using Sporty.Shared.Pages.Settings;
-using Sporty.Shared.Pages.Speedway.Controls;
 using Sporty.Shared.Utils;
 
 namespace Sporty.Shared.Pages.Speedway;

@@ -10,8 +10,6 @@ using GarmeRen.Extensions;
 using GarmeRen.SportyForms;
 using Sporty.Shared.Dal.PersistenceModels.Mimevo;
 using Sporty.Shared.Extensions;
-using Sporty.Shared.Initialisation.Configuration;
-using Sporty.Shared.Localisation;
 using Sporty.Shared.Managers;
 using Sporty.Shared.Services;
 

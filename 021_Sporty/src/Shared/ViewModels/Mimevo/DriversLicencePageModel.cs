@@ -4,7 +4,6 @@ using Humanizer;
 using Newtonsoft.Json;
 using Sporty.Api.Mimevo.Response;
 using GarmeRen.Mimevo;
-using GarmeRen.Utilities;
 using Sporty.Shared.Dal.PersistenceModels.Mimevo;
 using Sporty.Shared.Models.Mimevo;
 using Sporty.Shared.Services;

@@ -6,7 +6,6 @@ using Sporty.Api.Mimevo.Response;
 using GarmeRen.Enums;
 using GarmeRen.Extensions;
 using GarmeRen.SportyForms;
-using GarmeRen.Utilities;
 using Sporty.Shared.Dal.PersistenceModels.Mimevo;
 using Sporty.Shared.Extensions;
 using Sporty.Shared.Managers;

@@ -1,7 +1,6 @@
 using System.Diagnostics;
 using Flurl.Http;
 using Microsoft.Extensions.Logging;
-using Sporty.Api.Mimevo.Extensions;
 using Sporty.Api.Mimevo.Response;
 using GarmeRen.Enums;
 using GarmeRen.Extensions;
@@ -11,7 +10,6 @@ using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Extensions;
 using Sporty.Shared.Managers;
 using Sporty.Shared.Services;
-using Sporty.Shared.ViewModels.SportyPageModels;
 
 namespace Sporty.Shared.ViewModels.Mimevo;
 

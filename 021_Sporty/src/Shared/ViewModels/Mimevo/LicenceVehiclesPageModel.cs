@@ -8,8 +8,6 @@ using Sporty.Api.Mimevo.Response;
 using GarmeRen.Extensions;
 using Sporty.Shared.Dal.PersistenceModels.Mimevo;
 using Sporty.Shared.Services;
-using Sporty.Shared.ViewModels.Mimevo.Event;
-using Sporty.Shared.ViewModels.SportyPageModels.Navigation;
 using AsyncRelayCommand = CommunityToolkit.Mvvm.Input.AsyncRelayCommand;
 
 namespace Sporty.Shared.ViewModels.Mimevo;

@@ -6,7 +6,6 @@ using Microsoft.Maui.Dispatching;
 using Sporty.Api.Mimevo;
 using GarmeRen.Mimevo;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Shared.Dal.PersistenceModels.Officials.MimevoApi;
 using Sporty.Shared.Managers;
 using Sporty.Shared.Services;
 

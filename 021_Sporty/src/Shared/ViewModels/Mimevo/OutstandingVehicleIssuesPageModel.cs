@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
-using Microsoft.Maui.Extensions;
 using Sporty.Api.Mimevo.Requests;
 using Sporty.Api.Mimevo.Response;
 using Sporty.Api.Mimevo;

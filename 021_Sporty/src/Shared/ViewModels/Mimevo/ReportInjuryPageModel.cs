@@ -3,7 +3,6 @@ using CommunityToolkit.Mvvm.Input;
 using Flurl.Http;
 using Sporty.Api.Mimevo;
 using Sporty.Api.Mimevo.Response;
-using GarmeRen.Adapters;
 using GarmeRen.Enums;
 using GarmeRen.Extensions;
 using GarmeRen.SportyForms;

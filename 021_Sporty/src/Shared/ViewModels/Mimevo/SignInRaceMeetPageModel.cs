@@ -12,7 +12,6 @@ using Sporty.Api.Mimevo.Response;
 using GarmeRen.Extensions;
 using GarmeRen.Models;
 using Sporty.Shared.Services;
-using Sporty.Shared.Ui;
 using Sporty.Shared.ViewModels.Mimevo.Base;
 using FormResponse = Sporty.Api.Mimevo.Response.FormResponse;
 using LicenceResponse = Sporty.Api.Mimevo.Response.LicenceResponse;

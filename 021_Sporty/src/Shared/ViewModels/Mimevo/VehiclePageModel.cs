@@ -12,7 +12,6 @@ using Sporty.Shared.ViewModels.Mimevo.Base;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.ApplicationModel;
-using Polly;
 using System.Windows.Input;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Services;

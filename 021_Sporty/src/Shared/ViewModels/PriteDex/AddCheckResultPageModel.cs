@@ -5,10 +5,7 @@ using Sporty.Api.PriteDex.Requests;
 using Sporty.Api.PriteDex.Response;
 using Sporty.Api.PriteDex.Response.TracksResponse;
 using GarmeRen.Extensions;
-using Sporty.Shared.Dal.HelperModels;
-using Sporty.Shared.Dal.PersistenceModels.ChatUsers;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Shared.Helpers.PriteDex;
 using Sporty.Shared.Managers;
 
 namespace Sporty.Shared.ViewModels.PriteDex;

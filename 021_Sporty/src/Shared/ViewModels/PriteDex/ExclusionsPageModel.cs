@@ -1,11 +1,8 @@
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Controls;
 using Sporty.Api.Speedway;
-using Sporty.Api.Speedway.Responses;
 using GarmeRen.Extensions;
-using Sporty.Shared.Dal.DataAccess.Officials;
 using GarmeRen.Speedway;
-using GarmeRen.Speedway.Extensions;
 using System.Windows.Input;
 using Sporty.Api.PriteDex;
 

@@ -9,7 +9,6 @@ using GarmeRen.PriteDex;
 using Sporty.Api.PriteDex;
 using System.Net.Http;
 using Sporty.Api.PriteDex.Response;
-using Sporty.Shared.Handlers;
 using Sporty.Shared.Pages;
 using Microsoft.Maui.Controls;
 using TrackEntry = Sporty.Api.PriteDex.Response.TracksResponse.Track;

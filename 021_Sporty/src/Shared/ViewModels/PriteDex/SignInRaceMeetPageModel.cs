@@ -4,7 +4,6 @@ using CommunityToolkit.Mvvm.Input;
 using Flurl.Http;
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Controls;
-using Polly;
 using Sporty.Api.PriteDex;
 using Sporty.Api.PriteDex.Requests;
 using Sporty.Api.PriteDex.Response;

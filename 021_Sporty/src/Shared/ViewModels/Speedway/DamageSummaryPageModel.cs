@@ -5,7 +5,6 @@ using CommunityToolkit.Mvvm.Input;
 using Sporty.Api.Speedway;
 using Sporty.Api.Speedway.Requests;
 using Sporty.Api.Speedway.Response;
-using Sporty.Api.Speedway.Response.ReportAssetResponse;
 using Sporty.Api.Speedway.Response.VehicleDamageResponse;
 using GarmeRen.Speedway;
 using GarmeRen.Speedway.Enums;

@@ -7,9 +7,7 @@ using Sporty.Api.Speedway.Response;
 using GarmeRen.Extensions;
 using GarmeRen.Speedway.Enums;
 using Sporty.Maui.Services.Speedway;
-using Sporty.Maui.ViewModels.Speedway.Vehicles;
 using Sporty.Shared.Managers;
-using Sporty.Shared.PageModels.Vehicle;
 using Sporty.Shared.Services;
 
 namespace Sporty.Shared.ViewModels.Speedway;

@@ -3,10 +3,6 @@ using Microsoft.Maui.Controls;
 using Sporty.Api.Speedway;
 using Sporty.Api.Speedway.Response;
 using GarmeRen.Extensions;
-using Sporty.Oow.Managers;
-using Sporty.Oow.Services;
-using Sporty.Oow.ViewModels.Base;
-using Sporty.Oow.ViewModels.Base.Speedway;
 using Sporty.Shared.Pages;
 using Sporty.Shared.Managers;
 

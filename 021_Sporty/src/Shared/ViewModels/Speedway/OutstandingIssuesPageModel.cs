@@ -9,7 +9,6 @@ using GarmeRen.Speedway.Enums;
 using Sporty.Shared.Extensions;
 using Sporty.Shared.Models;
 using Sporty.Shared.Pages;
-using Sporty.Shared.ViewModels.AppSettings;
 
 namespace Sporty.Shared.ViewModels.Speedway;
 

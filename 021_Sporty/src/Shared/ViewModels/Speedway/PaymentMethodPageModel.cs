@@ -1,4 +1,3 @@
-using Sporty.Oow.ViewModels.Base;
 
 namespace Sporty.Shared.ViewModels.Speedway
 {

@@ -5,12 +5,8 @@ using Sporty.Api.Speedway.Requests;
 using Sporty.Api.Speedway.Response;
 using GarmeRen.Extensions;
 using GarmeRen.Models;
-using Sporty.Oow.Managers;
 using GarmeRen.Speedway;
 using GarmeRen.Speedway.Enums;
-using Sporty.Oow.Services;
-using Sporty.Oow.ViewModels.Base;
-using Sporty.Oow.ViewModels.Base.Speedway;
 using Sporty.Shared.Managers;
 
 namespace Sporty.Shared.ViewModels.Speedway

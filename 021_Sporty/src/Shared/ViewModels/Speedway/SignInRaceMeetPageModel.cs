@@ -13,7 +13,6 @@ using GarmeRen;
 using GarmeRen.Extensions;
 using GarmeRen.General;
 using GarmeRen.Models;
-using GarmeRen.ViewModels;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Managers;
 using Track = Sporty.Api.Speedway.Response.TracksResponse.Track;

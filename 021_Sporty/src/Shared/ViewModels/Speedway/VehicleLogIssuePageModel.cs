@@ -5,12 +5,9 @@ using Sporty.Api.General;
 using Sporty.Api.Speedway.Requests;
 using GarmeRen.Extensions;
 using GarmeRen.Models;
-using GarmeRen.ModelSync.Speedway;
 using GarmeRen.Speedway;
 using Sporty.Shared.Extensions;
 using Sporty.Shared.Models;
-using Sporty.Shared.Services.Database;
-using Sporty.Shared.Services.Speedway;
 using Sporty.Shared.ViewModels.Speedway.Base;
 
 namespace Sporty.Shared.ViewModels.Speedway

@@ -5,7 +5,6 @@ using GarmeRen.Enums;
 using GarmeRen.Extensions;
 using GarmeRen.Speedway.Enums;
 using Sporty.Maui.ViewModels.Speedway;
-using Sporty.Shared.Main;
 using Sporty.Shared.ViewModels.Speedway.Base;
 using GardaRia.Pages;
 using System.Windows.Input;

@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using Sporty.Api.Speedway.Models;
 using Sporty.Api.Speedway.Response;
-using GarmeRen.Logging;
 using GarmeRen.SportyForms;
 using GarmeRen.SportyForms.Enums;
 using Sporty.Maui.Services.Speedway;

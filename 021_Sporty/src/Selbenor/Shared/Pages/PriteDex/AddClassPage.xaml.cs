@@ -1,6 +1,5 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
-using Sporty.Maui.Extensions;
 using Sporty.Shared.ViewModels.PriteDex;
 using System.Linq;
 

@@ -10,7 +10,6 @@ using GarmeRen.Models;
 using Sporty.Shared.Extensions;
 using Sporty.Shared.Managers;
 using Sporty.Shared.Services;
-using Sporty.Shared.ViewModels.PriteDex.CheckInOut;
 
 namespace Sporty.Shared.ViewModels.PriteDex;
 /// <summary>
