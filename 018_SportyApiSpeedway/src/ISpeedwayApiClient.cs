@@ -35,6 +35,7 @@ public interface ISpeedwayApiClient
     Task ProtestOutcomeAsync(ProtestOutcomeRequest request);
     Task ProtestRemovePenaltiesAsync(int infringementId);
     Task<LicenceMeetResponse> LicenceMeetAsync(int licenceId, int meetId);
+    Task<LicenceMeetsResponse> LicenceMeetsAsync(int licenceId);
 
     Task<VehicleResponse> GetVehicleDetail(int assetId);
     Task<VehicleSearchResponse> VehicleRaceNumberSearchAsync(string raceNumber);

@@ -83,6 +83,9 @@ public class SpeedwayApiClient : ISpeedwayApiClient
     public Task<LicenceMeetResponse> LicenceMeetAsync(int licenceId, int meetId)
         => Path($"speedway/licences/{licenceId}/meets/{meetId}").GetJsonAsync<LicenceMeetResponse>();
 
+    public Task<LicenceMeetsResponse> LicenceMeetsAsync(int licenceId)
+        => Path($"speedway/licences/{licenceId}/meets").GetJsonAsync<LicenceMeetsResponse>();
+
     public Task<VehicleResponse> GetVehicleDetail(int assetId) => Path($"speedway/vehicles/{assetId}").GetJsonAsync<VehicleResponse>();
 
     public Task<VehicleSearchResponse> VehicleRaceNumberSearchAsync(string raceNumber)

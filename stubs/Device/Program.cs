@@ -62,7 +62,7 @@ namespace Sporty.Device
 
             // As MainApplication.CreateMauiApp() does on Android; then the platform makes the app's window.
             var mauiApp = Sporty.Maui.MauiProgram.CreateMauiApp();
-            var app = (Application)mauiApp.Services.GetRequiredService<IApplication>();
+            var app = (Microsoft.Maui.Controls.Application)mauiApp.Services.GetRequiredService<IApplication>();
             Window = (Window)((IApplication)app).CreateWindow(new ActivationState(new MauiContext(mauiApp.Services)));
             Screen = new Screen(Window);
             ((IWindow)Window).Created();

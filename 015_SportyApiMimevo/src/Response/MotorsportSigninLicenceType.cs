@@ -22,6 +22,10 @@ public enum MotorsportLicenceTypeEnum
     Official = 1,
 
     Entrant = 2,
+
+    Competition = 3,
+
+    Sporting = 4,
 }
 
 /// <summary>

@@ -55,6 +55,11 @@ public class InfringementBasic
     public string PaymentUrl { get; set; }
 }
 
+public class LicenceMeetsResponse
+{
+    public LicenceMeetsResponseMeet[] Meets { get; set; } = [];
+}
+
 public class LicenceMeetsResponseMeet
 {
     public int Id { get; set; }

@@ -7,7 +7,6 @@ using Sporty.Application.Dal.PersistenceModels.Chat;
 using Sporty.Application.Dal.Stores;
 using Sporty.Application.Models.Chat;
 using GarmeRen;
-using Sporty.Maui.Messages.Chat.Firestore;
 using Sporty.Maui.Models.Firestore;
 using Sporty.Shared.Dal.Stores;
 using System.Collections.ObjectModel;

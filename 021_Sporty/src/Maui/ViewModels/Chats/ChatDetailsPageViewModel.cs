@@ -1,3 +1,25 @@
+using System.Collections.ObjectModel;
+using System.Windows.Input;
+using CommonServiceLocator;
+using CommunityToolkit.Mvvm.Input;
+using DevExpress.Maui.Core.Internal;
+using GarmeRen;
+using GarmeRen.Extensions;
+using GarmeRen.Models;
+using Newtonsoft.Json;
+using Sporty.Application.Dal.PersistenceModels.Chat;
+using Sporty.Application.Interfaces;
+using Sporty.Application.Models.Chat;
+using Sporty.Application.Services;
+using Sporty.Maui.Models;
+using Sporty.Maui.Pages.Chats;
+using Sporty.Maui.Services;
+using Sporty.Shared.Dal.Stores;
+using Sporty.Shared.Extensions;
+using Sporty.Shared.Factories;
+using Sporty.Shared.Helpers;
+using Sporty.Shared.Services;
+
 namespace Sporty.Maui.ViewModels.Chats;
 
 public class ChatDetailsPageViewModel : BindableModel
@@ -556,7 +578,7 @@ public class ChatDetailsPageViewModel : BindableModel
         get =>
             new AsyncRelayCommand(async () =>
             {
-                await _navigationService.PushAsync(new ChatMembers(TeamMembers, CurrentUsers.Any(m => m.Permission != GarmeRen.Officials.PlayerTeamPermission.None)), animated: false);
+                await _navigationService.PushAsync(new ChatMembers(TeamMembers, CurrentUsers.Any(m => m.Permission != GarmeRen.Officials.PlayerTeamPermission.None)), isAnimated: false);
             });
     }
 

@@ -20,7 +20,7 @@ namespace Sporty.Maui.ViewModels.Mimevo;
 public class EventRegistrationPageModel : MimevoBasePageModel
 {
     private readonly IMimevoFormService _formService;
-    private readonly IModelAdapter<Api.Mimevo.Response.FormResponse, SportyForm> _formAdapter;
+    private readonly IModelAdapter<Sporty.Api.Officials.Response.FormResponse, SportyForm> _formAdapter;
     private readonly FormGroup _formGroup = FormGroup.MimevoEventRegistration;
     private MimevoEvent _selectedEvent;
     private SportyForm _displayForm;

@@ -1,8 +1,8 @@
+using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
 using Sporty.Api.Speedway.Requests;
 using Sporty.Api.Speedway.Response;
 using Sporty.Application.Interfaces;
-using Sporty.Shared.Pages.Officials;
 using Sporty.Shared.ViewModels.Speedway.Base;
 
 namespace Sporty.Maui.ViewModels.Speedway;

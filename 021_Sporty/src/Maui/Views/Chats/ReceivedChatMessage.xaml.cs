@@ -1,8 +1,5 @@
 using CommunityToolkit.Maui.Core;
 using Sporty.Application.Dal.Repository;
-using Sporty.Maui.Controllers.Chat;
-using Sporty.Maui.Interfaces;
-using Sporty.Maui.Views.Views.Chat;
 
 namespace Sporty.Maui.Views.Chats;
 

@@ -8,7 +8,6 @@ using Sporty.Maui.Pages.Chats;
 using Sporty.Shared;
 using Sporty.Shared.Dal.Repository;
 using Sporty.Shared.Dal.Stores;
-using Sporty.Shared.Dal.StoreModels;
 using Sporty.Shared.Factories;
 using Sporty.Shared.Helpers;
 using Sporty.Shared.Pages;

@@ -1,7 +1,6 @@
 using Sporty.Api.Mimevo.Response;
 using Sporty.Shared.ViewModels;
 using Sporty.Shared.ViewModels.Mimevo;
-using static Sporty.Api.Mimevo.Response.ClubResponse;
 
 namespace Sporty.Shared.Pages.Mimevo;
 

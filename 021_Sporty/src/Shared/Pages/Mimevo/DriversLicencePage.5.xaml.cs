@@ -94,7 +94,7 @@ public partial class DriversLicencePage
         if (Resources != null && Resources.TryGetValue(key, out var pageValue))
             return pageValue;
 
-        if (Application.Current?.Resources != null && Application.Current.Resources.TryGetValue(key, out var appValue))
+        if (Microsoft.Maui.Controls.Application.Current?.Resources != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out var appValue))
             return appValue;
 
         return null;

@@ -1,4 +1,3 @@
-using Sporty.Shared.Pages.Officials;
 using Sporty.Shared.ViewModels;
 using Sporty.Shared.ViewModels.Mimevo;
 

@@ -6,26 +6,8 @@ namespace Sporty.Shared.Pages.Mimevo;
 
 public partial class MeetDetailPage : ContentPage
 {
-    MeetDetailViewModel _vm;
-    public MeetDetailPage(GetLicenseResponse _meet)
+    public MeetDetailPage()
     {
         InitializeComponent();
-
-        BindingContext = _vm = new MeetDetailViewModel(_meet);
-        MimevoCustomNavBar.OnBackClicked += () =>
-        {
-#if ANDROID
-            var activity = (Microsoft.Maui.ApplicationModel.Platform.CurrentActivity as MainActivity);
-            if (activity != null)
-            {
-                activity.OnBackPressedEvent?.Invoke();
-            }
-#endif
-        };
-
-        _vm.GoToPaymentPage = async (page) =>
-        {
-            await Navigation.PushAsync(page);
-        };
     }
 }

@@ -20,7 +20,7 @@ public partial class VehicleLogBookPage
         // Taps that carry no log book item are ignored.
         if (e.Item is VehicleLogBookResponseItem selectedItem)
         {
-            _viewModel.SelectedItem(selectedItem);
+            _viewModel.SelectedItem = selectedItem;
         }
     }
 }

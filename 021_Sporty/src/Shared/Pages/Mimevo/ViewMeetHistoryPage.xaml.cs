@@ -21,7 +21,7 @@ public partial class ViewMeetHistoryPage : ContentPage
         // Only taps carrying a meet row reach the view model; any other tapped item is ignored.
         if (e.Item is LicenceMeetsResponseMeet meet)
         {
-            ViewModel.SelectedMeet(meet);
+            ViewModel.SelectedMeet = meet;
         }
     }
 }

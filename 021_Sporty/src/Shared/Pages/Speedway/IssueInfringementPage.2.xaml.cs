@@ -8,6 +8,7 @@ using GarmeRen.Models;
 using Sporty.Shared.Enums;
 using Sporty.Shared.Extensions;
 using Sporty.Shared.Helpers;
+using Sporty.Shared.Services;
 using Sporty.Shared.ViewModels.Speedway;
 
 namespace Sporty.Shared.Pages.Speedway;

@@ -158,7 +158,7 @@ public class DriversLicencePageModel : MimevoBasePageModel
 
         if (Licence.IsSignedIn)
         {
-            DialogService.Toast("You have already signed in today");
+            DialogService.Toast("You have already signed in today", false);
             return;
         }
 
@@ -199,7 +199,7 @@ public class DriversLicencePageModel : MimevoBasePageModel
             if (Licence.LicenceType == Api.Mimevo.Response.MotorsportLicenceTypeEnum.Official)
                 return "OFFICIAL";
 
-            if (Licence.LicenceType == Api.Mimevo.Response.MotorsportLicenceTypeEnum.Competitor)
+            if (Licence.LicenceType == Api.Mimevo.Response.MotorsportLicenceTypeEnum.Competition)
                 return "COMPETITION";
             
             // A named driver licence type wins over the enum name. The ?. is redundant after the

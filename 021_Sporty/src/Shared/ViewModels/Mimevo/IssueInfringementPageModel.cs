@@ -1,3 +1,5 @@
+using CommunityToolkit.Mvvm.Input;
+using System.Windows.Input;
 using System.Diagnostics;
 using Flurl.Http;
 using Microsoft.Extensions.Logging;
@@ -33,7 +35,7 @@ public class IssueInfringementPageModel : MimevoBasePageModel
         CheckConnectionOnAppearing = true;
     }
 
-    public Api.Mimevo.Response.InfringementRulesResponse.Rule[] AllRules { get; set => SetField( ref field, value ); }
+    public Api.PriteDex.Response.InfringementRulesResponse.Rule[] AllRules { get; set => SetField( ref field, value ); }
 
     public MimevoEvent SelectedEvent { get; set => SetField( ref field, value ); }
 
@@ -144,11 +146,11 @@ public class IssueInfringementPageModel : MimevoBasePageModel
         }
         catch(FlurlHttpException ex)
         {
-            DialogService.Toast( ex.Message );
+            DialogService.Toast( ex.Message, true );
         }
         catch(Exception ex)
         {
-            DialogService.Toast( ex.Message );
+            DialogService.Toast( ex.Message, true );
         }
         finally
         {

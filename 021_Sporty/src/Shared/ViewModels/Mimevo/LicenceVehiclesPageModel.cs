@@ -1,3 +1,4 @@
+using System.Windows.Input;
 using System.Collections.ObjectModel;
 using CommonServiceLocator;
 using CommunityToolkit.Maui.Alerts;
@@ -8,7 +9,7 @@ using Sporty.Api.Mimevo.Response;
 using GarmeRen.Extensions;
 using Sporty.Shared.Dal.PersistenceModels.Mimevo;
 using Sporty.Shared.Services;
-using AsyncRelayCommand = CommunityToolkit.Mvvm.Input.AsyncRelayCommand;
+using CommunityToolkit.Mvvm.Input;
 
 namespace Sporty.Shared.ViewModels.Mimevo;
 
@@ -128,7 +129,7 @@ public class LicenceVehiclesPageModel : MimevoBasePageModel
                                                                 // request is made.
                                                                 if(SearchVin.IsNullOrWhiteSpace())
                                                                 {
-                                                                    DialogService.Toast( "Please enter a vehicle number" );
+                                                                    DialogService.Toast( "Please enter a vehicle number", true );
                                                                     return;
                                                                 }
 
@@ -147,7 +148,7 @@ public class LicenceVehiclesPageModel : MimevoBasePageModel
 
                                                                 if(!searchResponse.Any())
                                                                 {
-                                                                    DialogService.Toast( $"We could not find any matches for '{SearchVin}'" );
+                                                                    DialogService.Toast( $"We could not find any matches for '{SearchVin}'", true );
                                                                     IsLoading = false;
 
                                                                     return;

@@ -65,7 +65,7 @@ public class OutstandingIssuesPageModel : MimevoBasePageModel
 			// event id.
 			if (SelectedEvent.Id == 0)
 			{
-				DialogService.Toast("An event is required to clear this condition", isLong: true);
+				DialogService.Toast("An event is required to clear this condition", true);
 				return;
 			}
 				
@@ -73,7 +73,7 @@ public class OutstandingIssuesPageModel : MimevoBasePageModel
 			// satisfy the requirement.
 			if (!issue.HasNewPhotos && issue.RequiresPhoto)
 			{
-				DialogService.Toast("A photo is required to clear this condition", isLong: true);
+				DialogService.Toast("A photo is required to clear this condition", true);
 				return;
 			}
 				
@@ -106,7 +106,7 @@ public class OutstandingIssuesPageModel : MimevoBasePageModel
 
 				if (issue.PaymentUrl.IsNullOrWhiteSpace())
 				{
-					DialogService.Toast("No payment URL has been set. Please contact support.", isLong: true);
+					DialogService.Toast("No payment URL has been set. Please contact support.", true);
 					return;
 				}
 					
@@ -158,7 +158,7 @@ public class OutstandingIssuesPageModel : MimevoBasePageModel
 			}
 			catch (Exception e)
 			{
-				DialogService.Toast(e.Message, isLong: true);
+				DialogService.Toast(e.Message, true);
 			}
 		});
 

@@ -78,7 +78,7 @@ public class OutstandingVehicleIssuesPageModel : MimevoBasePageModel
 			// Only photos added in this session satisfy a photo requirement.
 			if (!issue.HasNewPhotos && issue.RequiresPhoto)
 			{
-				DialogService.Toast("A photo is required to clear this condition", isLong: true);
+				DialogService.Toast("A photo is required to clear this condition", true);
 				return;
 			}
 
@@ -113,7 +113,7 @@ public class OutstandingVehicleIssuesPageModel : MimevoBasePageModel
 				IsLoading = true;
 				if (issue.PaymentUrl.IsNullOrWhiteSpace())
 				{
-					DialogService.Toast("No payment URL has been set. Please contact support.", isLong: true);
+					DialogService.Toast("No payment URL has been set. Please contact support.", true);
 					return;
 				}
 				
@@ -153,7 +153,7 @@ public class OutstandingVehicleIssuesPageModel : MimevoBasePageModel
 			}
 			catch (Exception e)
 			{
-				DialogService.Toast(e.Message, isLong: true);
+				DialogService.Toast(e.Message, true);
 			}
 		});
 

@@ -97,11 +97,11 @@ public class ReportInjuryPageModel : MimevoBasePageModel
 		}
 		catch (FlurlHttpException e)
 		{
-			DialogService.Toast(e.Message, isLong: true);
+			DialogService.Toast(e.Message, true);
 		}
 		catch (Exception e)
 		{
-			DialogService.Toast(e.Message, isLong: true);
+			DialogService.Toast(e.Message, true);
 		}
 		finally
 		{

@@ -13,7 +13,7 @@ using GarmeRen.Extensions;
 using GarmeRen.Models;
 using Sporty.Shared.Services;
 using Sporty.Shared.ViewModels.Mimevo.Base;
-using FormResponse = Sporty.Api.Mimevo.Response.FormResponse;
+using FormResponse = Sporty.Api.Officials.Response.FormResponse;
 using LicenceResponse = Sporty.Api.Mimevo.Response.LicenceResponse;
 using MimevoEvent = Sporty.Shared.Dal.PersistenceModels.Mimevo.MimevoEvent;
 

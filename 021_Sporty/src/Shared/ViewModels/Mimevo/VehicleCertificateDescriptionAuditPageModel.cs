@@ -3,6 +3,7 @@ using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Sporty.Api.Mimevo;
 using Sporty.Api.Mimevo.Response;
+using FormResponse = Sporty.Api.Officials.Response.FormResponse;
 using GarmeRen.Abstractions;
 using GarmeRen.Enums;
 using GarmeRen.Extensions;
@@ -160,13 +161,13 @@ public class VehicleCertificateDescriptionAuditPageModel(IMimevoFormService form
             adaptedForm.AnswerQuestionByTitle(0, "Date", $"{DateTime.Now.NzShortDateString()}");
 
             DisplayForm = adaptedForm;
-        }, postAlertAction: async () =>
+        }, errorCallback: async () =>
         {
             // Runs only after a failed load has shown its alert. It waits 2 s so the alert can be
             // read, then pops on the UI dispatcher, because LoadAsync runs on a thread-pool thread
             // from Task.Run.
             await Task.Delay(2000);
-            await Application.Current.Dispatcher.DispatchAsync(() => NavigationService.PopAsync());
+            await Microsoft.Maui.Controls.Application.Current.Dispatcher.DispatchAsync(() => NavigationService.PopAsync());
         });
     }
 }

@@ -3,6 +3,7 @@ using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Sporty.Api.Mimevo;
 using Sporty.Api.Mimevo.Response;
+using FormResponse = Sporty.Api.Officials.Response.FormResponse;
 using GarmeRen.Abstractions;
 using GarmeRen.Enums;
 using GarmeRen.Extensions;
@@ -203,10 +204,10 @@ public class VehicleCviPageModel(IMimevoFormService formService) : VehicleBasePa
                 // instead of at the first section.
                 SectionIndex = 999;
             }
-        }, postAlertAction: async () =>
+        }, errorCallback: async () =>
         {
             await Task.Delay(2000);
-            await Application.Current.Dispatcher.DispatchAsync(() => NavigationService.PopAsync());
+            await Microsoft.Maui.Controls.Application.Current.Dispatcher.DispatchAsync(() => NavigationService.PopAsync());
         });
     }
 

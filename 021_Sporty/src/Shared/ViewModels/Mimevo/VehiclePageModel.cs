@@ -426,7 +426,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
 
                     // When offline or on a poor connection, nothing is fetched. The previous
                     // Vehicle and lights stay as they were, with no message shown.
-                    var offline = await IsOfflineOrHasPoorConnectionAsync(showMessage: false);
+                    var offline = await IsOfflineOrHasPoorConnectionAsync();
                     if (!offline)
                     {
                         var response = await _vehicleService.VehicleDetail(AssetId, SelectedEvent.Id);

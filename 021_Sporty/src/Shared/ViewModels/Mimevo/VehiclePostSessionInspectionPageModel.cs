@@ -21,7 +21,7 @@ namespace Sporty.Shared.ViewModels.Mimevo;
 public class VehiclePostSessionInspectionPageModel : VehicleBasePageModel
 {
 	private readonly IMimevoFormService _formService;
-	private readonly IModelAdapter<Api.Mimevo.Response.FormResponse, SportyForm> _formAdapter;
+	private readonly IModelAdapter<Sporty.Api.Officials.Response.FormResponse, SportyForm> _formAdapter;
 	private readonly FormGroup _formGroup = FormGroup.MimevoPostSessionInspection;
 
 	public VehiclePostSessionInspectionPageModel( IMimevoFormService formService )
@@ -218,7 +218,7 @@ public class VehiclePostSessionInspectionPageModel : VehicleBasePageModel
 		{
 			await Task.Delay( 2000 );
 
-			await Application.Current!.Dispatcher.DispatchAsync( async ( ) => await NavigationService.PopAsync( true ) );
+			await Microsoft.Maui.Controls.Application.Current!.Dispatcher.DispatchAsync( async ( ) => await NavigationService.PopAsync( true ) );
 		} );
 	}
 }

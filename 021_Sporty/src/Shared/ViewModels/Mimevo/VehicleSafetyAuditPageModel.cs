@@ -24,7 +24,7 @@ public class VehicleSafetyAuditPageModel : VehicleBasePageModel
 {
   private readonly IMimevoFormService _formService;
 	private readonly FormGroup _formGroup = FormGroup.MimevoVehicleSafetyAudit;
-	private readonly IModelAdapter<Api.Mimevo.Response.FormResponse,SportyForm> _formAdapter;
+	private readonly IModelAdapter<Sporty.Api.Officials.Response.FormResponse,SportyForm> _formAdapter;
 
 	public VehicleSafetyAuditPageModel( IMimevoFormService formService )
 	{
@@ -202,7 +202,7 @@ public class VehicleSafetyAuditPageModel : VehicleBasePageModel
 		{
 			await Task.Delay( 2000 );
 
-			await Application.Current!.Dispatcher.DispatchAsync( async ( ) => await NavigationService.PopAsync( true ) );
+			await Microsoft.Maui.Controls.Application.Current!.Dispatcher.DispatchAsync( async ( ) => await NavigationService.PopAsync( true ) );
 		} );
 	}
 }

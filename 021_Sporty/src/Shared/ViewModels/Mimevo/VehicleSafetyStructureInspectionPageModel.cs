@@ -4,6 +4,7 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
 using Sporty.Api.Mimevo;
 using Sporty.Api.Mimevo.Response;
+using FormResponse = Sporty.Api.Officials.Response.FormResponse;
 using GarmeRen.Abstractions;
 using GarmeRen.Enums;
 using GarmeRen.Extensions;

@@ -2,6 +2,7 @@ using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Sporty.Api.Mimevo;
 using Sporty.Api.Mimevo.Response;
+using FormResponse = Sporty.Api.Officials.Response.FormResponse;
 using GarmeRen.Abstractions;
 using GarmeRen.Enums;
 using GarmeRen.Extensions;

@@ -3,7 +3,7 @@ using CommunityToolkit.Maui.Views;
 using Sporty.Api.PriteDex;
 using Sporty.Api.PriteDex.Requests;
 using Sporty.Api.PriteDex.Response;
-using Sporty.Api.PriteDex.Response.TracksResponse;
+using static Sporty.Api.PriteDex.Response.TracksResponse;
 using GarmeRen.Extensions;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Managers;

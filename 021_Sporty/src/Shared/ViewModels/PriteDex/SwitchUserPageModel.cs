@@ -6,7 +6,6 @@ using GarmeRen.PriteDex;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Dal.Stores;
 using Sporty.Shared.Managers;
-using Sporty.Shared.Pages.Officials;
 
 namespace Sporty.Shared.ViewModels.PriteDex;
 

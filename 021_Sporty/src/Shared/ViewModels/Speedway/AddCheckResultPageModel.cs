@@ -4,7 +4,7 @@ using Flurl.Http;
 using Microsoft.Maui.Controls;
 using Sporty.Api.Speedway;
 using Sporty.Api.Speedway.Requests;
-using Sporty.Api.Speedway.Response.TracksResponse;
+using static Sporty.Api.Speedway.Response.TracksResponse;
 using GarmeRen.Extensions;
 using Sporty.Shared.Managers;
 

@@ -5,7 +5,7 @@ using CommunityToolkit.Mvvm.Input;
 using Sporty.Api.Speedway;
 using Sporty.Api.Speedway.Requests;
 using Sporty.Api.Speedway.Response;
-using Sporty.Api.Speedway.Response.VehicleDamageResponse;
+using static Sporty.Api.Speedway.Response.VehicleDamageResponse;
 using GarmeRen.Speedway;
 using GarmeRen.Speedway.Enums;
 using Sporty.Shared.ViewModels.Speedway.Base;

@@ -1,7 +1,7 @@
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Sporty.Api.Speedway.Response;
-using Sporty.Api.Speedway.Response.LicenceSearchResponse;
+using static Sporty.Api.Speedway.Response.LicenceSearchResponse;
 using GarmeRen.Speedway.Enums;
 using Sporty.Shared.Managers;
 
@@ -33,8 +33,8 @@ public class DriverSearchResultsPageModel : BasePageModel
         }
     }
 
-    private SearchResult[] _results;
-    public SearchResult[] Results
+    private Item[] _results;
+    public Item[] Results
     {
         get => _results;
         set
@@ -47,7 +47,7 @@ public class DriverSearchResultsPageModel : BasePageModel
         }
     }
 
-    public ICommand SelectedResultCommand => new AsyncRelayCommand<SearchResult>(async m =>
+    public ICommand SelectedResultCommand => new AsyncRelayCommand<Item>(async m =>
     {
         // Ignores taps while a licence page is being opened, so a double tap pushes only one page.
         if (m == null || IsLoading) return;

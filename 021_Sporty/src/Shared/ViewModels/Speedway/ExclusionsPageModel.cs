@@ -11,7 +11,7 @@ namespace Sporty.Shared.ViewModels.Speedway
     {
         private readonly ISpeedwayApiClient _speedwayApiClient;
         public ICommand SelectedResultCommand =>
-            new Command<ExclusionsResponse.Item>(async m =>
+            new Command<LicenceSearchResponse.Item>(async m =>
             {
                 if (m == null || IsLoading) return;
                 IsLoading = true;
@@ -40,6 +40,6 @@ namespace Sporty.Shared.ViewModels.Speedway
             }
         }
 
-        public ExclusionsResponse.Item[]? Exclusions { get => field; set => SetProperty(ref field, value); }
+        public LicenceSearchResponse.Item[]? Exclusions { get => field; set => SetProperty(ref field, value); }
     }
 }

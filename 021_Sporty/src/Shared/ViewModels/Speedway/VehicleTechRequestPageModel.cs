@@ -1,3 +1,4 @@
+using Sporty.Api.Officials.Response;
 using CommunityToolkit.Mvvm.Input;
 using Sporty.Api.Speedway;
 using Sporty.Api.Speedway.Models;

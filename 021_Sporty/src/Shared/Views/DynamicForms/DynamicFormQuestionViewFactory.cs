@@ -68,7 +68,7 @@ public class DynamicFormQuestionViewFactory
         return matchingRenderers.FirstOrDefault();
     }
 
-    public Maui.View CreateView(SportyFormQuestion question, SportyFormSection[] allSections, bool isEnabled, Action sectionChanged)
+    public View CreateView(SportyFormQuestion question, SportyFormSection[] allSections, bool isEnabled, Action sectionChanged)
     {
         var renderer = LocateQuestionRendererForQuestion(question);
         // A missing renderer produces a visible red label rather than an exception, so one

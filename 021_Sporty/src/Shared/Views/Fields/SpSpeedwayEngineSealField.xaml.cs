@@ -5,7 +5,6 @@ using System.Windows.Input;
 using Sporty.Api.Speedway;
 using Sporty.Api.Speedway.Response;
 using CommonServiceLocator;
-using CommunityToolkit.Maui.Core.Primitives;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Shapes;
@@ -13,7 +12,6 @@ using GarmeRen.Enums;
 using GarmeRen.EventsArgs;
 using GarmeRen.Extensions;
 using GarmeRen.SportyForms;
-using Sporty.Shared.Exceptions;
 using Sporty.Shared.Services;
 
 namespace Sporty.Shared.Views.Fields;

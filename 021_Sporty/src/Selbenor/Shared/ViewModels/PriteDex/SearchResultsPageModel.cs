@@ -37,8 +37,8 @@ public class SearchResultsPageModel : BasePageModel
         }
     }
 
-    private LicenceSearchResponse.SearchResult[] results;
-    public LicenceSearchResponse.SearchResult[] Results
+    private LicenceSearchItem[] results;
+    public LicenceSearchItem[] Results
     {
         get => results;
         set
@@ -51,7 +51,7 @@ public class SearchResultsPageModel : BasePageModel
         }
     }
 
-    public ICommand SelectedResultCommand => new Command<LicenceSearchResponse.SearchResult>(async (result) =>
+    public ICommand SelectedResultCommand => new Command<LicenceSearchItem>(async (result) =>
     {
         // IsLoading guards against a double tap pushing two licence pages.
         if (result == null || IsLoading)

@@ -1,3 +1,4 @@
+using Sporty.Api.Officials.Response;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;

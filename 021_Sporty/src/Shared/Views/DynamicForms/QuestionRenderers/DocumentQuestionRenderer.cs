@@ -47,11 +47,11 @@ public class DocumentQuestionRenderer() : QuestionRenderBase(QuestionType.Docume
                                 Title = docName,
                                 HandlePdf = true
                             });
-                            await Application.Current.MainPage.Navigation.PushAsync(page);
+                            await Microsoft.Maui.Controls.Application.Current.MainPage.Navigation.PushAsync(page);
                         }
                         else
                         {
-                            Application.Current.MainPage.DisplayAlert("Oops", "No document found", "OK");
+                            Microsoft.Maui.Controls.Application.Current.MainPage.DisplayAlert("Oops", "No document found", "OK");
                         }
                     })
                 }

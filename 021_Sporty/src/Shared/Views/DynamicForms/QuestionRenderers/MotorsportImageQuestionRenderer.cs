@@ -25,7 +25,7 @@ public class MotorsportImageQuestionRenderer() : QuestionRenderBase(QuestionType
         tapGestureRecognizer.Tapped += (async (sender, args) =>
         {
             var page = new ImagePage(url);
-            await Application.Current.MainPage.Navigation.PushAsync(page);
+            await Microsoft.Maui.Controls.Application.Current.MainPage.Navigation.PushAsync(page);
         });
         label.GestureRecognizers.Add(tapGestureRecognizer);
         return label;

@@ -8,22 +8,21 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.Forms;
+using System.Collections.ObjectModel;
 
 namespace Sporty.Shared.ViewModels.Mimevo
 {
     public class VehicleLogBookPageModel : VehicleBasePageModel
     {
-        private VehicleLogBookResponse.Item _selectedItem;
-        public ObservableRangeCollection<VehicleLogBookResponse.Item> Items { get; } = new ObservableRangeCollection<VehicleLogBookResponse.Item>();
+        private VehicleLogBookResponseItem _selectedItem;
+        public ObservableCollection<VehicleLogBookResponseItem> Items { get; } = new ObservableCollection<VehicleLogBookResponseItem>();
 
         public VehicleLogBookPageModel()
         {
             CheckConnectionOnAppearing = true;
         }
 
-        public VehicleLogBookResponse.Item SelectedItem
+        public VehicleLogBookResponseItem SelectedItem
         {
             get { return _selectedItem; }
             set
@@ -110,9 +109,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
                 tempList.AddRange(responseData.SafetyStructureInspection);
                 tempList.AddRange(responseData.Seals);
                 Items.Clear();
-                // Re-adding with a single Reset notification makes the list view redraw once, not
-                // once per item.
-                Items.AddRange(tempList.OrderByDescending(x => x.Date), System.Collections.Specialized.NotifyCollectionChangedAction.Reset);
+                foreach (var item in tempList.OrderByDescending(x => x.Date)) Items.Add(item);
 
                 //Only allow to get previous season once
                 CanLoadMore = false;
@@ -138,7 +135,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
                 var responseData = await MimevoApiClient.VehicleLogBook(Vehicle.AssetId);
                 // Each category list from the response is merged into one list, so every kind of
                 // entry shows in a single feed sorted newest first.
-                var tempList = new List<VehicleLogBookResponse.Item>();
+                var tempList = new List<VehicleLogBookResponseItem>();
                 tempList.AddRange(responseData.Issue);
                 tempList.AddRange(responseData.SafetyAudit);
                 tempList.AddRange(responseData.TechnicalInspection);
@@ -148,7 +145,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
                 tempList.AddRange(responseData.SafetyStructureInspection);
                 tempList.AddRange(responseData.Seals);
                 Items.Clear();
-                Items.AddRange(tempList.OrderByDescending(x => x.Date), System.Collections.Specialized.NotifyCollectionChangedAction.Reset);
+                foreach (var item in tempList.OrderByDescending(x => x.Date)) Items.Add(item);
             }
             await ErrorWrapperAsync(loadAsync);
             // This is set after the wrapper even when loading failed, and every time the page

@@ -5,8 +5,7 @@ using System.Windows.Input;
 using Sporty.Api.Mimevo;
 using Sporty.Api.Mimevo.Response;
 using Sporty.Shared.Dal.PersistenceModels.Mimevo;
-using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.Forms;
+using CommunityToolkit.Mvvm.Input;
 
 namespace Sporty.Shared.ViewModels.Mimevo
 {
@@ -25,9 +24,9 @@ namespace Sporty.Shared.ViewModels.Mimevo
             CheckConnectionOnAppearing = true;
         }
 
-        public ICommand DoneCommand => new AsyncCommand(async () => { await this.NavigationService.PopAsync(true); });
+        public ICommand DoneCommand => new AsyncRelayCommand(async () => { await this.NavigationService.PopAsync(true); });
 
-        public LicenceMeetsResponse.Meet SelectedMeet
+        public LicenceMeetsResponseMeet SelectedMeet
         {
             get => _selectedMeet;
             set
@@ -126,7 +125,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
                     // Meets must be non-null here; it is set by OnAppearing before CanLoadMore
                     // becomes true.
                     var list = this.Meets.ToList();
-                    list.AddRange(history.Meets);
+                    list.AddRange(history);
                     this.Meets = list.ToArray();
                     this.CanLoadMore = false;
                     this.IsLoading = false;
@@ -157,7 +156,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
             {
                 try
                 {
-                    Meets = (await _apiClient.LicenceMeetsAsync(LicenceId)).Meets;
+                    Meets = (await _apiClient.LicenceMeetsAsync(LicenceId)).ToArray();
                 }
                 catch (Exception ex)
                 {
@@ -170,7 +169,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
             });
         }
 
-        public LicenceMeetsResponse.Meet[] Meets
+        public LicenceMeetsResponseMeet[] Meets
         {
             get => _meets;
             set
@@ -200,11 +199,11 @@ namespace Sporty.Shared.ViewModels.Mimevo
             }
         }
 
-        private LicenceMeetsResponse.Meet? _selectedMeet;
+        private LicenceMeetsResponseMeet? _selectedMeet;
         private int _licenceId;
         private LicenceResponse? _licence;
         private bool _canLoadMore;
-        private LicenceMeetsResponse.Meet[]? _meets;
+        private LicenceMeetsResponseMeet[]? _meets;
         private MimevoEvent? _selectedEvent;
     }
 }

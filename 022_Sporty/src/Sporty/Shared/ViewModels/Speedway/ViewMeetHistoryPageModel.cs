@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Sporty.Api.Speedway;
 using Sporty.Api.Speedway.Response;
-using Xamarin.Forms;
 
 namespace Sporty.Shared.ViewModels.Speedway
 {
@@ -13,10 +12,10 @@ namespace Sporty.Shared.ViewModels.Speedway
 	public class ViewMeetHistoryPageModel : BasePageModel
 	{
 		private readonly ISpeedwayApiClient _apiClient;
-        private LicenceMeetsResponse.Meet _selectedMeet;
+        private LicenceMeetsResponseMeet _selectedMeet;
         private int _licenceId;
         private LicenceResponse _licence;
-        private LicenceMeetsResponse.Meet[] _meets;
+        private LicenceMeetsResponseMeet[] _meets;
 
         public ViewMeetHistoryPageModel(ISpeedwayApiClient apiClient)
 		{
@@ -28,7 +27,7 @@ namespace Sporty.Shared.ViewModels.Speedway
             await this.NavigationService.PopAsync(true);
         });
 
-        public LicenceMeetsResponse.Meet SelectedMeet
+        public LicenceMeetsResponseMeet SelectedMeet
         {
             get => this._selectedMeet;
             set
@@ -118,7 +117,7 @@ namespace Sporty.Shared.ViewModels.Speedway
             IsLoading = false;
         }
 
-        public LicenceMeetsResponse.Meet[] Meets
+        public LicenceMeetsResponseMeet[] Meets
         {
             get => this._meets;
             set
