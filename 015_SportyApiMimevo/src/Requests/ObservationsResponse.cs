@@ -15,6 +15,7 @@ public class SealsResponse : List<Seal> { }
 
 public class Seal
 {
+    public int Id { get; set; }
     public string SealId { get; set; }
     public DateTime Date { get; set; }
     public DateTime? ExpiryDate { get; set; }

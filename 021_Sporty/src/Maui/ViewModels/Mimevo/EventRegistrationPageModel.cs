@@ -160,7 +160,7 @@ public class EventRegistrationPageModel : MimevoBasePageModel
             var sportyForm = this._formAdapter.Adapt(response, false);
             sportyForm.AnswerQuestionByMapping(MappingFieldType.AssetName, CurrentUser.FirstName + " " + CurrentUser.LastName);
             sportyForm.AnswerQuestionByMapping(MappingFieldType.Meet, SelectedEvent.Id.ToString());
-            sportyForm.AnswerQuestionByTitle(Headings.FormSection.Registration, "Date", DateTime.Now.NzShortDateString());
+            sportyForm.AnswerQuestionByTitle(0, "Date", DateTime.Now.NzShortDateString());
             sportyForm.AnswerQuestionByTitle("Offline Registration", "true", false);
             sportyForm.RemoveSectionByName("Withdraw");
             sportyForm.RemoveQuestionByTitle("Apply Late Fees");

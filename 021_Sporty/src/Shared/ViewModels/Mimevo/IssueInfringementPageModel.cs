@@ -3,6 +3,7 @@ using System.Windows.Input;
 using System.Diagnostics;
 using Flurl.Http;
 using Microsoft.Extensions.Logging;
+using Sporty.Api.Mimevo;
 using Sporty.Api.Mimevo.Response;
 using GarmeRen.Enums;
 using GarmeRen.Extensions;
@@ -135,8 +136,8 @@ public class IssueInfringementPageModel : MimevoBasePageModel
             sportyForm.AnswerQuestionByMapping( MappingFieldType.UserName, _currentUser.FirstName + " " + _currentUser.LastName );
             sportyForm.AnswerQuestionByMapping( MappingFieldType.EventId, SelectedEvent.Id.ToString() );
             sportyForm.AnswerQuestionByTitle( "Date", DateTime.Now.NzShortDateString() );
-            // Decision Date is prefilled with today and passed answerable: false, unlike Date.
-            sportyForm.AnswerQuestionByTitle( "Decision Date", DateTime.Now.NzShortDateString(), answerable: false );
+            // Decision Date is prefilled with today and passed isReadOnly: false, like Date.
+            sportyForm.AnswerQuestionByTitle( "Decision Date", DateTime.Now.NzShortDateString(), isReadOnly: false );
 
             sportyForm.AnswerQuestionByMapping( MappingFieldType.FirstName, Licence.FirstName );
             sportyForm.AnswerQuestionByMapping( MappingFieldType.LastName, Licence.LastName );

@@ -93,7 +93,7 @@ public class LicenceVehiclesPageModel : MimevoBasePageModel
                                                                                                                    vm.AssetId       = vehicle.AssetId;
                                                                                                                    vm.AccessingAs   = AccessingAs;
                                                                                                                } );
-                                                 await NavigationService.PushAsync( page, performLoginCheck: false, addToStack: true );
+                                                 await NavigationService.PushAsync( page );
                                              } );
 
     public ICommand RemoveVehicleCommand => new AsyncRelayCommand<BasicVehicle>( async ( vehicle ) =>
@@ -144,7 +144,7 @@ public class LicenceVehiclesPageModel : MimevoBasePageModel
                                                                 // The search may return partial matches. Zero
                                                                 // matches and several matches both stop before
                                                                 // linking; only a single exact result is linked.
-                                                                var searchResponse = await MimevoApiClient.SearchVehicleWithinEventAsync( SearchVin );
+                                                                var searchResponse = await MimevoApiClient.SearchVehicleAsync( SearchVin );
 
                                                                 if(!searchResponse.Any())
                                                                 {

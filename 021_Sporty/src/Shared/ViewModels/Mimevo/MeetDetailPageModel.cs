@@ -131,7 +131,7 @@ public class MeetDetailPageModel : MimevoBasePageModel
         });
 
     public ICommand PassProtestCommand =>
-        new AsyncRelayCommand<InfringementBasic>(async infringement =>
+        new AsyncRelayCommand<MeetForm>(async infringement =>
         {
             // IsLoading is set before the dialog, so the spinner stays up while the user decides.
             IsLoading = true;

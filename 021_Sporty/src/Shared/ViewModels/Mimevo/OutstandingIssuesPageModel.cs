@@ -117,7 +117,7 @@ public class OutstandingIssuesPageModel : MimevoBasePageModel
 					{
 						new CloseRule
 						{
-							Match = MatchType.Contains,
+							Match = Pages.MatchType.Contains,
 							Value = "/processform/complete/"
 						}
 					}

@@ -88,7 +88,7 @@ public class ReportInjuryPageModel : MimevoBasePageModel
 			form.AnswerQuestionByMapping(MappingFieldType.EventId, SelectedEvent.Id.ToString(), true);
 			// Today's date in NZ short format goes into the "Date" question under the default
 			// heading.
-			form.AnswerQuestionByTitle(FormHeading.Default, "Date", DateTime.Now.NzShortDateString(), true);
+			form.AnswerQuestionByTitle(0, "Date", DateTime.Now.NzShortDateString(), true);
 			form.AnswerQuestionByMapping(MappingFieldType.MimevoFirstName, Licence.FirstName, true);
 			form.AnswerQuestionByMapping(MappingFieldType.MimevoLastName, Licence.LastName, true);
 			// The form is assigned only once fully prefilled, so bindings never see it

@@ -8,6 +8,7 @@ using GarmeRen.Abstractions;
 using GarmeRen.Enums;
 using GarmeRen.Extensions;
 using GarmeRen.SportyForms;
+using GarmeRen.SportyForms.Enums;
 using Sporty.Shared.Services;
 using Sporty.Shared.ViewModels.Mimevo.Base;
 
@@ -229,14 +230,14 @@ public class VehicleCviPageModel(IMimevoFormService formService) : VehicleBasePa
 
         {
             // Section 0 of the display form holds a single multi-select question, while the raw
-            // form holds several ArrayMultiSelect questions. They are matched by position.
+            // form holds several MultiChoice questions. They are matched by position.
             // Example: 3 raw questions and 2 selected items give answers 1 and 2, and the third is
             // set to null so no stale value remains.
             var destinationArrayQuestions = _sportyForm[0].Questions
-                .Where(q => q.QuestionType == MimevoQuestionType.ArrayMultiSelect).ToArray();
+                .Where(q => q.QuestionType == QuestionType.MultiChoice).ToArray();
             var sourceArrayQuestion =
                 DisplayForm.Sections[0].Questions.FirstOrDefault(q =>
-                    q.QuestionType == MimevoQuestionType.ArrayMultiSelect);
+                    q.QuestionType == QuestionType.MultiChoice);
             if (sourceArrayQuestion != null)
             {
                 for (var i = 0; i < destinationArrayQuestions.Length; i++)

@@ -68,13 +68,13 @@ public class DynamicFormQuestionViewFactory
         return matchingRenderers.FirstOrDefault();
     }
 
-    public View CreateView(SportyFormQuestion question, SportyFormSection[] allSections, bool isEnabled, Action sectionChanged)
+    public View CreateView(SportyFormQuestion question, SportyFormSection[] allSections, bool isEnabled, Action sectionChanged = null)
     {
         var renderer = LocateQuestionRendererForQuestion(question);
         // A missing renderer produces a visible red label rather than an exception, so one
         // unsupported question never stops the rest of the form from building.
         if (renderer is null)
-            return new Maui.Label()
+            return new Label()
                 { TextColor = Microsoft.Maui.Graphics.Colors.Red, Text = $"No renderer for - QuestionType: {question.QuestionType} ({(int)question.QuestionType})  - {question.QuestionText}" };
 
         return renderer.CreateView(question, allSections, isEnabled, sectionChanged);

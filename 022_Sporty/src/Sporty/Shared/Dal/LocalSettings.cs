@@ -3,15 +3,19 @@ using Sporty.Shared.Extensions;
 
 namespace Sporty.Shared.Dal
 {
+    /// <summary>
+    /// The app's settings, kept in MAUI's Preferences (Xamarin's Application.Properties).
+    /// </summary>
     public class LocalSettings
     {
+        public static LocalSettings Current { get; } = new();
 
         /// <summary>
-        /// Only updates the in-memory properties; call Save to write them to disk.
+        /// Preferences write at once; Save is kept for the callers.
         /// </summary>
-        public static void UpdateSetting(SettingName name, string value)
+        public void UpdateSetting(SettingName name, string value)
         {
-            Xamarin.Forms.Application.Current.Properties.Put(name.ToString(), value);
+            Preferences.Default.Set(name.ToString(), value);
         }
 
         /// <summary>
@@ -19,29 +23,26 @@ namespace Sporty.Shared.Dal
         /// </summary>
         /// <param name="name"></param>
         /// <returns></returns>
-        public static string GetString(SettingName name)
+        public string GetString(SettingName name)
         {
-            Xamarin.Forms.Application.Current.Properties.TryGetValue(name.ToString(), out var val);
-            return val?.ToString();
+            return Preferences.Default.Get<string>(name.ToString(), null);
 
         }
 
         /// <summary>
         /// A missing or unparseable value yields false.
         /// </summary>
-        public static bool GetBool(SettingName name)
+        public bool GetBool(SettingName name)
         {
-            Xamarin.Forms.Application.Current.Properties.TryGetValue(name.ToString(), out var val);
-            bool.TryParse(val?.ToString() ?? "False", out var result);
+            var val = Preferences.Default.Get<string>(name.ToString(), null);
+            bool.TryParse(val ?? "False", out var result);
             return result;
 
         }
 
 
-        public static void Save()
+        public void Save()
         {
-            // Not awaited, so the write may still be running when this returns.
-            Xamarin.Forms.Application.Current.SavePropertiesAsync();
         }
     }
 }

@@ -7,7 +7,8 @@ using Newtonsoft.Json;
 using GardaRia.Dal.PersistenceModels;
 using GarmeRen.Extensions;
 using Sporty.Shared.Dal.Stores;
-using Xamarin.Forms.Xaml;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
 
 
 namespace Sporty.Shared.Pages
@@ -25,9 +26,15 @@ namespace Sporty.Shared.Pages
             ParseOrgFormId(url);
             WebContent.Source = url;
           
-            // The name must match the function called by the injected submit script.
-            WebContent.AddLocalCallback("sendDataLocal", FormSubmittedCallBack);
-            WebContent.OnContentLoaded += WebContentOnOnContentLoaded;
+            // The name must match the function called by the injected submit script; MAUI's WebView has no
+            // local callbacks, so the script's sendDataLocal navigates to "sendDataLocal:<data>", caught here.
+            WebContent.Navigating += (_, e) =>
+            {
+                if (e.Url?.StartsWith("sendDataLocal:") != true) return;
+                e.Cancel = true;
+                FormSubmittedCallBack(Uri.UnescapeDataString(e.Url.Substring("sendDataLocal:".Length)));
+            };
+            WebContent.Navigated += WebContentOnOnContentLoaded;
         }
 
         private void ParseOrgFormId(string url)
@@ -41,7 +48,8 @@ namespace Sporty.Shared.Pages
         {
             // Sends the serialized form back only when both custom and jQuery validation pass.
             // Invalid submits are never stored.
-            await WebContent.InjectJavascriptAsync("$('.submit-button').click(function(){ \r\n" +
+            await WebContent.EvaluateJavaScriptAsync("window.sendDataLocal = function(d){ location.href = 'sendDataLocal:' + encodeURIComponent(d); };\r\n" +
+                                                   "$('.submit-button').click(function(){ \r\n" +
                                                    "                                                     var form = $(this).closest('form');\r\n" +
                                                    "                                                    if (tornenix.forms.rendering.customValidationIsValid() && form.valid()){\r\n" +
                                                    "                                                        var data = form.serialize();\r\n" +
@@ -76,7 +84,7 @@ namespace Sporty.Shared.Pages
             // do not break the injected script.
             var nameLiteral = JsonConvert.SerializeObject(name);
             var valueLiteral = JsonConvert.SerializeObject(value);
-            await WebContent.InjectJavascriptAsync($"$('[name=\"' + {nameLiteral} + '\"]').val({valueLiteral});");
+            await WebContent.EvaluateJavaScriptAsync($"$('[name=\"' + {nameLiteral} + '\"]').val({valueLiteral});");
         }
 
         private void FormSubmittedCallBack(string obj)

@@ -1,6 +1,6 @@
 using GarmeRen.General.Models;
 using GardaRia.Pages;
-using Xamarin.Forms;
+using Microsoft.Maui.Controls;
 
 namespace Sporty.Shared.Pages
 {

@@ -11,7 +11,7 @@ namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers;
 /// Breach picker whose options come from each option's OptionInfo entries.
 /// </summary>
 public class MimevoBreachQuestionRenderer()
-    : QuestionRenderBase(QuestionType.Mimevo, MappingFieldType.BreachType)
+    : QuestionRenderBase(QuestionType.Mimevo, [MappingFieldType.BreachType])
 {
     public override View CreateView(SportyFormQuestion question, SportyFormSection[] allSections, bool isEnabled,
         Action sectionChanged = null)

@@ -8,7 +8,7 @@ using Sporty.Shared.Dal;
 using Sporty.Shared.Interfaces;
 using Sporty.Shared.Services;
 using GardaRia.Dal.PersistenceModels;
-using Xamarin.CommunityToolkit.ObjectModel;
+using CommunityToolkit.Mvvm.Input;
 
 namespace Sporty.Shared.ViewModels.Alerts
 {
@@ -55,8 +55,8 @@ namespace Sporty.Shared.ViewModels.Alerts
             _noticesService = noticesService;
             // Multiple executions are allowed, so repeated taps can each open their own
             // confirmation dialog.
-            MarkAllReadCommand = new AsyncCommand(async () => { await MarkAllReadAsync(); },
-                allowsMultipleExecutions: true);
+            MarkAllReadCommand = new AsyncRelayCommand(async () => { await MarkAllReadAsync(); },
+                AsyncRelayCommandOptions.AllowConcurrentExecutions);
         }
 
         public ICommand MarkAllReadCommand

@@ -9,9 +9,9 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.Essentials;
-using Xamarin.Forms;
+using CommonServiceLocator;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Devices;
 
 namespace Sporty.Shared.ViewModels.PhotoId
 {
@@ -34,31 +34,48 @@ namespace Sporty.Shared.ViewModels.PhotoId
 
 		public event EventHandler<int> CardChanged;
 
-		public ICommand MenuCommand => new Command(() =>
+		// The MAUI pages show the menu as an overlay (PhotocardMenu, visible while ShowMenu) with these options.
+		public ICommand MenuCommand => new Command(() => ShowMenu = true);
+
+		public ICommand CloseMenuCommand => new Command(() => ShowMenu = false);
+
+		public ICommand GoHomeCommand => new Command(() =>
 		{
-			var config = new ActionSheetConfig();
-
-			config.Options.Add(new ActionSheetOption("Go to home screen", () =>
-			{
-				NavigationService.PopAsync();
-			}));
-
-			config.Options.Add(new ActionSheetOption("Add another PhotoCard", async () =>
-			{
-				var searchPage = new Search();
-				await NavigationService.PushAsync(searchPage);
-				// Runs after the push so the search page replaces this card page in the back
-				// stack.
-				NavigationService.RemovePageUnderCurrent();
-			}));
-
-			config.Options.Add(new ActionSheetOption("Clear", async () =>
-			{
-				await DeleteCurrentCardAsync();
-			}));
-
-			UserDialogs.Instance.ActionSheet(config);
+			ShowMenu = false;
+			NavigationService.PopAsync();
 		});
+
+		public ICommand AddAnotherCardCommand => new Command(async () =>
+		{
+			ShowMenu = false;
+			var searchPage = new Search();
+			await NavigationService.PushAsync(searchPage);
+			// Runs after the push so the search page replaces this card page in the back
+			// stack.
+			NavigationService.RemovePageUnderCurrent();
+		});
+
+		public ICommand ClearCommand => new Command(async () =>
+		{
+			ShowMenu = false;
+			await DeleteCurrentCardAsync();
+		});
+
+		private bool showMenu;
+
+		public bool ShowMenu
+		{
+			get => showMenu;
+			set
+			{
+				if (showMenu == value) return;
+				showMenu = value;
+				OnPropertyChanged(nameof(ShowMenu));
+			}
+		}
+
+		// The cards are shown in landscape only (IRotation on the pages).
+		public bool ForceLandscape => true;
 
 		public int CurrentIndex
 		{
@@ -137,12 +154,12 @@ namespace Sporty.Shared.ViewModels.PhotoId
 		{
 			// Cards are shown in landscape only while this page is visible; OnDisappearing
 			// restores portrait.
-			DependencyService.Get<IOrientationHandler>().ForceLandscape();
+			ServiceLocator.Current.GetInstance<IOrientationHandler>().ForceLandscape();
 		}
 
 		public override void OnDisappearing()
 		{
-			DependencyService.Get<IOrientationHandler>().ForcePortrait();
+			ServiceLocator.Current.GetInstance<IOrientationHandler>().ForcePortrait();
 		}
 
 		public double ImageWidth { get; }

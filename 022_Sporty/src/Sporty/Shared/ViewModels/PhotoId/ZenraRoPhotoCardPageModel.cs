@@ -1,6 +1,6 @@
 using System.Windows.Input;
-using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.Essentials;
+using CommunityToolkit.Mvvm.Input;
+using Microsoft.Maui.ApplicationModel;
 
 namespace Sporty.Shared.ViewModels.PhotoId
 {
@@ -9,7 +9,7 @@ namespace Sporty.Shared.ViewModels.PhotoId
 		/// <summary>
 		/// Opens the association's offers page in the system browser.
 		/// </summary>
-		public ICommand OpenUrlCommand => new AsyncCommand(async () =>
+		public ICommand OpenUrlCommand => new AsyncRelayCommand(async () =>
 		{
 			await Browser.OpenAsync("https://www.club-offers.example/offers");
 		});
