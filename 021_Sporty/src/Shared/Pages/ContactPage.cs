@@ -10,6 +10,7 @@ using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Devices.Sensors;
 using Microsoft.Extensions.Logging;
 using Grid = Microsoft.Maui.Controls.Grid;
+using Map = Microsoft.Maui.Controls.Maps.Map;
 using Sporty.Application.Services;
 using GardaRia.Dal.PersistenceModels;
 using Sporty.Shared.Controls;

@@ -2,7 +2,6 @@ using Mapster;
 using Sporty.Application.Services;
 using GarmeRen;
 using Sporty.Maui;
-using Sporty.Shared.Classes;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Helpers;
 using Sporty.Shared.Interfaces;

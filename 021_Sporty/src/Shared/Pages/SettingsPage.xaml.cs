@@ -1,5 +1,6 @@
 using CommonServiceLocator;
 using Sporty.Maui.Extensions;
+using Sporty.Maui;
 using Sporty.Maui.Services;
 using Sporty.Shared.Factories;
 using Sporty.Shared.ViewModels;

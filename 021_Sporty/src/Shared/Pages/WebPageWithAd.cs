@@ -1,6 +1,5 @@
 using System.Net.Http.Headers;
 using System.Runtime.CompilerServices;
-using CommunityToolkit.Maui.Core.Primitives;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls.PlatformConfiguration.AndroidSpecific;
 using Microsoft.Maui.Graphics.Platform;
@@ -10,7 +9,6 @@ using Sporty.Maui;
 using Sporty.Shared.Controls;
 using Url = Flurl.Url;
 using System.Net.Http;
-using Android.Content.PM;
 using Sporty.Application.Services;
 
 namespace Sporty.Shared.Pages;
@@ -54,7 +52,7 @@ public class WebPageWithAd : AdPage
                 // Upgrades plain http to https; a null url stays null and falls through to the
                 // catch.
                 url = url?.Replace("http:", "https:");
-                var parsedUrl = Url.Parse(url);
+                var parsedUrl = Flurl.Url.Parse(url);
                 // Collapses doubled slashes in the path only, so the scheme's "//" is untouched,
                 // e.g. "/a//b" becomes "/a/b".
                 parsedUrl.Path = parsedUrl.Path.Replace("//", "/");
@@ -140,7 +138,7 @@ public class WebPageWithAd : AdPage
             VerticalOptions = LayoutOptions.Center
         };
         // Bindings resolve against this page, because BindingContext is set to this below.
-        activityIndicator.SetBinding (VisualElement.IsVisibleProperty, "IsNavigating");
+        activityIndicator.SetBinding (Microsoft.Maui.Controls.VisualElement.IsVisibleProperty, "IsNavigating");
         activityIndicator.SetBinding (ActivityIndicator.IsRunningProperty, "IsNavigating");
         activityIndicator.SetDynamicResource(ActivityIndicator.ColorProperty, "Primary");
         grid.Children.Add(activityIndicator);
@@ -285,7 +283,7 @@ public class WebPageWithAd : AdPage
         // Exposes the current web view globally while shown; cleared on disappearing so no stale
         // view is kept.
         App.WebView = _web;
-        MessagingCenter.Send(this, "allowLandScapePortrait");
+        CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send(this, "allowLandScapePortrait");
     }
 
     protected override void OnDisappearing()
@@ -294,7 +292,7 @@ public class WebPageWithAd : AdPage
             
         App.WebView = null;
             
-        MessagingCenter.Send(this, "preventLandScape");
+        CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send(this, "preventLandScape");
     }
 
     private void Web_Navigated(object sender, WebNavigatedEventArgs e)
@@ -336,7 +334,7 @@ public class WebPageWithAd : AdPage
         if (_closeAfterLogin && url.EndsWith("/dashboard"))
         {
             Navigation.PopAsync(false);
-            MessagingCenter.Send<object>(this, "FacebookLogin");
+            CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send<object>(this, "FacebookLogin");
         }
 
         PostWebPageLoadTasks();
@@ -355,6 +353,7 @@ public class WebPageWithAd : AdPage
 
         // Intent URLs are handed to Android; if no activity resolves them, the
         // s.browser_fallback_url value in the fragment is loaded instead.
+#if ANDROID
         if (url.StartsWith("intent://"))
         {
             // we shouldn't get here but in the scenario that the social app isn't installed...
@@ -387,6 +386,7 @@ public class WebPageWithAd : AdPage
 
             return;
         }
+#endif
 
         // Restarts the five-second countdown so a new portal load gets a full timeout.
         if (IsSportyDomain(url))

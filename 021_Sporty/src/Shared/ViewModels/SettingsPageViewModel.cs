@@ -6,7 +6,6 @@ using Sporty.Application.Services;
 using GarmeRen;
 using GarmeRen.Extensions;
 using GarmeRen.Officials;
-using Sporty.Shared.Classes;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Services;
 using GardaRia.Dal.PersistenceModels;

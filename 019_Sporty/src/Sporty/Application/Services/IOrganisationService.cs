@@ -33,7 +33,7 @@ public interface IOrganisationService
     /// <summary>
     /// returns the landing page information for the active organisation and also sets the CurrentOrganisationId to the provided id
     /// </summary>
-    Task<HomePageDto> GetOrganisationHomepageAsync(int organisationId, bool loadFromApi);
+    Task<HomePageDto> GetOrganisationHomepageAsync(int organisationId, bool loadFromApi = false);
 
     /// <summary>
     /// Clears the stored refresh time so the next load goes to the server.

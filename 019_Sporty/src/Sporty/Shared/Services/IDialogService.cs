@@ -2,7 +2,7 @@ namespace Sporty.Shared.Services;
 
 public interface IDialogService
 {
-    Task AlertAsync(string title, string message, string okText);
+    Task AlertAsync(string title, string message, string okText = "OK");
     Task DisplayAlert(string title, string message, string okText);
     Task<bool> ConfirmAsync(string title = null, string message = null, string okText = "OK",
         string cancelText = "Cancel");
@@ -12,8 +12,8 @@ public interface IDialogService
     /// <summary>
     /// The tuple pairs whether the user pressed OK with the text entered.
     /// </summary>
-    Task<(bool ok, string value)> PromptAsync(string title, string message, string okText,
-        string cancelText);
+    Task<(bool ok, string value)> PromptAsync(string title, string message, string okText = "OK",
+        string cancelText = "Cancel");
 
-    void Toast(string message, bool isError);
+    void Toast(string message, bool isError = false);
 }

@@ -2,5 +2,5 @@ namespace Sporty.Shared.Services;
 
 public interface IOrgSeedingService
 {
-    Task SeedOrganisationFromApi(int organisationId, bool organisationRefresh);
+    Task SeedOrganisationFromApi(int organisationId, bool organisationRefresh = true);
 }

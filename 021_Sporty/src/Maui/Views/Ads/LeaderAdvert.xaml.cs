@@ -45,4 +45,12 @@ public partial class LeaderAdvert
         if (IsVisible)
             Dispatcher.DispatchDelayed(TimeSpan.FromSeconds(2), () => AdImage_OnLoaded(AdImage, EventArgs.Empty));
     }
+
+    /// <summary>
+    /// The view's width is known only once it is laid out: the banner then takes it.
+    /// </summary>
+    private void AdImage_OnLoaded(object sender, EventArgs e)
+    {
+        AdImage.WidthRequest = Width;
+    }
 }

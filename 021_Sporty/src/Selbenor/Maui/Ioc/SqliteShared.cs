@@ -24,7 +24,8 @@ public class SqliteShared : ISqliteHelper
 
     public SQLiteConnection NewConnection()
     {
-        var docs = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+        // MAUI's app data folder: on Android the same folder as MyDocuments.
+        var docs = FileSystem.AppDataDirectory;
         if (!Directory.Exists(docs))
         {
             Directory.CreateDirectory(docs);

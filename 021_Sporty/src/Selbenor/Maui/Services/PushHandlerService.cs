@@ -43,8 +43,8 @@ public class PushHandlerService : IPushHandlerService
 
             switch (launchNotification.Type)
             {
-                case PushNotificationType.OfficialsAppeal:
-                    // Only OfficialsAppeal opens a chat; every other type is treated as a notice.
+                case PushNotificationType.Chat:
+                    // Only a chat notification opens a chat; every other type is treated as a notice.
                     await HandleChatNotificationAsync(launchNotification);
                     break;
                 default:

@@ -15,6 +15,12 @@ public partial class DriversLicencePage
             typeof(DriversLicencePage),
             default(bool));
 
+    public bool HasLicence
+    {
+        get => (bool)GetValue(HasLicenceProperty);
+        set => SetValue(HasLicenceProperty, value);
+    }
+
     private DataTemplate CreateLicenceGradeTemplate()
     {
         // The factory runs once per item shown, so each grade gets its own views and resource

@@ -1,6 +1,5 @@
 using Sporty.Controls;
 using Sporty.Shared.Interfaces;
-using Sporty.Shared.Utilities;
 using Sporty.Shared.ViewModels.PhotoId;
 
 namespace Sporty.Shared.Pages.PhotoId;

@@ -111,7 +111,7 @@ namespace Sporty.Shared.Pages.PriteDex
                     return value;
                 }
 
-                return Application.Current.Resources[key];
+                return Microsoft.Maui.Controls.Application.Current.Resources[key];
             }
         }
     }

@@ -82,7 +82,7 @@ namespace Sporty.Shared.Pages.PriteDex {
         private object FindResource(string key) {
             if (Resources != null && Resources.TryGetValue(key, out var value))
                 return value;
-            if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out value))
+            if (Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out value))
                 return value;
             throw new KeyNotFoundException($"StaticResource not found for key {key}");
         }

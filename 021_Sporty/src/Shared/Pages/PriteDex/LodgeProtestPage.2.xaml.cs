@@ -15,6 +15,9 @@ using System.Diagnostics.CodeAnalysis;
 
 public partial class LodgeProtestPage : ContentPage
 {
+    private LodgeProtestPage Page;
+    private Picker ReasonPicker, TrackPicker;
+
     /// <summary>
     /// Builds the page in code; the hidden pickers are opened by the track and reason tap commands,
     /// and the save button only fills when CanSave matches "true".

@@ -315,6 +315,6 @@ public partial class MeetDetailPage : ContentPage
             return localValue;
         }
 
-        return Application.Current!.Resources[key];
+        return Microsoft.Maui.Controls.Application.Current!.Resources[key];
     }
 }

@@ -24,7 +24,7 @@ namespace Sporty.Shared.Pages.Speedway
             }
 
             // If no "TextValue" resource is found anywhere, the label keeps its default style.
-            if (Application.Current != null && Application.Current.Resources.TryGetValue("TextValue", out var appStyle))
+            if (Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue("TextValue", out var appStyle))
             {
                 label.Style = (Style)appStyle;
             }

@@ -367,7 +367,7 @@ public partial class DriversLicencePage : ContentPage
             return value;
         }
 
-        if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out value))
+        if (Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out value))
         {
             return value;
         }

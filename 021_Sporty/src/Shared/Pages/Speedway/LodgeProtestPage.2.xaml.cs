@@ -245,7 +245,7 @@ public partial class LodgeProtestPage : ContentPage
 		// Looks on the page first, then at application level. A key missing at both levels makes
 		// the application dictionary indexer throw. With no current application, this returns
 		// null.
-		return Resources.TryGetValue(key, out var value) ? value : Application.Current?.Resources[key];
+		return Resources.TryGetValue(key, out var value) ? value : Microsoft.Maui.Controls.Application.Current?.Resources[key];
 	}
 
 	private static BorderMarkup CreateBorder(object colour)

@@ -242,7 +242,7 @@ namespace Sporty.Shared.Pages.Speedway
             // Page-level keys such as "DoneButton" win; any other key falls back to the
             // application dictionary, whose indexer throws KeyNotFoundException when the key
             // exists in neither.
-            return Resources.TryGetValue(key, out var value) ? value : Application.Current.Resources[key];
+            return Resources.TryGetValue(key, out var value) ? value : Microsoft.Maui.Controls.Application.Current.Resources[key];
         }
     }
 }

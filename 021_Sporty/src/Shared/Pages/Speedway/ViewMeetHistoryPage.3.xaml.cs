@@ -24,7 +24,7 @@ public partial class ViewMeetHistoryPage : ContentPage
             // Looks in the page's own resources first, then the application's, so a page-level
             // "HeaderLabel" style wins. If neither has it, the label keeps the default style.
             if (Resources.TryGetValue("HeaderLabel", out var style)
-                || Application.Current?.Resources.TryGetValue("HeaderLabel", out style) == true)
+                || Microsoft.Maui.Controls.Application.Current?.Resources.TryGetValue("HeaderLabel", out style) == true)
             {
                 // A resource stored under this key that is not a Style becomes null here rather
                 // than throwing.

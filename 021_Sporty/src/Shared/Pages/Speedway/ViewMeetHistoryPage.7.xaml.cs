@@ -49,6 +49,6 @@ public partial class ViewMeetHistoryPage : ContentPage
         if (Resources.TryGetValue(key, out var value))
             return value;
 
-        return Application.Current?.Resources[key];
+        return Microsoft.Maui.Controls.Application.Current?.Resources[key];
     }
 }

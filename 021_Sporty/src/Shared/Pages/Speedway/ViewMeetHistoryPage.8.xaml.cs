@@ -12,7 +12,7 @@ public partial class ViewMeetHistoryPage
             // Page resources take precedence over app-wide ones; if neither holds "HeaderLabel",
             // the label stays unstyled.
             if (Resources.TryGetValue("HeaderLabel", out var style)
-                || Application.Current?.Resources.TryGetValue("HeaderLabel", out style) == true)
+                || Microsoft.Maui.Controls.Application.Current?.Resources.TryGetValue("HeaderLabel", out style) == true)
             {
                 // A resource that isn't a Style leaves Style null.
                 label.Style = style as Style;

@@ -12,7 +12,6 @@ using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Graphics;
-using Polly;
 using Sporty.Application.Services;
 using GarmeRen;
 using GarmeRen.Abstractions;

@@ -101,7 +101,7 @@ public class MyFootballHomePageModel:
 	{
 		base.OnAppearing();
 
-		var user = Store.ActiveUser();
+		var user = _userStore.ActiveUser();
 		if (user != null)
 		{
 			PrimaryBtnText = "MY GAMES";
@@ -116,11 +116,11 @@ public class MyFootballHomePageModel:
 		var homepage = await _organisationService.GetOrganisationHomepageAsync(Org.Value);
 		StyleUtil.SetOrganisationStyles(homepage.OrganisationSetting);
 
-		// A homepage served from the cache is styled at once, then fetched again with updateCache
+		// A homepage served from the cache is styled at once, then fetched again from the API
 		// so the next appearance uses fresh settings.
 		if (!homepage.WasLoadedFromApi)
 		{
-			await _organisationService.GetOrganisationHomepageAsync(Org.Value, updateCache: true); // force
+			await _organisationService.GetOrganisationHomepageAsync(Org.Value, loadFromApi: true); // force
 		}
 
 		// Notice subscriptions, push topics and the automatic jump to the officials area run only
@@ -128,7 +128,7 @@ public class MyFootballHomePageModel:
 		if (!_initRun)
 		{
 			_initRun = true;
-			await _noticesService.GetNoticeSubscriptionsAsync(Org.Value, forceApiCall: true);
+			await _noticesService.GetNoticeSubscriptionsAsync(Org.Value, refresh: true);
 			await _noticesService.SubscribeToPushTopics();
 
 			await OpenOfficialsIfLoggedIn();

@@ -69,7 +69,7 @@ public class MyNetballHomePageModel :
 	{
         base.OnAppearing();
 
-        var user = Store.ActiveUser();
+        var user = _userStore.ActiveUser();
         if (user != null)
         {
 	        PrimaryBtnText = "My games";
@@ -92,7 +92,7 @@ public class MyNetballHomePageModel :
 		if (!_initRun)
 		{
 			_initRun = true;
-			await _noticesService.GetNoticeSubscriptionsAsync(CustomAppSettings.OrgId, forceApiCall: true);
+			await _noticesService.GetNoticeSubscriptionsAsync(CustomAppSettings.OrgId, refresh: true);
 			await _noticesService.SubscribeToPushTopics();
 
 			await OpenOfficialsIfLoggedIn();

@@ -128,7 +128,7 @@ public class MyRugbyHomePageModel:
 	{
         base.OnAppearing();
 
-        var user = Store.ActiveUser();
+        var user = _userStore.ActiveUser();
         if (user != null)
         {
 	        PrimaryBtnText = "MY GAMES";
@@ -142,11 +142,11 @@ public class MyRugbyHomePageModel:
 		var homepage = await _organisationService.GetOrganisationHomepageAsync(OrgId);
 		StyleUtil.SetOrganisationStyles(homepage.OrganisationSetting);
 
-		// A cached homepage is used for styling straight away, then refetched with updateCache for
+		// A cached homepage is used for styling straight away, then refetched from the API for
 		// later appearances.
 		if (!homepage.WasLoadedFromApi)
 		{
-			await _organisationService.GetOrganisationHomepageAsync(OrgId, updateCache:true); // force
+			await _organisationService.GetOrganisationHomepageAsync(OrgId, loadFromApi: true); // force
 		}
 
 		// Subscriptions and auto-navigation to the officials area run only on the first appearance
@@ -154,7 +154,7 @@ public class MyRugbyHomePageModel:
 		if (!_initRun)
 		{
 			_initRun = true;
-			await _noticesService.GetNoticeSubscriptionsAsync(OrgId, forceApiCall: true);
+			await _noticesService.GetNoticeSubscriptionsAsync(OrgId, refresh: true);
 			await _noticesService.SubscribeToPushTopics();
 
 			await OpenOfficialsIfLoggedIn();

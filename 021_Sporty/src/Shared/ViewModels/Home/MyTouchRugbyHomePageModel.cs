@@ -10,7 +10,6 @@ using Sporty.Shared.Dal.Stores;
 using Sporty.Shared.Factories;
 using Sporty.Shared.Services;
 using Sporty.Shared.Utils;
-using Sporty.Shared.Utils.Resources;
 
 namespace Sporty.Shared.ViewModels.Home;
 
@@ -104,7 +103,7 @@ public class MyTouchRugbyHomePageModel:
 	{
 		base.OnAppearing();
 
-		var user = Store.ActiveUser();
+		var user = _userStore.ActiveUser();
 		if (user != null)
 		{
 			PrimaryBtnText = "MY GAMES";
@@ -118,11 +117,11 @@ public class MyTouchRugbyHomePageModel:
 		var homepage = await _organisationService.GetOrganisationHomepageAsync(Org.Value);
 		StyleUtil.SetOrganisationStyles(homepage.OrganisationSetting);
 
-		// A cached homepage is styled at once, then fetched again with updateCache so later
+		// A cached homepage is styled at once, then fetched again from the API so later
 		// appearances get fresh settings.
 		if (!homepage.WasLoadedFromApi)
 		{
-			await _organisationService.GetOrganisationHomepageAsync(Org.Value, updateCache: true); // force
+			await _organisationService.GetOrganisationHomepageAsync(Org.Value, loadFromApi: true); // force
 		}
 
 		// Notice subscriptions, push topics and the jump to the officials area run only on the
@@ -130,7 +129,7 @@ public class MyTouchRugbyHomePageModel:
 		if (!_initRun)
 		{
 			_initRun = true;
-			await _noticesService.GetNoticeSubscriptionsAsync(Org.Value, forceApiCall: true);
+			await _noticesService.GetNoticeSubscriptionsAsync(Org.Value, refresh: true);
 			await _noticesService.SubscribeToPushTopics();
 
 			await OpenOfficialsIfLoggedIn();

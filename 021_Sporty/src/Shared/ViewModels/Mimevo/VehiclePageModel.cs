@@ -141,8 +141,11 @@ namespace Sporty.Shared.ViewModels.Mimevo
                 if (string.Equals(_barcode, value, StringComparison.Ordinal)) return;
                 _barcode = value;
                 OnPropertyChanged();
+                VehicleChanged?.Invoke(this, EventArgs.Empty);
             }
         }
+
+        public event EventHandler? VehicleChanged;
 
         /// <summary>
         /// Amber is lit either by outstanding damage inspections or by an alert on the vehicle.

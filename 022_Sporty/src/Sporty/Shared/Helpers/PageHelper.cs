@@ -1,7 +1,6 @@
 using Autofac;
 using CommonServiceLocator;
 using Sporty.Api.General;
-using Sporty.Api.General.Response;
 using GarmeRen;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
@@ -11,18 +10,21 @@ using Sporty.Shared.Interfaces;
 using Sporty.Shared.Managers;
 using Sporty.Shared.Pages;
 using Sporty.Shared.Services;
-using Xamarin.Forms;
 
 namespace Sporty.Shared.Helpers
 {
+    using Application = Microsoft.Maui.Controls.Application;
+
     public class PageHelper
     {
         public static void PushNoticePage(string body)
         {
             var notice = new WebPageWithAd("Notices", true, true, false);
             notice.SetSourceHtmlWrapInHtmlTag(body);
-            App.NavPage.PushAsync(notice);
+            Application.Current.MainPage.Navigation.PushAsync(notice);
         }
+
+        public static Page GetCurrentPage() => Application.Current.MainPage.Navigation.NavigationStack.LastOrDefault();
 
         public static void RemovePageUnderCurrent()
         {

@@ -1,10 +1,11 @@
 using GarmeRen.General.Models;
 using GardaRia.Pages;
 using Microsoft.Maui.Controls;
+using Microsoft.Maui.Graphics;
 
 namespace Sporty.Shared.Pages
 {
-    public class CarouselImagePage : CarouselPage
+    public class CarouselImagePage : ContentPage
     {
         private readonly string _selectedId;
         private readonly GalleryAsset[] _galleryAssets;
@@ -22,16 +23,28 @@ namespace Sporty.Shared.Pages
         /// </summary>
         private void Load()
         {
+            // MAUI has no CarouselPage: a CarouselView shows each image page's content and takes its title.
+            var children = new System.Collections.Generic.List<GalleryImagePage>();
+            var carousel = new CarouselView { ItemsSource = children, Loop = false, BackgroundColor = Colors.Black };
+            carousel.ItemTemplate = new DataTemplate(() =>
+            {
+                var view = new ContentView();
+                view.SetBinding(ContentView.ContentProperty, nameof(Content));
+                return view;
+            });
+            carousel.CurrentItemChanged += (_, e) => Title = (e.CurrentItem as Page)?.Title;
             for (var x = 0; _galleryAssets.Length > x; x++)
             {
                 var galleryAsset = _galleryAssets[x];
                 var galleryImagePage = new GalleryImagePage(galleryAsset);
-                Children.Add(galleryImagePage);
+                children.Add(galleryImagePage);
                 if (galleryAsset.Id == _selectedId)
                 {
-                    SelectedItem = galleryImagePage;
+                    carousel.CurrentItem = galleryImagePage;
                 }
             }
+
+            Content = carousel;
         }
     }
 }

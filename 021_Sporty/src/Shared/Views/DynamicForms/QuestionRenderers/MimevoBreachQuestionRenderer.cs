@@ -4,6 +4,7 @@ using GarmeRen.Extensions;
 using GarmeRen.SportyForms;
 using GarmeRen.SportyForms.Enums;
 using Sporty.Shared.Views.Fields;
+using Sporty.Shared.Views.Mimevo;
 
 namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers;
 

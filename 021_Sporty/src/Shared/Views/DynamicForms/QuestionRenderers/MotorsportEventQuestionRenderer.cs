@@ -1,3 +1,4 @@
+using GarmeRen.Extensions;
 using GarmeRen.Models;
 using GarmeRen.SportyForms;
 using GarmeRen.SportyForms.Enums;

@@ -66,7 +66,7 @@ namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers
                 TracksResponse.Track[] foundTracks = options.Select(opt => new TracksResponse.Track { Id = opt.Value.ToInt(), Name = opt.Text }).ToArray();
                 // Only tracks among the offered options can be chosen as the default.
                 TracksResponse.Track? defaultTrack = _userManager.CurrentUser()
-                    .GetDefaultSpeedwayTrack(foundTracks);
+                    .GetDefaultSpeedwayTrack(foundTracks, 0);
 
                 // When no default is found this is null; SelectOption then selects nothing and the
                 // stored answer is null.

@@ -56,12 +56,11 @@ namespace Sporty.Shared.ViewModels.Mimevo
                     }
                     else
                     {
-                        page = new WebPageWithAd(new WebPageWithAd.Config
+                        page = new WebPageWithAd(new WebPageWithAd.Config(value.FormUrl)
                         {
                             Title = value.Title,
                             DisableAds = true,
-                            HandlePdf = true,
-                            Url = value.FormUrl
+                            HandlePdf = true
                         });
                     }
                     NavigationService.PushAsync(page, false);

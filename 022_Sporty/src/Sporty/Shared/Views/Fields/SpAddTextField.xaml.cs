@@ -1,5 +1,3 @@
-using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace Sporty.Shared.Views.Fields
 {
@@ -10,6 +8,8 @@ namespace Sporty.Shared.Views.Fields
         {
             InitializeComponent();
         }
+
+        public bool IsRequired { get; set; }
 
         public string Title
         {

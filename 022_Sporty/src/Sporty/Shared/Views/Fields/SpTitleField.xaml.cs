@@ -1,7 +1,4 @@
 using System;
-using Xamarin.Essentials;
-using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace Sporty.Shared.Views.Fields
 {
@@ -16,6 +13,8 @@ namespace Sporty.Shared.Views.Fields
 
         public static BindableProperty TitleProperty = BindableProperty.Create(
             "Title", typeof(string), typeof(SpTextField), default(string), BindingMode.OneWay);
+
+        public bool IsRequired { get; set; }
 
         public String Title
         {
