@@ -58,8 +58,6 @@ namespace Sporty.Device
             SynchronizationContext.SetSynchronizationContext(Loop);
             DispatcherProvider.SetCurrent(Loop);
             Essentials.Install(dataDir, Loop);
-            // The app keeps its SQLite file in the user's documents folder (SqliteShared): the phone's is under --data.
-            Environment.SetEnvironmentVariable("HOME", dataDir);
             GarmeRen.AppSettings.ApiDomainUri = api;
 
             // As MainApplication.CreateMauiApp() does on Android; then the platform makes the app's window.
