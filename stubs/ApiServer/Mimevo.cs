@@ -49,8 +49,8 @@ static class Mimevo
     public static void Map(WebApplication app, Data d)
     {
         var api = Group(app, d, "Motorsport");
-        app.MapGet("/api/v1/motorsport-records/{list}/{id:int}", (string list, int id, HttpRequest r) =>
-            Accounts.User(d, r) == null ? Results.Unauthorized() : Read(d, list, id));
+        // The FormUrl/PaymentUrl links the app opens in a web page, which sends no token.
+        app.MapGet("/api/v1/motorsport-records/{list}/{id:int}", (string list, int id) => Read(d, list, id));
 
         IEnumerable<JsonObject> Rows(int personId) => d.Rows("mimevoLicences").Where(l => I(l["Id"]) == personId);
         JsonObject? Event(int id) => d.Find("mimevoEvents", "Id", id);
@@ -78,7 +78,8 @@ static class Mimevo
             ["DateOfBirth"] = l["DateOfBirth"]?.DeepClone(), ["PhotoUrl"] = l["Image"]?.DeepClone(), ["OrganisationFormResponseIds"] = new JsonArray(I(l["OrgFormResponseId"]))
         };
         // Licence numbers may be typed with their type letter (1001X driver, 2001Y official).
-        bool Find(JsonObject l, string? s) => Match(l, s, "LicenceNumber", "Id") || Match(l, s?.Trim().TrimEnd('X', 'Y', 'W', 'x', 'y', 'w'), "LicenceNumber");
+        bool Find(JsonObject l, string? s) => Match(l, s, "LicenceNumber", "Id") || (s?.Trim().ToUpperInvariant() is [.. var n, var x] && n.Length > 0
+            && (x, (string?)l["LicenceType"]) is ('X', "Driver") or ('Y', "Official") or ('W', "Entrant") && (string?)l["LicenceNumber"] == n);
         JsonObject VehicleView(JsonObject v, int eventId)
         {
             var o = (JsonObject)v.DeepClone();
@@ -105,7 +106,7 @@ static class Mimevo
         {
             if (Event(eventId) is not { } e) return Results.NotFound($"No event {eventId}");
             var registered = Arr(e["Registrants"]).OfType<JsonObject>().Select(x => (Id: I(x["PersonId"]), Class: (string?)x["Class"], Obs: (bool?)x["RequestedObservation"] ?? false))
-                .Concat(Responses("EventRegistration").Where(f => I(f["EventId"]) == eventId).Select(f => (Id: I(f["LicenceId"]), Class: (string?)null, Obs: false)));
+                .Concat(Responses("EventRegistration").Where(f => I(f["EventId"]) == eventId).Select(f => (Id: I(f["LicenceId"]), Class: Answer(Form(d, "mimevoForms", "EventRegistration")!, f["Answers"], "Class"), Obs: false)));
             return Results.Json(new
             {
                 Classes = e["Classes"],
@@ -242,7 +243,7 @@ static class Mimevo
             return Results.Json(Responses("VehicleSeal").Where(f => I(f["VehicleId"]) == id).Select(f => (JsonNode)new JsonObject
             {
                 ["Id"] = f["Id"]?.DeepClone(), ["SealId"] = Answer(form, f["Answers"], "Seal ID"), ["Date"] = Date(f["Created"]),
-                ["ExpiryDate"] = Data.Date(JsonValue.Create(Answer(form, f["Answers"], "Expiry Date"))) is { } x ? Date(JsonValue.Create(x)) : null,
+                ["ExpiryDate"] = Parse(Answer(form, f["Answers"], "Expiry Date")) is { } x ? Date(x) : null,
                 ["Category"] = Answer(form, f["Answers"], "Category of Seal"), ["Type"] = Answer(form, f["Answers"], "Type of Seal"), ["Event"] = Event(I(f["EventId"]))?["Name"]?.DeepClone()
             }).ToArr());
         });

@@ -9,7 +9,10 @@ static class Motorsport
     // The app's Flurl serializer reads dates with exactly this format.
     const string Iso = "yyyy-MM-ddTHH:mm:ssZ";
     public static string Now() => DateTime.UtcNow.ToString(Iso, CultureInfo.InvariantCulture);
-    public static string Date(JsonNode? n) => (Data.Date(n) ?? DateTime.UtcNow).ToString(Iso, CultureInfo.InvariantCulture);
+    public static string Date(JsonNode? n) => Date(Data.Date(n) ?? DateTime.UtcNow);
+    public static string Date(DateTime t) => t.ToString(Iso, CultureInfo.InvariantCulture);
+    // A typed date answer: ISO, or the app's NZ short date (13/12/2026).
+    public static DateTime? Parse(string? s) => Data.Date(JsonValue.Create(s)) ?? (DateTime.TryParseExact(s, ["d/M/yyyy", "d/MM/yyyy"], CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal, out var t) ? t : null);
     public static string Day(JsonNode? n) => (Data.Date(n) ?? DateTime.UtcNow).ToString("yyyy-MM-dd");
     public static int Year(JsonNode? n) => (Data.Date(n) ?? DateTime.UtcNow).Year;
 
@@ -71,10 +74,10 @@ static class Motorsport
         return q == null ? null : Arr(answers).OfType<JsonObject>().FirstOrDefault(a => I(a["QuestionId"]) == I(q["Id"]))?["Value"]?.ToString();
     }
 
-    // The first pass/fail or yes/no answer of a kept form: true, false, or null when there is none.
+    // The first pass/fail answer of a kept form: true, false, or null when there is none.
     public static bool? Passed(JsonArray form, JsonNode? answers)
     {
-        foreach (var q in Questions(form).Where(q => q["QuestionType"]?.ToString() is "PassFail" or "YesNo" or "69" or "5"))
+        foreach (var q in Questions(form).Where(q => q["QuestionType"]?.ToString() is "PassFail" or "69"))
             switch (Arr(answers).OfType<JsonObject>().FirstOrDefault(a => I(a["QuestionId"]) == I(q["Id"]))?["Value"]?.ToString().Trim().ToLowerInvariant())
             {
                 case "pass" or "passed" or "true" or "yes" or "1": return true;
@@ -174,7 +177,8 @@ static class Motorsport
         {
             if (Licence(id) == null) return Results.NotFound();
             var row = Keep(d, r, p + "Protests", body, new { LicenceId = id, ProtestStatus = 0, FormName = "Protest" });
-            row["PaymentUrl"] = row["FormUrl"] = Url(r, p + "Protests", row["Id"]);
+            row["PaymentUrl"] = Url(r, p + "Protests", row["Id"]);
+            row["FormUrl"] = Url(r, p + "Protests", row["Id"]);
             return Results.Json(new { PaymentUrl = (string?)row["PaymentUrl"] });
         });
         api.MapGet("/licences/{id:int}/current-protest", (int id) =>
@@ -220,7 +224,7 @@ static class Motorsport
             if (list == "Infringements")
             {
                 row["InfringementIdentifier"] = $"{body["RuleNumber"]}-{row["Id"]}";
-                row["ValidUntil"] = Date(JsonValue.Create(DateTime.UtcNow.AddYears(1)));
+                row["ValidUntil"] = Date(DateTime.UtcNow.AddYears(1));
                 AddIssue(d, l, I(row["Id"]), "Infringement", $"Infringement {body["RuleNumber"]}", (string?)body["Description"]);
             }
             return speedway || list != "SignIns" ? Results.Ok() : Results.Json(new { });

@@ -24,20 +24,19 @@ static class PriteDex
         api.MapGet("/licences/{id:int}/injuries", (int id) => Results.Json(Of("pritedexInjuries", id).Select(x => (JsonNode)Pick(x, "Id", "FormName", "FormUrl")).ToArr()));
 
         // Observations: sprint ones carry a SprintRating, road ones a RoadRating.
-        api.MapGet("/licences/{id:int}/observations", (int id, bool? isSprint) => Results.Json(Of("pritedexObservations", id)
+        api.MapGet("/licences/{id:int}/observations", (int id, bool? isSprint, HttpRequest r) => Results.Json(Of("pritedexObservations", id)
             .Where(x => isSprint == null || (isSprint == true ? x["SprintRating"] : x["RoadRating"]) != null)
             .OrderByDescending(x => Data.Date(x["RaceDate"]))
             .Select(x => (JsonNode)new JsonObject
             {
                 ["Id"] = x["Id"]?.DeepClone(), ["Date"] = Date(x["RaceDate"] ?? x["Created"]), ["Notes"] = x["Notes"]?.DeepClone(), ["PassFail"] = x["PassFail"]?.DeepClone(),
-                ["TrackName"] = Name("pritedexTracks", x["TrackId"]), ["ClassName"] = Name("pritedexClasses", x["LicenceClassId"]), ["FormUrl"] = x["FormUrl"]?.DeepClone()
+                ["TrackName"] = Name("pritedexTracks", x["TrackId"]), ["ClassName"] = Name("pritedexClasses", x["LicenceClassId"]), ["FormUrl"] = Url(r, "pritedexObservations", x["Id"])
             }).ToArr()));
         api.MapPost("/licences/{id:int}/observations", (int id, HttpRequest r, JsonObject body) =>
         {
             if (Licence(id) == null) return Results.NotFound($"No licence {id}");
             if (d.Find("pritedexTracks", "Id", I(body["TrackId"])) == null) return Results.BadRequest("A track is required");
-            var row = Keep(d, r, "pritedexObservations", body, new { LicenceId = id });
-            row["FormUrl"] = Url(r, "pritedexObservations", row["Id"]);
+            Keep(d, r, "pritedexObservations", body, new { LicenceId = id });
             return Results.Ok();
         });
         // Upgrading a rating changes the licence; the change is kept too.

@@ -58,7 +58,7 @@ static class Speedway
         api.MapPost("/vehicles/{assetId:int}/scrutineering", (int assetId, HttpRequest r, JsonObject body) =>
         {
             if (Vehicle(assetId) == null || d.Find("speedwayLicences", "Id", I(body["licenceId"])) == null) return Results.NotFound("No such licence or vehicle");
-            Keep(d, r, "speedwayScrutineering", null, new { AssetId = assetId, LicenceId = I(body["licenceId"]), Date = Now(), Passed = false });
+            Keep(d, r, "speedwayScrutineering", null, new { AssetId = assetId, LicenceId = I(body["licenceId"]), Date = Now(), Passed = (bool?)null });
             return Results.Ok();
         });
         api.MapPut("/vehicles/{assetId:int}/scrutineering/{id:int}", (int assetId, int id, JsonObject body) =>
