@@ -144,7 +144,7 @@ public class LicenceVehiclesPageModel : MimevoBasePageModel
                                                                 // The search may return partial matches. Zero
                                                                 // matches and several matches both stop before
                                                                 // linking; only a single exact result is linked.
-                                                                var searchResponse = await MimevoApiClient.SearchVehicleAsync( SearchVin );
+                                                                var searchResponse = await MimevoApiClient.SearchVehicleWithinEventAsync( SearchVin, 0 );
 
                                                                 if(!searchResponse.Any())
                                                                 {
