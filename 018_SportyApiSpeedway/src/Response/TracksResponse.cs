@@ -47,12 +47,21 @@ public class LicenceMeetResponse
     public InfringementBasic[] RandomChecks { get; set; } = [];
 }
 
-public class InfringementBasic
+public class InfringementBasic : IFormNameUrl
 {
     public int Id { get; set; }
     public string FormName { get; set; }
     public string FormUrl { get; set; }
     public string PaymentUrl { get; set; }
+}
+
+/// <summary>
+/// Shared by responses that link to a form.
+/// </summary>
+public interface IFormNameUrl
+{
+    string FormName { get; set; }
+    string FormUrl { get; set; }
 }
 
 public class LicenceMeetsResponse

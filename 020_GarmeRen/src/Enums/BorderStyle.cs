@@ -8,5 +8,7 @@ public enum BorderStyle
     NotSet,
     iOS,
     RemoveAll,
-    Underline
+    Underline,
+    None,
+    HighlightedRound
 }

@@ -1,5 +1,6 @@
 using CommonServiceLocator;
 using GarmeRen.Abstractions;
+using Sporty.Maui.ViewModels;
 using Sporty.Maui.ViewModels.Officials;
 using Sporty.Shared.Utils;
 

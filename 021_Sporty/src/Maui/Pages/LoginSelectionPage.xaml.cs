@@ -1,4 +1,5 @@
 using GarmeRen.Abstractions;
+using Sporty.Maui.ViewModels;
 using Sporty.Maui.ViewModels.Officials;
 using Sporty.Shared.Utils;
 

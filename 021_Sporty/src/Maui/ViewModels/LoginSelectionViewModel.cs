@@ -1,3 +1,4 @@
+using System.Windows.Input;
 using GarmeRen.Abstractions;
 using GardaRia.Pages;
 using Sporty.Maui.Pages;

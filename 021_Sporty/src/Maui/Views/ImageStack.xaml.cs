@@ -114,7 +114,7 @@ public partial class ImageStack : ContentView
                 var image = new Image
                 {
                     Aspect = Aspect.AspectFit,
-                    Source = new FixedUriImageSource
+                    Source = new UriImageSource
                     {
                         Uri = new Uri(item)
                     }

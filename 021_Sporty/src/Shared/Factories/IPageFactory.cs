@@ -27,6 +27,7 @@ public interface IPageFactory
 	Page GetTeamBuilderPage(Fixture fixture, int teamId, bool removeLastPage);
 	Page GetTeamEditorBasicPage(Action<Sporty.Shared.ViewModels.Officials.TeamEditorBasicPageModel> modelSeedAction);
 	ContentPage GetViewScorePage(Fixture fixture);
+	ContentPage GetFixtureReportsPage(Fixture fixture);
     ContentPage GetHomePage(int orgId);
     ContentPage GetPriteDexPage(LoginTarget loginTarget);
 	ContentPage GetSpeedwayPage(LoginTarget loginTarget);

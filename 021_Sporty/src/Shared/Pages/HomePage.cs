@@ -1,8 +1,6 @@
 using System.Text.Json;
 using CommunityToolkit.Maui.Core;
-using CommunityToolkit.Maui.Core.Extensions;
 using CommunityToolkit.Maui.Core.Platform;
-using CommunityToolkit.Maui.Extensions;
 using CommunityToolkit.Mvvm.ComponentModel;
 using DevExpress.Maui.Controls;
 using DevExpress.Maui.Core.Internal;
@@ -20,9 +18,7 @@ using GarmeRen;
 using GarmeRen.Abstractions;
 using GarmeRen.Extensions;
 using Sporty.Maui;
-using Sporty.Shared.Constants;
 using Sporty.Shared.Dal;
-using Sporty.Shared.Dal.LoginInformationEntities;
 using Sporty.Shared.Dal.PersistenceModels;
 using Sporty.Shared.Dal.Stores;
 using Sporty.Shared.Dto;
@@ -33,18 +29,11 @@ using Sporty.Shared.Helpers;
 using Sporty.Shared.Managers;
 using Sporty.Shared.Pages;
 using Sporty.Shared.Pages.Alerts;
-using Sporty.Shared.Pages.Chat;
-using Sporty.Shared.Pages.Conversations;
 using Sporty.Shared.Pages.News;
 using Sporty.Shared.Pages.Officials;
-using Sporty.Shared.Pages.People;
 using Sporty.Shared.Pages.PhotoId;
-using Sporty.Shared.Pages.PhotoIdCheck;
-using Sporty.Shared.Pages.Registrations;
 using Sporty.Shared.Pages.Search;
-using Sporty.Shared.Pages.Search.Venues;
 using Sporty.Shared.Services;
-using Sporty.Shared.Services.Identity;
 using Sporty.Shared.Utils;
 using Sporty.Shared.ViewModels.Alerts;
 using Sporty.Shared.Views;
@@ -55,7 +44,6 @@ using OrganisationSetting = GardaRia.Dal.PersistenceModels.OrganisationSetting;
 using Sporty.Application.Extensions;
 using CommunityToolkit.Mvvm.Messaging;
 using Sporty.Api;
-using Sporty.Application.Constants;
 
 namespace Sporty.Shared.Pages
 {
@@ -291,7 +279,7 @@ namespace Sporty.Shared.Pages
                             {
                                 try
                                 {
-                                    Page page = _pageFactory.PhotoCardPage(access, _orgId);
+                                    Microsoft.Maui.Controls.Page page = _pageFactory.PhotoCardPage(access, _orgId);
                                     await Navigation.PushAsync(page);
                                 }
                                 catch (Exception ex)
@@ -475,7 +463,7 @@ namespace Sporty.Shared.Pages
                             HorizontalOptions = LayoutOptions.End,
                             BackgroundColor = Colors.Red,
                             Padding = 0,
-                            StrokeShape = new RoundRectangle
+                            StrokeShape = new Microsoft.Maui.Controls.Shapes.RoundRectangle
                             {
                                 CornerRadius = 10
                             },

@@ -1,7 +1,6 @@
 using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Maui.Views;
 using CommunityToolkit.Mvvm.Input;
-using Sporty.Application.Abstract;
 using Sporty.Shared.Dal.PersistenceModels.Mimevo;
 using Sporty.Shared.Helpers;
 using Sporty.Shared.Services;

@@ -127,9 +127,9 @@ public partial class ScoreSubmissionConfirmation : ContentView
         }
     }
 
-    public bool IsSoftball => SportType is SportType.Softball or SportType.ModifiedSoftball;
+    public bool IsSoftball => SportType is GarmeRen.General.SportType.Softball or GarmeRen.General.SportType.ModifiedSoftball;
 
-    public bool IsTouch => SportType is SportType.Touch or SportType.SportyTouch;
+    public bool IsTouch => SportType is GarmeRen.General.SportType.Touch or GarmeRen.General.SportType.SportyTouch;
 
     /// <summary>
     /// Two-way by default, so the tiebreaker choice flows back to whatever binds this panel.

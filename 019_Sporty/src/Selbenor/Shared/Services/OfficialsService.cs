@@ -249,7 +249,7 @@ namespace Sporty.Shared.Services
         /// short. The last check is a bare prefix with no separator, so "7x" gives "7". With no
         /// match it returns (null, whole text).
         /// </summary>
-        public (string, string) SplitIntoPlayerPositionParts(int fixtureId, string playerNumberAndName)
+        public (string position, string name) SplitIntoPlayerPositionParts(int fixtureId, string playerNumberAndName)
         {
             var positions = GetAllPlayerPositionsOrJerseyNumbers(fixtureId, false).OrderByDescending((x => x.Order));
             foreach (var position in positions)
@@ -1164,7 +1164,7 @@ namespace Sporty.Shared.Services
         /// is the away team, home is sent first, otherwise away is sent first. submitForTeamId
         /// limits the posts to that team, but local totals are still recalculated for both sides.
         /// </summary>
-        public async Task SubmitLiveGameScoreAsync(int fixtureId, int? activeTeamId, int? submitForTeamId = null)
+        public async Task SubmitLiveGameScoreAsync(int fixtureId, int? activeTeamId = null, int? submitForTeamId = null)
         {
             var fixture = _unitOfWork.FixtureStore.GetFixture(fixtureId);
             var teamsIdsToSubmit = new List<int>();

@@ -12,8 +12,8 @@ public interface IDialogService
     /// <summary>
     /// The tuple pairs whether the user pressed OK with the text entered.
     /// </summary>
-    Task<(bool ok, string value)> PromptAsync(string title, string message, string okText = "OK",
-        string cancelText = "Cancel");
+    Task<(bool ok, string value)> PromptAsync(string title, string message, string okText,
+        string cancelText);
 
     void Toast(string message, bool isError = false);
 }

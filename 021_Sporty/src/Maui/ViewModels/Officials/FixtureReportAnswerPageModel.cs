@@ -1,3 +1,6 @@
+using CommunityToolkit.Mvvm.Input;
+using System.Windows.Input;
+using FixtureReport = Sporty.Application.Dal.PersistenceModels.FixtureReport;
 using Sporty.Api.Officials;
 using Sporty.Api.Officials.Requests;
 using Sporty.Api.Officials.Response;
@@ -223,7 +226,7 @@ public class FixtureReportAnswerPageModel : SuccessPopupBaseModel
                 _teamSide = Fixture.GetSideForTeamId(ForTeamId);
                 // _teamSide is stored here because ReadyPlayersAsync and its alert reuse it.
                 var response = await _fixtureReportService.GetFixtureReportAsync(FixtureReport.OrgFormId, _teamSide);
-                var sportyForm = new FormResponseToSportyFormAdapter().Adapt(response);
+                var sportyForm = new Sporty.Api.Mimevo.FormResponseToSportyFormAdapter().Adapt(response);
                 SportyForm = sportyForm;
 
                 // A report type that matches neither branch shows neither the form nor the picker.

@@ -58,7 +58,7 @@ public class EngineSealsPageModel : VehicleBasePageModel
             return new AsyncRelayCommand(
                 async () =>
                 {
-                    var (success, sealNumber) = await DialogService.PromptAsync("Find engine seal");
+                    var (success, sealNumber) = await DialogService.PromptAsync("Find engine seal", null);
                     // Keeps prompting until at least 6 characters are entered or the prompt is
                     // cancelled. For example, "AB12" prompts again and "AB1234" proceeds.
                     while (success && sealNumber.Length < 6)

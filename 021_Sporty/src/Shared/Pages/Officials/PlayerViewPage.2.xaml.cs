@@ -6,6 +6,10 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class PlayerViewPage : ContentPage
 {
+    private ContentPage Page;
+    private Picker PositionPicker, RugbyLeaguePositionPicker;
+    private Image PlayerImage;
+    private Switch IsFrontRow, IsStarting, IsCaptain, IsGoalkeeper;
     /// <summary>
     /// Builds the whole page in code.
     /// </summary>
@@ -440,7 +444,7 @@ public partial class PlayerViewPage : ContentPage
         if (Resources.TryGetValue(key, out var value))
             return value;
 
-        if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out value))
+        if (Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out value))
             return value;
 
         throw new KeyNotFoundException($"StaticResource not found for key {key}");

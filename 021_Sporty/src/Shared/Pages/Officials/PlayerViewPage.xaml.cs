@@ -1,8 +1,7 @@
+using Sporty.Maui.Extensions;
 using Microsoft.Maui.Controls.PlatformConfiguration;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
-using Sporty.Maui.Extensions;
 using Sporty.Shared.Dto;
-using Sporty.Shared.Entities.Officials;
 using Sporty.Shared.ViewModels.Officials;
 using Picker = Microsoft.Maui.Controls.Picker;
 

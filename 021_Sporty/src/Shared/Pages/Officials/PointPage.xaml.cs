@@ -1,5 +1,4 @@
 using Sporty.Shared.ViewModels.Officials;
-using Sporty.Shared.ViewModels.Shared;
 using GardaRia.Controls;
 using PointPageViewModel = Sporty.Shared.ViewModels.Officials.PointPageViewModel;
 

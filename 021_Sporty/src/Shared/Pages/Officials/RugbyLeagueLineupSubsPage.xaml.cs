@@ -1,5 +1,5 @@
-using GarmeRen.EventsArgs;
 using Sporty.Maui.Extensions;
+using GarmeRen.EventsArgs;
 using Sporty.Shared.Dto;
 using Sporty.Shared.ViewModels.Officials;
 

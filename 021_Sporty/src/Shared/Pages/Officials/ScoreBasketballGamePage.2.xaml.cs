@@ -329,7 +329,7 @@ public partial class ScoreBasketballGamePage : ContentPage
     /// the property to null.
     /// </summary>
     private static object? FindResource(string key) =>
-        Application.Current != null && Application.Current.Resources.TryGetValue(key, out var value) ? value : null;
+        Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out var value) ? value : null;
 
     private static BorderMarkup CreateBorder(Color colour)
     {

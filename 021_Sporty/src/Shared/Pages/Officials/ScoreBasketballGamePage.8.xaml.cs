@@ -1,10 +1,5 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
-using Sporty.Shared.PageModels;
-using Sporty.Shared.PageModels.Officials;
-using Sporty.Shared.Controls.Officials;
-using Sporty.Shared.Models.Officials;
-using Sporty.Shared.Services.Api;
 
 namespace Sporty.Shared.Pages.Officials;
 

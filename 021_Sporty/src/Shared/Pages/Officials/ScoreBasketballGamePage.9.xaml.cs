@@ -231,6 +231,6 @@ public partial class ScoreBasketballGamePage : ContentPage
 
 		// Page resources take priority. The application indexer throws if the key is missing
 		// there, and the result is null when there is no current application.
-		return Application.Current?.Resources[key];
+		return Microsoft.Maui.Controls.Application.Current?.Resources[key];
 	}
 }

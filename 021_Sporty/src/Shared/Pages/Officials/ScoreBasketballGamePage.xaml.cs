@@ -1,8 +1,6 @@
-using CommunityToolkit.Maui.Core.Extensions;
+using Sporty.Maui.Extensions;
 using Microsoft.Maui.Controls.PlatformConfiguration;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
-using GarmeRen.Types;
-using Sporty.Maui.Extensions;
 using Sporty.Shared.ViewModels.Officials;
 
 namespace Sporty.Shared.Pages.Officials;

@@ -2,8 +2,6 @@ using System;
 using DevExpress.Maui.Core;
 using DevExpress.Maui.Editors;
 using Microsoft.Maui.Controls;
-using Sporty.Resources.Strings;
-using Sporty.Shared.Common.Extensions;
 using Sporty.Shared.ViewModels;
 using Sporty.Shared.ViewModels.Officials;
 

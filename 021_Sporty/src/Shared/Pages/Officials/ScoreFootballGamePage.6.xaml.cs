@@ -1,8 +1,3 @@
-using Sporty.Extensions;
-using Sporty.Services;
-using Sporty.Shared.Controls.Datagrids.Football;
-using Sporty.Shared.Controls.EvtenexScoringDisplays;
-using Sporty.Shared.Pages.Officials.ViewModels;
 using DevExpress.Maui.DataGrid;
 using CommunityToolkit.Mvvm.Input;
 

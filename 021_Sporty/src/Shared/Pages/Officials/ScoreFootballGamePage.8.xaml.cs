@@ -1,7 +1,5 @@
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Shared.Dal.ViewModels;
 using Sporty.Shared.Models;
-using Sporty.Shared.Services.UIServices;
 
 namespace Sporty.Shared.Pages.Officials;
 

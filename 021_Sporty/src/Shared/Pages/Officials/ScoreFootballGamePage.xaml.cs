@@ -1,10 +1,9 @@
-using CommunityToolkit.Maui.Core.Extensions;
+using Sporty.Maui.Extensions;
 using CommunityToolkit.Mvvm.Messaging;
 using CommunityToolkit.Mvvm.Messaging.Messages;
 using Microsoft.Maui.Controls.PlatformConfiguration;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
 using Microsoft.Maui.Dispatching;
-using Sporty.Maui.Extensions;
 using Sporty.Shared.ViewModels.Officials;
 using Application = Microsoft.Maui.Controls.Application;
 using Picker = Microsoft.Maui.Controls.Picker;
@@ -30,7 +29,7 @@ public partial class ScoreFootballGamePage : ContentPage
     {
         // PointsChanged may be raised off the UI thread, so the scroll is marshalled onto the
         // dispatcher.
-        Application.Current.Dispatcher.Dispatch(() =>
+        Microsoft.Maui.Controls.Application.Current.Dispatcher.Dispatch(() =>
         {
             try
             {

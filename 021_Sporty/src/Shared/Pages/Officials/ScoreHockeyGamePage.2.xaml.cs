@@ -15,7 +15,7 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class ScoreHockeyGamePage : ContentPage
 {
-    readonly ILog _log;
+    readonly Microsoft.Extensions.Logging.ILogger<ScoreHockeyGamePage> _log;
 
     ScoreHockeyGamePage Page;
     Picker GoalScorerPlayerPicker;

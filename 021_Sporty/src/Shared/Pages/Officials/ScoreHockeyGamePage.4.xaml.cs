@@ -14,7 +14,7 @@ public partial class ScoreHockeyGamePage : ContentPage
     /// current application.
     /// </summary>
     private object GetResource(string key) =>
-        Resources.TryGetValue(key, out var value) ? value : Application.Current?.Resources[key];
+        Resources.TryGetValue(key, out var value) ? value : Microsoft.Maui.Controls.Application.Current?.Resources[key];
 
     private View CreateScoringPeriodView()
     {

@@ -5,9 +5,7 @@ using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Views;
 using Flurl;
 using Flurl.Http;
-using Sporty.Shared.Data.Model;
 using Sporty.Shared.Models;
-using Sporty.Shared.Popups;
 using Sporty.Shared.Services;
 
 [QueryProperty(nameof(Game), nameof(Game))]

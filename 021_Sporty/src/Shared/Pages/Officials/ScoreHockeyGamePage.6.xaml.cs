@@ -5,26 +5,14 @@ using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Graphics;
-using MvvmHelpers;
-using Sporty.Application.Providers;
 using Sporty.Controls;
 using GarmeRen.Officials;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Shared.Events;
 using Sporty.Shared.Models;
-using Sporty.Shared.Mvvm.Commands;
-using Sporty.Shared.Mvvm.Views;
-using Sporty.Shared.Services.Devices.Notifications;
-using Sporty.Shared.Services.Dialogs;
-using Sporty.Shared.Services.Firebase;
-using Sporty.Shared.Services.UserSettings;
-using Sporty.Shared.ValueConverters;
 using Sporty.Shared.Views;
 
 namespace Sporty.Shared.Pages.Officials;
 
-using Position = GarmeRen.Officials.Position;
-using IDispatcher = Sporty.Application.Providers.IDispatcher;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ScoreHockeyGamePage : ContentPage

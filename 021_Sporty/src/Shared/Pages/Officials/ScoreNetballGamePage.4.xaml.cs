@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using DevExpress.Maui.Editors;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Shared.Pages.Speedways;
 
 namespace Sporty.Shared.Pages.Officials
 {

@@ -4,9 +4,6 @@ using CommunityToolkit.Maui.Alerts;
 using CommunityToolkit.Maui.Core;
 using Microsoft.Maui.Layouts;
 using Sporty.Application;
-using Sporty.Application.Officials;
-using Sporty.Application.Officials.Rugby;
-using Sporty.Common;
 using Sporty.Shared.Services;
 
 namespace Sporty.Shared.Pages.Officials;

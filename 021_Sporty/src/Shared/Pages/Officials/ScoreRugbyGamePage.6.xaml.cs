@@ -5,12 +5,8 @@ using DevExpress.Maui.Core.Internal;
 using DevExpress.Maui.Editors;
 using Microsoft.Maui.Controls;
 using Sporty.Api.Speedway.Models;
-using Sporty.Api.Speedway.Resources;
 using Sporty.Shared.Models;
-using Sporty.Shared.PageModels;
 using Sporty.Shared.Services;
-using Sporty.Shared.Services.Officials;
-using Sporty.Shared.UraniumUI.Icons.FontAwesome;
 
 namespace Sporty.Shared.Pages.Officials;
 

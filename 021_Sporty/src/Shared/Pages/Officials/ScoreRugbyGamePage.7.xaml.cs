@@ -1,5 +1,3 @@
-using Sporty.Api.Officials.Rugby.Events.Scoring;
-using Sporty.Api.Officials.Rugby.Events.Setup;
 
 namespace Sporty.Shared.Pages.Officials;
 

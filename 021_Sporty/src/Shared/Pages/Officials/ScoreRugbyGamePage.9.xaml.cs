@@ -8,7 +8,6 @@ using Sporty.Controls;
 using Sporty.Shared.Controls;
 using Sporty.Shared.ViewModels.Officials;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Application.Interfaces.Officials;
 using Sporty.Shared.Models;
 
 public partial class ScoreRugbyGamePage : ContentPage

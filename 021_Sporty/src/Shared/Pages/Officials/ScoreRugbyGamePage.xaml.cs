@@ -1,7 +1,6 @@
-using GarmeRen.Officials;
 using Sporty.Maui.Extensions;
+using GarmeRen.Officials;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Shared.Resources.Utilities;
 using Sporty.Shared.Services;
 using Sporty.Shared.ViewModels.Officials;
 using CommonServiceLocator;

@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Layouts;
 using Sporty.Controls;
 using GarmeRen.General;
-using GarmeRen.Harriers;
 using GarmeRen.Officials;
 using Sporty.Shared.Converters;
 using Sporty.Shared.Enums;

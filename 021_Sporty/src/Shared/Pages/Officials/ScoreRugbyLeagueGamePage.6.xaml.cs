@@ -22,7 +22,7 @@ public partial class ScoreRugbyLeagueGamePage : ContentPage
         {
             if (Resources.TryGetValue(key, out var value))
                 return value;
-            if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out value))
+            if (Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out value))
                 return value;
             return null;
         }

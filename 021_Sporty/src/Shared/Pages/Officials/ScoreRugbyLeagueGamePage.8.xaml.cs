@@ -209,7 +209,7 @@ public partial class ScoreRugbyLeagueGamePage : ContentPage
                         return value;
                 }
 
-                if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out var appValue))
+                if (Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out var appValue))
                     return appValue;
 
                 throw new KeyNotFoundException($"StaticResource not found for key {key}");

@@ -1,10 +1,10 @@
+using Sporty.Maui.Extensions;
 using System.Collections;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls.PlatformConfiguration;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
 using GarmeRen.Officials;
-using Sporty.Maui.Extensions;
 using Sporty.Shared.ViewModels.Officials;
 
 namespace Sporty.Shared.Pages.Officials;

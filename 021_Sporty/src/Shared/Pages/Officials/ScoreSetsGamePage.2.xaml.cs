@@ -14,7 +14,7 @@ public partial class ScoreSetsGamePage : Microsoft.Maui.Controls.ContentPage
         // Looks in the page resources first and falls back to the application resources, which
         // throws if neither defines the key.
         object Resource(string key) =>
-            Resources.TryGetValue(key, out var value) ? value : Application.Current.Resources[key];
+            Resources.TryGetValue(key, out var value) ? value : Microsoft.Maui.Controls.Application.Current.Resources[key];
 
         VerticalStackLayout CreateEditPointStack(TextAlignment horizontalAlignment, TextAlignment verticalAlignment)
         {

@@ -397,7 +397,7 @@ public partial class ScoreSetsGamePage : ContentPage
     /// </summary>
     private static T FindResource<T>(string key)
     {
-        if (Application.Current.Resources.TryGetValue(key, out var value) && value is T typed)
+        if (Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out var value) && value is T typed)
         {
             return typed;
         }
@@ -440,7 +440,7 @@ public partial class ScoreSetsGamePage : ContentPage
         {
                 var periodLabel = new Label
                 {
-                    Style = (Style)Application.Current.Resources["TitleSmall"],
+                    Style = (Style)Microsoft.Maui.Controls.Application.Current.Resources["TitleSmall"],
                     Text = $"Period {period.PeriodNumber}",
                     HorizontalOptions = LayoutOptions.Center,
                     Margin = new(0, 10, 0, 0)
@@ -559,7 +559,7 @@ public partial class ScoreSetsGamePage : ContentPage
                         {
                             BackgroundColor = Colors.WhiteSmoke,
                             CornerRadius = new CornerRadius(10, 10, 0, 0),
-                            BorderColor = Application.Current.RequestedTheme == AppTheme.Light ? Colors.Black : Colors.White,
+                            BorderColor = Microsoft.Maui.Controls.Application.Current.RequestedTheme == AppTheme.Light ? Colors.Black : Colors.White,
                             Padding = new(10),
 							Content = new VerticalStackLayout
 							{
@@ -594,7 +594,7 @@ public partial class ScoreSetsGamePage : ContentPage
                 hVertPoints.Children.Add(new Label
                 {
                     Text = "Point",
-                    Style = (Style)Application.Current.Resources["ScoreButtonLabel2"]
+                    Style = (Style)Microsoft.Maui.Controls.Application.Current.Resources["ScoreButtonLabel2"]
                 });
 
                 var aVertPoints = new StackLayout
@@ -605,7 +605,7 @@ public partial class ScoreSetsGamePage : ContentPage
                 aVertPoints.Children.Add(new Label
                 {
                     Text = "Point",
-                    Style = (Style)Application.Current.Resources["ScoreButtonLabel2"]
+                    Style = (Style)Microsoft.Maui.Controls.Application.Current.Resources["ScoreButtonLabel2"]
                 });
 
                 await MainThread.InvokeOnMainThreadAsync(async () =>
@@ -637,7 +637,7 @@ public partial class ScoreSetsGamePage : ContentPage
                                 Margin = new Thickness(5, 5, 10, 0),
                                 CornerRadius = 10,
                                 HorizontalOptions = LayoutOptions.FillAndExpand,
-								Style = (Style)Application.Current.Resources["ScoreButton"],
+								Style = (Style)Microsoft.Maui.Controls.Application.Current.Resources["ScoreButton"],
 								GestureRecognizers =
 								{
 									new TapGestureRecognizer{ Command = ViewModel.ActionCommand, CommandParameter = "score_h_point" }
@@ -659,7 +659,7 @@ public partial class ScoreSetsGamePage : ContentPage
                                 Margin = new Thickness(5, 5, 10, 0),
                                 CornerRadius = 10,
                                 HorizontalOptions = LayoutOptions.FillAndExpand,
-                                Style = (Style)Application.Current.Resources["ScoreButton"],
+                                Style = (Style)Microsoft.Maui.Controls.Application.Current.Resources["ScoreButton"],
 								GestureRecognizers =
 								{
 									new TapGestureRecognizer{ Command = ViewModel.ActionCommand, CommandParameter = "score_a_point" }

@@ -1,3 +1,4 @@
+using Sporty.Maui.Converters;
 using System.Collections.Generic;
 using Autofac;
 using CommunityToolkit.Mvvm.Messaging;
@@ -7,16 +8,7 @@ using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Graphics;
 using GarmeRen;
-using Sporty.Maui.Converters;
-using Sporty.Shared.Dal.Factories;
-using Sporty.Shared.Dal.Persistence;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Shared.Requests.Broadcast;
-using Sporty.Shared.Requests.MatchesFixtures;
-using Sporty.Shared.Requests.Miscellaneous;
-using Sporty.Shared.Requests.Officials;
-using Sporty.Shared.Requests.Requestor;
-using Sporty.Shared.Requests.Users;
 using Sporty.Shared.ViewModels.Officials;
 using Sporty.Shared.Views;
 using Sporty.Shared.Views.Officials;
@@ -25,10 +17,12 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class TeamBuilderPage : ContentPage
 {
+    private ContentPage Page;
+    private CollectionView PlayerList, OfficialsList;
 
     private void InitializeComponent()
     {
-        var collectionNotEmptyConverter = new CollectionNotEmptyConverter();
+        var collectionNotEmptyConverter = new Sporty.Shared.Converters.CollectionHasAnyConverter();
 
         var pageStyle = new Style(typeof(ContentPage));
         pageStyle.Setters.Add(new Setter { Property = VisualElement.BackgroundColorProperty, Value = Colors.White });
@@ -168,7 +162,7 @@ public partial class TeamBuilderPage : ContentPage
         var playerLayout = new GridItemsLayout(ItemsLayoutOrientation.Vertical);
         playerLayout.SetBinding(GridItemsLayout.SpanProperty, "ColumnCount");
         PlayerList.ItemsLayout = playerLayout;
-        PlayerList.ItemTemplate = new DataTemplate(new PlayerItemTemplate { root = this }.LoadDataTemplate);
+        PlayerList.ItemTemplate = CreateTeamMemberTemplate();
         listStack.Children.Add(PlayerList);
 
         var teamOfficialsLabel = new Label
@@ -187,7 +181,7 @@ public partial class TeamBuilderPage : ContentPage
         var officialsLayout = new GridItemsLayout(ItemsLayoutOrientation.Vertical);
         officialsLayout.SetBinding(GridItemsLayout.SpanProperty, "ColumnCount");
         OfficialsList.ItemsLayout = officialsLayout;
-        OfficialsList.ItemTemplate = new DataTemplate(new OfficialItemTemplate { root = this }.LoadDataTemplate);
+        OfficialsList.ItemTemplate = CreateTeamMemberTemplate();
         listStack.Children.Add(OfficialsList);
 
         scrollView.Content = listStack;
@@ -284,7 +278,7 @@ public partial class TeamBuilderPage : ContentPage
     {
         if (Resources.TryGetValue(key, out var value))
             return value;
-        if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out value))
+        if (Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out value))
             return value;
         return null;
     }

@@ -107,7 +107,7 @@ public partial class TeamBuilderPage : ContentPage
                 }
             }
 
-            if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out object appValue))
+            if (Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out object appValue))
             {
                 return appValue;
             }

@@ -454,7 +454,7 @@ public partial class TeamSheetPage
             // If the key is missing from both the page and the application resources, value stays
             // null. Casts such as (double)StaticResource(...) would then throw, and SetValue would
             // store null.
-            Application.Current?.Resources.TryGetValue(key, out value);
+            Microsoft.Maui.Controls.Application.Current?.Resources.TryGetValue(key, out value);
             return value;
         }
 

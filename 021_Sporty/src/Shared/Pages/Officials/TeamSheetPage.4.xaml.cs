@@ -202,7 +202,7 @@ public partial class TeamSheetPage : ContentPage
         /// is then set to null rather than keeping its default.
         /// </summary>
         private static object Resource(string key) =>
-            Application.Current != null && Application.Current.Resources.TryGetValue(key, out var value) ? value : null;
+            Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out var value) ? value : null;
 
         /// <summary>
         /// A missing key or a resource that is not an IValueConverter gives null, and the binding

@@ -1,10 +1,9 @@
+using Sporty.Maui.Converters;
 using CommunityToolkit.Maui.Layouts;
 using Sporty.Shared.Converters;
 using Sporty.Shared.ViewModels;
-using Sporty.Shared.ViewModels.Tormetro;
 using Sporty.Shared.ViewModels.Officials;
 using Sporty.Shared.Views;
-using Sporty.Maui.Converters;
 using Sporty.Maui.Views.Tormetro;
 
 namespace Sporty.Shared.Pages.Officials;
@@ -18,7 +17,7 @@ public partial class TeamSheetPage : ContentPage
   {
       Page = this;
 
-      var collectionNotEmptyConverter = new CollectionNotEmptyConverter();
+      var collectionNotEmptyConverter = new CollectionHasAnyConverter();
       Resources = new ResourceDictionary
       {
           { "CollectionNotEmptyConverter", collectionNotEmptyConverter },
@@ -123,7 +122,7 @@ public partial class TeamSheetPage : ContentPage
       var playersLayout = new StackLayout { Spacing = 0 };
       playersLayout.SetBinding(BindableLayout.ItemsSourceProperty, "Players");
       playersLayout.SetValue(VisualElement.BackgroundColorProperty, AppResource("TextLightMedium"));
-      BindableLayout.SetItemTemplate(playersLayout, new DataTemplate(LoadPlayerTemplate));
+      BindableLayout.SetItemTemplate(playersLayout, new DataTemplate(new MemberTemplate().LoadDataTemplate));
       content.Add(playersLayout);
 
       var officialsHeader = new Label
@@ -140,7 +139,7 @@ public partial class TeamSheetPage : ContentPage
       var officialsLayout = new StackLayout { Spacing = 0 };
       officialsLayout.SetBinding(BindableLayout.ItemsSourceProperty, "TeamOfficials");
       officialsLayout.SetValue(VisualElement.BackgroundColorProperty, AppResource("TextLightMedium"));
-      BindableLayout.SetItemTemplate(officialsLayout, new DataTemplate(LoadOfficialTemplate));
+      BindableLayout.SetItemTemplate(officialsLayout, new DataTemplate(new MemberTemplate().LoadDataTemplate));
       content.Add(officialsLayout);
 
       scroll.Content = content;
@@ -211,7 +210,7 @@ public partial class TeamSheetPage : ContentPage
   /// <summary>
   /// Throws if the key is missing from the application resources.
   /// </summary>
-  private static object AppResource(string key) => Application.Current.Resources[key];
+  private static object AppResource(string key) => Microsoft.Maui.Controls.Application.Current.Resources[key];
 
   private static double PlatformFontSize()
   {

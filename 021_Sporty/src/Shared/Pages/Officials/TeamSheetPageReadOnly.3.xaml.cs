@@ -2,7 +2,6 @@ using CommunityToolkit.Maui.Converters;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Sporty.Maui.ViewModels.Tormetro;
-using Sporty.Shared.ViewModels.Base;
 using Sporty.Shared.ViewModels.Officials;
 
 namespace Sporty.Shared.Pages.Officials;

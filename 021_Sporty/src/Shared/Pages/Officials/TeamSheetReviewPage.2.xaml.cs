@@ -1,5 +1,4 @@
 using CommunityToolkit.Maui.Layouts;
-using Sporty.Application.Enumerations;
 using Sporty.Shared.ViewModels.Officials;
 using Sporty.Shared.Views;
 using Sporty.Shared.Views.Officials;

@@ -1,5 +1,4 @@
 using Sporty.Shared.Dto;
-using Sporty.Shared.Misc;
 using Sporty.Shared.ViewModels.Officials;
 
 namespace Sporty.Shared.Pages.Officials

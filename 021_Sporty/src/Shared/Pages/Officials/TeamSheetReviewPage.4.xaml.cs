@@ -417,7 +417,7 @@ namespace Sporty.Shared.Pages.Officials
             {
                 return value;
             }
-            if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out value))
+            if (Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out value))
             {
                 return value;
             }

@@ -1,6 +1,6 @@
+using Sporty.Maui.Extensions;
 using Microsoft.Maui.Controls.PlatformConfiguration;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
-using Sporty.Maui.Extensions;
 using Sporty.Shared.Dto;
 using Sporty.Shared.ViewModels.Officials;
 

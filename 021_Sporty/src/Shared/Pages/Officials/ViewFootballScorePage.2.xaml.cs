@@ -1,7 +1,5 @@
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
-using CommunityToolkit.Maui.Core.Extensions;
-using CommunityToolkit.Maui.Core.Primitives;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Models;
 using Sporty.Shared.ViewModels.Officials;

@@ -2,8 +2,6 @@ using CommunityToolkit.Maui.Views;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Sporty.Api.Officials;
-using Sporty.Api.Officials.Extensions;
-using Sporty.Modules.Officials.Models;
 using Sporty.Shared.Models;
 using Sporty.Shared.Services;
 using Page = Microsoft.Maui.Controls.Page;

@@ -1,5 +1,4 @@
 using CommunityToolkit.Mvvm.Messaging;
-using Sporty.Shared.Messages.Navigation;
 
 namespace Sporty.Shared.Pages.Officials;
 

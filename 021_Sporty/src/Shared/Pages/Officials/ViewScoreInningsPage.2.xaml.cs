@@ -15,7 +15,7 @@ public partial class ViewScoreInningsPage : ContentPage
     /// </summary>
     private void InitializeComponent()
     {
-        static object AppResource(string key) => Application.Current.Resources[key];
+        static object AppResource(string key) => Microsoft.Maui.Controls.Application.Current.Resources[key];
 
         var mainColour = Colors.DodgerBlue;
         var leftBg = new Color(1f, 1f, 1f, 1f);

@@ -1,17 +1,10 @@
 using CommonServiceLocator;
 using Microsoft.Extensions.Logging;
-using Shared.ViewModels.Admin;
-using Shared.ViewModels.Officials;
 using GarmeRen;
-using GarmeRen.Dto;
 using GarmeRen.Officials;
-using Sporty.Maui.Resources.Translations;
-using Sporty.Mobile.Controls;
-using Sporty.Mobile.Controls.UIModels;
 using Sporty.Shared.Services;
 using Sporty.Shared.ViewModels.Officials;
 using System;
-using ViewModels;
 
 namespace Sporty.Shared.Pages.Officials;
 

@@ -213,7 +213,7 @@ namespace Sporty.Shared.Pages.Officials
         {
             if (Resources.TryGetValue(key, out var value))
                 return value;
-            if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out value))
+            if (Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out value))
                 return value;
             return null;
         }

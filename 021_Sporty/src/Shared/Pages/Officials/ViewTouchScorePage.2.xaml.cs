@@ -24,7 +24,7 @@ public partial class ViewTouchScorePage
             var border = new Sporty.Controls.PancakeView
             {
                 BackgroundColor =
-                    App.Current!.Resources.TryGetValue("SportyDarkGrey", out var tgObj) &&
+                    Microsoft.Maui.Controls.Application.Current!.Resources.TryGetValue("SportyDarkGrey", out var tgObj) &&
                     tgObj is Color tgColor
                         ? tgColor
                         : Colors.DarkGray,
@@ -102,7 +102,7 @@ public partial class ViewTouchScorePage
 
             label = new Label
             {
-                FontFamily = (App.Current!.Resources["FontAwesomeSolid"] as string)!,
+                FontFamily = (Microsoft.Maui.Controls.Application.Current!.Resources["FontAwesomeSolid"] as string)!,
                 Text = warning,
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalOptions = LayoutOptions.End,
@@ -162,7 +162,7 @@ public partial class ViewTouchScorePage
                 var periodBorder = new Sporty.Controls.PancakeView
                 {
                     BackgroundColor =
-                        App.Current!.Resources.TryGetValue("SportyDarkGrey", out var tgObj) &&
+                        Microsoft.Maui.Controls.Application.Current!.Resources.TryGetValue("SportyDarkGrey", out var tgObj) &&
                         tgObj is Color tgColor
                             ? tgColor
                             : Colors.DarkGray,
@@ -217,7 +217,7 @@ public partial class ViewTouchScorePage
                             },
                             new Label
                             {
-                                FontFamily = (App.Current!.Resources["FontAwesomeSolid"] as string)!,
+                                FontFamily = (Microsoft.Maui.Controls.Application.Current!.Resources["FontAwesomeSolid"] as string)!,
                                 Text = warning,
                                 VerticalOptions = LayoutOptions.Center,
                                 HorizontalOptions = LayoutOptions.End,

@@ -1,6 +1,5 @@
 using Autofac;
 using Microsoft.Maui.Controls;
-using GarmeRen.Converters;
 using GarmeRen.General;
 using GarmeRen.Models;
 using Sporty.Shared;
@@ -11,4 +10,9 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class ViewTouchScorePage : ContentPage
 {
+    public ViewTouchScorePage(int fixtureId)
+    {
+        InitializeComponent();
+        BindingContext = new ViewScorePageViewModel(fixtureId);
+    }
 }

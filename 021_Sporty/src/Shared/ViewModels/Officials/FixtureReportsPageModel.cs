@@ -11,7 +11,6 @@ using Sporty.Application.Dal.Repository;
 using GarmeRen;
 using GarmeRen.General;
 using GarmeRen.Officials;
-using Sporty.Shared.Dal.ExtensionMethods;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Dal.Repository;
 using Sporty.Shared.Extensions;

@@ -51,7 +51,7 @@ namespace Sporty.Shared.ViewModels.Officials
         private readonly IFixturesService _fixturesService;
         private readonly IFixtureRepository _fixtureRepository;
         private readonly UserStore _userStore;
-        private readonly PageFactory _pageFactory;
+        private readonly IPageFactory _pageFactory;
         private readonly IDialogService _dialogService;
         private readonly INavigationService _navigationService;
         private readonly IDeviceHelpers _deviceHelpers;
@@ -67,7 +67,7 @@ namespace Sporty.Shared.ViewModels.Officials
             _dialogService = ServiceLocator.Current.GetInstance<IDialogService>();
             _navigationService = ServiceLocator.Current.GetInstance<INavigationService>();
             OrganisationService = ServiceLocator.Current.GetInstance<IOrganisationService>();
-            _pageFactory = ServiceLocator.Current.GetInstance<PageFactory>();
+            _pageFactory = ServiceLocator.Current.GetInstance<IPageFactory>();
             _userStore = ServiceLocator.Current.GetInstance<UserStore>();
             FixtureReportService = ServiceLocator.Current.GetInstance<IFixtureReportService>();
             _chatService = ServiceLocator.Current.GetInstance<IChatService>();
@@ -292,7 +292,7 @@ namespace Sporty.Shared.ViewModels.Officials
                                     if (IsSendingMatchResults) return;
 
                                     IsSendingMatchResults = true;
-                                    await _officialsService.SubmitPendingGameScoresAsync();
+                                    await _officialsService.SubmitPendingGameScoresAsync(CancellationToken.None);
                                     IsSendingMatchResults = false;
 
                                     // This main-thread callback is not awaited, so the outer sync

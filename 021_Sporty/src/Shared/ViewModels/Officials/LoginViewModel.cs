@@ -4,7 +4,6 @@ using System.Windows.Input;
 using Acr.UserDialogs;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
-using Polly.Retry;
 using Sporty.Api.Officials;
 using Sporty.Api.Officials.ApiModels;
 using Sporty.Application.Services;
@@ -17,8 +16,6 @@ using Sporty.Shared.Factories;
 using Sporty.Shared.Helpers;
 using Sporty.Shared.Interfaces;
 using Sporty.Shared.Managers;
-using Sporty.Shared.Managers.Strategies;
-using Sporty.Shared.Messages;
 using Sporty.Shared.Pages;
 using Sporty.Shared.Pages.Officials;
 
@@ -36,7 +33,7 @@ public class LoginViewModel : BasePageModel
 	private readonly OfficialsApiClient _apiClient;
 	private readonly IDeletedUserStore _deletedUserStore;
 	private readonly ILogger<LoginViewModel> _logger;
-	private readonly PageFactory _pageFactory;
+	private readonly IPageFactory _pageFactory;
 	private readonly UserStore _userStore;
 
 	private readonly IUserManager _userManager;
@@ -52,7 +49,7 @@ public class LoginViewModel : BasePageModel
 		OfficialsApiClient apiClient, 
 		IDeletedUserStore deletedUserStore,
 		ILogger<LoginViewModel> logger,
-		PageFactory pageFactory,
+		IPageFactory pageFactory,
 		UserStore userStore,
 		IUserManager userManager,
 		IOrganisationService organisationService,

@@ -1,8 +1,10 @@
+using Sporty.Maui.Extensions;
+using Point = Sporty.Shared.Dal.PersistenceModels.Officials.Point;
+using GarmeRen.Models;
 using Acr.UserDialogs;
 using CommunityToolkit.Mvvm.Input;
 using GarmeRen;
 using GarmeRen.Extensions;
-using Sporty.Maui.Extensions;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Dto;
@@ -79,7 +81,7 @@ namespace Sporty.Shared.ViewModels.Officials
                 //set rugby league stuff
                 CanSetRugbyLeaguePosition = true;
 
-                RugbyLeaguePositions = _officialsService.GetRugbyLeaguePositionsWithInUse(_fixtureId);
+                RugbyLeaguePositions = _officialsService.GetRugbyLeaguePositionsWithInUse(_fixtureId, true);
 
             }
 
@@ -479,7 +481,7 @@ namespace Sporty.Shared.ViewModels.Officials
             }
 
             // Labels are matched exactly against display text.
-            SelectListItemInt? selectedPosition = RugbyLeaguePositions.FirstOrDefault(x => x.DisplayText == positionLabel);
+            SelectListItemInt? selectedPosition = RugbyLeaguePositions.FirstOrDefault(x => x.Text == positionLabel);
 
             _officialsService.SetRugbyLeagueTeamSheetMemberPosition(selectedPosition.Value, _fixtureId, _memberId);
 
@@ -533,7 +535,7 @@ namespace Sporty.Shared.ViewModels.Officials
                 bench = position.IsCompletedPosition();
             }
 
-            _officialsService.SetTeamSheetMemberPositionOrJersey(playerPositionOrJersey, _fixtureId, Member.MemberId, bench);
+            _officialsService.SetTeamSheetMemberPositionOrJersey(playerPositionOrJersey, _fixtureId, Member.MemberId, bench, false);
 
             //renew model
             Member = _unitOfWork.TeamSheetMemberStore.GetTeamSheetMemberDto(_fixtureId, _memberId);

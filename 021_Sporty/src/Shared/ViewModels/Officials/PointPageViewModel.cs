@@ -1,3 +1,4 @@
+using Point = Sporty.Shared.Dal.PersistenceModels.Officials.Point;
 using Acr.UserDialogs;
 using CommunityToolkit.Mvvm.Input;
 using DevExpress.Data.Extensions;

@@ -988,7 +988,7 @@ public class ScoreFootballGamePageModel : BaseScoreGamePageModel
         else
         {
             //check and update fixture if needed
-            var result = await _officialsService.SyncGameResult(Fixture.Id);
+            var result = await _officialsService.SyncGameResult(Fixture.Id, true);
             //if fixture was updated
             if (result == SyncGameResult.Updated && PageHelper.CurrentIsType<ScoreFootballGamePage>())
             {

@@ -229,7 +229,7 @@ public class ScoreGenericGamePageModel : BasePageModel
 
             await _officialsService.SubmitGameScoreAsync(Fixture.Id, SubmissionComment, IsResolvingDisputes);
 
-            await _officialsService.SyncGameResultIfNeeded(Fixture.Id, default, force: true);
+            await _officialsService.SyncGameResult(Fixture.Id, true);
         }
         catch (ApiException e)
         {
@@ -254,7 +254,7 @@ public class ScoreGenericGamePageModel : BasePageModel
 
         // Navigation runs after the finally block whether submission succeeded or an error was
         // shown, so the user always lands on the score view.
-        await NavigationService.PushAsync(PageFactory.GetViewScorePage(Fixture), animated: false, useAbsolutePathNavigation: true);
+        await NavigationService.PushAsync(PageFactory.GetViewScorePage(Fixture), isAnimated: false);
     }
 
     /// <summary>

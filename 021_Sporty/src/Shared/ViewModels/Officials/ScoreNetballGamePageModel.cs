@@ -1,3 +1,4 @@
+using Timer = System.Timers.Timer;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -18,7 +19,6 @@ using GarmeRen.Enums;
 using GarmeRen.Exceptions;
 using GarmeRen.Extensions;
 using GarmeRen.Officials;
-using Sporty.Maui.Pages.Ads;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Dal.PersistenceModels;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
@@ -1543,12 +1543,12 @@ public class ScoreNetballGamePageModel : BaseScoreGamePageModel
       if (remaining.TotalMinutes < 0)
       {
          CurrentMinute = periodMinutes + Settings.PeriodDurationMinutes;
-         CurrentTime = "-" + ((int)remaining.TotalMinutes.Abs()).PadLeft(2) + ":" + remaining.Seconds.Abs().PadLeft(2);
+         CurrentTime = "-" + ((int)remaining.TotalMinutes.Abs()).PadLeft(2, '0') + ":" + remaining.Seconds.Abs().PadLeft(2, '0');
       }
       else
       {
          CurrentMinute = periodMinutes + elapsed.Minutes;
-         CurrentTime = ((int)remaining.TotalMinutes).PadLeft(2) + ":" + remaining.Seconds.PadLeft(2);
+         CurrentTime = ((int)remaining.TotalMinutes).PadLeft(2, '0') + ":" + remaining.Seconds.PadLeft(2, '0');
       }
    }
 
@@ -1558,7 +1558,7 @@ public class ScoreNetballGamePageModel : BaseScoreGamePageModel
       {
          TimeSpan period = new(0, Settings.PeriodDurationMinutes, 0);
          // A clock that has not started shows the full period, for example "15:00".
-         CurrentTime = ((int)period.TotalMinutes).PadLeft(2) + ":" + period.Seconds.PadLeft(2);
+         CurrentTime = ((int)period.TotalMinutes).PadLeft(2, '0') + ":" + period.Seconds.PadLeft(2, '0');
       }
       else if (Fixture.TimerPausedOn.HasValue)
       {

@@ -1,3 +1,4 @@
+using Point = Sporty.Shared.Dal.PersistenceModels.Officials.Point;
 using CommunityToolkit.Mvvm.Input;
 
 using Acr.UserDialogs;

@@ -1,3 +1,4 @@
+using Point = Sporty.Shared.Dal.PersistenceModels.Officials.Point;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +13,6 @@ using GarmeRen.Officials;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Dto;
-using Sporty.Shared.Events;
 using Sporty.Shared.Helpers;
 using Sporty.Shared.Models;
 using Sporty.Shared.Pages.Officials;

@@ -1,3 +1,5 @@
+using Point = Sporty.Shared.Dal.PersistenceModels.Officials.Point;
+using Timer = System.Timers.Timer;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -12,11 +14,9 @@ using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using Sporty.Application.Interfaces;
 using GarmeRen;
-using GarmeRen.DomainModels;
 using GarmeRen.Exceptions;
 using GarmeRen.Extensions;
 using GarmeRen.Officials;
-using Sporty.Maui.Pages.Ads;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Dto;

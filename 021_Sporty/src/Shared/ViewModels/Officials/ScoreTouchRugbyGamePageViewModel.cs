@@ -7,7 +7,6 @@ using GarmeRen.Exceptions;
 using GarmeRen.Officials;
 using GarmeRen.Extensions;
 using Sporty.Shared;
-using Sporty.Shared.Authentication;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Dal.Stores;
@@ -966,7 +965,7 @@ public class ScoreTouchRugbyGamePageViewModel : BaseScoreGamePageModel
             return;
         }
 
-        var syncResult = await _officialsService.SyncGameResult(Fixture.Id);
+        var syncResult = await _officialsService.SyncGameResult(Fixture.Id, true);
         // The current page is popped only when the sync succeeds and the current page is a
         // ScoreRugbyGamePage. Navigation errors are ignored.
         if (syncResult == SyncGameResult.Ok && PageHelper.CurrentIsType<ScoreRugbyGamePage>())

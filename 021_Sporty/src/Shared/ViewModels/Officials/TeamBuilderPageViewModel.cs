@@ -1,3 +1,5 @@
+using Sporty.Maui.Extensions;
+using MatchType = Sporty.Shared.Pages.MatchType;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
@@ -8,10 +10,8 @@ using GarmeRen.Exceptions;
 using GarmeRen.Extensions;
 using GarmeRen.General;
 using GarmeRen.Officials;
-using Sporty.Maui.Extensions;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Shared.Dat.General;
 using Sporty.Shared.Dto;
 using Sporty.Shared.Extensions;
 using Sporty.Shared.Helpers;
@@ -19,7 +19,6 @@ using Sporty.Shared.Interfaces;
 using Sporty.Shared.Pages;
 using Sporty.Shared.Pages.Officials;
 using Sporty.Shared.Services;
-using Sporty.Shared.Services.RexCore;
 using GardaRia.Pages.Officals;
 using Sporty.Application.Services;
 using System.Collections.Generic;
@@ -133,9 +132,9 @@ public class TeamBuilderPageViewModel : BaseViewModel
             return;
         }
 
-        var teamMemberCount = Members.Count(x => x.TeamMemberType == TeamMemberType.TeamMember);
-        var nonTeamMemberCount = Members.Count(x => x.TeamMemberType == TeamMemberType.NonTeamMember);
-        var casualMemberCount = Members.Count(x => x.TeamMemberType == TeamMemberType.Casual);
+        var teamMemberCount = Members.Count(x => x.TeamMemberType == TeamMemberType.NormalPlayer);
+        var nonTeamMemberCount = Members.Count(x => x.TeamMemberType == TeamMemberType.NonTeam);
+        var casualMemberCount = Members.Count(x => x.TeamMemberType == TeamMemberType.GameDayPlayer);
         var lines = new List<string> { $"{teamMemberCount} team members", $"{nonTeamMemberCount} non team members", $"{casualMemberCount} casual" };
         // Drops the categories with a count of zero. For example, counts 5, 0 and 2 give "5 team
         // members, 2 casual".
@@ -414,7 +413,7 @@ public class TeamBuilderPageViewModel : BaseViewModel
         
         foreach (var teamMember in Members)
         {
-            if (!teamMember.IsSelected && teamMember.TeamMemberType == TeamMemberType.Casual)
+            if (!teamMember.IsSelected && teamMember.TeamMemberType == TeamMemberType.GameDayPlayer)
             {
                 await TeamMemberSelectedAsync(teamMember);
             }
@@ -640,7 +639,7 @@ public class TeamBuilderPageViewModel : BaseViewModel
             // members, whatever type the member has.
             if(IsParentPage == false)
             {
-                memberType = TeamMemberType.NonTeamMember;
+                memberType = TeamMemberType.NonTeam;
             }
 
             var teamSheet = new TeamSheetMember
@@ -722,12 +721,13 @@ public class TeamBuilderPageViewModel : BaseViewModel
                 case AddPlayer:
                     var config = new WebPageWithAd.Config(Fixture.GameDayPlayerFormUrl.AddHttpsToUrl());
                     // The web page closes once the URL reaches the form-complete path.
-                    config.CloseOnUrlRules.Add(new CloseRule
+                    var page = new WebPageWithAd(config);
+                    page.CloseOnUrlRules.Add(new CloseRule
                     {
                         Match = MatchType.Contains, Value = "/processform/complete/"
                     });
 
-                    await NavigationService.PushAsync(new WebPageWithAd(config));
+                    await NavigationService.PushAsync(page);
                     _autoSelectGameDayPlyers = true;
 
                     
@@ -772,7 +772,7 @@ public class TeamBuilderPageViewModel : BaseViewModel
         }
         else
         {
-            await NavigationService.PushAsync(new TeamSheetPage(_fixtureId, _teamId));
+            await NavigationService.PushAsync(new TeamSheetPage(_fixtureId, _teamId, true));
         }
 
     }

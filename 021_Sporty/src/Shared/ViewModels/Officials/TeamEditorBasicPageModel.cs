@@ -1,13 +1,12 @@
+using Sporty.Maui.Extensions;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using CommunityToolkit.Maui.Alerts;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Devices;
-using Sporty.Maui.Extensions;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Shared.Resources;
 using Sporty.Shared.Extensions;
 using Sporty.Shared.Services;
 using GarmeRen.Extensions;

@@ -1,6 +1,5 @@
 using Acr.UserDialogs;
 using CommonServiceLocator;
-using CommunityToolkit.Maui.Storage;
 using CommunityToolkit.Mvvm.Input;
 using DevExpress.Maui.Core;
 using Microsoft.Maui.Controls;
@@ -108,7 +107,7 @@ public class TeamSheetPageViewModel : BasePageModel
         AvailablePositions = _officialsService.GetPositionsOrJerseyNumbersWithInUse(
                 _fixtureId,
                 _teamId,
-                Fixture.GetSideForTeamId(_teamId)
+                Fixture.GetSideForTeamId(_teamId), true
             );
        
         OrgShortName = Fixture.GetShortOrgName(_teamId);
@@ -636,7 +635,7 @@ public class TeamSheetPageViewModel : BasePageModel
             if (!IsAdmin)
                 try
                 {
-                    if (!await IsOfflineOrHasPoorConnectionAsync(forceImmediateAttempt:false))
+                    if (!await IsOfflineOrHasPoorConnectionAsync(false))
                     {
                         await _officialsService.BuildTeamSheetFromApi(_fixtureId, _teamId,side);
                     }
@@ -781,7 +780,7 @@ public class TeamSheetPageViewModel : BasePageModel
         _officialsService.SetTeamSheetMemberPositionOrJersey(
             placement,
             _fixtureId,
-             _memberSettingPositionFor.MemberId,isCompletedPosition: isComplete );
+             _memberSettingPositionFor.MemberId, isComplete, false);
         // The list is rebuilt from the store rather than patched in place, so the member moves to
         // its new sort slot under the new placement.
         GetMembers();
@@ -797,7 +796,7 @@ public class TeamSheetPageViewModel : BasePageModel
         AvailablePositions = _officialsService.GetPositionsOrJerseyNumbersWithInUse(
             _fixtureId, 
             _teamId,
-            Fixture.GetSideForTeamId(_teamId)
+            Fixture.GetSideForTeamId(_teamId), true
         );
         // SettingPositionFor must run before SelectedPosition is set, because SetPosition returns
         // early when this field is null.
@@ -947,7 +946,7 @@ public class TeamSheetPageViewModel : BasePageModel
             await _officialsService.SubmitTeamSheetAsync(_fixtureId, _teamId, false);
             await Load();
             IsLoading = false;
-            MessagingCenter.Send(this, "RefreshGames");
+            CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send(this, "RefreshGames");
         }
         else
         {
@@ -979,7 +978,7 @@ public class TeamSheetPageViewModel : BasePageModel
             await _officialsService.SubmitTeamSheetAsync(_fixtureId, _teamId, false);
             await Load();
             IsLoading = false;
-            MessagingCenter.Send(this, "RefreshGames");
+            CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send(this, "RefreshGames");
         }
         else
         {

@@ -856,7 +856,7 @@ public class TeamSheetReviewPageModel : BasePageModel
 
         _memberSettingPositionFor.Position = set;
         _officialsService.SetTeamSheetMemberPositionOrJersey(result, FixtureId, _memberSettingPositionFor.MemberId,
-            isComplete);
+            isComplete, false);
 
         // The list is re-read from the store instead of reusing Members, so the reordering
         // reflects the position just saved and any changes the service made to other members.
@@ -1080,7 +1080,7 @@ public class TeamSheetReviewPageModel : BasePageModel
             IsLoading = false;
 
             // Other screens listening for "RefreshGames" update once the submission is done.
-            MessagingCenter.Send(this, "RefreshGames");
+            CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send(this, "RefreshGames");
         }
         else
         {

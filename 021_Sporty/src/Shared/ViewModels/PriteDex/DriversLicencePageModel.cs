@@ -183,7 +183,7 @@ public class DriversLicencePageModel : BasePageModel
         {
             pm.Licence = Licence;
         });
-        await NavigationService.PushAsync(page, isAnimated: false, withNavigationPage: true);
+        await NavigationService.PushAsync(page, isAnimated: false);
         IsLoading = false;
     });
 
@@ -216,7 +216,7 @@ public class DriversLicencePageModel : BasePageModel
             pm.PriteDexUserRole = PriteDexUserRole;
             pm.Licence = Licence;
         });
-        await NavigationService.PushAsync(page, isAnimated: false, withNavigationPage: true);
+        await NavigationService.PushAsync(page, isAnimated: false);
         IsLoading = false;
     });
 
@@ -369,7 +369,7 @@ public class DriversLicencePageModel : BasePageModel
         }
 
         if(page is not null)
-            await NavigationService.PushAsync(page, isAnimated: false, withNavigationPage: true);
+            await NavigationService.PushAsync(page, isAnimated: false);
         // The menu is closed on every path except the early returns after the unrated alerts.
         ShowMenu = false;
     });
@@ -430,7 +430,7 @@ public class DriversLicencePageModel : BasePageModel
             {
                 DialogService.Toast(ex.Message, isError: true);
                 // A licence that fails to load leaves the page, and the menu is not built.
-                await NavigationService.PopAsync(isAnimated: true);
+                await NavigationService.PopAsync(animated: true);
                 return;
             }
 

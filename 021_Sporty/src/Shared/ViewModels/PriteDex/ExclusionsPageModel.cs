@@ -31,7 +31,7 @@ public class ExclusionsPageModel : BasePageModel
             // The licence page loads itself by this Id in its own OnAppearing.
             vm.LicenceId = m.Id;
         });
-        await NavigationService.PushAsync(page, isAnimated: false, withNavigationPage: true);
+        await NavigationService.PushAsync(page, isAnimated: false);
         IsLoading = false;
     });
 

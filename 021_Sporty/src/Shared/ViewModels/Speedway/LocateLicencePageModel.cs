@@ -123,7 +123,7 @@ public class LocateLicencePageModel : BasePageModel
                     vm.MidEventSignInForLicence = MidEventSignInForLicence;
                     vm.Results = response.ToArray();
                 });
-                await NavigationService.PushAsync(page, animated: false);
+                await NavigationService.PushAsync(page, isAnimated: false);
             }
             else
             {
@@ -172,7 +172,7 @@ public class LocateLicencePageModel : BasePageModel
                     vm.MidEventSignInForLicence = MidEventSignInForLicence;
                     vm.Results = response.ToArray();
                 });
-                await NavigationService.PushAsync(page, animated: false);
+                await NavigationService.PushAsync(page, isAnimated: false);
             }
             else
             {
@@ -213,7 +213,7 @@ public class LocateLicencePageModel : BasePageModel
                 {
                     vm.Results = response.Results.OrderBy(x => x.IsExpired).ThenByDescending(x => x.Id).ToArray();
                 });
-                await NavigationService.PushAsync(page, animated: false);
+                await NavigationService.PushAsync(page, isAnimated: false);
             }
             else
             {
@@ -234,7 +234,7 @@ public class LocateLicencePageModel : BasePageModel
             vm.LicenceId = licenceId;
             vm.SpeedwayUserRole = SpeedwayUserRole;
         });
-        await NavigationService.PushAsync(page, animated: false);
+        await NavigationService.PushAsync(page, isAnimated: false);
     }
 
     public bool ShowLicenceSection => SpeedwayUserRole is SpeedwayRole.CheckedInStaff or SpeedwayRole.Admin;
@@ -258,7 +258,7 @@ public class LocateLicencePageModel : BasePageModel
             vm.AssetId = result.AssetId;
             vm.SpeedwayUserRole = SpeedwayUserRole;
         });
-        await NavigationService.PushAsync(page, animated: false);
+        await NavigationService.PushAsync(page, isAnimated: false);
     }
 
     public ICommand ScanVehicleCommand => new AsyncRelayCommand(async () =>

@@ -161,7 +161,7 @@ public class LodgeProtestPageModel : BasePageModel
                 pm.SpeedwayUserRole = SpeedwayUserRole;
                 pm.Licence = Licence;
             });
-            await NavigationService.PushAsync(page, animated: false);
+            await NavigationService.PushAsync(page, isAnimated: false);
         }
         else if (method.EqualsAny("CreditCard"))
         {

@@ -751,7 +751,7 @@ public class SignInRaceMeetPageModel : SuccessPopupBaseModel
                         }
                     };
                 });
-                await NavigationService.PushAsync(page, useFluentTransition:true);
+                await NavigationService.PushAsync(page);
                 IsLoading = false;
             });
         }
@@ -881,7 +881,7 @@ public class SignInRaceMeetPageModel : SuccessPopupBaseModel
         // Youth mentor licences cannot change track, so the picker is not raised for them.
         if (Licence.LicenceType.EqualsAny("YouthMentor"))
         {
-            DialogService.Toast("You may only race your home track", useNotification:false);
+            DialogService.Toast("You may only race your home track");
             return;
         }
 

@@ -52,7 +52,7 @@ public class VehicleSearchResultsPageModel : BasePageModel
             vm.SpeedwayUserRole = this._currentUsersRole;
         });
 
-        await NavigationService.PushAsync(page, addToBackstack: true);
+        await NavigationService.PushAsync(page);
 
         IsLoading = false;
         // Removes the results page after the push, so going back from the vehicle page skips it.

@@ -105,7 +105,7 @@ public class VehicleTechRequestPageModel : VehicleBasePageModel
                     pm.Vehicle = Vehicle;
                 });
 
-            await NavigationService.PushAsync(page, addToBackstack: true);
+            await NavigationService.PushAsync(page);
             NavigationService.RemovePageUnderCurrent();
         });
     }

@@ -5,7 +5,6 @@ using Sporty.Maui.Extensions;
 using Sporty.Shared.Dal.PersistenceModels;
 using Sporty.Shared.Dal.PersistenceModels.Mimevo;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Shared.Dal.ValueTypes;
 using Sporty.Shared.Managers;
 using Sporty.Shared.Services;
 using System.Collections.ObjectModel;
@@ -130,7 +129,7 @@ namespace Sporty.Shared.Views.Fields
                 var results = await _eventsService.ListEventsAsync();
 
                 // MAUI/WinUI requires UI updates on main thread
-                await Application.Current!.Dispatcher.DispatchAsync(() =>
+                await Microsoft.Maui.Controls.Application.Current!.Dispatcher.DispatchAsync(() =>
                 {
                     // Items is replaced with a new collection instead of filled in place, so the
                     // Items setter raises one change notification and the hidden Picker rebinds

@@ -9,7 +9,6 @@ using Sporty.Shared.Services;
 using CommonServiceLocator;
 using Microsoft.Maui.Storage;
 using Microsoft.Maui.Devices;
-using Android;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Layouts;
 

@@ -45,13 +45,13 @@ public partial class SpTrackField : ContentView
 
             // Items and SelectedItem feed bindings, so they are set on the UI thread even though
             // the fetch may resume elsewhere.
-            await Application.Current.Dispatcher.DispatchAsync(() =>
+            await Microsoft.Maui.Controls.Application.Current.Dispatcher.DispatchAsync(() =>
             {
                 Items = new ObservableCollection<Track>(results.Tracks);
 
                 // Runs after Items is replaced so the Picker already holds the list the default is
                 // chosen from.
-                var defaultItem = _currentUser.GetDefaultSpeedwayTrack(results.Tracks);
+                var defaultItem = _currentUser.GetDefaultSpeedwayTrack(results.Tracks, 0);
                 SelectedItem = defaultItem;
             });
         }

@@ -1,3 +1,4 @@
+using Point = Sporty.Shared.Dal.PersistenceModels.Officials.Point;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,8 +1,8 @@
+using Sporty.Maui.Extensions;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using CommonServiceLocator;
 using GarmeRen.Extensions;
-using Sporty.Maui.Extensions;
 using Sporty.Shared.Dal;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Dto;

@@ -35,6 +35,9 @@ namespace Sporty.Shared.Controls
             }
         }
 
+        /// <summary>Set by pages whose source needs no bearer token.</summary>
+        public bool SkipBearer { get; set; }
+
 
         /// <summary>
         /// Stop and Resume only raise events; with no handler attached they do nothing.

@@ -3,7 +3,7 @@ using System.Globalization;
 using GarmeRen.Extensions;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Extensions;
-using Xamarin.Forms;
+
 
 namespace Sporty.Shared.Converters
 {

@@ -139,10 +139,12 @@ public class TormetroSelectedClubKitsViewModel : BaseViewModel
         {
             // The placeholder keeps the uniform type set, so the view always has both slots filled
             // and never gets null.
-            uniformToReturn = new TormetroTeamFixtureClubKitViewModel();
-            uniformToReturn.ClubKitImageUrl = "https://images.example/content/images/profile_pic_grey_256x256.png";
-            uniformToReturn.ClubKitName = "NOT SELECTED";
-            uniformToReturn.ClubKitUniformType = uniformType;
+            uniformToReturn = new TormetroTeamFixtureClubKitViewModel
+            {
+                ClubKitImageUrl = "https://images.example/content/images/profile_pic_grey_256x256.png",
+                ClubKitName = "NOT SELECTED",
+                ClubKitUniformType = uniformType
+            };
         }
 
         return uniformToReturn;

@@ -151,7 +151,7 @@ public partial class ScoreSetsGamePage : ContentPage
                 return pageValue;
             }
 
-            if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out var appValue))
+            if (Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out var appValue))
             {
                 return appValue;
             }

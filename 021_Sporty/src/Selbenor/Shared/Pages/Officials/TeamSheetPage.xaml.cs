@@ -1,7 +1,8 @@
+using Sporty.Maui.Extensions;
   using Microsoft.Maui.Controls.PlatformConfiguration;
   using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
+  using NavigationPage = Microsoft.Maui.Controls.NavigationPage;
   using Microsoft.Maui.Controls.Xaml;
-  using Sporty.Maui.Extensions;
   using Sporty.Shared.Dto;
   using Sporty.Shared.ViewModels.Officials;
 

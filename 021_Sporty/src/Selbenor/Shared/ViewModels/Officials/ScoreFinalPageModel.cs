@@ -1,13 +1,10 @@
 using System;
 using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.Input;
-using Sporty.Application.Models.Officials;
-using Sporty.Api.Officials.Models.Requests;
 using GarmeRen;
 using GarmeRen.Exceptions;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Services;
-using Sporty.Shared.Utilities;
 
 namespace Sporty.Shared.ViewModels.Officials;
 

@@ -328,7 +328,7 @@ namespace Sporty.Shared.ViewModels.Officials
         /// Any result status other than Success counts as disputed, which changes how HomeScore and
         /// AwayScore are worked out.
         /// </summary>
-        public bool IsDisputed => Fixture.ResultStatus != ResultStatus.Success;
+        public bool IsDisputed => Fixture.ResultStatus != GarmeRen.Officials.SkedFixtureResultStatus.Agreed;
 
         public async Task LoadPointsAsync()
         {
@@ -360,7 +360,7 @@ namespace Sporty.Shared.ViewModels.Officials
             bool results = AppSettings.SportsWithScoresThatStack.Contains(Fixture.SportType);
             // The summary gets its own fresh lists from the repository rather than the HomePoints
             // and AwayPoints collections already loaded.
-            ScoreSummary = new ScoreSummary(Fixture, _officialsRepository.GetTeamFixturePoints(Fixture.Id, Fixture.HomeTeamId), _officialsRepository.GetTeamFixturePoints(Fixture.Id, Fixture.AwayTeamId), maxPeriodPoints, results, ScoreOrder.Ascending, FixtureState.HomePowerPlayPeriod, FixtureState.AwayPowerPlayPeriod);
+            ScoreSummary = new ScoreSummary(Fixture, _officialsRepository.GetTeamFixturePoints(Fixture.Id, Fixture.HomeTeamId), _officialsRepository.GetTeamFixturePoints(Fixture.Id, Fixture.AwayTeamId), maxPeriodPoints, results, ScoreOrder.Standard, FixtureState.HomePowerPlayPeriod, FixtureState.AwayPowerPlayPeriod);
             // Must run after the summary is built and before reports and disputes are applied to
             // its periods.
             ScoreSummary.Close();//closes latest - which hasn't anything else to lock it!

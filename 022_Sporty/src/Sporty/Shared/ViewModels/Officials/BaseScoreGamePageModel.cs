@@ -1,4 +1,4 @@
-using Xamarin.Essentials;
+using Microsoft.Maui.Devices;
 
 namespace Sporty.Shared.ViewModels.Officials
 {

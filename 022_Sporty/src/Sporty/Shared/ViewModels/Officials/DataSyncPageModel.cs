@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using GarmeRen;
 using Sporty.Shared.Dal;
-using Xamarin.Forms;
+
 
 namespace Sporty.Shared.ViewModels.Officials
 {
