@@ -47,6 +47,10 @@ public interface ISpeedwayApiClient
     Task AddToScrutineering(int licenceId, int assetId);
     Task ChangeScrutineeringStatus(int assetId, int scrutineeringId, bool passed);
     Task<VehicleDamageResponse> VehicleDamageAsync(int assetId);
+    Task<VehicleLogBookResponse> VehicleLogBook(int assetId);
+    Task UpdateVehicleAsync(int assetId, UpdateVehicleRequest request);
+    Task CreateVehicleWeighInAsync(int assetId, CreateVehicleWeighInRequest request);
+    Task CreateVehicleImpoundAsync(int assetId, CreateVehicleImpoundRequest request);
     Task VehicleDamageAsync(int assetId, CreateVehicleDamageRequest request);
     Task VehicleDamageAsync(int assetId, UpdateVehicleDamageRequest request, int damageId);
     Task<SearchEngineSealsResponse> SearchEngineSeals(string sealNumber);

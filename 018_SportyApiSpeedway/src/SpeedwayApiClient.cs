@@ -116,6 +116,18 @@ public class SpeedwayApiClient : ISpeedwayApiClient
     public Task VehicleDamageAsync(int assetId, CreateVehicleDamageRequest request)
         => Path($"speedway/vehicles/{assetId}/damage").PostJsonAsync(request);
 
+    public Task<VehicleLogBookResponse> VehicleLogBook(int assetId)
+        => Path($"speedway/vehicles/{assetId}/logbook").GetJsonAsync<VehicleLogBookResponse>();
+
+    public Task UpdateVehicleAsync(int assetId, UpdateVehicleRequest request)
+        => Path($"speedway/vehicles/{assetId}").PutJsonAsync(request);
+
+    public Task CreateVehicleWeighInAsync(int assetId, CreateVehicleWeighInRequest request)
+        => Path($"speedway/vehicles/{assetId}/weigh-ins").PostJsonAsync(request);
+
+    public Task CreateVehicleImpoundAsync(int assetId, CreateVehicleImpoundRequest request)
+        => Path($"speedway/vehicles/{assetId}/impounds").PostJsonAsync(request);
+
     public Task VehicleDamageAsync(int assetId, UpdateVehicleDamageRequest request, int damageId)
         => Path($"speedway/vehicles/{assetId}/damage/{damageId}").PutJsonAsync(request);
 

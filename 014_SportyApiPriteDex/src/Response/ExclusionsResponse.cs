@@ -23,6 +23,7 @@ public class InfringementRulesResponse
         public string RuleNumber { get; set; }
         public string BriefDescription { get; set; }
         public string FixedPenalty { get; set; }
+        public List<IExistingInfringement> ExistingInfringements { get; set; } = [];
     }
 }
 

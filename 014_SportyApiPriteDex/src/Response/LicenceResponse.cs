@@ -25,6 +25,10 @@ public class LicenceResponse
     public bool HasAmberAlert { get; set; }
     public bool HasPreventionAlert { get; set; }
     public Issue[] Issues { get; set; }
+    public string PreventionAlertIcon => Issues?.FirstOrDefault(x => x.IsPrevention)?.Icon ?? "";
+    public string TransponderNumber { get; set; }
+    public bool HasGearWarning { get; set; }
+    public Sporty.Api.PriteDex.Models.LicenceClass[] CompetitionClass { get; set; }
 }
 
 public class LicenceSearchResponse

@@ -133,3 +133,35 @@ public class UpdateVehicleDamageRequest
 }
 
 public record UpdateEngineSealRequest(string Seal1, string Seal2);
+
+public class CreateVehicleWeighInRequest
+{
+    public string Comments { get; set; }
+    public bool Compliant { get; set; }
+    public int TrackId { get; set; }
+    public int Weight { get; set; }
+    public List<byte[]> Photos { get; set; }
+}
+
+public class CreateVehicleImpoundRequest
+{
+    public int TrackId { get; set; }
+    public string ComponentDetails { get; set; }
+    public string DriverName { get; set; }
+    public bool HasInspectionBeenBooked { get; set; }
+    public string InspectionBookingDate { get; set; }
+    public string InspectionBookingLocation { get; set; }
+    public GarmeRen.Speedway.Enums.SpeedwayImpoundType ItemImpounded { get; set; }
+    public string ParentName { get; set; }
+    public bool SecurityTagAttached { get; set; }
+    public string SecurityTagNumber { get; set; }
+    public string WitnessName { get; set; }
+    public bool TermsUnderstood { get; set; }
+}
+
+public class UpdateVehicleRequest
+{
+    public string Vin { get; set; }
+    public string RaceNumber { get; set; }
+    public ICollection<byte[]> VehicleImage { get; set; }
+}

@@ -88,3 +88,30 @@ public class SearchEngineSealsResponse : List<SearchEngineSealsResponse.Item>
         public double Capacity { get; set; }
     }
 }
+
+/// <summary>
+/// A vehicle's history by record type; the VIN and race-number changes are change-log entries.
+/// </summary>
+public class VehicleLogBookResponse
+{
+    public VehicleLogBookResponseItem[] Cvi { get; set; } = [];
+    public VehicleLogBookResponseItem[] Damage { get; set; } = [];
+    public VehicleLogBookResponseItem[] Impound { get; set; } = [];
+    public VehicleLogBookResponseItem[] Scrutineering { get; set; } = [];
+    public VehicleLogBookResponseItem[] WeighIn { get; set; } = [];
+    public VehicleLogBookResponseItem[] VinChange { get; set; } = [];
+    public VehicleLogBookResponseItem[] RaceNumberChange { get; set; } = [];
+}
+
+public class VehicleLogBookResponseItem
+{
+    public int Id { get; set; }
+    public string Title { get; set; }
+    public DateTime Date { get; set; }
+    public string FormUrl { get; set; }
+    public string Tacho { get; set; }
+    public string OldValue { get; set; }
+    public string NewValue { get; set; }
+    public string ChangedBy { get; set; }
+    public bool IsChangeLog { get; set; }
+}

@@ -1,6 +1,5 @@
 using CommonServiceLocator;
 using GarmeRen.Abstractions;
-using Sporty.Maui.ViewModels;
 using Sporty.Maui.ViewModels.Officials;
 using Sporty.Shared.Utils;
 

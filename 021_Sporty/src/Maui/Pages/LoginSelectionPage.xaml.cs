@@ -1,5 +1,4 @@
 using GarmeRen.Abstractions;
-using Sporty.Maui.ViewModels;
 using Sporty.Maui.ViewModels.Officials;
 using Sporty.Shared.Utils;
 

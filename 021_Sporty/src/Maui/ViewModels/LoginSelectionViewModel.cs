@@ -1,11 +1,12 @@
 using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
 using GarmeRen.Abstractions;
 using GardaRia.Pages;
 using Sporty.Maui.Pages;
 using Sporty.Maui.Pages.Chats;
 using Sporty.Shared.ViewModels;
 
-namespace Sporty.Maui.ViewModels;
+namespace Sporty.Maui.ViewModels.Officials;
 
 public class LoginSelectionViewModel : BasePageModel
 {

@@ -119,7 +119,7 @@ public class SingleAppSettingsPageModel : BasePageModel
 
     public ICommand DeleteUserCommand => new AsyncRelayCommand(async () =>
     {
-        var confirm = await DialogService.PromptAsync("Are you sure?", "This will delete this user and remove all associated permissions. It cannot be undone. Please type \"DELETE\" to confirm deletion.");
+        var confirm = await DialogService.PromptAsync("Are you sure?", "This will delete this user and remove all associated permissions. It cannot be undone. Please type \"DELETE\" to confirm deletion.", "OK", "Cancel");
         
         if(!confirm.Item1) return;
         

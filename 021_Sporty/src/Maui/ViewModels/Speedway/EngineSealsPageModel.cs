@@ -58,12 +58,12 @@ public class EngineSealsPageModel : VehicleBasePageModel
             return new AsyncRelayCommand(
                 async () =>
                 {
-                    var (success, sealNumber) = await DialogService.PromptAsync("Find engine seal", null);
+                    var (success, sealNumber) = await DialogService.PromptAsync("Find engine seal", null, "OK", "Cancel");
                     // Keeps prompting until at least 6 characters are entered or the prompt is
                     // cancelled. For example, "AB12" prompts again and "AB1234" proceeds.
                     while (success && sealNumber.Length < 6)
                         (success, sealNumber) =
-                            await DialogService.PromptAsync("Find engine seal", "Enter at least 6 characters");
+                            await DialogService.PromptAsync("Find engine seal", "Enter at least 6 characters", "OK", "Cancel");
 
                     // A cancelled prompt leaves the page, because the page has nothing to show
                     // without a search.

@@ -338,7 +338,7 @@ public partial class ScoreRugbyLeagueGamePage : ContentPage
         };
         PointsList = new VerticalStackLayout();
         PointsList.SetBinding(BindableLayout.ItemsSourceProperty, "ScoreSummary.Periods");
-        BindableLayout.SetItemTemplate(PointsList, new DataTemplate(LoadPointTemplate));
+        BindableLayout.SetItemTemplate(PointsList, new DataTemplate(CreateScoringPeriodView));
         Scrollie.Content = PointsList;
         pointsDock.Children.Add(Scrollie);
         mainGrid.Children.Add(pointsDock);

@@ -13,6 +13,8 @@ public partial class ScoreRugbyLeagueGamePage : ContentPage
     {
         internal sealed partial class asf
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 // The page is looked up among the parent values so the tap gestures can bind to

@@ -217,7 +217,7 @@ public partial class LodgeProtestPage : ContentPage
         var questionsLayout = new StackLayout();
         questionsLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("Questions"));
         questionsLayout.Margin = new Thickness(0, 10, 0, 0);
-        BindableLayout.SetItemTemplate(questionsLayout, new DataTemplate(LoadQuestionTemplate));
+        BindableLayout.SetItemTemplate(questionsLayout, CreateQuestionTemplate());
         formLayout.Children.Add(questionsLayout);
 
         var saveButton = new Button { Style = rightButtonStyle };

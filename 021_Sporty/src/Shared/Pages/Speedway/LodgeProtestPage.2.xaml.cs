@@ -9,6 +9,10 @@ namespace Sporty.Shared.Pages.Speedway;
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class LodgeProtestPage : ContentPage
 {
+	private LodgeProtestPage Page;
+	private Picker TrackPicker, ReasonPicker, ProductPicker;
+	private PancakeView SuccessCircleObject;
+
 
 	private void InitializeComponent()
 	{
@@ -140,7 +144,7 @@ public partial class LodgeProtestPage : ContentPage
 			Margin = new Thickness(0, 10, 0, 0)
 		};
 		questionsLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("Questions"));
-		BindableLayout.SetItemTemplate(questionsLayout, new DataTemplate(LoadDataTemplate));
+		BindableLayout.SetItemTemplate(questionsLayout, dataTempl);
 		formLayout.Children.Add(questionsLayout);
 
 		var saveButton = new Button

@@ -24,7 +24,7 @@ public partial class VehicleLogBookPage
             return value as Style;
         }
 
-        if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out value))
+        if (Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out value))
         {
             return value as Style;
         }

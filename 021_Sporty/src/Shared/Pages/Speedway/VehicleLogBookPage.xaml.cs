@@ -22,7 +22,7 @@ public partial class VehicleLogBookPage : ContentPage
 
         // Taps without a log book item give null here, and that null is still passed on.
         var vehicle = e.Item as Api.Speedway.Response.VehicleLogBookResponseItem;
-        _vm.SelectedItem(vehicle);
+        _vm.SelectedItem = vehicle;
     }
 
 }

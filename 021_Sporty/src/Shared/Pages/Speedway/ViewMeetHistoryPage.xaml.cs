@@ -20,6 +20,6 @@ public partial class ViewMeetHistoryPage : ContentPage
         // Gives null when the tapped item is absent or not a meet; that null still goes to
         // SelectedMeet.
         var row = e.Item as LicenceMeetsResponseMeet;
-        _vm.SelectedMeet(row);
+        _vm.SelectedMeet = row;
     }
 }

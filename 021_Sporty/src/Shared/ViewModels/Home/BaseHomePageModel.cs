@@ -227,7 +227,7 @@ namespace Sporty.Shared.ViewModels.Home
                     {
                         if (_userManager.CurrentUser() == null)
                         {
-                            await NavigationService.PushAsync(new LoginPage(target: LoginTarget.Chat), false, true);
+                            await NavigationService.PushAsync(new LoginPage(LoginTarget.Chat), false, true);
                             return;
                         }
                         

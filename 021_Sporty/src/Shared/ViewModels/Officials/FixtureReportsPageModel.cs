@@ -302,7 +302,7 @@ public class FixtureReportsPageModel : BaseViewModel
         }
     }
 
-    public bool IsDisputed => Fixture.ResultStatus != AlterResultStatus.Null;
+    public bool IsDisputed => Fixture.ResultStatus != GarmeRen.Officials.SkedFixtureResultStatus.Agreed;
 
     public int MaxPeriods
     {
@@ -397,11 +397,11 @@ public class FixtureReportsPageModel : BaseViewModel
         }
 
         var sportsWithCumulativeScores = AppSettings.SportsWithScoresThatStack.Contains(Fixture.SportType);
-        var scoreOrder = ScoreOrder.BestOf;
+        var scoreOrder = ScoreOrder.Standard;
         
         if (Fixture.SportType == SportType.Netball)
         {
-            scoreOrder = ScoreOrder.First;
+            scoreOrder = ScoreOrder.Standard;
         }
 
         ScoreSummary = new ScoreSummary(Fixture,
@@ -468,7 +468,7 @@ public class FixtureReportsPageModel : BaseViewModel
         }
         else
         {
-            TeamSheetPdf(Fixture.GetMySideTeamId(siteId: false));
+            TeamSheetPdf(Fixture.GetMySideTeamId(false));
         }
     }
 

@@ -300,8 +300,8 @@ public class ScoreFootballGamePageModel : BaseScoreGamePageModel
                         // is advanced, so the tick below shows the half-time clock and then the
                         // timer is stopped.
                         var halfTimePeriod = _officialsService.StopGameHalfTime(Fixture.Id, Fixture.GamePeriodSettings.PeriodDuration);
-                        Fixture.TimerPausedOn = halfTimePeriod.PausedOn;
-                        Fixture.TimerStartedOn = halfTimePeriod.StartedOn;
+                        Fixture.TimerPausedOn = halfTimePeriod.Item2;
+                        Fixture.TimerStartedOn = halfTimePeriod.Item1;
                         Fixture.CurrentPeriod = _officialsService.NextPeriod(Fixture.Id);
                         OnPropertyChanged(nameof(HalfName));
                         TimerTickedCallback();
@@ -768,7 +768,7 @@ public class ScoreFootballGamePageModel : BaseScoreGamePageModel
 
     public void SaveSettings()
     {
-        _ = _fixtureSettingStore.Update(Settings);
+        _fixtureSettingStore.Update(Settings);
     }
 
     public List<string> LoadPlayersForTeamSheet(int teamId)
@@ -812,7 +812,7 @@ public class ScoreFootballGamePageModel : BaseScoreGamePageModel
             awayPoints,
             numberOfPeriods,
             true,
-            ScoreOrder.DoNotSort
+            ScoreOrder.Standard
         );
 
         // Expand the current period so new points are visible.

@@ -306,7 +306,7 @@ public class ScoreRugbyGamePageViewModel : BaseScoreGamePageModel
 
         // Rebuilding the summary replaces all period groups, so only the first period is expanded
         // afterwards.
-        ScoreSummary = new ScoreSummary(Fixture, homePoints, awayPoints, CurrentPeriod);
+        ScoreSummary = new ScoreSummary(Fixture, homePoints, awayPoints, CurrentPeriod, true);
 
         var firstPeriod = ScoreSummary.Periods.FirstOrDefault();
 
@@ -388,8 +388,8 @@ public class ScoreRugbyGamePageViewModel : BaseScoreGamePageModel
                     // period duration, so the clock is positioned for the second period before it
                     // is restarted.
                     var sync = _officialsService.StopGameHalfTime(_fixtureId, Fixture.GamePeriodSettings.PeriodDuration);
-                    Fixture.TimerPausedOn = sync.Paused;
-                    Fixture.TimerStartedOn = sync.Start;
+                    Fixture.TimerPausedOn = sync.Item2;
+                    Fixture.TimerStartedOn = sync.Item1;
                     Fixture.CurrentPeriod = _officialsService.NextPeriod(_fixtureId);
 
                     // Runs one tick while IsTimerRunning is still true so the text reflects the
@@ -426,7 +426,7 @@ public class ScoreRugbyGamePageViewModel : BaseScoreGamePageModel
             // Submission is attempted first, then a full sync forced past any time check so the
             // server holds the final result.
             await _officialsService.SubmitGameScoreAsync(Fixture.Id, SubmissionComment, ResolvingDisputes, CancellationToken); //will sync if online
-            await _officialsService.SyncGameResultIfNeeded(Fixture.Id, CancellationToken, overrideTimeCheck: true); //will FULL sync
+            await _officialsService.SyncGameResult(Fixture.Id, true, CancellationToken); //will FULL sync
         }
         catch (ApiException apiException)
         {

@@ -435,7 +435,7 @@ namespace Sporty.Shared.ViewModels.Officials
 
             // Replaces the whole summary on every reload. The first period is expanded so some
             // points are visible; it is skipped when there are no periods.
-            ScoreSummary = new ScoreSummary(Fixture, homeTeamPoints, awayTeamPoints, CurrentPeriod);
+            ScoreSummary = new ScoreSummary(Fixture, homeTeamPoints, awayTeamPoints, CurrentPeriod, true);
             var firstPeriod = ScoreSummary.Periods.FirstOrDefault();
             if (firstPeriod is not null)
             {
@@ -512,8 +512,8 @@ namespace Sporty.Shared.ViewModels.Officials
                     // The service returns the new start and pause times for the next period. Both
                     // must be written to Fixture before the tick below reads TimerStartedOn.
                     var result2 = _officialsService.StopGameHalfTime(_fixtureId, Fixture.GamePeriodSettings.PeriodDuration);
-                    Fixture.TimerPausedOn = result2.EndTime;
-                    Fixture.TimerStartedOn = result2.StartTime;
+                    Fixture.TimerPausedOn = result2.Item2;
+                    Fixture.TimerStartedOn = result2.Item1;
                     Fixture.CurrentPeriod = _officialsService.NextPeriod(_fixtureId);
                     // Must run before StopTimer, because the callback returns early without
                     // updating once IsTimerRunning is false.

@@ -807,7 +807,7 @@ public class ScoreTouchRugbyGamePageViewModel : BaseScoreGamePageModel
         var awayPoints = _unitOfWork.OfficialsStore.GetTeamFixturePoints(Fixture.Id, Fixture.AwayTeamId).ToArray();
         // A new summary object replaces the old one, which drops disputed flags. The loop below
         // puts them back from Settings.
-        ScoreSummary = new ScoreSummary(Fixture, homePoints, awayPoints, CurrentPeriod, true, ScoreOrder.Descending);
+        ScoreSummary = new ScoreSummary(Fixture, homePoints, awayPoints, CurrentPeriod, true, ScoreOrder.Backwards);
         PointsChanged?.Invoke(this, EventArgs.Empty);
         foreach (var period in ScoreSummary.Periods)
             if (Settings.DisputedPeriods.Any(x => x == period.Round))

@@ -109,7 +109,7 @@ public class MeetDetailPageModel : SuccessPopupBaseModel
     public ICommand DoneCommand => new RelayCommand(async () => await NavigationService.PopAsync());
 
     public ICommand PassProtestCommand =>
-        new Command<InfringementBasic>(async infringement =>
+        new Command<MeetForm>(async infringement =>
         {
             // IsLoading is set before the dialog opens and cleared after it on both Submit and
             // Cancel.

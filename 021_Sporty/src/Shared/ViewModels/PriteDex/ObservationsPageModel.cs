@@ -122,7 +122,7 @@ public class ObservationsPageModel(IPriteDexApiClient apiClient) : BasePageModel
         // Loading runs off the UI thread. When offline, the list is left as it was, with no alert.
         Task.Run(async () =>
         {
-            if (await IsOfflineOrHasPoorConnectionAsync(showAlert: false))
+            if (await IsOfflineOrHasPoorConnectionAsync())
             {
                 return;
             }

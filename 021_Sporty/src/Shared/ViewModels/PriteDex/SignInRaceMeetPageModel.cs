@@ -1,3 +1,4 @@
+using Polly;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;

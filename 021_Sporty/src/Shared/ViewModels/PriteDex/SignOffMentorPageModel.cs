@@ -79,7 +79,7 @@ namespace Sporty.Shared.ViewModels.PriteDex
       FileResult? image;
       // Tablets go straight to the picker without asking for camera permission; other devices must
       // be granted it first.
-      if (DeviceInfo.DeviceType == DeviceType.Tablet)
+      if (DeviceInfo.Idiom == DeviceIdiom.Tablet)
       {
         image = await _mediaPicker.GetImageFromDevice();
       }

@@ -5,6 +5,7 @@ using GarmeRen.Abstractions;
 using GarmeRen.PriteDex;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Dal.Stores;
+using Sporty.Shared.Pages.Officials;
 using Sporty.Shared.Managers;
 
 namespace Sporty.Shared.ViewModels.PriteDex;

@@ -168,7 +168,7 @@ public class LodgeProtestPageModel : BasePageModel
             await NavigationService.PopAsync();
             await Task.Delay(200);
             // Card payment opens the payment URL returned by the protest request.
-            await NavigationService.PushAsync(new WebPageWithAd(PaymentUrl, "Payment for Protest", true), animated: false);
+            await NavigationService.PushAsync(new WebPageWithAd(PaymentUrl, "Payment for Protest", true), isAnimated: false);
         }
     });
 

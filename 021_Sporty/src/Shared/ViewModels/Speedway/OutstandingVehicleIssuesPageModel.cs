@@ -24,7 +24,7 @@ public class OutstandingVehicleIssuesPageModel : SuccessPopupBaseModel
     {
         get
         {
-            return new AsyncRelayCommand<Issue>(async issue =>
+            return new AsyncRelayCommand<VehicleIssue>(async issue =>
             {
                 if (issue.FormUrl.IsNullOrWhiteSpace())
                     return;
@@ -112,7 +112,7 @@ public class OutstandingVehicleIssuesPageModel : SuccessPopupBaseModel
     {
         get
         {
-            return new Command<Issue>(issue =>
+            return new Command<VehicleIssue>(issue =>
             {
                 ErrorWrapper(async () =>
                 {
@@ -137,7 +137,7 @@ public class OutstandingVehicleIssuesPageModel : SuccessPopupBaseModel
     {
         get
         {
-            return new AsyncRelayCommand<Issue>(async issue =>
+            return new AsyncRelayCommand<VehicleIssue>(async issue =>
             {
                 try
                 {

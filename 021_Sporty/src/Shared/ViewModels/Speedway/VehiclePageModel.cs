@@ -1,3 +1,4 @@
+using Sporty.Api.Officials.Response;
 using CommunityToolkit.Mvvm.Input;
 using Humanizer;
 using Sporty.Api.Speedway.Response;

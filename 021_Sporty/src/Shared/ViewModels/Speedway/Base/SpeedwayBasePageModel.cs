@@ -25,6 +25,12 @@ public abstract class SpeedwayBasePageModel : BasePageModel
 
     public UserLoginDetails CurrentUser { get; }
 
+    protected async Task LogoutAsync()
+    {
+        await UserManager.LogoutAsync();
+        await NavigationService.PopToRootAsync();
+    }
+
     public bool ShowSuccessPopup
     {
         get => _showSuccessPopup;

@@ -1,3 +1,4 @@
+using CommunityToolkit.Mvvm.Input;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -17,8 +18,6 @@ using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Managers;
 using Sporty.Shared.Pages;
 using Sporty.Shared.Services;
-using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.Forms;
 
 namespace Sporty.Shared.ViewModels.PriteDex
 {
@@ -67,7 +66,7 @@ namespace Sporty.Shared.ViewModels.PriteDex
                 new SelectListItem<PriteDexInfringementRaceType>("Heat 3", PriteDexInfringementRaceType.Heat3),
                 new SelectListItem<PriteDexInfringementRaceType>("Heat 4", PriteDexInfringementRaceType.Heat4),
                 new SelectListItem<PriteDexInfringementRaceType>("Heat 5", PriteDexInfringementRaceType.Heat5),
-                new SelectListItem<PriteDexInfringementRaceType>("Pre-final", PriteDexInfringementRaceType.Prefinal),
+                new SelectListItem<PriteDexInfringementRaceType>("Pre-final", PriteDexInfringementRaceType.PreFinal),
                 new SelectListItem<PriteDexInfringementRaceType>("Final", PriteDexInfringementRaceType.Final),
                 new SelectListItem<PriteDexInfringementRaceType>("Other", PriteDexInfringementRaceType.Other)
             };
@@ -407,7 +406,7 @@ namespace Sporty.Shared.ViewModels.PriteDex
             }
         }
 
-        public ICommand SaveCommand => new AsyncCommand(async () =>
+        public ICommand SaveCommand => new AsyncRelayCommand(async () =>
         {
             if (IsDriverRepPresent && DriverRepName.IsNullOrWhiteSpace())
             {
@@ -462,7 +461,7 @@ namespace Sporty.Shared.ViewModels.PriteDex
                     Description = Description
                 });
                 ShowSuccessPopup = true;
-                OnSuccessPopup();
+                ShowSuccessPopup = true;
             });
         }, () => CanSave);
 
@@ -543,11 +542,10 @@ namespace Sporty.Shared.ViewModels.PriteDex
                 return;
             }
 
-            WebPageWithAd page = new WebPageWithAd(new WebPageWithAd.Config()
+            WebPageWithAd page = new WebPageWithAd(new WebPageWithAd.Config(url)
             {
                 DisableAds = true,
                 Title = "",
-                Url = url,
                 HandlePdf = true
             });
             await NavigationService.PushAsync(page);
@@ -684,7 +682,7 @@ namespace Sporty.Shared.ViewModels.PriteDex
             try
             {
                 var ruleResponse = await _apiClient.InfringementRulesAsync();
-                this.AllRules = ruleResponse.ToArray();
+                this.AllRules = ruleResponse.Rules;
 
                 var trackResponse = await _apiClient.TracksAsync();
                 Tracks = trackResponse.TracksOrdered(Licence.TrackId);

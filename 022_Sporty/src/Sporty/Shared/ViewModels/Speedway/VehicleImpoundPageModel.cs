@@ -1,3 +1,4 @@
+using CommunityToolkit.Mvvm.Input;
 using System;
 using System.Collections.Generic;
 using Sporty.Api.Speedway.Requests;
@@ -8,7 +9,6 @@ using GarmeRen.Speedway.Enums;
 using Sporty.Shared.ViewModels.Speedway.Base;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Xamarin.CommunityToolkit.ObjectModel;
 
 namespace Sporty.Shared.ViewModels.Speedway
 {
@@ -303,7 +303,7 @@ namespace Sporty.Shared.ViewModels.Speedway
         }
 
         public ICommand SaveCommand =>
-            new AsyncCommand(
+            new AsyncRelayCommand(
                 execute: SaveAsync,
                 canExecute: () => CanSave);
 

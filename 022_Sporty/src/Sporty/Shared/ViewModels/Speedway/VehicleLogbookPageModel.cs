@@ -1,11 +1,9 @@
-using System.Collections.Specialized;
+using System.Collections.ObjectModel;
 using System.Linq;
 using Sporty.Api.Speedway.Response;
 using GarmeRen.Extensions;
 using Sporty.Shared.Pages;
 using Sporty.Shared.ViewModels.Speedway.Base;
-using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.Forms;
 
 namespace Sporty.Shared.ViewModels.Speedway
 {
@@ -15,10 +13,10 @@ namespace Sporty.Shared.ViewModels.Speedway
     /// </summary>
     public class VehicleLogBookPageModel : VehicleBasePageModel
     {
-        private VehicleLogBookResponse.Item _selectedItem;
-        public ObservableRangeCollection<VehicleLogBookResponse.Item> Items { get; } = new ObservableRangeCollection<VehicleLogBookResponse.Item>();
+        private VehicleLogBookResponseItem _selectedItem;
+        public ObservableCollection<VehicleLogBookResponseItem> Items { get; } = new ObservableCollection<VehicleLogBookResponseItem>();
 
-        public VehicleLogBookResponse.Item SelectedItem
+        public VehicleLogBookResponseItem SelectedItem
         {
             get => _selectedItem;
             set
@@ -57,12 +55,11 @@ namespace Sporty.Shared.ViewModels.Speedway
                     }
                     else
                     {
-                        page = new WebPageWithAd(new WebPageWithAd.Config
+                        page = new WebPageWithAd(new WebPageWithAd.Config(value.FormUrl)
                         {
                             Title = value.Title,
                             DisableAds = true,
-                            HandlePdf = true,
-                            Url = value.FormUrl
+                            HandlePdf = true
                         });
                     }
 
@@ -86,7 +83,7 @@ namespace Sporty.Shared.ViewModels.Speedway
                 // Entries are gathered from each category, then sorted by date descending. Vin and
                 // race-number changes are flagged as change logs so tapping them opens the change
                 // detail page.
-                var list = new System.Collections.Generic.List<VehicleLogBookResponse.Item>();
+                var list = new System.Collections.Generic.List<VehicleLogBookResponseItem>();
 
                 list.AddRange(response.Cvi);
                 list.AddRange(response.Damage);
@@ -104,10 +101,10 @@ namespace Sporty.Shared.ViewModels.Speedway
                     list.Add(c);
                 });
 
-                // Clear then Reset replaces the list on every appearance, so returning from a
-                // detail page reloads instead of appending duplicates.
+                // Clearing first replaces the list on every appearance, so returning from a detail
+                // page reloads instead of appending duplicates.
                 Items.Clear();
-                Items.AddRange(list.OrderByDescending(x => x.Date), NotifyCollectionChangedAction.Reset);
+                foreach (var item in list.OrderByDescending(x => x.Date)) Items.Add(item);
             });
         }
     }

@@ -1,3 +1,4 @@
+using CommunityToolkit.Mvvm.Input;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -9,9 +10,6 @@ using Sporty.Api.Speedway.Response;
 using GarmeRen.General;
 using Sporty.Shared.Extensions;
 using Sporty.Shared.ViewModels.Speedway.Base;
-using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.Forms;
-using Plugin.Media.Abstractions;
 using GarmeRen.Extensions;
 
 namespace Sporty.Shared.ViewModels.Speedway
@@ -123,14 +121,14 @@ namespace Sporty.Shared.ViewModels.Speedway
 			});
 		}
 
-		public ICommand FailCommand => new AsyncCommand((async () =>
+		public ICommand FailCommand => new AsyncRelayCommand((async () =>
 		{
 			// Set before Save, because the request reads PassFail for Compliant.
 			this.PassFail = PassFail.Failed;
 			await Save();
 		}), () => CanSave);
 
-		public ICommand PassCommand => new AsyncCommand((async () =>
+		public ICommand PassCommand => new AsyncRelayCommand((async () =>
 		{
 			this.PassFail = PassFail.Passed;
 			await Save();
