@@ -13,6 +13,8 @@ static class Organisations
     public static void Map(WebApplication app, Data d)
     {
         var api = app.MapGroup("/api/v1");
+        // ConnectivityService's heartbeat: a quick success means the connection is good.
+        api.MapGet("/mobile/heartbeat", () => Results.Ok());
         var org = api.MapGroup("/organisations/{organisationId:int}").AddEndpointFilter(async (ctx, next) =>
             d.Find("organisations", "Id", ctx.HttpContext.Request.RouteValues["organisationId"]!) == null
                 ? Results.NotFound(new { Message = "No such organisation" })

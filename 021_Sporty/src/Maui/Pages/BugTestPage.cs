@@ -14,7 +14,7 @@ public class BugTestPage : ContentPage
             Text = "Go to Web Page",
             Command = new AsyncRelayCommand(async () =>
             {
-                await Navigation.PushAsync(new WebPageWithAd("https://one.nz/", "Test"));
+                await Navigation.PushAsync(new WebPageWithAd("https://one.nz/", "Test", false));
             })
         };
         var act = new Button()

@@ -53,7 +53,7 @@ public class SettingsOrganisationPage : AdPage
     async void AddIcon_Clicked(object sender, EventArgs e)
     {
         // search for another organisation
-        await Navigation.PushAsync(new OrganisationSearchPage(isLoaded: true));
+        await Navigation.PushAsync(new OrganisationSearchPage(true));
     }
 
     void Load()

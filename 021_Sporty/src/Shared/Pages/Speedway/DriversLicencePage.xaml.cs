@@ -24,6 +24,9 @@ public partial class DriversLicencePage : ContentPage
     /// Styles that call FindResource are built before Resources is assigned, so their keys resolve
     /// from page resources only if already present, otherwise from application resources.
     /// </summary>
+    private Grid ImageGrid;
+    private BarcodeGeneratorView BarcodeView;
+
     private void InitializeComponent()
     {
         var trafficLightStyleConverter = new GreenRacingTrafficLightStyleConverter();
@@ -291,8 +294,7 @@ public partial class DriversLicencePage : ContentPage
 
         var additionalClassesLayout = new StackLayout();
         additionalClassesLayout.SetBinding(BindableLayout.ItemsSourceProperty, "Licence.AdditionalClasses");
-        var additionalClassesTemplate = new AdditionalClassesTemplate { root = this };
-        additionalClassesLayout.SetValue(BindableLayout.ItemTemplateProperty, new DataTemplate(additionalClassesTemplate.LoadDataTemplate));
+        additionalClassesLayout.SetValue(BindableLayout.ItemTemplateProperty, new DataTemplate(() => LoadDataTemplate(new object[] { this })));
         detailsLayout.Children.Add(additionalClassesLayout);
 
         detailsLayout.Children.Add(new Label { Text = "Medical Conditions", Style = textTitle });

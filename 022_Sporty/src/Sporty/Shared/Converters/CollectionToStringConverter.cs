@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Globalization;
 using System.Linq;
-using Xamarin.Forms;
 
 namespace Sporty.Shared.Converters
 {

@@ -1,7 +1,6 @@
 using Sporty.Api.Speedway.Response;
 using System;
 using System.Globalization;
-using Xamarin.Forms;
 
 namespace Sporty.Shared.Converters
 {
@@ -18,42 +17,42 @@ namespace Sporty.Shared.Converters
             {
                 if (rsvpLicenceResponse.HasAmberAlert || rsvpLicenceResponse.HasPreventionAlert)
                 {
-                    return Application.Current.Resources["SpeedwayTrafficLight"];
+                    return Microsoft.Maui.Controls.Application.Current.Resources["SpeedwayTrafficLight"];
                 }
                 else
                 {
-                    return Application.Current.Resources["SpeedwayTrafficLightGreen"];
+                    return Microsoft.Maui.Controls.Application.Current.Resources["SpeedwayTrafficLightGreen"];
                 }
             }
             else if (value is Api.PriteDex.Response.LicenceResponse priteDexLicenceResponse)
             {
-                // A pritedex licence also needs a current registration to show green. Any other
+                // A pritedex licence also needs an active registration to show green. Any other
                 // status gets the warning style even when there are no alerts.
-                if (priteDexLicenceResponse.HasAmberAlert || priteDexLicenceResponse.HasPreventionAlert || priteDexLicenceResponse.RegistrationStatus != GarmeRen.General.RegistrationStatus.Current)
+                if (priteDexLicenceResponse.HasAmberAlert || priteDexLicenceResponse.HasPreventionAlert || priteDexLicenceResponse.RegistrationStatus != GarmeRen.General.RegistrationStatus.Active)
                 {
-                    return Application.Current.Resources["SpeedwayTrafficLight"];
+                    return Microsoft.Maui.Controls.Application.Current.Resources["SpeedwayTrafficLight"];
                 }
                 else
                 {
-                    return Application.Current.Resources["SpeedwayTrafficLightGreen"];
+                    return Microsoft.Maui.Controls.Application.Current.Resources["SpeedwayTrafficLightGreen"];
                 }
             }
             else if (value is VehicleResponse vehicleResponse)
             {
                 if (!vehicleResponse.HasPreventionAlert && !vehicleResponse.HasAmberAlert)
                 {
-                    return Application.Current.Resources["SpeedwayTrafficLightGreen"];
+                    return Microsoft.Maui.Controls.Application.Current.Resources["SpeedwayTrafficLightGreen"];
                 }
                 else
                 {
-                    return Application.Current.Resources["SpeedwayTrafficLight"];
+                    return Microsoft.Maui.Controls.Application.Current.Resources["SpeedwayTrafficLight"];
                 }
             }
             else
             {
                 // Null and unrecognised types get the warning style, so an unknown value never
                 // shows green.
-                return Application.Current.Resources["SpeedwayTrafficLight"];
+                return Microsoft.Maui.Controls.Application.Current.Resources["SpeedwayTrafficLight"];
             }
         }
         /// <summary>

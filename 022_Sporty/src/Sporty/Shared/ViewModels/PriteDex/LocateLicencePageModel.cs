@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Plugin.Permissions.Abstractions;
 using Sporty.Api.PriteDex;
 using GarmeRen.Extensions;
 using GarmeRen.PriteDex;
 using Sporty.Shared.Managers;
-using Xamarin.Essentials;
-using Xamarin.Forms;
-using ZXing.Mobile;
-using static ZXing.Mobile.MobileBarcodeScanningOptions;
 
 namespace Sporty.Shared.ViewModels.PriteDex
 {
@@ -127,27 +122,14 @@ namespace Sporty.Shared.ViewModels.PriteDex
 
         public Command ScanLicenceCommand => new Command(async () =>
         {
-            var options = new MobileBarcodeScanningOptions
-            {
-                PossibleFormats = new[] { ZXing.BarcodeFormat.QR_CODE }.ToList(),
-                CameraResolutionSelector = SelectLowestResolutionMatchingDisplayAspectRatio,
-            };
+            var result = await CommonServiceLocator.ServiceLocator.Current.GetInstance<Services.IBarcodeScannerService>().ScanAsync("Scan licence");
 
-            var scanner = new MobileBarcodeScanner
-            {
-                TopText = "Scan licence",
-                CancelButtonText = "Cancel",
-            };
-
-            var result = await scanner.Scan(options);
-
-            // A cancelled scan gives a null result or null text, and the command then does
-            // nothing.
-            if (result?.Text == null) return;
+            // A cancelled scan gives null text, and the command then does nothing.
+            if (result == null) return;
 
             // The QR text is taken as a number, and that number is used directly as the licence
             // id.
-            DriverId = result.Text.ToInt();
+            DriverId = result.ToInt();
 
             var view = PageFactory.ResolvePageForModel<DriversLicencePageModel>(vm =>
             {
@@ -156,39 +138,5 @@ namespace Sporty.Shared.ViewModels.PriteDex
             });
             await NavigationService.PushAsync(view, false, true);
         });
-
-        /// <summary>
-        /// Picks the camera preview resolution for the scanner. Only sizes whose width/height is
-        /// within 0.1 of the display's height/width are considered. If none qualify, the first
-        /// listed size is returned, or null when the list is empty.
-        /// </summary>
-        public CameraResolution SelectLowestResolutionMatchingDisplayAspectRatio(List<CameraResolution> availableResolutions)
-        {
-            var result = availableResolutions.FirstOrDefault();
-
-            //Allow some margin for selecting preview resolutions that are not exactly the same as the display aspect ratio
-            double aspectTolerance = 0.1;
-            double displayAspectRatio = DeviceDisplay.MainDisplayInfo.Height / DeviceDisplay.MainDisplayInfo.Width;
-            double displayOrientedHeight = DeviceDisplay.MainDisplayInfo.Height;
-
-            double minDiff = double.MaxValue;
-
-            foreach (var r in availableResolutions)
-            {
-                // Width is divided by height here but the display ratio uses height over width, so
-                // this matches a landscape camera size to a portrait screen. For example, a
-                // 1920x1080 preview gives 1.78, which matches a 1080x1920 display.
-                if (Math.Abs((r.Width / (double)r.Height) - displayAspectRatio) > aspectTolerance) continue;
-
-                //Found a preview size that matches aspect ratio of display
-                if (Math.Abs(r.Height - displayOrientedHeight) < minDiff)
-                    minDiff = Math.Abs(r.Height - displayOrientedHeight);
-
-                // The last matching size is kept; minDiff does not decide which size is chosen.
-                result = r;
-            }
-
-            return result;
-        }
     }
 }

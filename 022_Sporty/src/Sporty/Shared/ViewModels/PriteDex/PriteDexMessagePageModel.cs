@@ -6,8 +6,7 @@ using GarmeRen.PriteDex;
 using Sporty.Shared.Extensions;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Managers;
-using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.Forms;
+using CommunityToolkit.Mvvm.Input;
 
 namespace Sporty.Shared.ViewModels.PriteDex
 {
@@ -43,7 +42,7 @@ namespace Sporty.Shared.ViewModels.PriteDex
         /// Logout finishes before the page is popped, so the previous page sees the user already
         /// logged out.
         /// </summary>
-        public ICommand LogoutCommand => new AsyncCommand(async () =>
+        public ICommand LogoutCommand => new AsyncRelayCommand(async () =>
         {
             await _userManager.LogoutAsync();
             await NavigationService.PopAsync(true);
@@ -79,7 +78,7 @@ namespace Sporty.Shared.ViewModels.PriteDex
         /// Pushes the switch-user page first and only then removes this page from the stack, so
         /// back navigation skips this screen.
         /// </summary>
-        public ICommand SwitchCommand => new AsyncCommand(async () =>
+        public ICommand SwitchCommand => new AsyncRelayCommand(async () =>
         {
             var view = PageFactory.ResolvePageForModel<SwitchUserPageModel>();
             await NavigationService.PushAsync(view, false, true);
