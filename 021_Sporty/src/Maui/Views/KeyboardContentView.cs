@@ -1,3 +1,4 @@
+#if ANDROID // Android's input method service; on other targets the view is a plain ContentView.
 using Android.Content;
 using Android.Views;
 using Android.Views.InputMethods;
@@ -7,6 +8,7 @@ using Microsoft.Maui.Platform;
 using MauiApp = Microsoft.Maui.MauiApplication;
 using MauiSwitch = Microsoft.Maui.Controls.Switch;
 using ViewGroup = Android.Views.ViewGroup;
+#endif
 
 namespace Sporty.Maui.Views
 {
@@ -14,9 +16,11 @@ namespace Sporty.Maui.Views
     {
         public KeyboardContentView()
         {
+#if ANDROID
             // GetSystemService returns a plain Java object, so the application-context result is
             // cast to InputMethodManager.
             var imm = (InputMethodManager)Microsoft.Maui.MauiApplication.Current.GetSystemService(Context.InputMethodService);
+#endif
         }
     }
 }

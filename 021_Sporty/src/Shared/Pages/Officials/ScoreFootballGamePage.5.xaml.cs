@@ -137,7 +137,7 @@ public partial class ScoreFootballGamePage : ContentPage
 		};
 		scoresLayout.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsExpanded"));
 		scoresLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("Scores"));
-		BindableLayout.SetItemTemplate(scoresLayout, new DataTemplate(CreateScoreRowView));
+		BindableLayout.SetItemTemplate(scoresLayout, CreateScoreRowTemplate());
 		periodLayout.Children.Add(scoresLayout);
 
 		return periodLayout;

@@ -135,7 +135,7 @@ public partial class ScoreHockeyGamePage : ContentPage
 
         var scoresLayout = new StackLayout { Spacing = 30, Padding = new Thickness(0, 20, 0, 20) };
         scoresLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding(nameof(ScoringPeriod.Scores)));
-        BindableLayout.SetItemTemplate(scoresLayout, new DataTemplate(CreateScoreRowView));
+        BindableLayout.SetItemTemplate(scoresLayout, CreateScoreRowTemplate());
         periodLayout.Children.Add(scoresLayout);
 
         return periodLayout;

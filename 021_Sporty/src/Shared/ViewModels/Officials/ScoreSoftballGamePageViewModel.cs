@@ -478,7 +478,7 @@ public class ScoreSoftballGamePageViewModel : BaseScoreGamePageModel
 	{
 		if (!IsTimerRunning && !ResolvingDisputes)
 		{
-			_ = await _dialogService.AlertAsync("Game not started", "Please start the timer before adding points",
+			await _dialogService.AlertAsync("Game not started", "Please start the timer before adding points",
 				"OK");
 			return true;
 		}
@@ -611,7 +611,7 @@ public class ScoreSoftballGamePageViewModel : BaseScoreGamePageModel
 	{
 		if (Fixture.GameCompleted != null && !ResolvingDisputes)
 		{
-			_ = await _dialogService.AlertAsync("Game completed", "Game has already been completed", "OK");
+			await _dialogService.AlertAsync("Game completed", "Game has already been completed", "OK");
 			return;
 		}
 
@@ -974,7 +974,7 @@ public class ScoreSoftballGamePageViewModel : BaseScoreGamePageModel
 		// reported rather than stored again.
 		if (Outs >= 3)
 		{
-			_ = await _dialogService.AlertAsync("3 Outs", "You already have 3 outs.", "OK");
+			await _dialogService.AlertAsync("3 Outs", "You already have 3 outs.", "OK");
 			return;
 		}
 

@@ -4,10 +4,10 @@ using GarmeRen.Officials;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Models;
 using Sporty.Shared.ViewModels.Officials;
-using Xamarin.Essentials;
-using Xamarin.Forms;
-using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
-using Xamarin.Forms.Xaml;
+using Microsoft.Maui.Devices;
+using Microsoft.Maui.Controls.PlatformConfiguration;
+using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
+using Picker = Microsoft.Maui.Controls.Picker;
 using CommonServiceLocator;
 using Task = System.Threading.Tasks.Task;
 
@@ -94,7 +94,7 @@ namespace Sporty.Shared.Pages.Officials
 
 			PlayerPicker.ItemsSource = _vm.LoadPlayersForActiveTeam();
 
-			Device.BeginInvokeOnMainThread(() =>
+			MainThread.BeginInvokeOnMainThread(() =>
 			{
 				PlayerPicker.Title = e.ScoreType.ToUpper() + ": Choose Player";
 				PlayerPicker.Focus();
@@ -123,7 +123,7 @@ namespace Sporty.Shared.Pages.Officials
 		private void ScrollToBottom()
 		{
 			// Scrolling runs on the main thread because the events can be raised off it.
-			Device.BeginInvokeOnMainThread(() =>
+			MainThread.BeginInvokeOnMainThread(() =>
 			{
 				var lastPoint = _vm.Points.LastOrDefault();
 				if (lastPoint == null)

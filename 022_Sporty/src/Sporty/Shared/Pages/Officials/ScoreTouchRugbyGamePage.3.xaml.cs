@@ -1,11 +1,9 @@
-using Sporty.Shared.Interfaces;
 using Sporty.Shared.Models;
-using Xamarin.Forms;
 
 namespace Sporty.Shared.Pages.Officials;
 
 
-public partial class ScoreTouchRugbyGamePage : ContentPage, IPage
+public partial class ScoreTouchRugbyGamePage : ContentPage
 {
     DataTemplate CreateScoringPeriodTemplate()
     {

@@ -1,16 +1,15 @@
 using System;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Sporty.Shared.Interfaces;
 using Sporty.Shared.ViewModels.Officials;
-using Xamarin.Essentials;
-using Xamarin.Forms;
-using Xamarin.Forms.PlatformConfiguration;
-using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
+using Sporty.Maui;
+using Microsoft.Maui.Controls.PlatformConfiguration;
+using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
+using Picker = Microsoft.Maui.Controls.Picker;
 
 namespace Sporty.Shared.Pages.Officials
 {
-	[XamlFilePath("Pages\\Officials\\ScoreTouchRugbyGamePage.xaml")]
-	public partial class ScoreTouchRugbyGamePage : ContentPage, IPage
+	// IPage dropped: the MAUI code wraps pages in PageWrapper for that.
+	public partial class ScoreTouchRugbyGamePage : ContentPage
 	{
 		/// <summary>
 		/// Stays true for the page's lifetime, letting points be added while the timer is stopped.
@@ -37,7 +36,7 @@ namespace Sporty.Shared.Pages.Officials
 
 		private void VmOnPointAdded(object sender, EventArgs e)
 		{
-			Device.BeginInvokeOnMainThread(() =>
+			MainThread.BeginInvokeOnMainThread(() =>
 			{
 				try
 				{

@@ -54,7 +54,7 @@ namespace Sporty.Shared.ViewModels.PriteDex
         /// </summary>
         public override async void OnAppearing()
         {
-            PriteDexRole role = PriteDexRole.Unknown;
+            PriteDexRole role = PriteDexRole.None;
 
             try
             {
