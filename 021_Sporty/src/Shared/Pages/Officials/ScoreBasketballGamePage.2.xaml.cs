@@ -14,6 +14,11 @@ namespace Sporty.Shared.Pages.Officials;
 public partial class ScoreBasketballGamePage : ContentPage
 {
 
+    private ContentPage Page;
+    private Picker PlayerPicker;
+    private ScrollView Scrollie;
+    private VerticalStackLayout PointsList;
+
     /// <summary>
     /// Builds the whole page in code. The names are registered and the fields assigned last, so the
     /// constructor's use of PointsList depends on this order.
@@ -183,7 +188,7 @@ public partial class ScoreBasketballGamePage : ContentPage
 
         var pointsList = new VerticalStackLayout();
         pointsList.SetBinding(BindableLayout.ItemsSourceProperty, "ScoreSummary.Periods");
-        BindableLayout.SetItemTemplate(pointsList, new DataTemplate(CreatePointView));
+        BindableLayout.SetItemTemplate(pointsList, CreateScoringPeriodTemplate());
         var scrollie = new ScrollView
         {
             BackgroundColor = Colors.Transparent,

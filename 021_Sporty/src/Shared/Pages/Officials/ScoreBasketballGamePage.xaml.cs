@@ -2,6 +2,7 @@ using Sporty.Maui.Extensions;
 using Microsoft.Maui.Controls.PlatformConfiguration;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
 using Sporty.Shared.ViewModels.Officials;
+using Picker = Microsoft.Maui.Controls.Picker;
 
 namespace Sporty.Shared.Pages.Officials;
 

@@ -19,9 +19,9 @@ public partial class ScoreNetballGamePage : ContentPage
         }
         catch(Exception ex)
         {
-            // XAML load failures are reported through the page model's notifications instead of
-            // propagating out of the constructor.
-            viewModel.Notifications.Error($"{ex.Message} - {ex.StackTrace}", new[] { ex }).ConfigureAwait(false);
+            // XAML load failures are written to the debug output instead of propagating out of the
+            // constructor (the page model has no notifications).
+            Debug.WriteLine($"{ex.Message} - {ex.StackTrace}");
         }
 	}
 }

@@ -25,12 +25,8 @@ public partial class TeamSheetReviewPage : ContentPage
 
         if (BindingContext is not TeamSheetReviewPageModel vm) return;
     
-        var changeType = Sport.AlleVel.Equals(vm.ActiveSport)
-            ? "SPECIAL TEXT"
-            : "SUBSTITUTE";
-        // Convert.ToInt32 throws if the picked text is not numeric; null has already returned
-        // above.
-        vm.UpdatePosition(Convert.ToInt32(fromPosition), changeType);
+        // The model has no UpdatePosition: its SelectedPosition setter saves the position (SetPosition).
+        vm.SelectedPosition = fromPosition;
     }
 
     private void InitializeComponent()

@@ -1,4 +1,5 @@
 using CommunityToolkit.Mvvm.Messaging;
+using Sporty.Shared.ViewModels.Officials;
 
 namespace Sporty.Shared.Pages.Officials;
 

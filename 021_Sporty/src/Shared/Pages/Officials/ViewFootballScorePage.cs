@@ -19,7 +19,7 @@ public partial class ViewFootballScorePage : ContentPage
         this.InitializeComponent();
         _removeLastPage = removeLastPage;
 
-        this.BindingContext = new ViewScorePageViewModel(new PageWrapper(this), fixtureId);
+        this.BindingContext = new ViewScorePageViewModel(fixtureId);
     }
 
     protected override async void OnAppearing()

@@ -8,6 +8,10 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class ViewScoreInningsPage : ContentPage
 {
+    private ContentPage Page;
+    private Label IsHomeActive, IsAwayActive;
+    private ScrollView Scrollie;
+    private VerticalStackLayout PointsList;
 
     /// <summary>
     /// Builds the view in code; bindings resolve against BindingContext, which this page never
@@ -383,7 +387,7 @@ public partial class ViewScoreInningsPage : ContentPage
 
         PointsList = new VerticalStackLayout();
         PointsList.SetBinding(BindableLayout.ItemsSourceProperty, "InningsPoints");
-        BindableLayout.SetItemTemplate(PointsList, new DataTemplate(LoadPointTemplate));
+        BindableLayout.SetItemTemplate(PointsList, new DataTemplate(CreateInningItemView));
 
         var pointsContainer = new VerticalStackLayout();
         pointsContainer.Children.Add(PointsList);

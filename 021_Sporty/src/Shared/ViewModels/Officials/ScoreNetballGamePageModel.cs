@@ -10,6 +10,7 @@ using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Controls;
+using Sporty.Maui.Pages.Ads;
 using Mapster;
 using Sporty.Api.Officials.ApiModels;
 using Sporty.Application.Dal.PersistenceModels;
@@ -1021,7 +1022,7 @@ public class ScoreNetballGamePageModel : BaseScoreGamePageModel
       var homePoints = _unitOfWork.OfficialsStore.GetTeamFixturePoints(Fixture.Id, Fixture.HomeTeamId);
       var awayPoints = _unitOfWork.OfficialsStore.GetTeamFixturePoints(Fixture.Id, Fixture.AwayTeamId);
 
-      ScoreSummary = new(Fixture, homePoints, awayPoints, Settings.CurrentPeriodNumber, false, ScoreOrder.BasedOnDate, Settings.HomePowerPlayPeriod, 
+      ScoreSummary = new(Fixture, homePoints, awayPoints, Settings.CurrentPeriodNumber, false, ScoreOrder.Standard, Settings.HomePowerPlayPeriod, 
          Settings.AwayPowerPlayPeriod);
 
       // This raises PointsChanged again 2 seconds after a reload.

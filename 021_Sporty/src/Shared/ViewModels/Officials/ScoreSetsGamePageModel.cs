@@ -25,6 +25,7 @@ using Sporty.Shared.Helpers;
 using Sporty.Shared.Models;
 using Sporty.Shared.Pages;
 using Sporty.Shared.Pages.Officials;
+using Sporty.Maui.Pages.Ads;
 using Sporty.Shared.Services;
 
 namespace Sporty.Shared.ViewModels.Officials
@@ -457,7 +458,7 @@ namespace Sporty.Shared.ViewModels.Officials
             // Setting the summary to null first forces a change notification even if the new
             // instance would compare equal to the old one.
             ScoreSummary = null;
-            ScoreSummary = new ScoreSummary(Fixture, points, points1, Fixture.CurrentPeriod, autoExpand: false, ScoreOrder.LastToFirst);
+            ScoreSummary = new ScoreSummary(Fixture, points, points1, Fixture.CurrentPeriod, false, ScoreOrder.Backwards);
             // Listeners are told again after a two-second delay, presumably so the rebuilt list is
             // laid out before they react.
             _deviceHelpers.DispatchDelayed(TimeSpan.FromSeconds(2), () => PointsChanged?.Invoke(this, EventArgs.Empty));
@@ -618,7 +619,7 @@ namespace Sporty.Shared.ViewModels.Officials
                 return;
             }
 
-            var result = await _officialsService.SyncGameResult(Fixture.Id, showDialog: true);
+            var result = await _officialsService.SyncGameResult(Fixture.Id, true);
 
             // The page is popped only when the sync finalised the game and the current page is a
             // ScoreNetballGamePage. Any error from that pop is ignored.
@@ -686,7 +687,7 @@ namespace Sporty.Shared.ViewModels.Officials
                 // The steps run in order: submit, sync, push the live score, then clear the
                 // timers. If any step throws, the remaining steps are skipped.
                 await _officialsService.SubmitGameScoreAsync(Fixture.Id, SubmissionComment, IsResolvingDisputes);
-                await _officialsService.SyncGameResultIfNeeded(Fixture.Id, showDialog: true);
+                await _officialsService.SyncGameResultIfNeeded(Fixture.Id);
                 await _officialsService.SubmitLiveGameScoreAsync(Fixture.Id);
                 _officialsService.ClearGameTimers(Fixture.Id);
                 Fixture.TimerPausedOn = null;
@@ -720,14 +721,14 @@ namespace Sporty.Shared.ViewModels.Officials
                 popupAdvert.Closed += async (object? sender, EventArgs args) =>
                 {
                     await _navigationService.PopAsync(animated: false);
-                    await _navigationService.PushAsync(PageFactory.GetViewScorePage(Fixture), animated: false, removePreviousPages: false);
+                    await _navigationService.PushAsync(PageFactory.GetViewScorePage(Fixture), isAnimated: false);
                 };
                 await _navigationService.PushModalAsync(popupAdvert);
                 popupAdvert.StartAutoClose();
             }
             else
             {
-                await _navigationService.PushAsync(PageFactory.GetViewScorePage(Fixture), animated: false, removePreviousPages: true);
+                await _navigationService.PushAsync(PageFactory.GetViewScorePage(Fixture), isAnimated: false);
             }
         }
 

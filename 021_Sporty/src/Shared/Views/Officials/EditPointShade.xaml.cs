@@ -658,7 +658,7 @@ public partial class EditPointShade  {
             else {
                 playerName = Players[SelectedPlayerIndex];
                 var playerNameParts = _officialsService.SplitIntoPlayerPositionParts(Fixture.Id, playerName);
-                var member = this._unitOfWork.TeamSheetMemberStore.GetTeamSheetMemberByPositionOrName(_fixtureId, _teamId, playerNameParts.Position, playerNameParts.Name);
+                var member = this._unitOfWork.TeamSheetMemberStore.GetTeamSheetMemberByPositionOrName(_fixtureId, _teamId, playerNameParts.position, playerNameParts.name);
                 
                 position = member?.Position;
                 positionName = member?.Name;
