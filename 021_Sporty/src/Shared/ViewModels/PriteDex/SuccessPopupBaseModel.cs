@@ -10,6 +10,10 @@ public abstract class SuccessPopupBaseModel : BasePageModel
   private bool _showSuccessPopup;
   #endregion
 
+  // The joined SignInRaceMeetPage (022) listens for it, as with Speedway's base.
+  public event EventHandler SuccessPopup;
+  public void OnSuccessPopup() => SuccessPopup?.Invoke(this, EventArgs.Empty);
+
   #region Properties
   public bool ShowSuccessPopup
   {

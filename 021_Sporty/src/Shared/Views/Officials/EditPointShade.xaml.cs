@@ -713,17 +713,17 @@ public partial class EditPointShade  {
     });
 
     /// <summary>
-    /// Returns null when sanctions do not apply to the fixture. Periods 1 to 5 map to Match, 6 to
-    /// PreviousGames, 7 to DiscCalendarMatchGames and 8 to Period. Any other period throws.
+    /// Returns null when sanctions do not apply to the fixture. Periods 1 to 5 map to DuringMatch, 6 to
+    /// BeforeMatch, 7 to AfterMatch and 8 to DuringBreak (the enum's values in order). Any other period throws.
     /// </summary>
     private TormetroDisciplinaryEventOccurrence? GetDiciplinaryEventOccurance(int period) {
         if (!CanApplySanctionsForFixture) return null;
         
         return period switch {
-            1 or 2 or 3 or 4 or 5 => TormetroDisciplinaryEventOccurrence.Match,
-            6 => TormetroDisciplinaryEventOccurrence.PreviousGames,
-            7 => TormetroDisciplinaryEventOccurrence.DiscCalendarMatchGames,
-            8 => TormetroDisciplinaryEventOccurrence.Period,
+            1 or 2 or 3 or 4 or 5 => TormetroDisciplinaryEventOccurrence.DuringMatch,
+            6 => TormetroDisciplinaryEventOccurrence.BeforeMatch,
+            7 => TormetroDisciplinaryEventOccurrence.AfterMatch,
+            8 => TormetroDisciplinaryEventOccurrence.DuringBreak,
             _ => throw new Exception("Period not found"),
         };    
     }

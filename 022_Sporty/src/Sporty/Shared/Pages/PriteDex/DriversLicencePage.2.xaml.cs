@@ -1,9 +1,8 @@
 using Sporty.Api.PriteDex.Models;
-using Sporty.Shared.Resources;
 using Sporty.Shared.ViewModels.PriteDex;
 using Sporty.Shared.Views;
-using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
 
 namespace Sporty.Shared.Pages.PriteDex
 {

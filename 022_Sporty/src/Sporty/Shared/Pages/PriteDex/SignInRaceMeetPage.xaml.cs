@@ -1,8 +1,8 @@
 using Sporty.Shared.ViewModels.PriteDex;
 using System;
-using Xamarin.Essentials;
-using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
+using Microsoft.Maui.Devices;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
 
 namespace Sporty.Shared.Pages.PriteDex
 {

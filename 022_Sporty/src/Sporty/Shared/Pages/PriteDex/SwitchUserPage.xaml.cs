@@ -1,7 +1,7 @@
 namespace Sporty.Shared.Pages.PriteDex
 {
-    using Xamarin.Forms;
-    using Xamarin.Forms.Xaml;
+    using Microsoft.Maui.Controls;
+    using Microsoft.Maui.Controls.Xaml;
 
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SwitchUserPage : ContentPage
