@@ -13,7 +13,8 @@ public class StartTests
         Phone.Start("http://127.0.0.1:9/", Directory.CreateTempSubdirectory("sporty-start").FullName);
 
         var screen = Phone.Screen.Render();
-        Assert.Contains("OrganisationSearchPage", Phone.Window.Page is NavigationPage nav ? nav.CurrentPage.GetType().Name : "");
-        Assert.Contains("Search", screen);
+        Assert.Contains("(OrganisationSearchPage", screen);
+        Assert.Contains("entry [Search by name]", screen);
+        Assert.Contains("button \">\"", screen);
     }
 }
