@@ -15,9 +15,8 @@ public class TestDb : ServiceLocatorImplBase, ISqliteHelper
     private static readonly TestDb Instance = new();
     private SQLiteConnection _connection;
 
-    static TestDb() => ServiceLocator.SetLocatorProvider(() => Instance);
-
-    public static void Init() { }
+    // Each test of the collection points the locator here again: the phone's tests point it at the app's container.
+    public static void Init() => ServiceLocator.SetLocatorProvider(() => Instance);
 
     public SQLiteConnection NewConnection() => new(Path.Combine(Folder, "sporty.db"), true);
     public SQLiteConnection CurrentConnection() => _connection ??= NewConnection();
@@ -29,4 +28,4 @@ public class TestDb : ServiceLocatorImplBase, ISqliteHelper
 }
 
 [CollectionDefinition("Db", DisableParallelization = true)]
-public class DbCollection;
+public class DbCollection : ICollectionFixture<Sporty.Tests.Start.Phone>;

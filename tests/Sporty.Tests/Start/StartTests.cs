@@ -1,4 +1,3 @@
-using Sporty.Device;
 using Xunit;
 
 namespace Sporty.Tests.Start;
@@ -10,11 +9,8 @@ public class StartTests
     [Fact]
     public void StartOpensOrganisationSearch()
     {
-        Phone.Start("http://127.0.0.1:9/", Directory.CreateTempSubdirectory("sporty-start").FullName);
-
-        var screen = Phone.Screen.Render();
-        Assert.Contains("(OrganisationSearchPage", screen);
-        Assert.Contains("entry [Search by name]", screen);
-        Assert.Contains("button \">\"", screen);
+        Assert.Contains("(OrganisationSearchPage", Phone.FirstScreen);
+        Assert.Contains("entry [Search by name]", Phone.FirstScreen);
+        Assert.Contains("button \">\"", Phone.FirstScreen);
     }
 }

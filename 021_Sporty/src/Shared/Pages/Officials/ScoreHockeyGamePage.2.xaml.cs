@@ -9,6 +9,7 @@ using GarmeRen.Officials;
 using Sporty.Shared.Converters;
 using Sporty.Shared.Interfaces;
 using Sporty.Shared.Views;
+using Sporty.Shared.ViewModels.Officials;
 using Task = System.Threading.Tasks.Task;
 
 namespace Sporty.Shared.Pages.Officials;
@@ -361,7 +362,7 @@ public partial class ScoreHockeyGamePage : ContentPage
         Scrollie.SizeChanged += PointsList_OnSizeChanged;
         PointsList = new VerticalStackLayout();
         PointsList.SetBinding(BindableLayout.ItemsSourceProperty, "ScoreSummary.Periods");
-        BindableLayout.SetItemTemplate(PointsList, new DataTemplate(new PointTemplate { root = this }.LoadDataTemplate));
+        BindableLayout.SetItemTemplate(PointsList, new DataTemplate(CreateScoringPeriodView));
         Scrollie.Content = PointsList;
         pointsDock.Children.Add(Scrollie);
         mainGrid.Children.Add(pointsDock);
@@ -451,12 +452,12 @@ public partial class ScoreHockeyGamePage : ContentPage
         if (pagesScrolliesAreContainedWithin != Scrollie.Height)
         {
             pagesScrolliesAreContainedWithin = (int)Scrollie.Height;
-            if (BindingContext is ScoreHockeyGameViewModel vm)
+            if (BindingContext is ScoreHockeyGamePageModel vm)
                 vm.ListHeight = (int) Scrollie.Height;
         }
 
         // A width of 500 still counts as Phone, and 501 counts as Tablet.
-        if (BindingContext is ScoreHockeyGameViewModel vm2)
+        if (BindingContext is ScoreHockeyGamePageModel vm2)
             vm2.FormFactor = Width <= 500 ? FormFactor.Phone : FormFactor.Tablet;
     }
 

@@ -2,7 +2,6 @@ using GarmeRen.Extensions;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using System;
 using System.Globalization;
-using Xamarin.Forms;
 
 namespace Sporty.Shared.Converters
 {

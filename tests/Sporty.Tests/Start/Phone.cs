@@ -1,0 +1,53 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using CommonServiceLocator;
+using Xunit;
+
+namespace Sporty.Tests.Start;
+
+// One server stand-in and one phone for the test run: the app starts once per process, as on a phone.
+public sealed class Phone : IDisposable
+{
+    private static readonly Process Server;
+    private static readonly IServiceLocator AppLocator;
+    public static readonly string Api;
+    public static readonly string FirstScreen;
+
+    static Phone()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        Api = $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}/";
+        listener.Stop();
+        var dll = Path.Combine(AppContext.BaseDirectory, "server", "Sporty.ApiServer.dll");
+        Server = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls {Api.TrimEnd('/')} --quiet") { RedirectStandardOutput = true })!;
+        using var http = new HttpClient();
+        for (var i = 0; i < 100 && !Up(http); i++) Thread.Sleep(100);
+        Sporty.Device.Phone.Start(Api, Directory.CreateTempSubdirectory("sporty-phone").FullName);
+        AppLocator = ServiceLocator.Current;
+        FirstScreen = Sporty.Device.Phone.Screen.Render();
+    }
+
+    private static bool Up(HttpClient http)
+    {
+        try { return http.GetAsync(Api + "api/v1/mobile/heartbeat").Result.IsSuccessStatusCode; }
+        catch { return false; }
+    }
+
+    // Runs device commands against the app's container; answers the screen after the last.
+    public static string Run(params string[] commands)
+    {
+        ServiceLocator.SetLocatorProvider(() => AppLocator);
+        var screen = "";
+        foreach (var c in commands) screen = Sporty.Device.Phone.Run(c).Screen;
+        return screen;
+    }
+
+    // The number the device gives the first element whose line holds the text.
+    public static string No(string screen, string text) =>
+        Regex.Match(screen, @"^\s*(\d+)\. [^\n]*" + Regex.Escape(text), RegexOptions.Multiline).Groups[1].Value;
+
+    public void Dispose() => Server.Kill();
+}
