@@ -20,7 +20,7 @@ public partial class ScoreHockeyGamePage : ContentPage
     {
         // Bindings with this source reach the page's view model. The element's own binding context
         // is the ScoringPeriod.
-        var page = FindByName("Page");
+        var page = Page;
 
         var periodLayout = new StackLayout { Margin = new Thickness(0, 0, 0, 10) };
 

@@ -3,6 +3,7 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Graphics;
 using Sporty.Controls;
+using Sporty.Shared.ViewModels.Officials;
 
 namespace Sporty.Shared.Pages.Officials;
 
@@ -150,5 +151,16 @@ public partial class ScoreSetsGamePage : Microsoft.Maui.Controls.ContentPage
 
             return grid;
         });
+    }
+
+    private ScoreSetsGamePageModel ViewModel => BindingContext as ScoreSetsGamePageModel;
+
+    /// <summary>
+    /// Shows a recent event (sent by RecentEventMessage) at the end of the points list.
+    /// </summary>
+    private async Task AddRecentEvent(string recentEvent)
+    {
+        PointsList.Children.Add(new Label { Text = recentEvent, HorizontalOptions = LayoutOptions.Center, FontSize = 12 });
+        await Scrollie.ScrollToAsync(PointsList, ScrollToPosition.End, false);
     }
 }

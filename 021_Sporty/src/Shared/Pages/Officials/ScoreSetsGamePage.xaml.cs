@@ -2,8 +2,10 @@ using CommunityToolkit.Maui.Layouts;
 using CommunityToolkit.Mvvm.Messaging;
 using Sporty.Controls;
 using Sporty.Shared.Converters;
+using Sporty.Shared.Extensions;
 using Sporty.Shared.ViewModels.Officials;
 using Sporty.Shared.Views;
+using Sporty.Shared.Views.Officials;
 
 namespace Sporty.Shared.Pages.Officials;
 
@@ -19,9 +21,17 @@ public partial class ScoreSetsGamePage : ContentPage
 	public ScoreSetsGamePage()
 	{
 		InitializeComponent();
-        // Subscribed once in the constructor and never removed, so the page stays reachable from
-        // the view model while it lives.
-        ViewModel.ScoreSummaryUpdated += ViewModel_ScoreSummaryUpdated;
+    }
+
+    /// <summary>
+    /// Subscribed once PageFactory sets the model (after the constructor) and never removed, so the
+    /// page stays reachable from the view model while it lives.
+    /// </summary>
+    protected override void OnBindingContextChanged()
+    {
+        base.OnBindingContextChanged();
+        if (ViewModel != null)
+            ViewModel.ScoreSummaryUpdated += ViewModel_ScoreSummaryUpdated;
     }
 
     private void InitializeComponent()
@@ -441,7 +451,7 @@ public partial class ScoreSetsGamePage : ContentPage
                 var periodLabel = new Label
                 {
                     Style = (Style)Microsoft.Maui.Controls.Application.Current.Resources["TitleSmall"],
-                    Text = $"Period {period.PeriodNumber}",
+                    Text = $"Period {period.Round}",
                     HorizontalOptions = LayoutOptions.Center,
                     Margin = new(0, 10, 0, 0)
                 };
@@ -559,7 +569,7 @@ public partial class ScoreSetsGamePage : ContentPage
                         {
                             BackgroundColor = Colors.WhiteSmoke,
                             CornerRadius = new CornerRadius(10, 10, 0, 0),
-                            BorderColor = Microsoft.Maui.Controls.Application.Current.RequestedTheme == AppTheme.Light ? Colors.Black : Colors.White,
+                            Border = new BorderMarkup { Color = Microsoft.Maui.Controls.Application.Current.RequestedTheme == AppTheme.Light ? Colors.Black : Colors.White },
                             Padding = new(10),
 							Content = new VerticalStackLayout
 							{

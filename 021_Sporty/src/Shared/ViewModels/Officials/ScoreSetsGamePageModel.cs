@@ -90,6 +90,7 @@ namespace Sporty.Shared.ViewModels.Officials
         #endregion Constructors
 
         public event EventHandler? PointsChanged;
+        public event EventHandler? ScoreSummaryUpdated;
 
         #region Properties
 

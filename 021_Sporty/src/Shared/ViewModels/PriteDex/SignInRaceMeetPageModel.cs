@@ -655,6 +655,7 @@ public class SignInRaceMeetPageModel : SuccessPopupBaseModel
                             // failed sign-in leaves the previous dates in place.
                             UpdateDefaults();
                             ShowSuccessPopup = true;
+                            OnSuccessPopup();
                         });
                     }
                     catch (FlurlHttpException e)

@@ -4,8 +4,12 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class ScoreSetsGamePage : ContentPage
 {
+    private object LoadPeriodTemplate() => new ash { root = this }.LoadDataTemplate();
+
     private sealed partial class ash
     {
+        internal ScoreSetsGamePage root;
+
         /// <summary>
         /// Builds one period's view. The binding context is a period item exposing LongName,
         /// HomeScore, AwayScore, IsExpanded, IsDisputed, Round and Scores.
@@ -127,8 +131,7 @@ public partial class ScoreSetsGamePage : ContentPage
             // Score rows exist in the layout but show only while the period is expanded.
             scoresLayout.SetBinding(VisualElement.IsVisibleProperty, "IsExpanded");
             scoresLayout.SetBinding(BindableLayout.ItemsSourceProperty, "Scores");
-            var rowTemplate = new asi { root = root };
-            scoresLayout.SetValue(BindableLayout.ItemTemplateProperty, new DataTemplate(rowTemplate.LoadDataTemplate));
+            scoresLayout.SetValue(BindableLayout.ItemTemplateProperty, root.CreateScoreRowTemplate());
             periodLayout.Children.Add(scoresLayout);
 
             return periodLayout;
