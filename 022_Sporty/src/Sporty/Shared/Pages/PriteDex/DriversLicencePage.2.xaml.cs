@@ -35,7 +35,7 @@ namespace Sporty.Shared.Pages.PriteDex
         {
             if (Resources != null && Resources.TryGetValue(key, out var value))
                 return value as Style;
-            if (Application.Current?.Resources != null && Application.Current.Resources.TryGetValue(key, out value))
+            if (Microsoft.Maui.Controls.Application.Current?.Resources != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out value))
                 return value as Style;
             return null;
         }

@@ -18,7 +18,7 @@ namespace Sporty.Shared.Pages.PriteDex
                 // Checkbox and class name
                 var checkButton = new Button
                 {
-                    Style = (Style)Application.Current.Resources["Checkbox"]
+                    Style = (Style)Microsoft.Maui.Controls.Application.Current.Resources["Checkbox"]
                 };
                 // The row's BindingContext is the class item, so the command is looked up on the
                 // page's BindingContext through the x:Name "Page" instead.
@@ -36,7 +36,7 @@ namespace Sporty.Shared.Pages.PriteDex
                 selectedTrigger.Setters.Add(new Setter
                 {
                     Property = VisualElement.StyleProperty,
-                    Value = (Style)Application.Current.Resources["CheckboxChecked"]
+                    Value = (Style)Microsoft.Maui.Controls.Application.Current.Resources["CheckboxChecked"]
                 });
                 checkButton.Triggers.Add(selectedTrigger);
 
