@@ -9,7 +9,7 @@ public class ClubTests
     [Fact]
     public void SearchOpensTheOrganisationsHomePageWithItsMenu()
     {
-        var screen = Start.Phone.Run("show");
+        var screen = Start.Phone.Reset();
         screen = Start.Phone.Run($"tap {Start.Phone.No(screen, "button \">\"")}");
         Assert.Contains("Please enter a club or school", screen);
 

@@ -45,6 +45,13 @@ public sealed class Phone : IDisposable
         return screen;
     }
 
+    // Back to the organisation search, as a first start shows it, for a test that begins there.
+    public static string Reset()
+    {
+        Sporty.Device.Phone.Loop.Run(() => Sporty.Device.Phone.Window.Page = new NavigationPage(new Sporty.Shared.Pages.Search.OrganisationSearchPage(false)));
+        return Run("show");
+    }
+
     // The number the device gives the first element whose line holds the text.
     public static string No(string screen, string text) =>
         Regex.Match(screen, @"^\s*(\d+)\. [^\n]*" + Regex.Escape(text), RegexOptions.Multiline).Groups[1].Value;
