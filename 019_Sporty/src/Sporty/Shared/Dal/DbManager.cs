@@ -442,7 +442,7 @@ public class DbManager
         //query notice subscriptions
       var subs =  _connection.Table<NoticeSubscription>().Where(x => x.OrganisationId == organisationId).ToArray();
         // The main site always counts, plus any site the user subscribed to.
-        var siteIds = subs.Where(x => x.IsMainSite || x.IsSubscribed).Select(x => x.SiteId).ToArray();
+        var siteIds = subs.Where(x => x.IsMainSite || x.IsSubscribed).Select(x => x.SiteId).ToList(); // a List: an array's Contains binds to the span overload (C# 14), which sqlite-net cannot translate
 
 
         // Also includes the organisation's local alerts (no RemoteId) and those with SiteId 0.
@@ -457,7 +457,7 @@ public class DbManager
     {
         //query notice subscriptions
         var subs =  _connection.Table<NoticeSubscription>().Where(x => x.OrganisationId == organisationId).ToArray();
-        var siteIds = subs.Where(x => x.IsMainSite || x.IsSubscribed).Select(x => x.SiteId).ToArray();
+        var siteIds = subs.Where(x => x.IsMainSite || x.IsSubscribed).Select(x => x.SiteId).ToList();
 
 
         return _connection.Table<NoticeHistory>().Where(x => x.IsRead == false).Where(x =>
