@@ -237,7 +237,7 @@ namespace Sporty.Shared.Dal.Stores
             // Extra positions are loaded once for the whole list instead of once per member.
             var fixtureAdditionalPositionData = AdditionalPositions(fixtureId, teamId);
 
-            var teamMemberIds = tsms.Select(x => x.MemberId).ToArray();
+            var teamMemberIds = tsms.Select(x => x.MemberId).ToList();
 
             // One query fetches all members so the loop does not query per row.
             var members = Connection.Table<TeamMember>().Where(x => teamMemberIds.Contains(x.Id)).ToArray();
