@@ -1,4 +1,8 @@
 // Stand-in for the team chat API (Sporty.Api.Chat.ChatApiClient): sign-up codes, chat sign-in, teams, members, messages, admin.
+// It also plays Google's Firebase for the app: the sign-in tokens it hands out and the message documents it writes
+// are listed on GET /firebase/feed?since=N, which the phone's Firebase stand-in polls (as Firestore delivers documents).
+using System.Text;
+using System.Text.Json;
 using System.Text.Json.Nodes;
 
 namespace Sporty.ApiServer;
@@ -7,6 +11,35 @@ static class Chat
 {
     // Chat sessions: SportyChatAuth token -> the chat member ids it signed in.
     static readonly Dictionary<string, List<int>> Sessions = new();
+
+    // Firebase's side: sign-in users and Firestore writes, in order.
+    static readonly List<JsonObject> Feed = new();
+    const string Messages = "UAT-messages";
+
+    static void Publish(JsonObject entry) { lock (Feed) { entry["Seq"] = Feed.Count + 1; Feed.Add(entry); } }
+
+    static string O(JsonNode? date) => (Data.Date(date) ?? DateTime.UtcNow).ToString("o");
+
+    // A message as the app's FirestoreMessageDocument reads it: ids as strings, dates as "o" strings, reactions by user id.
+    static void PublishMessage(JsonObject m) => Publish(new JsonObject
+    {
+        ["Collection"] = Messages, ["Id"] = (string?)m["MessageId"],
+        ["Fields"] = new JsonObject
+        {
+            ["TeamId"] = m["TeamId"]!.ToString(), ["UserIds"] = new JsonArray(m["UserId"]!.ToString()), ["Message"] = (string?)m["Message"],
+            ["Date"] = O(m["Date"]), ["LastUpdatedDate"] = O(m["LastUpdatedDate"] ?? m["Date"]),
+            ["Reactions"] = new JsonObject(((m["Reactions"] as JsonObject) ?? new()).Select(r => KeyValuePair.Create(r.Key, (JsonNode?)new JsonArray((string?)r.Value))))
+        }
+    });
+
+    // The chat sign-in token: a JWT (unsigned) whose first claim is the ChatAuthDetails JSON, as ChatService reads it.
+    static string Jwt(List<JsonObject> members)
+    {
+        static string B64(string s) => Convert.ToBase64String(Encoding.UTF8.GetBytes(s)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+        var details = JsonSerializer.Serialize(new { Name = (string?)members[0]["Name"], TeamAndUserIds = members.Select(m => new { UserId = (int)m["Id"]!, TeamId = (int)m["TeamId"]! }) });
+        var payload = JsonSerializer.Serialize(new Dictionary<string, object> { ["ChatAuthDetails"] = details, ["jti"] = Guid.NewGuid().ToString("N"), ["exp"] = DateTimeOffset.UtcNow.AddHours(1).ToUnixTimeSeconds() });
+        return $"{B64("{\"alg\":\"none\",\"typ\":\"JWT\"}")}.{B64(payload)}.";
+    }
 
     static List<JsonObject> Members(Data d, HttpRequest req)
     {
@@ -30,6 +63,9 @@ static class Chat
     public static void Map(WebApplication app, Data d)
     {
         var chat = app.MapGroup("/api/v1/mobile/chat");
+        foreach (var m in d.Rows("chatMessages")) PublishMessage(m);
+
+        app.MapGet("/firebase/feed", (long? since) => { lock (Feed) return Results.Json(Feed.Skip((int)(since ?? 0)).ToList()); });
 
         // The member with that email and sign-up code gets a chat token to sign in with.
         chat.MapGet("/authentication/register", (string? email, string? signUpCode) =>
@@ -52,14 +88,17 @@ static class Chat
             {
                 var members = d.Rows("chatMembers").Where(m => (bool?)m["IsDisabled"] != true && tokens.Any(t => t.ToString() == (string?)m["ChatToken"])).ToList();
                 if (members.Count == 0) return Results.Unauthorized();
-                var session = Guid.NewGuid().ToString("N");
+                var session = Jwt(members);
                 Sessions[session] = members.Select(m => (int)m["Id"]!).ToList();
+                // Each member gets a Firebase custom token, which Firebase (the feed) learns at once.
+                var firestoreTokens = members.ToDictionary(m => m, m => $"firestore-{m["Id"]}-{Guid.NewGuid().ToString("N")[..8]}");
+                foreach (var (m, t) in firestoreTokens) Publish(new JsonObject { ["Uid"] = $"chat-{m["Id"]}", ["CustomToken"] = t });
                 return Results.Json(new
                 {
                     SportyChatAuthToken = session,
                     FirestoreTokens = members.Select(m => new
                     {
-                        FirestoreToken = $"firestore-{m["Id"]}-{session[..8]}", TeamId = (int)m["TeamId"]!,
+                        FirestoreToken = firestoreTokens[m], TeamId = (int)m["TeamId"]!,
                         TeamNotificationId = Guid.TryParse((string?)d.Find("teams", "Id", (int)m["TeamId"]!)?["NotificationId"], out var g) ? g : Guid.Empty
                     })
                 });
@@ -101,12 +140,13 @@ static class Chat
             var teamId = (int?)body["TeamId"] ?? 0;
             if (Member(d, req, teamId) is not { } me) return Results.Unauthorized();
             if (string.IsNullOrWhiteSpace((string?)body["Message"])) return Results.BadRequest("The message is empty");
-            lock (d)
-                d.List("chatMessages").Add(new JsonObject
-                {
-                    ["MessageId"] = Guid.NewGuid().ToString(), ["Date"] = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ"),
-                    ["Message"] = (string?)body["Message"], ["TeamId"] = teamId, ["UserId"] = (int?)me["Id"]
-                });
+            var msg = new JsonObject
+            {
+                ["MessageId"] = Guid.NewGuid().ToString("N")[..20], ["Date"] = DateTime.UtcNow.ToString("o"),
+                ["Message"] = (string?)body["Message"], ["TeamId"] = teamId, ["UserId"] = (int?)me["Id"]
+            };
+            lock (d) d.List("chatMessages").Add(msg);
+            PublishMessage(msg);
             return Results.Ok();
         });
 
@@ -119,8 +159,12 @@ static class Chat
             lock (d)
             {
                 var reactions = msg["Reactions"] as JsonObject ?? (JsonObject)(msg["Reactions"] = new JsonObject());
-                reactions[((int?)me["Id"]).ToString()!] = (string?)body["Reaction"];
+                var id = ((int?)me["Id"]).ToString()!;
+                // The same reaction again takes it back, as the app shows it.
+                if ((string?)reactions[id] == (string?)body["Reaction"]) reactions.Remove(id); else reactions[id] = (string?)body["Reaction"];
+                msg["LastUpdatedDate"] = DateTime.UtcNow.ToString("o");
             }
+            PublishMessage(msg);
             return Results.Ok();
         });
 

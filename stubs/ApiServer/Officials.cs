@@ -188,7 +188,13 @@ static class Officials
         });
 
         v1.MapGet("/fixturereports/templates/{orgFormId:int}", (int orgFormId) =>
-            d.Find("fixtureReportTemplates", "OrgFormId", orgFormId) is { } t ? Results.Json(t["Sections"]?.DeepClone() ?? new JsonArray()) : Results.NotFound());
+        {
+            if (d.Find("fixtureReportTemplates", "OrgFormId", orgFormId) is not { } t) return Results.NotFound();
+            var sections = t["Sections"]?.DeepClone() as JsonArray ?? new JsonArray();
+            // Every question goes with its options, an empty list when it has none, as the form adapter reads them.
+            foreach (var q in sections.SelectMany(x => x?["Questions"] as JsonArray ?? new()).OfType<JsonObject>()) q["Options"] ??= new JsonArray();
+            return Results.Json(sections);
+        });
 
         // The reports a side owes for a game, each with the responses already sent for it.
         v1.MapGet("/fixtures/{id:int}/fixturereports", (int id, string? side) =>

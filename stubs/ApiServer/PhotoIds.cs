@@ -32,6 +32,9 @@ static class PhotoIds
             if (!Valid(card)) return Results.BadRequest("That registration has expired.");
             var answer = (JsonObject)card.DeepClone();
             answer.Remove("OrganisationId");
+            // The server sends the barcode as a base64 image (PhotoCard.BarCodeBase64); the stand-in has no image: its value's bytes.
+            answer["DateOfBirth"] = DateTime.Parse((string)card["DateOfBirth"]!, CultureInfo.InvariantCulture).ToString("dd MMM yyyy", CultureInfo.InvariantCulture);
+            answer["BarCode"] = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes((string?)card["BarCode"] ?? ""));
             return Results.Json(answer);
         }
         app.MapPost("/api/v1/mobile/photoid/search", Search);

@@ -59,6 +59,7 @@ namespace Sporty.Device
             DispatcherProvider.SetCurrent(Loop);
             Essentials.Install(dataDir, Loop);
             GarmeRen.AppSettings.ApiDomainUri = api;
+            Plugin.Firebase.Core.FirebaseBackend.Connect(api); // Firebase's service, which the server stand-in plays
 
             // As MainApplication.CreateMauiApp() does on Android; then the platform makes the app's window.
             var mauiApp = Sporty.Maui.MauiProgram.CreateMauiApp();

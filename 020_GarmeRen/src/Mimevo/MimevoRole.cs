@@ -12,6 +12,6 @@ namespace GarmeRen.Mimevo
         Driver = 1,
         Official = 2,
         Entrant = 4,
-        Competitor = 1 << 3, Inspector = 1 << 4, Marshal = 1 << 5, MimevoClubAdmin = 1 << 6, NonOfficial = 1 << 7, TechnicalStaff = 1 << 8, MimevoDriver = Driver
+        Competitor = 1 << 3, Inspector = 1 << 4, Marshal = 1 << 5, MimevoClubAdmin = Official, NonOfficial = 1 << 7, TechnicalStaff = 1 << 8, MimevoDriver = Driver
     }
 }

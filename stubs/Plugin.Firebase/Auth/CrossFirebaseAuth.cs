@@ -69,20 +69,25 @@ public static class CrossFirebaseAuth
         {
             lock (_gate)
             {
-                _users.RemoveAll(u => u.Uid == user.Uid);
+                // A user may hold several custom tokens, each good on its own (as Firebase's are); other details replace the user.
+                _users.RemoveAll(u => u.Uid == user.Uid && (user.CustomToken == null || u.CustomToken == user.CustomToken));
                 _users.Add(user);
             }
         }
 
-        public Task<IFirebaseUser> SignInWithCustomTokenAsync(string token)
+        public async Task<IFirebaseUser> SignInWithCustomTokenAsync(string token)
+        {
+            // A token just handed out by the server may not have reached the phone yet: ask Firebase first.
+            if (Find(token) == null)
+                await Plugin.Firebase.Core.FirebaseBackend.SyncAsync();
+            lock (_gate)
+                return _currentUser = Find(token) ?? throw new FirebaseAuthException("The custom token format is incorrect or the token is not known.");
+        }
+
+        private InMemoryUser Find(string token)
         {
             lock (_gate)
-            {
-                var user = _users.FirstOrDefault(u => u.CustomToken != null && u.CustomToken == token)
-                    ?? throw new FirebaseAuthException("The custom token format is incorrect or the token is not known.");
-                _currentUser = user;
-                return Task.FromResult<IFirebaseUser>(user);
-            }
+                return _users.FirstOrDefault(u => u.CustomToken != null && u.CustomToken == token);
         }
 
         public Task<IFirebaseUser> SignInWithEmailAndPasswordAsync(string email, string password)

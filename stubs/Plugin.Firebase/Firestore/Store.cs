@@ -45,6 +45,18 @@ internal static class Store
         return id;
     }
 
+    // A document written elsewhere (the server, through FirebaseBackend), kept under its own id.
+    public static void Put(string collection, string id, Dictionary<string, object> fields)
+    {
+        lock (Gate)
+        {
+            var documents = Documents(collection);
+            documents.RemoveAll(d => d.Id == id);
+            documents.Add(new StoredDocument(id, fields, ++_version));
+        }
+        Notify(collection);
+    }
+
     public static void Update(string collection, string id, Dictionary<string, object> changes)
     {
         lock (Gate)

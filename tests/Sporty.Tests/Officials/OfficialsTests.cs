@@ -1,28 +1,99 @@
+using System.Net.Http.Headers;
 using Xunit;
+using P = Sporty.Tests.Start.Phone;
 
 namespace Sporty.Tests.Officials;
 
 [Collection("Db")]
 public class OfficialsTests
 {
-    // From the home menu's login item: a wrong password is answered as the login model answers it; the right one lands on the games list.
+    // Riverside's home page, then its menu's login item ("Officials"): the login page, or the games list when a user is kept.
+    static string OfficialsItem()
+    {
+        var screen = P.Reset();
+        screen = P.Run($"type {P.No(screen, "entry")} riv", $"tap {P.No(screen, "button \">\"")}");
+        screen = P.Run($"tap {P.No(screen, "row")}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Officials\"")) - 3}");
+        return screen.Contains("(LoginSelectionPage") ? P.Run($"tap {P.No(screen, "button \"Log in\"")}") : screen;
+    }
+
+    static string LogIn(string screen, string password) =>
+        P.Run($"type {P.No(screen, "[Username]")} coach", $"type {P.No(screen, "[Password]")} {password}", $"tap {P.No(screen, "button \"Log in\"")}");
+
+    static string Games()
+    {
+        var screen = OfficialsItem();
+        if (screen.Contains("(LoginPage")) screen = LogIn(screen, "coach1");
+        // A login right after a logout can meet the app's own "database table is locked" (background sync still writing): log in again.
+        for (var i = 0; i < 5 && screen.Contains("Login Failed: database"); i++) { Thread.Sleep(500); screen = LogIn(P.Run("answer OK"), "coach1"); }
+        return screen.Contains("[dialog] : No upcoming games") ? P.Run("answer OK") : screen;
+    }
+
+    // The screen once it shows the text (pages load from the server after they open).
+    static string Until(string screen, string text)
+    {
+        for (var i = 0; i < 30 && !screen.Contains(text); i++) { Thread.Sleep(100); screen = P.Run("show"); }
+        return screen;
+    }
+
+    static void LogOut() => P.Run($"tap {P.No(P.Run("show"), "toolbar \"Menu\"")}", "answer Logout", "answer Logout");
+
+    // A wrong password is answered as the login model answers it; the right one lands on the games list with the coach's fixtures.
     [Fact]
     public void LoginWithAWrongThenTheRightPasswordShowsTheOfficialsGames()
     {
-        var screen = Start.Phone.Reset();
-        screen = Start.Phone.Run($"type {Start.Phone.No(screen, "entry")} riv", $"tap {Start.Phone.No(screen, "button \">\"")}");
-        screen = Start.Phone.Run($"tap {Start.Phone.No(screen, "row")}");
-        screen = Start.Phone.Run($"tap {int.Parse(Start.Phone.No(screen, "label \"Officials\"")) - 3}");
-        if (screen.Contains("(LoginSelectionPage")) screen = Start.Phone.Run($"tap {Start.Phone.No(screen, "button \"Log in\"")}");
+        var screen = OfficialsItem();
         Assert.Contains("(LoginPage", screen);
-
-        screen = Start.Phone.Run($"type {Start.Phone.No(screen, "[Username]")} coach", $"type {Start.Phone.No(screen, "[Password]")} wrong",
-            $"tap {Start.Phone.No(screen, "button \"Log in\"")}");
+        screen = LogIn(screen, "wrong");
         Assert.Contains("Login Failed: Please check your username / password", screen);
 
-        screen = Start.Phone.Run("answer OK", $"type {Start.Phone.No(screen, "[Password]")} coach1", $"tap {Start.Phone.No(screen, "button \"Log in\"")}");
+        screen = P.Run("answer OK");
+        screen = LogIn(screen, "coach1");
         Assert.Contains("(GamesPage", screen);
         Assert.Contains("label \"Hillside Firsts\"", screen);
         Assert.Contains("label \"Riverside Rovers Seniors\"", screen);
+        P.Run("answer OK");
+        LogOut();
+    }
+
+    // Open the selected fixture's team builder, pick both players and submit the team sheet: the server names who sent it.
+    [Fact]
+    public void OpenAFixtureAndSubmitItsTeamSheet()
+    {
+        var screen = P.Run($"tap {P.No(Games(), "button \"Select Team For Game\"")}");
+        Assert.Contains("(TeamBuilderPage", screen);
+        screen = Until(screen, "Ben Back");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Alex Player\"")) - 1}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Ben Back\"")) - 1}");
+        Assert.Contains("2 Members Selected", screen);
+        screen = P.Run($"tap {P.No(screen, "button \"DONE\"")}");
+        Assert.Contains("(TeamSheetPage", screen);
+        screen = Until(P.Run($"tap {P.No(screen, "button \"Submit Team\"")}"), "Submitted By");
+        Assert.Contains("Submitted By: Chris Coach", screen);
+        LogOut();
+    }
+
+    // Enter a final score (2-1), confirm it: the score view shows it and the server keeps it as the final result.
+    [Fact]
+    public void ScoreAGameToItsFinalResultAndTheServerKeepsIt()
+    {
+        var screen = P.Run($"tap {P.No(Games(), "button \"Score Game\"")}");
+        if (screen.Contains("[dialog] Warning")) screen = P.Run("answer Score Game");
+        screen = P.Run($"tap {P.No(screen, "button \"Enter Final Score\"")}");
+        Assert.Contains("(ScoreGenericGamePage", screen);
+        var goal = int.Parse(P.No(screen, "label \"Goal\""));
+        screen = P.Run($"type {goal - 1} 2", $"type {goal + 1} 1", $"tap {P.No(screen, "button \"Submit Score\"")}");
+        screen = Until(P.Run($"tap {P.No(screen, "button \"SUBMIT FINAL SCORE\"")}"), "label \"V\"");
+        Assert.Contains("(ViewScorePage", screen);
+        Assert.Matches("label \"2\"\\n.*label \"V\"\\n.*label \"1\"", screen);
+
+        using var http = new HttpClient { BaseAddress = new Uri(P.Api) };
+        var token = http.PostAsync("api/v1/token", new FormUrlEncodedContent(new Dictionary<string, string> { ["grant_type"] = "password", ["username"] = "coach", ["password"] = "coach1" }))
+            .Result.Content.ReadAsStringAsync().Result.Split('"')[3];
+        http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
+        var home = http.GetStringAsync("api/v2/scoring/fixture/9002/side/Home/result").Result;
+        Assert.Contains("\"Final\":true", home);
+        Assert.Equal(2, home.Split("GameEventTypeId").Length - 1);
+        LogOut();
     }
 }

@@ -179,14 +179,14 @@ public class SettingsOrganisationPage : AdPage
 
         if (!(selectedItemChangedEventArgs.SelectedItem is OrganisationSetting org))
         {
-            await _dialogService.AlertAsync("The organisation data cannot be loaded.", "Oops", "OK");
+            await _dialogService.AlertAsync("Oops", "The organisation data cannot be loaded.", "OK");
             return;
         }
 
         // skip if already active
         if (org.IsActive)
         {
-            await _dialogService.AlertAsync("This organisation is already active.", "Oops", "OK");
+            await _dialogService.AlertAsync("Oops", "This organisation is already active.", "OK");
             return;
         }
 

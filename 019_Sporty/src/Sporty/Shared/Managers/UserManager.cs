@@ -228,7 +228,7 @@ namespace Sporty.Shared.Managers
                 }
             }
 
-            if (AppSettings.SingleOrganisationId == NamedOrg.Mimevo)
+            if (AppSettings.SingleOrganisationId == NamedOrg.Mimevo || Sporty.Shared.Dal.DbManager.Instance.ActiveOrganisationId == NamedOrg.Mimevo.Value) // the Mimevo app, or its organisation in this one
             {
                 try
                 {

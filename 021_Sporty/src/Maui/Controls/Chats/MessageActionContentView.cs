@@ -5,8 +5,8 @@ using Sporty.Maui.Views;
 namespace Sporty.Maui.Controls;
 
 /// <summary>
-/// Base of the chat message views (bound to a TeamChatMessage): a tap on the reactions is raised on the
-/// MessageActionStackLayout that lists the message.
+/// Base of the chat message views (bound to a TeamChatMessage): a tap on the reactions and a long press on the
+/// message are raised on the MessageActionStackLayout that lists the message.
 /// </summary>
 public class MessageActionContentView : ContentView
 {
@@ -22,6 +22,13 @@ public class MessageActionContentView : ContentView
             MessageId = message.Id,
             Reactions = message.Reactions
         });
+    }
+
+    // The message's long press (an Android handler, not in the repo, raised it): opens the quick reactions for it.
+    protected void Message_OnLongPressed(object sender, TappedEventArgs e)
+    {
+        if (BindingContext is TeamChatMessage message)
+            GetMessageActionStackLayout()?.OnItemLongPressed(new ItemLongPressedEventArgs { Id = message.Id, Y = e?.GetPosition(null)?.Y ?? 0 });
     }
 
     private MessageActionStackLayout GetMessageActionStackLayout()

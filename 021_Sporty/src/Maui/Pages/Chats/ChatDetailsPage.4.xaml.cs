@@ -32,7 +32,7 @@ public partial class ChatDetails : ContentPage
     /// <summary>
     /// Static, so every page instance shares this one list.
     /// </summary>
-    public static IReadOnlyList<string> QuickReactionEmojis { get; } = new[] { "ğŸ‘", "â¤ï¸", "ğŸ˜‚", "ğŸ˜®", "ğŸ˜¢", "ğŸ˜¡", "ğŸ‘", "ğŸ”¥" };
+    public static IReadOnlyList<string> QuickReactionEmojis { get; } = new[] { "👍", "❤️", "😂", "😮", "😢", "😡", "👏", "🔥" };
 
     /// <summary>
     /// A plain List raises no change notifications, so bound views won't see items added or removed

@@ -246,7 +246,6 @@ public class FixtureReportAnswerPageModel : SuccessPopupBaseModel
             })
             .ContinueWith(t =>
             {
-                
             }, TaskContinuationOptions.OnlyOnFaulted);    
     }
 

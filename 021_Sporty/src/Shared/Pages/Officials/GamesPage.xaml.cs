@@ -139,7 +139,7 @@ namespace Sporty.Shared.Pages.Officials
                 await _vm.SelectTeam();
             }
             catch (Exception exception)
-            {Console.Error.WriteLine("DBG "+exception);
+            {
                 _logger.LogError(exception, exception.Message);
             }
         }

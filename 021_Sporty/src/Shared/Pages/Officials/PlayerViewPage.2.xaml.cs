@@ -324,7 +324,7 @@ public partial class PlayerViewPage : ContentPage
                 VerticalTextAlignment = TextAlignment.Center,
                 Text = text
             };
-            label.SetValue(Label.FontSizeProperty, (double)FindStaticResource("NamedFontSizeMedium"));
+            label.SetValue(Label.FontSizeProperty, (double)(OnPlatform<double>)FindStaticResource("NamedFontSizeMedium"));
             label.SetValue(Label.TextColorProperty, FindStaticResource("TextLightDark"));
             return label;
         }
@@ -381,7 +381,7 @@ public partial class PlayerViewPage : ContentPage
             HorizontalOptions = LayoutOptions.End,
             VerticalTextAlignment = TextAlignment.Center
         };
-        additionalPositionLabel.SetValue(Label.FontSizeProperty, (double)FindStaticResource("NamedFontSizeMedium"));
+        additionalPositionLabel.SetValue(Label.FontSizeProperty, (double)(OnPlatform<double>)FindStaticResource("NamedFontSizeMedium"));
         additionalPositionLabel.SetValue(Label.TextColorProperty, FindStaticResource("TextLightDark"));
         additionalPositionLabel.SetBinding(Label.TextProperty, new Binding("AdditionalPosition1"));
         rugbyLeaguePositionStack.Children.Add(additionalPositionLabel);

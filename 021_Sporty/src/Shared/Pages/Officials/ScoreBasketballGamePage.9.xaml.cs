@@ -191,7 +191,7 @@ public partial class ScoreBasketballGamePage : ContentPage
 		});
 
 		var minuteLabel = new Label { Text = "38`" };
-		minuteLabel.SetValue(Label.FontSizeProperty, (double)FindStaticResource("FontSizeMicro"));
+		minuteLabel.SetValue(Label.FontSizeProperty, (double)(OnPlatform<double>)FindStaticResource("FontSizeMicro"));
 		minuteLabel.SetValue(Label.TextColorProperty, green);
 		minuteLabel.HorizontalTextAlignment = TextAlignment.Center;
 		minuteLabel.VerticalTextAlignment = TextAlignment.Center;

@@ -71,7 +71,7 @@ public partial class ScoreRugbyGamePage : ContentPage
 		var minuteLabel = new Label
 		{
 			Text = "38`",
-			FontSize = (double)FindResource("FontSizeMicro"),
+			FontSize = (double)(OnPlatform<double>)FindResource("FontSizeMicro"),
 			HorizontalTextAlignment = TextAlignment.Center,
 			VerticalTextAlignment = TextAlignment.Center
 		};

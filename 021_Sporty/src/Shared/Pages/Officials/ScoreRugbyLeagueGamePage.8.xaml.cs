@@ -91,7 +91,7 @@ public partial class ScoreRugbyLeagueGamePage : ContentPage
                 // This placeholder text is replaced by FormattedText below, which takes precedence
                 // over Text.
                 var minuteLabel = new Label { Text = "38`" };
-                minuteLabel.SetValue(Label.FontSizeProperty, (double)FindResource("FontSizeMicro"));
+                minuteLabel.SetValue(Label.FontSizeProperty, (double)(OnPlatform<double>)FindResource("FontSizeMicro"));
                 minuteLabel.SetValue(Label.TextColorProperty, FindResource("Green"));
                 minuteLabel.HorizontalTextAlignment = TextAlignment.Center;
                 minuteLabel.VerticalTextAlignment = TextAlignment.Center;

@@ -108,7 +108,7 @@ public partial class ScoreSetsGamePage : Microsoft.Maui.Controls.ContentPage
             var minuteLabel = new Label
             {
                 Text = "38`",
-                FontSize = (double)Resource("FontSizeMicro"),
+                FontSize = (double)(OnPlatform<double>)Resource("FontSizeMicro"),
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Center
             };

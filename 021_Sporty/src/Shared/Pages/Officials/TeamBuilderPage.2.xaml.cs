@@ -201,7 +201,7 @@ public partial class TeamBuilderPage : ContentPage
 
         var selectedCountLabel = new Label
         {
-            FontSize = (double)FindStaticResource("NamedFontSizeSmall"),
+            FontSize = (double)(OnPlatform<double>)FindStaticResource("NamedFontSizeSmall"),
             VerticalOptions = LayoutOptions.End,
             HorizontalOptions = LayoutOptions.CenterAndExpand,
             FontAttributes = FontAttributes.Bold
@@ -211,7 +211,7 @@ public partial class TeamBuilderPage : ContentPage
 
         var teamSizeLabel = new Label
         {
-            FontSize = (double)FindStaticResource("NamedFontSizeSmall"),
+            FontSize = (double)(OnPlatform<double>)FindStaticResource("NamedFontSizeSmall"),
             VerticalOptions = LayoutOptions.Start,
             HorizontalOptions = LayoutOptions.CenterAndExpand
         };
@@ -251,7 +251,7 @@ public partial class TeamBuilderPage : ContentPage
             Text = "No players",
             VerticalOptions = LayoutOptions.CenterAndExpand,
             HorizontalOptions = LayoutOptions.CenterAndExpand,
-            FontSize = (double)FindStaticResource("NamedFontSizeLarge")
+            FontSize = (double)(OnPlatform<double>)FindStaticResource("NamedFontSizeLarge")
         };
         noPlayersLabel.SetBinding(VisualElement.IsVisibleProperty, "HasNoPlayers");
         Grid.SetRow(noPlayersLabel, 1);

@@ -151,7 +151,7 @@ public partial class TeamSheetPage : ContentPage
           Text = "No players",
           VerticalOptions = LayoutOptions.CenterAndExpand,
           HorizontalOptions = LayoutOptions.CenterAndExpand,
-          FontSize = (double)AppResource("NamedFontSizeLarge"),
+          FontSize = (double)(OnPlatform<double>)AppResource("NamedFontSizeLarge"),
       };
       noPlayersLabel.SetBinding(VisualElement.IsVisibleProperty, "HasNoPlayers");
       grid.Add(noPlayersLabel, 0, 1);
@@ -167,7 +167,7 @@ public partial class TeamSheetPage : ContentPage
       {
           Margin = new Thickness(10, 0, 0, 0),
           HeightRequest = 50,
-          FontSize = (double)AppResource("FontSizeSmall"),
+          FontSize = (double)(OnPlatform<double>)AppResource("FontSizeSmall"),
           VerticalTextAlignment = TextAlignment.Center,
           VerticalOptions = LayoutOptions.CenterAndExpand,
           HorizontalOptions = LayoutOptions.CenterAndExpand,

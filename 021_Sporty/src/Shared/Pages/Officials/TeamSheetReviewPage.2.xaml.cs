@@ -212,7 +212,7 @@ public partial class TeamSheetReviewPage : ContentPage
             Text = "No players",
             VerticalOptions = LayoutOptions.CenterAndExpand,
             HorizontalOptions = LayoutOptions.CenterAndExpand,
-            FontSize = (double)FindResource("NamedFontSizeLarge")
+            FontSize = (double)(OnPlatform<double>)FindResource("NamedFontSizeLarge")
         };
         noPlayersLabel.SetBinding(VisualElement.IsVisibleProperty, "HasNoPlayers");
         Grid.SetRow(noPlayersLabel, 1);
@@ -233,7 +233,7 @@ public partial class TeamSheetReviewPage : ContentPage
         {
             Margin = new Thickness(10, 0, 0, 0),
             HeightRequest = 50,
-            FontSize = (double)FindResource("FontSizeSmall"),
+            FontSize = (double)(OnPlatform<double>)FindResource("FontSizeSmall"),
             VerticalTextAlignment = TextAlignment.Center,
             VerticalOptions = LayoutOptions.CenterAndExpand,
             HorizontalOptions = LayoutOptions.CenterAndExpand

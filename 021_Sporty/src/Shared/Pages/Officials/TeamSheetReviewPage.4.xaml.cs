@@ -153,7 +153,7 @@ namespace Sporty.Shared.Pages.Officials
             positionLabel.SetValue(Label.TextColorProperty, FindStaticResource("TextLight"));
             // The cast unboxes, so the resource must be stored as a double; an int or string
             // resource throws InvalidCastException here.
-            positionLabel.SetValue(Label.FontSizeProperty, (double)FindStaticResource("NamedFontSizeLarge"));
+            positionLabel.SetValue(Label.FontSizeProperty, (double)(OnPlatform<double>)FindStaticResource("NamedFontSizeLarge"));
             Grid.SetColumn(positionLabel, 0);
             var positionConverter = new DefaultTeamPositionConverter();
             // The converter needs the page's Fixture to turn Position into display text, so it is
@@ -221,7 +221,7 @@ namespace Sporty.Shared.Pages.Officials
                 TextColor = Colors.White
             };
             nameLabel.SetBinding(Label.TextProperty, new Binding("Name"));
-            nameLabel.SetValue(Label.FontSizeProperty, (double)FindStaticResource("NamedFontSizeSmall"));
+            nameLabel.SetValue(Label.FontSizeProperty, (double)(OnPlatform<double>)FindStaticResource("NamedFontSizeSmall"));
             details.Children.Add(nameLabel);
 
             var idRow = new StackLayout { Orientation = StackOrientation.Horizontal };
@@ -245,7 +245,7 @@ namespace Sporty.Shared.Pages.Officials
             idRow.Children.Add(rugbyIdLabel);
 
             var personIdLabel = new Label();
-            personIdLabel.SetValue(Label.FontSizeProperty, (double)FindStaticResource("FontSizeBody"));
+            personIdLabel.SetValue(Label.FontSizeProperty, (double)(OnPlatform<double>)FindStaticResource("FontSizeBody"));
             personIdLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.IsRugby",
                 converter: (IValueConverter)FindStaticResource("InverseBoolValueConverter"), source: page));
             personIdLabel.SetValue(Label.TextColorProperty, FindStaticResource("TextLightDark"));

@@ -231,7 +231,7 @@ public partial class ViewScoreInningsPage : ContentPage
             LineBreakMode = LineBreakMode.TailTruncation,
             TextColor = mainColour,
             FontAttributes = FontAttributes.Bold,
-            FontSize = (double)AppResource("FontSizeMedium")
+            FontSize = (double)(OnPlatform<double>)AppResource("FontSizeMedium")
         };
         homeOrgLabel.SetBinding(Label.TextProperty, "Fixture.HomeTeamOrgName");
         homeTeam.Children.Add(homeOrgLabel);
@@ -243,7 +243,7 @@ public partial class ViewScoreInningsPage : ContentPage
             VerticalTextAlignment = TextAlignment.Center,
             LineBreakMode = LineBreakMode.TailTruncation,
             TextColor = mainColour,
-            FontSize = (double)AppResource("FontSizeMedium")
+            FontSize = (double)(OnPlatform<double>)AppResource("FontSizeMedium")
         };
         homeTeamLabel.SetBinding(Label.TextProperty, "Fixture.HomeTeamName");
         homeTeam.Children.Add(homeTeamLabel);
@@ -270,7 +270,7 @@ public partial class ViewScoreInningsPage : ContentPage
             HorizontalTextAlignment = TextAlignment.Center,
             VerticalOptions = LayoutOptions.CenterAndExpand,
             Margin = new Thickness(8, 0, 8, 0),
-            FontSize = (double)AppResource("NamedFontSizeMedium"),
+            FontSize = (double)(OnPlatform<double>)AppResource("NamedFontSizeMedium"),
             Text = "V"
         };
         Grid.SetColumn(versusLabel, 1);
@@ -312,7 +312,7 @@ public partial class ViewScoreInningsPage : ContentPage
             LineBreakMode = LineBreakMode.TailTruncation,
             FontAttributes = FontAttributes.Bold,
             TextColor = mainColour,
-            FontSize = (double)AppResource("FontSizeMedium")
+            FontSize = (double)(OnPlatform<double>)AppResource("FontSizeMedium")
         };
         awayOrgLabel.SetBinding(Label.TextProperty, "Fixture.AwayTeamOrgName");
         awayTeam.Children.Add(awayOrgLabel);
@@ -323,7 +323,7 @@ public partial class ViewScoreInningsPage : ContentPage
             VerticalTextAlignment = TextAlignment.Center,
             LineBreakMode = LineBreakMode.TailTruncation,
             TextColor = mainColour,
-            FontSize = (double)AppResource("FontSizeMedium")
+            FontSize = (double)(OnPlatform<double>)AppResource("FontSizeMedium")
         };
         awayTeamLabel.SetBinding(Label.TextProperty, "Fixture.AwayTeamName");
         awayTeam.Children.Add(awayTeamLabel);
@@ -410,7 +410,7 @@ public partial class ViewScoreInningsPage : ContentPage
 
         var submittedLabel = new Label
         {
-            FontSize = (double)AppResource("FontSizeSmall"),
+            FontSize = (double)(OnPlatform<double>)AppResource("FontSizeSmall"),
             HorizontalTextAlignment = TextAlignment.Center,
             VerticalTextAlignment = TextAlignment.Center
         };

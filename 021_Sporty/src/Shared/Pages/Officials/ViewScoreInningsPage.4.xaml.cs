@@ -69,7 +69,7 @@ public partial class ViewScoreInningsPage : ContentPage
 		var homeLine1 = new Label
 		{
 			HorizontalTextAlignment = TextAlignment.End,
-			FontSize = (double)this.FindResource("FontSizeMedium"),
+			FontSize = (double)(OnPlatform<double>)this.FindResource("FontSizeMedium"),
 		};
 		homeLine1.SetBinding(Label.FormattedTextProperty, new Binding(
 			nameof(SoftballScoreItem.HomePoint),
@@ -79,7 +79,7 @@ public partial class ViewScoreInningsPage : ContentPage
 
 		var homeLine2 = new Label
 		{
-			FontSize = (double)this.FindResource("FontSizeSmall"),
+			FontSize = (double)(OnPlatform<double>)this.FindResource("FontSizeSmall"),
 			HorizontalTextAlignment = TextAlignment.End,
 			LineBreakMode = LineBreakMode.WordWrap,
 		};
@@ -125,7 +125,7 @@ public partial class ViewScoreInningsPage : ContentPage
 		var minuteLabel = new Label
 		{
 			Padding = new Thickness(0),
-			FontSize = (double)this.FindResource("FontSizeMicro"),
+			FontSize = (double)(OnPlatform<double>)this.FindResource("FontSizeMicro"),
 			TextColor = Colors.White,
 			HorizontalTextAlignment = TextAlignment.Center,
 			VerticalTextAlignment = TextAlignment.Center,
@@ -166,7 +166,7 @@ public partial class ViewScoreInningsPage : ContentPage
 		var awayLine1 = new Label
 		{
 			HorizontalTextAlignment = TextAlignment.Start,
-			FontSize = (double)this.FindResource("FontSizeMedium"),
+			FontSize = (double)(OnPlatform<double>)this.FindResource("FontSizeMedium"),
 		};
 		awayLine1.SetBinding(Label.FormattedTextProperty, new Binding(
 			nameof(SoftballScoreItem.AwayPoint),
@@ -176,7 +176,7 @@ public partial class ViewScoreInningsPage : ContentPage
 
 		var awayLine2 = new Label
 		{
-			FontSize = (double)this.FindResource("FontSizeSmall"),
+			FontSize = (double)(OnPlatform<double>)this.FindResource("FontSizeSmall"),
 			LineBreakMode = LineBreakMode.WordWrap,
 		};
 		awayLine2.SetBinding(Label.FormattedTextProperty, new Binding(

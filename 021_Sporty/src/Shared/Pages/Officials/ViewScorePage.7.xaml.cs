@@ -71,7 +71,7 @@ namespace Sporty.Shared.Pages.Officials
             // minute and the trailing apostrophe are shown.
             var minuteLabel = new Label { Text = "38`" };
             // The cast fails at row creation if FontSizeMicro is missing or is not a double.
-            minuteLabel.FontSize = (double)GetResource("FontSizeMicro");
+            minuteLabel.FontSize = (double)(OnPlatform<double>)GetResource("FontSizeMicro");
             minuteLabel.SetValue(Label.TextColorProperty, GetResource("Green"));
             minuteLabel.HorizontalTextAlignment = TextAlignment.Center;
             minuteLabel.VerticalTextAlignment = TextAlignment.Center;

@@ -7,7 +7,7 @@ public partial class IssueInfringementPage : ContentPage
 {
     private void OnDateSelected(object sender, DateChangedEventArgs e)
     {
-        var dayAfterRace = e.NewDate.AddDays(1);
+        var dayAfterRace = e.NewDate?.AddDays(1);
         // Validity date resets to the day after the race whenever the race date changes, e.g. race
         // 10 June gives 11 June.
         ValidUntilDatePicker.Date = dayAfterRace;

@@ -3,7 +3,6 @@ using DevExpress.Maui.Editors;
 using GarmeRen.PriteDex;
 using Sporty.Shared.ViewModels.PriteDex;
 using GardaRia.Controls;
-using ZXing.Aztec.Internal;
 
 namespace Sporty.Shared.Pages.PriteDex;
 

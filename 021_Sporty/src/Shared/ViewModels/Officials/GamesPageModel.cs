@@ -681,7 +681,6 @@ namespace Sporty.Shared.ViewModels.Officials
         public async Task SelectTeam()
         {
             if (SelectedFixture == null || IsCheckingTeamSheet) return;
-Console.Error.WriteLine($"DBG sel {SelectedFixture.IsTeamAdmin} {SelectedFixture.IsTeamScorer} {SelectedFixture.ScorerPermissions} {SelectedFixture.IsGameOverLocally} {SelectedFixture.ResultStatus}");
 
             // The && binds tighter than ||, so admins always pass. Scorers pass unless their
             // permission is exactly ScoreOnly. BtnSelectTeamTitle uses the same rule, so the

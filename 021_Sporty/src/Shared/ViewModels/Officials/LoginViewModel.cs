@@ -351,7 +351,7 @@ public class LoginViewModel : BasePageModel
 
 			await NavigationService.PushAsync(page);
 		}
-		else if (LoginTarget is LoginTarget.MimevoPriteDex or LoginTarget.MimevoLiveScore)
+		else if (LoginTarget is LoginTarget.MimevoPriteDex or LoginTarget.MimevoLiveScore or LoginTarget.Mimevo or LoginTarget.MimevoDriver or LoginTarget.AdminMimevo or LoginTarget.MIMEVOOfficials)
 		{
 			ContentPage page = _pageFactory.GetMimevoPage(LoginTarget);
 

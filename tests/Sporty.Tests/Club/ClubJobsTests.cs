@@ -1,0 +1,123 @@
+using Xunit;
+using P = Sporty.Tests.Start.Phone;
+
+namespace Sporty.Tests.Club;
+
+// The club jobs from Riverside Rovers FC's home page, each as a user would run it in the phone.
+[Collection("Db")]
+public class ClubJobsTests
+{
+    static string Home()
+    {
+        var s = P.Reset();
+        s = P.Run($"type {P.No(s, "entry")} riv", $"tap {P.No(s, "button \">\"")}");
+        return P.Run($"tap {int.Parse(P.No(s, "Riverside Rovers FC")) - 2}");
+    }
+
+    // A menu item is tapped on its tile, three lines above its name (image, icon, name).
+    static string Open(string home, string item) => P.Run($"tap {int.Parse(P.No(home, $"label \"{item}\"")) - 3}");
+
+    [Fact]
+    public void NewsOpensANewsItem()
+    {
+        var s = Open(Home(), "News");
+        Assert.Contains("Season opener on Saturday", s);
+        s = P.Run($"tap {int.Parse(P.No(s, "Season opener")) - 1}");
+        Assert.Contains("(NewsItemPage", s);
+        Assert.Contains("River Oval at 2pm", s);
+    }
+
+    [Fact]
+    public void NoticesShowTheSubscribedSites()
+    {
+        var s = Open(Home(), "Notices");
+        Assert.Contains("(AlertsPage", s);
+        Assert.Contains("Game on: the ground is open.", s);
+        Assert.DoesNotContain("U12 training cancelled", s);
+    }
+
+    [Fact]
+    public void GalleryOpensAFolderAndAnImage()
+    {
+        var s = Open(Home(), "Gallery");
+        s = P.Run($"tap {int.Parse(P.No(s, "Grand final")) - 2}");
+        Assert.Contains("(GalleryImagesListPage", s);
+        s = P.Run($"tap {P.No(s, "t1.png")}");
+        Assert.Contains("(CarouselImagePage", s);
+        Assert.Contains("f1.png", s);
+    }
+
+    [Fact]
+    public void ContactShowsTheDetailsAndTheMap()
+    {
+        var s = Open(Home(), "Contact");
+        Assert.Contains("secretary@riverside.example", s);
+        Microsoft.Maui.Controls.Maps.Map? map = null;
+        Sporty.Device.Phone.Loop.Run(() => map = ((Microsoft.Maui.Controls.Layout)((ContentPage)((NavigationPage)Sporty.Device.Phone.Window.Page!).CurrentPage).Content).Children.OfType<Microsoft.Maui.Controls.Maps.Map>().FirstOrDefault());
+        Assert.Equal("1 River Road, Riverside", map!.Pins[0].Address);
+        s = P.Run($"tap {int.Parse(P.No(s, "0200000001")) - 2}");
+        Assert.Contains("[opened] dial 0200000001", s);
+    }
+
+    [Fact]
+    public void RegistrationOpensTheForm()
+    {
+        var s = Open(Home(), "Registration");
+        s = P.Run($"tap {int.Parse(P.No(s, "Player registration")) - 2}");
+        Assert.Contains("(WebPageWithAd", s);
+        Assert.Contains("web http://127.0.0.1:5080/forms/1", s);
+    }
+
+    [Fact]
+    public void SettingsAddsAnOrganisationAndSwitchesBack()
+    {
+        var s = P.Run($"tap {P.No(Home(), "(tappable)")}");
+        Assert.Contains("(SettingsOrganisationPage", s);
+        s = P.Run($"tap {P.No(s, "toolbar")}");
+        s = P.Run($"type {P.No(s, "entry")} hill");
+        s = P.Run($"tap {P.No(s, "button \">\"")}");
+        s = P.Run($"tap {int.Parse(P.No(s, "Hillside Hockey Club")) - 2}");
+        Assert.Contains("label \"Contact\"", s);
+        s = P.Run($"tap {P.No(s, "(tappable)")}");
+        Assert.Contains("(SettingsOrganisationPage", s);
+        s = P.Run($"tap {int.Parse(P.No(s, "Riverside Rovers FC")) - 1}");
+        Assert.Contains("label \"Registration\"", s);
+    }
+
+    // A single-organisation build opens SettingsPage, where the language is chosen (and set back).
+    [Fact]
+    public void SettingsChangesTheLanguage()
+    {
+        var home = Home();
+        GarmeRen.AppSettings.SingleOrganisationId = "101";
+        try
+        {
+            var s = P.Run($"tap {P.No(home, "(tappable)")}");
+            Assert.Contains("(SettingsPage", s);
+            s = P.Run($"pick {P.No(s, "picker")} Français");
+            Assert.Contains("label \"Registration\"", s);
+            s = P.Run($"tap {P.No(s, "(tappable)")}");
+            Assert.Contains("label \"Français\"", s);
+            P.Run($"pick {P.No(s, "picker")} English");
+        }
+        finally { GarmeRen.AppSettings.SingleOrganisationId = ""; }
+    }
+
+    [Fact]
+    public void PhotoIdFindsTheCard()
+    {
+        var s = Open(Home(), "Photo ID");
+        s = P.Run($"type {P.No(s, "entry [First")} Alex", $"type {P.No(s, "entry [Last")} Player", $"type {P.No(s, "entry [Date")} 04/05/2012", $"tap {P.No(s, "button \"Search\"")}");
+        Assert.Contains("(PhotoCardPage", s);
+        Assert.Contains("Date of Birth: 04 May 2012", s);
+        Assert.Contains("SP5001", s);
+    }
+
+    [Fact]
+    public void ShareAndAUrlItemOpenOutsideTheApp()
+    {
+        var home = Home();
+        Assert.Contains("[opened] share  Download the Riverside Rovers FC App", Open(home, "Share"));
+        Assert.Contains("[opened] launch https://shop.riverside.example/", Open(home, "Club Shop"));
+    }
+}
