@@ -75,8 +75,9 @@ public sealed class Screen(Window window)
         if (am.GetType().GetProperty("Subscription", Any)!.GetValue(am) != null) return;
         var subType = typeof(Window).Assembly.GetType("Microsoft.Maui.Controls.Platform.DelegateAlertSubscription")!;
         var iface = typeof(Window).Assembly.GetType("Microsoft.Maui.Controls.Platform.IAlertManagerSubscription")!;
+        // A page's busy state (OnPageBusy) has nothing to show here: a subscription that does nothing takes it.
         var fallback = System.Linq.Expressions.Expression.Lambda(typeof(Func<>).MakeGenericType(iface),
-            System.Linq.Expressions.Expression.Constant(null, iface)).Compile();
+            System.Linq.Expressions.Expression.Constant(System.Reflection.DispatchProxy.Create(iface, typeof(Quiet)), iface)).Compile();
         Func<Page, AlertArguments, Task<bool>> alert = (_, a) =>
         {
             Add($"[alert] {a.Title}: {a.Message}", new[] { a.Accept, a.Cancel }.Where(c => c != null).ToArray()!,
@@ -469,4 +470,10 @@ sealed class ReferenceEqualityComparer2 : IEqualityComparer<(object, object)>
         ReferenceEquals(a.Item1, b.Item1) && (ReferenceEquals(a.Item2, b.Item2) || a.Item2 != null && ByValue(a.Item2) && a.Item2.Equals(b.Item2));
     public int GetHashCode((object, object) x) => HashCode.Combine(System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(x.Item1),
         x.Item2 == null ? 0 : ByValue(x.Item2) ? x.Item2.GetHashCode() : System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(x.Item2));
+}
+
+// Takes the platform's calls that the phone stand-in shows nothing for.
+public class Quiet : System.Reflection.DispatchProxy
+{
+    protected override object? Invoke(System.Reflection.MethodInfo? method, object?[]? args) => null;
 }
