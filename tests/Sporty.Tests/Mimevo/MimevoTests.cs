@@ -45,7 +45,7 @@ public class MimevoTests
     public void OfficialSignsTheDriverInToAMeet()
     {
         var screen = Until(LogIn("Officials", "mofficial"), "(LocateLicencePage");
-        screen = P.Run($"tap {int.Parse(P.No(screen, "No Event")) - 1}");
+        screen = P.Run($"tap {System.Text.RegularExpressions.Regex.Match(Until(screen, "DOWNLOAD"), @"^(\d+)\. tappable$", System.Text.RegularExpressions.RegexOptions.Multiline).Groups[1].Value}");
         screen = P.Run($"tap {P.No(screen, "Riverside Raceway Club Day")}");
         screen = P.Run($"tap {int.Parse(P.No(screen, "label \"SEARCH\"")) - 2}");
         screen = P.Run($"type {P.No(screen, "[Search for licence]")} 1001X", $"tap {P.No(screen, "button \"SEARCH\"")}");

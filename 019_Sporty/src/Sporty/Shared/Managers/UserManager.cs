@@ -186,7 +186,7 @@ namespace Sporty.Shared.Managers
 
             // Only one of the three organisation blocks can run, since each compares the same
             // SingleOrganisationId.
-            if (AppSettings.SingleOrganisationId == NamedOrg.Speedway)
+            if (AppSettings.SingleOrganisationId == NamedOrg.Speedway || Sporty.Shared.Dal.DbManager.Instance.ActiveOrganisationId == NamedOrg.Speedway.Value)
             {
                 try
                 {
@@ -207,7 +207,7 @@ namespace Sporty.Shared.Managers
                 }
             }
 
-            if (AppSettings.SingleOrganisationId == NamedOrg.Ksnz)
+            if (AppSettings.SingleOrganisationId == NamedOrg.Ksnz || Sporty.Shared.Dal.DbManager.Instance.ActiveOrganisationId == NamedOrg.Ksnz.Value)
             {
                 try
                 {

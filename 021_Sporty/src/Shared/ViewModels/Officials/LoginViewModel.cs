@@ -339,13 +339,13 @@ public class LoginViewModel : BasePageModel
 
 		await _pushService.SubscribeAsync(user.UserIdTopic);
 
-		if (LoginTarget is LoginTarget.Speedway or LoginTarget.Wall)
+		if (LoginTarget is LoginTarget.Speedway or LoginTarget.Wall or LoginTarget.AdminSpeedway or LoginTarget.SpeedwayDriver)
 		{
 			ContentPage page = _pageFactory.GetSpeedwayPage(LoginTarget);
 
 			await NavigationService.PushAsync(page);
 		}
-		else if (LoginTarget is LoginTarget.PriteDex or LoginTarget.MiniKart)
+		else if (LoginTarget is LoginTarget.PriteDex or LoginTarget.MiniKart or LoginTarget.AdminPriteDex or LoginTarget.PriteDexDriver)
 		{
 			ContentPage page = _pageFactory.GetPriteDexPage(LoginTarget);
 
