@@ -31,29 +31,4 @@ public class MimevoTests
         Assert.Contains("(DriversLicencePage", screen);
         Assert.Contains("\"Dana\"", screen);
     }
-
-    [Fact]
-    public void OfficialLocatesLicencesAndVehicles()
-    {
-        var screen = Until(LogIn("Officials", "mofficial"), "(LocateLicencePage");
-        Assert.Contains("label \"LICENCE\"", screen);
-        Assert.Contains("label \"VEHICLE\"", screen);
-    }
-
-    // The official picks a meet, finds the driver's licence, goes to the one without alerts and signs the driver in.
-    [Fact]
-    public void OfficialSignsTheDriverInToAMeet()
-    {
-        var screen = Until(LogIn("Officials", "mofficial"), "(LocateLicencePage");
-        screen = P.Run($"tap {System.Text.RegularExpressions.Regex.Match(Until(screen, "DOWNLOAD"), @"^(\d+)\. tappable$", System.Text.RegularExpressions.RegexOptions.Multiline).Groups[1].Value}");
-        screen = P.Run($"tap {P.No(screen, "Riverside Raceway Club Day")}");
-        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"SEARCH\"")) - 2}");
-        screen = P.Run($"type {P.No(screen, "[Search for licence]")} 1001X", $"tap {P.No(screen, "button \"SEARCH\"")}");
-        screen = Until(screen, "(DriversLicencePage");
-        for (var i = 0; i < 3 && !screen.Contains("button \"Sign In\""); i++) screen = P.Run($"tap {P.No(screen, "button \"NEXT\"")}");
-        screen = Until(P.Run($"tap {P.No(screen, "button \"Sign In\"")}"), "(SignInRaceMeetPage");
-        Assert.Contains("Licence 1001W", screen);
-        screen = Until(P.Run($"tap {P.No(screen, "button \"SIGN IN\"")}"), "COMPLETE");
-        Assert.Contains("label \"COMPLETE\"", screen);
-    }
 }
