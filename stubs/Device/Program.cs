@@ -6,13 +6,14 @@ using Sporty.Device;
 string Opt(string name, string dflt) { var i = Array.IndexOf(args, name); return i >= 0 && i + 1 < args.Length ? args[i + 1] : dflt; }
 if (args.Contains("--help"))
 {
-    Console.WriteLine("Sporty.Device [--api URL] [--data DIR] [--idle MS] [--max MS] [--quiet]\n" + Phone.Commands);
+    Console.WriteLine("Sporty.Device [--api URL] [--data DIR] [--idle MS] [--max MS] [--quiet] [--mark]\n" + Phone.Commands);
     return 0;
 }
 var data = Opt("--data", Path.Combine(Path.GetTempPath(), "sporty-device-" + Guid.NewGuid().ToString("N")[..8]));
 Phone.Idle = int.Parse(Opt("--idle", "400"));
 Phone.Max = int.Parse(Opt("--max", "8000"));
 var quiet = args.Contains("--quiet");
+var mark = args.Contains("--mark"); // a line after each answer, for a program that drives the device
 try
 {
     Phone.Start(Opt("--api", "http://127.0.0.1:5080/"), data);
@@ -23,6 +24,7 @@ catch (Exception e)
     return 1;
 }
 Console.Write(Phone.Screen.Render());
+if (mark) Console.WriteLine("[device] ready");
 while (Console.ReadLine() is { } line)
 {
     line = line.Trim();
@@ -32,6 +34,7 @@ while (Console.ReadLine() is { } line)
     var (message, screen) = Phone.Run(line);
     if (message != null) Console.WriteLine($"[device] {message}");
     if (!quiet || line == "show") Console.Write(screen);
+    if (mark) Console.WriteLine("[device] ready");
 }
 return 0;
 

@@ -7,33 +7,43 @@ using Xunit;
 
 namespace Sporty.Tests.Start;
 
-// One server stand-in and one phone for the test run: the app starts once per process, as on a phone.
-public sealed class Phone : IDisposable
+// The server stand-in for the test run, started once; it stops when the run's process exits.
+public static class Server
 {
-    private static readonly Process Server;
-    private static readonly IServiceLocator AppLocator;
     public static readonly string Api;
-    public static readonly string FirstScreen;
 
-    static Phone()
+    static Server()
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         Api = $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}/";
         listener.Stop();
         var dll = Path.Combine(AppContext.BaseDirectory, "server", "Sporty.ApiServer.dll");
-        Server = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls {Api.TrimEnd('/')} --quiet") { RedirectStandardOutput = true })!;
+        var server = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls {Api.TrimEnd('/')} --quiet") { RedirectStandardOutput = true })!;
+        AppDomain.CurrentDomain.ProcessExit += (_, _) => server.Kill();
         using var http = new HttpClient();
         for (var i = 0; i < 100 && !Up(http); i++) Thread.Sleep(100);
-        Sporty.Device.Phone.Start(Api, Directory.CreateTempSubdirectory("sporty-phone").FullName);
-        AppLocator = ServiceLocator.Current;
-        FirstScreen = Sporty.Device.Phone.Screen.Render();
     }
 
     private static bool Up(HttpClient http)
     {
         try { return http.GetAsync(Api + "api/v1/mobile/heartbeat").Result.IsSuccessStatusCode; }
         catch { return false; }
+    }
+}
+
+// One phone in the test process: the app starts once per process, as on a phone.
+public sealed class Phone
+{
+    private static readonly IServiceLocator AppLocator;
+    public static readonly string Api = Server.Api;
+    public static readonly string FirstScreen;
+
+    static Phone()
+    {
+        Sporty.Device.Phone.Start(Api, Directory.CreateTempSubdirectory("sporty-phone").FullName);
+        AppLocator = ServiceLocator.Current;
+        FirstScreen = Sporty.Device.Phone.Screen.Render();
     }
 
     // Runs device commands against the app's container; answers the screen after the last.
@@ -55,6 +65,4 @@ public sealed class Phone : IDisposable
     // The number the device gives the first element whose line holds the text.
     public static string No(string screen, string text) =>
         Regex.Match(screen, @"^\s*(\d+)\. [^\n]*" + Regex.Escape(text), RegexOptions.Multiline).Groups[1].Value;
-
-    public void Dispose() => Server.Kill();
 }
