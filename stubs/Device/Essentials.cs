@@ -35,6 +35,7 @@ public static class Essentials
         Set(typeof(Email), new Opener());
         Set(typeof(PhoneDialer), new Opener());
         Set(typeof(Share), new Opener());
+        DependencyService.RegisterSingleton<Microsoft.Maui.Controls.Internals.IFontNamedSizeService>(new NamedFontSizes());
         // MAUI's own version tracking, over the preferences above.
         var vt = typeof(VersionTracking).Assembly.GetType("Microsoft.Maui.ApplicationModel.VersionTrackingImplementation")!;
         Set(typeof(VersionTracking), Activator.CreateInstance(vt, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, [prefs, appInfo], null)!);
@@ -163,4 +164,41 @@ sealed class Opener : ILauncher, IBrowser, IEmail, IPhoneDialer, IShare
     public Task RequestAsync(ShareTextRequest r) => Rec($"share {r.Title} {r.Text} {r.Uri}".Trim());
     public Task RequestAsync(ShareFileRequest r) => Rec($"share file {r.File?.FullPath}");
     public Task RequestAsync(ShareMultipleFilesRequest r) => Rec($"share files {string.Join(",", r.Files?.Select(f => f.FullPath) ?? [])}");
+}
+
+// The window's platform part: only its MauiContext, whose services add the animation manager, so that
+// an element's animations (FadeTo, TranslateTo) run, ticked on the UI loop.
+sealed class WindowStandInHandler : Microsoft.Maui.Handlers.ElementHandler<IWindow, object>
+{
+    public WindowStandInHandler(IServiceProvider app, Loop loop) : base(new PropertyMapper<IWindow, WindowStandInHandler>())
+    {
+        var animations = new Microsoft.Maui.Animations.AnimationManager(new LoopTicker(loop));
+        SetMauiContext(new MauiContext(new Services(app, animations)));
+    }
+
+    protected override object CreatePlatformElement() => new();
+
+    sealed class Services(IServiceProvider app, Microsoft.Maui.Animations.IAnimationManager animations) : IServiceProvider
+    {
+        public object? GetService(Type t) => t == typeof(Microsoft.Maui.Animations.IAnimationManager) ? animations : app.GetService(t);
+    }
+}
+
+sealed class LoopTicker(Loop loop) : Microsoft.Maui.Animations.Ticker
+{
+    readonly LoopTimer _timer = new(loop) { Interval = TimeSpan.FromMilliseconds(16) };
+    public override bool IsRunning => _timer.IsRunning;
+    public override void Start() { _timer.Tick += OnTick; _timer.Start(); }
+    public override void Stop() { _timer.Tick -= OnTick; _timer.Stop(); }
+    void OnTick(object? s, EventArgs e) => Fire?.Invoke();
+}
+
+// Named font sizes (Device.GetNamedSize) in the phone's points.
+sealed class NamedFontSizes : Microsoft.Maui.Controls.Internals.IFontNamedSizeService
+{
+    public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+    {
+        NamedSize.Micro => 10, NamedSize.Small => 12, NamedSize.Medium => 16, NamedSize.Large => 20,
+        NamedSize.Caption => 12, NamedSize.Title => 24, NamedSize.Subtitle => 18, NamedSize.Header => 30, _ => 14
+    };
 }

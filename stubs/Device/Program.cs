@@ -68,6 +68,7 @@ namespace Sporty.Device
             var mauiApp = Sporty.Maui.MauiProgram.CreateMauiApp();
             var app = (Microsoft.Maui.Controls.Application)mauiApp.Services.GetRequiredService<IApplication>();
             Window = (Window)((IApplication)app).CreateWindow(new ActivationState(new MauiContext(mauiApp.Services)));
+            Window.Handler = new WindowStandInHandler(mauiApp.Services, Loop);
             Screen = new Screen(Window);
             ((IWindow)Window).Created();
             ((IWindow)Window).Activated();
