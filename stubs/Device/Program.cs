@@ -63,6 +63,7 @@ namespace Sporty.Device
             Essentials.Install(dataDir, Loop);
             GarmeRen.AppSettings.ApiDomainUri = api;
             Plugin.Firebase.Core.FirebaseBackend.Connect(api); // Firebase's service, which the server stand-in plays
+            GarmeRen.AppSettings.IsRegisteredForPush = true; // as MainActivity once Firebase messaging gives it a token
 
             // As MainApplication.CreateMauiApp() does on Android; then the platform makes the app's window.
             var mauiApp = Sporty.Maui.MauiProgram.CreateMauiApp();

@@ -36,6 +36,21 @@ public class ClubJobsTests
         Assert.DoesNotContain("U12 training cancelled", s);
     }
 
+    // Notice settings (on a phone of its own, as it changes the subscriptions): switching a team's site on adds its notices.
+    [Fact]
+    public void NoticeSettingsSubscribeToATeamsSite()
+    {
+        using var own = new Sporty.Tests.Start.OwnPhone();
+        var s = own.Run("show");
+        s = own.Run($"type {P.No(s, "entry")} riv", $"tap {P.No(s, "button \">\"")}");
+        s = own.Run($"tap {int.Parse(P.No(s, "Riverside Rovers FC")) - 2}");
+        s = own.Run($"tap {int.Parse(P.No(s, "label \"Notices\"")) - 3}");
+        s = own.Run($"tap {P.No(s, "toolbar \"Settings\"")}");
+        Assert.Contains("(NoticeSettingsPage", s);
+        s = own.Run($"tap {int.Parse(P.No(s, "U12 Under 12s")) + 1}", "back");
+        Assert.Contains("U12 training cancelled", s);
+    }
+
     [Fact]
     public void GalleryOpensAFolderAndAnImage()
     {
