@@ -30,7 +30,7 @@ static class Organisations
                 .Select(o => new { Id = (int)o["Id"]!, Name = (string?)o["Name"], LogoUrl = (string?)o["LogoUrl"] }));
         });
 
-        org.MapGet("/settings", (int organisationId) =>
+        org.MapGet("/settings", (HttpRequest r, int organisationId) =>
         {
             var o = d.Find("organisations", "Id", organisationId)!;
             var s = (Data.Copy(o["Settings"]) as JsonObject) ?? new JsonObject();
@@ -39,6 +39,9 @@ static class Organisations
             s["LogoUrl"] ??= (string?)o["LogoUrl"];
             if (s["MenuItems"] is JsonArray menu)
                 s["MenuItems"] = new JsonArray(menu.OfType<JsonObject>().OrderBy(m => (int?)m["OrderNumber"] ?? 0).Select(Data.Copy).ToArray());
+            // A menu link to this server ("switch server") names it as {server}: the address the app called.
+            foreach (var m in (s["MenuItems"] as JsonArray ?? []).OfType<JsonObject>())
+                m["Url"] = ((string?)m["Url"])?.Replace("{server}", $"{r.Scheme}://{r.Host}/");
             return Results.Json(s);
         });
 

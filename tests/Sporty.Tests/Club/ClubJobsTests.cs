@@ -128,6 +128,35 @@ public class ClubJobsTests
         Assert.Contains("SP5001", s);
     }
 
+    // Hillside's menu holds a website, its absentee form and a "switch server" link (to the server the app calls).
+    static string Hillside()
+    {
+        var s = P.Reset();
+        s = P.Run($"type {P.No(s, "entry")} hill", $"tap {P.No(s, "button \">\"")}");
+        return P.Run($"tap {int.Parse(P.No(s, "Hillside Hockey Club")) - 2}");
+    }
+
+    [Fact]
+    public void WebPageItemsOpenInTheApp()
+    {
+        var home = Hillside();
+        var s = Open(home, "Website");
+        Assert.Contains("Home (WebPageWithAd", s);
+        Assert.Contains("web https://hillside.example/", s);
+        P.Run("back");
+        Assert.Contains("web https://hillside.example/absentee", Open(home, "Absentee"));
+    }
+
+    [Fact]
+    public void SwitchServerSetsTheApiDomain()
+    {
+        var home = Hillside();
+        GarmeRen.AppSettings.ApiDomainUri = "http://unused.example/";
+        Open(home, "Switch server");
+        Assert.Equal(P.Api, GarmeRen.AppSettings.ApiDomainUri);
+        Assert.Contains("label \"Absentee\"", P.Run("show"));
+    }
+
     [Fact]
     public void ShareAndAUrlItemOpenOutsideTheApp()
     {
