@@ -22,4 +22,22 @@ public class ClubTests
         Assert.Contains("label \"News\"", screen);
         Assert.Contains("label \"Notices\"", screen);
     }
+
+    // The organisation picked is kept: the next start opens its home page.
+    [Fact]
+    public void TheNextStartOpensTheOrganisationPicked()
+    {
+        string data;
+        using (var first = new Start.OwnPhone())
+        {
+            var s = first.Run("show");
+            s = first.Run($"type {Start.Phone.No(s, "entry")} hill", $"tap {Start.Phone.No(s, "button \">\"")}");
+            first.Run($"tap {int.Parse(Start.Phone.No(s, "Hillside Hockey Club")) - 2}");
+            data = first.Data;
+        }
+        using var again = new Start.OwnPhone(data);
+        var home = again.Run("show");
+        Assert.Contains("(HomePage", home);
+        Assert.Contains("hillside.png", home);
+    }
 }

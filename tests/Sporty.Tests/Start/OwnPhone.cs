@@ -10,10 +10,13 @@ public sealed class OwnPhone : IDisposable
     private readonly Process device;
     public string Message { get; private set; } = "";
 
-    public OwnPhone()
+    public readonly string Data;
+
+    // A new phone, or one started again on the data that an earlier one kept.
+    public OwnPhone(string? data = null)
     {
         var dll = Path.Combine(AppContext.BaseDirectory, "Sporty.Device.dll");
-        var data = Directory.CreateTempSubdirectory("sporty-own").FullName;
+        Data = data ??= Directory.CreateTempSubdirectory("sporty-own").FullName;
         device = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --api {Server.Api} --data {data} --mark")
             { RedirectStandardInput = true, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 })!;
         Read();
