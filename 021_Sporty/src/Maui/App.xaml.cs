@@ -192,6 +192,7 @@ public partial class App
     {
         // supply current org
         var orgId = _organisationService.GetActiveOrganisationId();
+        _launchNotification = AppSettings.LaunchNotification;
         
         // A launch notification's organisation overrides the stored active one, but only in the
         // multi-club build; a custom app always stays on its single organisation.
