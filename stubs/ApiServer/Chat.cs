@@ -57,6 +57,10 @@ static class Chat
         Role = (int?)m["Role"] ?? 0, Permission = (int?)m["Permission"] ?? 0, IsSignedUp = (bool?)m["IsSignedUp"] ?? false, IsDisabled = (bool?)m["IsDisabled"] ?? false
     };
 
+    // A portal user who runs the team (the team is among the user's teams).
+    static bool Runs(Data d, HttpRequest req, JsonObject body) =>
+        Accounts.User(d, req)?["TeamIds"] is JsonArray teams && teams.Any(t => (int?)t == (int?)body["TeamId"]);
+
     static JsonObject? Target(Data d, JsonObject body) => d.Rows("chatMembers").FirstOrDefault(m =>
         (int?)m["TeamId"] == (int?)body["TeamId"] && ((int?)m["Id"])?.ToString() == body["OrgFormResponseId"]?.ToString());
 
@@ -168,10 +172,10 @@ static class Chat
             return Results.Ok();
         });
 
-        // A team admin (a signed-in portal user) can cut a member off chat, or give them a new sign-up code.
+        // A team admin (a signed-in portal user who runs the team) can cut a member off chat, or give them a new sign-up code.
         chat.MapPut("/admin/revoke", (HttpRequest req, JsonObject body) =>
         {
-            if (Accounts.User(d, req) == null) return Results.Unauthorized();
+            if (!Runs(d, req, body)) return Results.Unauthorized();
             if (Target(d, body) is not { } m) return Results.NotFound();
             lock (d) { m["IsDisabled"] = true; m.Remove("ChatToken"); }
             return Results.Ok();
@@ -179,7 +183,7 @@ static class Chat
 
         chat.MapPut("/admin/recreatetoken", (HttpRequest req, JsonObject body) =>
         {
-            if (Accounts.User(d, req) == null) return Results.Unauthorized();
+            if (!Runs(d, req, body)) return Results.Unauthorized();
             if (Target(d, body) is not { } m) return Results.Json("false");
             lock (d) { m["IsDisabled"] = false; m["IsSignedUp"] = false; m.Remove("ChatToken"); m["SignUpCode"] = Random.Shared.Next(100000, 999999).ToString(); }
             return Results.Json("true");
