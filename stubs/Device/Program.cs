@@ -6,7 +6,7 @@ using Sporty.Device;
 string Opt(string name, string dflt) { var i = Array.IndexOf(args, name); return i >= 0 && i + 1 < args.Length ? args[i + 1] : dflt; }
 if (args.Contains("--help"))
 {
-    Console.WriteLine("Sporty.Device [--api URL] [--data DIR] [--idle MS] [--max MS] [--quiet] [--mark]\n" + Phone.Commands);
+    Console.WriteLine("Sporty.Device [--api URL] [--data DIR] [--idle MS] [--max MS] [--quiet] [--mark] [--push KEY=VALUE&...]\n" + Phone.Commands);
     return 0;
 }
 var data = Opt("--data", Path.Combine(Path.GetTempPath(), "sporty-device-" + Guid.NewGuid().ToString("N")[..8]));
@@ -16,6 +16,8 @@ var quiet = args.Contains("--quiet");
 var mark = args.Contains("--mark"); // a line after each answer, for a program that drives the device
 try
 {
+    // Started from a tapped notification, as MainActivity is: its data (type, organisationId, teamId, message...).
+    if (Opt("--push", "") is { Length: > 0 } push) Phone.Launch(push);
     Phone.Start(Opt("--api", "http://127.0.0.1:5080/"), data);
 }
 catch (Exception e)
@@ -74,6 +76,22 @@ namespace Sporty.Device
             ((IWindow)Window).Created();
             ((IWindow)Window).Activated();
             Settle();
+        }
+
+        // As MainActivity.HandleNotificationLaunch: the notification's data, parsed as the app parses it, becomes the launch notification.
+        public static void Launch(string data)
+        {
+            var values = data.Split('&').Select(kv => kv.Split('=', 2)).ToDictionary(kv => kv[0], kv => Uri.UnescapeDataString(kv.ElementAtOrDefault(1) ?? ""));
+            if (new LaunchParser(values).ParseNotification() is not { } n) return;
+            GarmeRen.AppSettings.LaunchNotification = new GarmeRen.Models.PushNotifications.LaunchNotification
+            {
+                Type = n.Type, OrganisationId = int.Parse(n.OrganisationId), TeamId = int.Parse(n.TeamId), Notice = n.RichMessage
+            };
+        }
+
+        sealed class LaunchParser(Dictionary<string, string> values) : Sporty.Maui.Utils.PushNotification.PushNotificationParser
+        {
+            public override string GetValueOrDefault(string key, string defaultValue = null!) => values.GetValueOrDefault(key, defaultValue);
         }
 
         // Runs the app's work until it is idle, handing on dialogs and Appearing as the platform would.

@@ -182,6 +182,14 @@ public sealed class Screen(Window window)
         _out.Append(new string(' ', indent * 2)).Append(_items.Count).Append(". ").AppendLine(text);
     }
 
+    // An HTML page as a reader sees it: its body's text, without tags, styles and scripts.
+    static string Text(string? html)
+    {
+        var text = System.Text.RegularExpressions.Regex.Replace(html ?? "", @"(?s)<(head|style|script)\b.*?</\1>|<[^>]*>", " ");
+        text = System.Text.RegularExpressions.Regex.Replace(System.Net.WebUtility.HtmlDecode(text), @"\s+", " ").Trim();
+        return text.Length > 200 ? text[..200] + "..." : text;
+    }
+
     static string Q(string? s) => s == null ? "\"\"" : $"\"{s.ReplaceLineEndings(" ")}\"";
 
     void Walk(Element el, int indent)
@@ -204,7 +212,7 @@ public sealed class Screen(Window window)
             RadioButton r => $"radio {Q(r.Content?.ToString())} {(r.IsChecked ? "(o)" : "( )")}",
             Image i => $"image {Source(i.Source)}",
             ActivityIndicator a => a.IsRunning ? "busy..." : null,
-            WebView w => $"web {(w.Source is UrlWebViewSource u ? u.Url : w.Source is HtmlWebViewSource h ? Q(h.Html?.Length > 200 ? h.Html[..200] + "..." : h.Html) : "")}",
+            WebView w => $"web {(w.Source is UrlWebViewSource u ? u.Url : w.Source is HtmlWebViewSource h ? Q(Text(h.Html)) : "")}",
             ListView or ItemsView => $"list",
             _ => null
         };

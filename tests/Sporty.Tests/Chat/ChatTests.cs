@@ -46,6 +46,17 @@ public class ChatTests : IDisposable
         return "";
     }
 
+    // A chat notification tapped on a phone that has joined the chat opens that chat.
+    [Fact]
+    public void AChatNotificationOpensItsChat()
+    {
+        OpenChat();
+        P.Dispose();
+        using var again = new OwnPhone(P.Data, "--push \"type=chat&organisationId=101&teamId=201&message=Bring%20your%20boots\"");
+        var screen = again.Until(again.Run("show"), "Welcome to the U12 chat!");
+        Assert.Contains("Riverside Rovers U12 (ChatDetails", screen);
+    }
+
     [Fact]
     public void AWrongChatPinIsRefused()
     {

@@ -40,4 +40,23 @@ public class ClubTests
         Assert.Contains("(HomePage", home);
         Assert.Contains("hillside.png", home);
     }
+
+    // A notice notification tapped opens its organisation (not the one last open), with the notice on top.
+    [Fact]
+    public void ANoticeNotificationOpensItsOrganisationAndTheNotice()
+    {
+        string data;
+        using (var first = new Start.OwnPhone())
+        {
+            var s = first.Run("show");
+            s = first.Run($"type {Start.Phone.No(s, "entry")} riv", $"tap {Start.Phone.No(s, "button \">\"")}");
+            first.Run($"tap {int.Parse(Start.Phone.No(s, "Riverside Rovers FC")) - 2}");
+            data = first.Data;
+        }
+        using var again = new Start.OwnPhone(data, "--push \"type=notice&organisationId=102&message=Pitch%20closed%20today\"");
+        var screen = again.Run("show");
+        Assert.Contains("Alerts (WebPageWithAd", screen);
+        Assert.Contains("web \"Pitch closed today\"", screen);
+        Assert.Contains("hillside.png", again.Run("back"));
+    }
 }

@@ -12,12 +12,12 @@ public sealed class OwnPhone : IDisposable
 
     public readonly string Data;
 
-    // A new phone, or one started again on the data that an earlier one kept.
-    public OwnPhone(string? data = null)
+    // A new phone, or one started again on the data that an earlier one kept (with the device's options, such as --push).
+    public OwnPhone(string? data = null, string options = "")
     {
         var dll = Path.Combine(AppContext.BaseDirectory, "Sporty.Device.dll");
         Data = data ??= Directory.CreateTempSubdirectory("sporty-own").FullName;
-        device = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --api {Server.Api} --data {data} --mark")
+        device = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --api {Server.Api} --data {data} --mark {options}")
             { RedirectStandardInput = true, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 })!;
         Read();
     }
@@ -58,6 +58,7 @@ public sealed class OwnPhone : IDisposable
 
     public void Dispose()
     {
+        if (device.HasExited) return;
         device.StandardInput.WriteLine("quit");
         if (!device.WaitForExit(5000)) device.Kill();
     }
