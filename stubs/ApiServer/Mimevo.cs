@@ -77,9 +77,11 @@ static class Mimevo
             ["Id"] = l["Id"]?.DeepClone(), ["FirstName"] = l["FirstName"]?.DeepClone(), ["LastName"] = l["LastName"]?.DeepClone(), ["LicenceNumber"] = l["LicenceNumber"]?.DeepClone(),
             ["DateOfBirth"] = l["DateOfBirth"]?.DeepClone(), ["PhotoUrl"] = l["Image"]?.DeepClone(), ["OrganisationFormResponseIds"] = new JsonArray(I(l["OrgFormResponseId"]))
         };
-        // Licence numbers may be typed with their type letter (1001X driver, 2001Y official).
+        // Licence numbers may be typed with their type letter (1001X driver, 2001Y official); "Last,First" (the sign-in list's search)
+        // names a person: each part is the first or the last name.
         bool Find(JsonObject l, string? s) => Match(l, s, "LicenceNumber", "Id") || (s?.Trim().ToUpperInvariant() is [.. var n, var x] && n.Length > 0
-            && (x, (string?)l["LicenceType"]) is ('X', "Driver") or ('Y', "Official") or ('W', "Entrant") && (string?)l["LicenceNumber"] == n);
+            && (x, (string?)l["LicenceType"]) is ('X', "Driver") or ('Y', "Official") or ('W', "Entrant") && (string?)l["LicenceNumber"] == n)
+            || (s?.Contains(',') == true && s.Split(',').All(p => p.Trim().Equals((string?)l["FirstName"], StringComparison.OrdinalIgnoreCase) || p.Trim().Equals((string?)l["LastName"], StringComparison.OrdinalIgnoreCase)));
         JsonObject VehicleView(JsonObject v, int eventId)
         {
             var o = (JsonObject)v.DeepClone();

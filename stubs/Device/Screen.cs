@@ -166,6 +166,7 @@ public sealed class Screen(Window window)
         }
 
         var page = Top;
+        HookPickers(page);
         var depth = (window.Navigation.ModalStack.Count > 0 ? "modal, " : "") +
                     (page.Parent is NavigationPage np ? $"stack {np.Navigation.NavigationStack.Count}" : "");
         _out.AppendLine($"== {page.Title ?? page.GetType().Name} ({page.GetType().Name}{(depth.Length > 0 ? ", " + depth.TrimEnd(',', ' ') : "")}){(page.IsBusy ? " busy" : "")} ==");
@@ -231,6 +232,20 @@ public sealed class Screen(Window window)
         }
     }
 
+    // As the platform does: Focus() on a picker, shown or hidden, opens its list as a dialog; the answer selects that item.
+    readonly HashSet<Picker> _hooked = new();
+    void HookPickers(Element el)
+    {
+        if (el is Picker p && _hooked.Add(p))
+            p.FocusChangeRequested += (_, a) =>
+            {
+                if (!a.Focus) return;
+                a.Result = true;
+                Add($"[picker] {p.Title}", PickerItems(p).ToArray(), x => { if (x != null) p.SelectedIndex = PickerItems(p).IndexOf(x); }, false);
+            };
+        foreach (var child in ((IVisualTreeElement)el).GetVisualChildren().OfType<Element>().ToList()) HookPickers(child);
+    }
+
     static string Source(ImageSource? s) => s switch
     {
         FileImageSource f => f.File,
@@ -248,7 +263,9 @@ public sealed class Screen(Window window)
     {
         var probe = new Label { BindingContext = o };
         probe.SetBinding(Label.TextProperty, p.ItemDisplayBinding);
-        return probe.Text ?? "";
+        var text = probe.Text ?? "";
+        probe.RemoveBinding(Label.TextProperty); // the picker's one binding serves the next item too
+        return text;
     }
 
     void ListRows(ListView lv, int indent)

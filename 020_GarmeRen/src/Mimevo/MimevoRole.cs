@@ -12,6 +12,8 @@ namespace GarmeRen.Mimevo
         Driver = 1,
         Official = 2,
         Entrant = 4,
-        Competitor = 1 << 3, Inspector = 1 << 4, Marshal = 1 << 5, MimevoClubAdmin = Official, NonOfficial = 1 << 7, TechnicalStaff = 1 << 8, MimevoDriver = Driver
+        // The official who locates licences (PageFactory's MimevoClubAdmin) is the role the licence, vehicle, damage, observation
+        // and issue pages check under these names: one value, so the official reaches what they offer.
+        Competitor = 1 << 3, Inspector = Official, Marshal = Official, MimevoClubAdmin = Official, NonOfficial = Official, TechnicalStaff = Official, MimevoDriver = Driver
     }
 }

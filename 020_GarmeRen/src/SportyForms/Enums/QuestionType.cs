@@ -86,6 +86,10 @@ namespace GarmeRen.SportyForms.Enums
         MimevoDriver = 170,
         MimevoEngineSeal = 171,
         MimevoTrack = 143,
-        CheckBox, DocumentName, DropDown, Grid, Integer, Licences, ListButton, Mimevo, MultipleChoice, MultipleLineText, OnboardCameras, PassPortAddress, SingleSelect, StaticInformation, Text, Vehicle
+        DropDown = 146, Grid, Integer, Licences, ListButton, OnboardCameras = 154, PassPortAddress, Text = 158, Vehicle,
+        // Other names the renderers and adapters give the types above (the older app's renderers use the first names):
+        // a single-select list is a dropdown; the breach picker is a single-line text question mapped to BreachType.
+        CheckBox = Checkbox, DocumentName = Document, Mimevo = SingleLineText, MultipleChoice = MultiChoice, MultipleLineText = MultiLineText,
+        SingleSelect = DropDown, StaticInformation = AddText
     }
 }

@@ -399,8 +399,11 @@ public class DriversLicencePageModel : MimevoBasePageModel
                     if (CurrentUser.RegistrationRole.HasFlag(GarmeRen.Enums.RegistrationRole.ClerkOfCourse))
                     {
                         options.Add("Decision Report");
+                        options.Add("Add Check Result");
                         options.Add("Report Injury");
                         options.Add("View Observations");
+                        options.Add("Protest");
+                        options.Add("Log Inquiry");
                         options.Add("View History");
                     }
                 }
