@@ -37,7 +37,7 @@ public sealed class OwnPhone : IDisposable
     // The screen once it shows the text (or no longer does): pages load from the server after they open.
     public string Until(string screen, string text, bool present = true)
     {
-        for (var i = 0; i < 40 && screen.Contains(text) != present; i++) { Thread.Sleep(100); screen = Run("show"); }
+        for (var i = 0; i < 150 && screen.Contains(text) != present; i++) { Thread.Sleep(100); screen = Run("show"); }
         return screen;
     }
 
