@@ -162,6 +162,7 @@ static class Motorsport
             v["HasPreventionAlert"] = Arr(v["Issues"]).Any(i => (bool?)i?["IsPrevention"] == true);
             var classes = Classes(l);
             if (speedway) { v["PrimaryClass"] = classes.FirstOrDefault()?.DeepClone(); v["AdditionalClasses"] = classes.Skip(1).ToArr(); }
+            else v["CompetitionClass"] = classes.ToArr();
             return Results.Json(v);
         });
         api.MapGet("/licences/{id:int}/available-classes", (int id) => Licence(id) is not { } l ? Results.NotFound()

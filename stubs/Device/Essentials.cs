@@ -1,4 +1,4 @@
-// Stand-ins for the phone's MAUI Essentials (Preferences, SecureStorage, FileSystem, device/app info, launchers) that throw on plain net10.0.
+// Stand-ins for the phone's MAUI Essentials (Preferences, SecureStorage, FileSystem, device/app info, launchers, camera) that throw on plain net10.0.
 using System.Globalization;
 using System.Reflection;
 using System.Text.Json;
@@ -35,6 +35,7 @@ public static class Essentials
         Set(typeof(Email), new Opener());
         Set(typeof(PhoneDialer), new Opener());
         Set(typeof(Share), new Opener());
+        Set(typeof(Microsoft.Maui.Media.MediaPicker), new CameraStandIn(dataDir));
         DependencyService.RegisterSingleton<Microsoft.Maui.Controls.Internals.IFontNamedSizeService>(new NamedFontSizes());
         // MAUI's own version tracking, over the preferences above.
         var vt = typeof(VersionTracking).Assembly.GetType("Microsoft.Maui.ApplicationModel.VersionTrackingImplementation")!;
@@ -201,4 +202,25 @@ sealed class NamedFontSizes : Microsoft.Maui.Controls.Internals.IFontNamedSizeSe
         NamedSize.Micro => 10, NamedSize.Small => 12, NamedSize.Medium => 16, NamedSize.Large => 20,
         NamedSize.Caption => 12, NamedSize.Title => 24, NamedSize.Subtitle => 18, NamedSize.Header => 30, _ => 14
     };
+}
+
+// The phone's camera and gallery: a photo taken or picked is a small picture written under --data (named in [opened]).
+sealed class CameraStandIn(string dataDir) : Microsoft.Maui.Media.IMediaPicker
+{
+    static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==");
+    int _n;
+    public bool IsCaptureSupported => true;
+    Task<FileResult?> Photo(string source)
+    {
+        var path = Path.Combine(Directory.CreateDirectory(Path.Combine(dataDir, "DCIM")).FullName, $"photo-{++_n}.png");
+        File.WriteAllBytes(path, Png);
+        Essentials.Opened.Add($"{source}: {Path.GetFileName(path)}");
+        return Task.FromResult<FileResult?>(new FileResult(path, "image/png"));
+    }
+    public Task<FileResult?> CapturePhotoAsync(Microsoft.Maui.Media.MediaPickerOptions? options = null) => Photo("camera");
+    public Task<FileResult?> PickPhotoAsync(Microsoft.Maui.Media.MediaPickerOptions? options = null) => Photo("gallery");
+    public async Task<List<FileResult>> PickPhotosAsync(Microsoft.Maui.Media.MediaPickerOptions? options = null) => [(await Photo("gallery"))!];
+    public Task<FileResult?> PickVideoAsync(Microsoft.Maui.Media.MediaPickerOptions? options = null) => Task.FromResult<FileResult?>(null);
+    public Task<List<FileResult>> PickVideosAsync(Microsoft.Maui.Media.MediaPickerOptions? options = null) => Task.FromResult(new List<FileResult>());
+    public Task<FileResult?> CaptureVideoAsync(Microsoft.Maui.Media.MediaPickerOptions? options = null) => Task.FromResult<FileResult?>(null);
 }

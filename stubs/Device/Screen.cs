@@ -99,6 +99,20 @@ public sealed class Screen(Window window)
         am.GetType().GetField("_subscription", Any)!.SetValue(am, sub);
     }
 
+    // A picker given focus by the app's code (even a hidden one) opens its list as the phone's picker dialog does; `back` cancels it.
+    readonly HashSet<Picker> _hookedPickers = new();
+    void HookPickers(Element el)
+    {
+        if (el is Picker p && _hookedPickers.Add(p))
+            p.FocusChangeRequested += (_, a) =>
+            {
+                if (!a.Focus) return;
+                a.Result = true;
+                Add($"[picker] {p.Title}", PickerItems(p).ToArray(), x => { if (x != null) p.SelectedIndex = PickerItems(p).IndexOf(x); }, false);
+            };
+        foreach (var child in ((IVisualTreeElement)el).GetVisualChildren().OfType<Element>()) HookPickers(child);
+    }
+
     void Add(string text, string[] choices, Action<string?> answer, bool free, object? source = null) => _dialogs.Add(new(++_seq, text, choices, answer, free, source));
 
     // MAUI keeps the dialogs of a page with no handler until the platform is ready: hand them on now.
@@ -186,7 +200,8 @@ public sealed class Screen(Window window)
 
     void Walk(Element el, int indent)
     {
-        if (el is VisualElement { IsVisible: false }) return;
+        if (el is VisualElement { IsVisible: false }) { HookPickers(el); return; }
+        if (el is Picker) HookPickers(el);
         var tappable = el is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
         string? text = el switch
         {
@@ -247,7 +262,7 @@ public sealed class Screen(Window window)
     static string Display(Picker p, object o)
     {
         var probe = new Label { BindingContext = o };
-        probe.SetBinding(Label.TextProperty, p.ItemDisplayBinding);
+        probe.SetBinding(Label.TextProperty, p.ItemDisplayBinding is Binding b ? new Binding(b.Path, b.Mode, b.Converter, b.ConverterParameter, b.StringFormat) : p.ItemDisplayBinding); // a Binding applies once
         return probe.Text ?? "";
     }
 

@@ -8,5 +8,6 @@ public enum SignInStatus
     NotSignedIn,
 
     SignedIn,
-    RaceMeetAttended, RaceMeetNotAttended, SignedInAlready
+    // The names PriteDex's pages use for the same two states.
+    RaceMeetAttended = SignedIn, SignedInAlready = SignedIn, RaceMeetNotAttended = NotSignedIn
 }

@@ -12,5 +12,11 @@ public enum PriteDexRole
     Mentor,
     Steward,
     Referee,
-    Athlete, AuthorisedOfficial, ClubOfficial, Competitor, DriverOfficial, GeneralOfficial, Inactive, TechnicalOfficial, MENTOR = Mentor
+    Inactive,
+    // Other names the pages use for the same roles: a driver; the technical official (routed to licence lookup,
+    // signs drivers in, issues infringements, adds observations, hears protests); the general (club) official.
+    Athlete = Driver, Competitor = Driver,
+    AuthorisedOfficial = Official, DriverOfficial = Official, TechnicalOfficial = Official,
+    ClubOfficial = Steward, GeneralOfficial = Steward,
+    MENTOR = Mentor
 }

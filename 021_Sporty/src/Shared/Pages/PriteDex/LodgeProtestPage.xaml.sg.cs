@@ -14,8 +14,8 @@ namespace Sporty.Shared.Pages.PriteDex {
 
                 var checkButton = new Button();
                 // Inside the template the binding context is the question, so the command is taken
-                // from the element named "Page", whose context holds CheckClassCommand.
-                checkButton.SetBinding(Button.CommandProperty, new Binding("BindingContext.CheckClassCommand", source: FindByName("Page")));
+                // from the page ("Page", set in InitializeComponent: a page built in code has no name scope), whose context holds CheckClassCommand.
+                checkButton.SetBinding(Button.CommandProperty, new Binding("BindingContext.CheckClassCommand", source: Page));
                 // The question row itself is passed as the command parameter.
                 checkButton.SetBinding(Button.CommandParameterProperty, new Binding("."));
                 checkButton.Style = (Style)FindStaticResource("Checkbox");

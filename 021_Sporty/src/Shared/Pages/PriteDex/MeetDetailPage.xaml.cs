@@ -150,7 +150,7 @@ public partial class MeetDetailPage : ContentPage
 
         var signInLabel = new Label
         {
-            FontSize = (double)FindResource("NamedFontSizeSmall"),
+            FontSize = (OnPlatform<double>)FindResource("NamedFontSizeSmall"), // an OnPlatform resource: its value by its implicit conversion
             TextColor = Colors.Blue,
             FontAttributes = FontAttributes.Bold,
             TextDecorations = TextDecorations.Underline,
@@ -283,7 +283,7 @@ public partial class MeetDetailPage : ContentPage
     {
         var span = new Span
         {
-            FontSize = (double)FindResource("NamedFontSizeSmall"),
+            FontSize = (OnPlatform<double>)FindResource("NamedFontSizeSmall"), // an OnPlatform resource: its value by its implicit conversion
             Text = text,
         };
         span.SetValue(Span.TextColorProperty, FindResource("TextDark"));
@@ -297,7 +297,7 @@ public partial class MeetDetailPage : ContentPage
     {
         var span = new Span
         {
-            FontSize = (double)FindResource("NamedFontSizeLarge"),
+            FontSize = (OnPlatform<double>)FindResource("NamedFontSizeLarge"), // an OnPlatform resource: its value by its implicit conversion
             FontAttributes = FontAttributes.Bold,
         };
         span.SetBinding(Span.TextProperty, new Binding(path, stringFormat: stringFormat));

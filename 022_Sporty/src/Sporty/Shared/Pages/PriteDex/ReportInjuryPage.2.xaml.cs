@@ -1,5 +1,5 @@
 using FFImageLoading.Forms;
-using Xamarin.Forms;
+using Microsoft.Maui.Controls;
 
 namespace Sporty.Shared.Pages.PriteDex
 {

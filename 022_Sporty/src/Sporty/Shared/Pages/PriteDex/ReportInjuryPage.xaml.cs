@@ -1,19 +1,18 @@
 using System;
 using System.Threading.Tasks;
-using Xamarin.Essentials;
-using Xamarin.Forms;
-using Xamarin.Forms.PancakeView;
-using Xamarin.Forms.Xaml;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Devices;
 using Sporty.Shared.ViewModels.PriteDex;
 
 namespace Sporty.Shared.Pages.PriteDex
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
+    // XamlCompilation is on the piece in 021 (Shared/Pages/PriteDex/ReportInjuryPage.xaml.cs).
     public partial class ReportInjuryPage : ContentPage
     {
         public ReportInjuryPage()
         {
             InitializeComponent();
+            BindableLayout.SetItemTemplate(PhotosLayout, CreatePhotoItemTemplate());
         }
 
         protected override void OnAppearing()

@@ -16,6 +16,7 @@ namespace Sporty.Shared.Pages.PriteDex
         public SignInRaceMeetPage()
         {
             InitializeComponent();
+            BindableLayout.SetItemTemplate(ClassesLayout, CreateClassItemTemplate());
         }
 
         protected override void OnAppearing()
