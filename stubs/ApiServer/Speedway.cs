@@ -29,7 +29,9 @@ static class Speedway
             lock (d) v["OwnerLicenceIds"] = Arr(v["OwnerLicenceIds"]).Where(o => I(o) != id).ToArr();
             return Results.Ok();
         });
-        api.MapGet("/licences/{id:int}/vehicles-to-race", (int id, string? date) => Results.Json(d.Rows("speedwayVehicles").Where(v => Owns(v, id)).Select(v =>
+        // A licence races the vehicles it holds and those put into its scrutineering that day (a mid-event sign-in).
+        api.MapGet("/licences/{id:int}/vehicles-to-race", (int id, string? date) => Results.Json(d.Rows("speedwayVehicles")
+            .Where(v => Owns(v, id) || Scrutineering(I(v["AssetId"]), id, Day(JsonValue.Create(date))) != null).Select(v =>
         {
             var b = Basic(v);
             var s = Scrutineering(I(v["AssetId"]), id, Day(JsonValue.Create(date)));
@@ -58,7 +60,9 @@ static class Speedway
         api.MapPost("/vehicles/{assetId:int}/scrutineering", (int assetId, HttpRequest r, JsonObject body) =>
         {
             if (Vehicle(assetId) == null || d.Find("speedwayLicences", "Id", I(body["licenceId"])) == null) return Results.NotFound("No such licence or vehicle");
-            Keep(d, r, "speedwayScrutineering", null, new { AssetId = assetId, LicenceId = I(body["licenceId"]), Date = Now(), Passed = (bool?)null });
+            // A vehicle that passed today's scrutineering under another licence stays passed.
+            var passed = (bool?)d.Rows("speedwayScrutineering").LastOrDefault(s => I(s["AssetId"]) == assetId && Day(s["Date"]) == Day(null))?["Passed"];
+            Keep(d, r, "speedwayScrutineering", null, new { AssetId = assetId, LicenceId = I(body["licenceId"]), Date = Now(), Passed = passed });
             return Results.Ok();
         });
         api.MapPut("/vehicles/{assetId:int}/scrutineering/{id:int}", (int assetId, int id, JsonObject body) =>
@@ -80,6 +84,23 @@ static class Speedway
             if (d.Find("speedwayDamage", "Id", damageId) is not { } row || I(row["AssetId"]) != assetId) return Results.NotFound("No such damage");
             lock (d) foreach (var (k, v) in body) row[k] = k == "ReinspectionPhotos" ? $"{Arr(v).Count} photo(s)" : v?.DeepClone();
             return Results.Ok();
+        });
+
+        // The vehicle's log book: its kept CVIs, scrutineering checks and damage reports, each a dated line.
+        api.MapGet("/vehicles/{assetId:int}/logbook", (int assetId, HttpRequest r) =>
+        {
+            if (Vehicle(assetId) == null) return Results.NotFound($"No vehicle {assetId}");
+            JsonArray Lines(string list, Func<JsonObject, bool> of, string title) => d.Rows(list).Where(of).Select(x => (JsonNode)new JsonObject
+            {
+                ["Id"] = x["Id"]?.DeepClone(), ["Title"] = title, ["Date"] = Date(x["Date"] ?? x["Created"]), ["FormUrl"] = Url(r, list, x["Id"])
+            }).ToArr();
+            return Results.Json(new JsonObject
+            {
+                ["Cvi"] = Lines("speedwayFormResponses", f => I(f["AssetId"]) == assetId && (string?)f["Form"] == "cvi", "CVI"),
+                ["Damage"] = Lines("speedwayDamage", x => I(x["AssetId"]) == assetId, "Damage"),
+                ["Scrutineering"] = Lines("speedwayScrutineering", x => I(x["AssetId"]) == assetId, "Scrutineering"),
+                ["Impound"] = new JsonArray(), ["WeighIn"] = new JsonArray(), ["VinChange"] = new JsonArray(), ["RaceNumberChange"] = new JsonArray()
+            });
         });
 
         // Vehicle forms by slug (cvi, scrutineering, techrequest); view=true reads back the last one sent.

@@ -186,7 +186,8 @@ public sealed class Screen(Window window)
 
     void Walk(Element el, int indent)
     {
-        if (el is VisualElement { IsVisible: false }) return;
+        // A hidden picker still opens on the phone when the page focuses it (a tap on its drop-down): it is listed, so that `pick` reaches it.
+        if (el is VisualElement { IsVisible: false } and not Picker) return;
         var tappable = el is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
         string? text = el switch
         {
@@ -247,7 +248,8 @@ public sealed class Screen(Window window)
     static string Display(Picker p, object o)
     {
         var probe = new Label { BindingContext = o };
-        probe.SetBinding(Label.TextProperty, p.ItemDisplayBinding);
+        // The picker has applied its own binding already, and a Binding applies once: a copy of it does the probing.
+        probe.SetBinding(Label.TextProperty, p.ItemDisplayBinding is Binding b ? new Binding(b.Path, b.Mode, b.Converter, b.ConverterParameter, b.StringFormat) : p.ItemDisplayBinding);
         return probe.Text ?? "";
     }
 

@@ -628,7 +628,7 @@ namespace Sporty.Shared.Factories
                 case SpeedwayRole.Inactive:
                     return ResolvePageForModel<SpeedwayModels.ApprovalPageModel>(x => x.LoginTarget = loginTarget);
 
-                case SpeedwayRole.TechnicalOfficial or SpeedwayRole.SafetyOfficial or SpeedwayRole.OfficialsAppAdmin:
+                case SpeedwayRole.Steward or SpeedwayRole.ScrutineerOrInspector or SpeedwayRole.Admin:
                     return ResolvePageForModel<SpeedwayModels.LocateLicencePageModel>();
 
                 case SpeedwayRole.Driver:

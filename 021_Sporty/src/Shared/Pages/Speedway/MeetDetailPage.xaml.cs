@@ -130,7 +130,7 @@ namespace Sporty.Shared.Pages.Speedway
 
             var signInLabel = new Label
             {
-                FontSize = (double)GetResource("NamedFontSizeSmall"),
+                FontSize = (double)(OnPlatform<double>)GetResource("NamedFontSizeSmall"),
                 TextColor = Colors.Blue,
                 FontAttributes = FontAttributes.Bold,
                 TextDecorations = TextDecorations.Underline,
@@ -208,16 +208,68 @@ namespace Sporty.Shared.Pages.Speedway
             Content = layoutGrid;
         }
 
+        // The item views of the lists above (their templates exist nowhere; written after 022's MeetDetailPage pieces).
+        private object CreateClassItem()
+        {
+            var classSpan = new Span { FontAttributes = FontAttributes.Bold };
+            // The path "." shows the class item itself after the bold prefix.
+            classSpan.SetBinding(Span.TextProperty, ".");
+            return new Label { FormattedText = new FormattedString { Spans = { new Span { FontAttributes = FontAttributes.Bold, Text = "Class: " }, classSpan } } };
+        }
+
+        private object CreateProtestItem() => CreateFormUrlItem(null);
+
+        // A successful protest removes the infringement's penalties: the button shows to those who may protest.
+        private object CreateInfringementItem()
+        {
+            var passProtestButton = new Button { Style = (Style)GetResource("PassProtestButton") };
+            passProtestButton.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.CanProtest", source: this));
+            passProtestButton.SetBinding(Button.CommandProperty, new Binding("BindingContext.PassProtestCommand", source: this));
+            passProtestButton.SetBinding(Button.CommandParameterProperty, ".");
+            return CreateFormUrlItem(passProtestButton);
+        }
+
+        private object CreateInjuryItem() => CreateFormUrlItem(null);
+
+        private object CreateRandomCheckItem() => CreateFormUrlItem(null);
+
+        // The form's name, underlined: a tap opens its form through the page model's FormUrlTitleCommand.
+        private View CreateFormUrlItem(View? action)
+        {
+            var formUrlText = new Label
+            {
+                VerticalOptions = LayoutOptions.CenterAndExpand,
+                TextDecorations = TextDecorations.Underline,
+                HorizontalOptions = LayoutOptions.Start,
+                FontSize = 12
+            };
+            formUrlText.SetBinding(Label.TextProperty, "FormName");
+            var tapGesture = new TapGestureRecognizer();
+            tapGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.FormUrlTitleCommand", source: this));
+            tapGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, ".");
+            formUrlText.GestureRecognizers.Add(tapGesture);
+
+            var grid = new Grid { ColumnDefinitions = { new ColumnDefinition(), new ColumnDefinition() } };
+            grid.Children.Add(formUrlText);
+            if (action != null)
+            {
+                Grid.SetColumn(action, 1);
+                grid.Children.Add(action);
+            }
+
+            return new ContentView { Content = new PancakeView { Margin = new Thickness(20, 10, 20, 0), Content = grid } };
+        }
+
         private FormattedString CreateCaptionedText(string caption, BindingBase valueBinding)
         {
             var captionSpan = new Span();
             captionSpan.SetValue(Span.TextColorProperty, GetResource("SpeedwayDarkColour"));
-            captionSpan.FontSize = (double)GetResource("NamedFontSizeSmall");
+            captionSpan.FontSize = (double)(OnPlatform<double>)GetResource("NamedFontSizeSmall");
             captionSpan.Text = caption;
 
             var valueSpan = new Span
             {
-                FontSize = (double)GetResource("NamedFontSizeLarge"),
+                FontSize = (double)(OnPlatform<double>)GetResource("NamedFontSizeLarge"),
                 FontAttributes = FontAttributes.Bold
             };
             // The binding has no source of its own, so it resolves against the span's inherited

@@ -78,13 +78,9 @@ namespace Sporty.Shared.Pages.Speedway {
             dateColumn.SetValue(DataGrid.GridColumn.CaptionProperty, "DATE");
             dateColumn.SetValue(DataGrid.GridColumn.WidthProperty, new GridLength(5, GridUnitType.Star));
             dateColumn.SetValue(DataGrid.GridColumn.FieldNameProperty, "Date");
-            var dateHeaderLoader = new DateHeaderTemplateLoader { root = this };
-            var dateHeaderTemplate = new DataTemplate(dateHeaderLoader.LoadDataTemplate);
-            dateHeaderLoader.parentValues = new object[] { dateHeaderTemplate, dateColumn, dataGrid, pancake, rootGrid, this };
+            var dateHeaderTemplate = CreateDateHeaderTemplate();
             dateColumn.SetValue(DataGrid.GridColumn.HeaderContentTemplateProperty, dateHeaderTemplate);
-            var dateCellLoader = new DateCellTemplateLoader { root = this };
-            var dateCellTemplate = new DataTemplate(dateCellLoader.LoadDataTemplate);
-            dateCellLoader.parentValues = new object[] { dateCellTemplate, dateColumn, dataGrid, pancake, rootGrid, this };
+            var dateCellTemplate = CreateDateCellTemplate();
             dateColumn.SetValue(DataGrid.TemplateColumn.DisplayTemplateProperty, dateCellTemplate);
             dataGrid.Columns.Add(dateColumn);
 
@@ -92,26 +88,19 @@ namespace Sporty.Shared.Pages.Speedway {
             formColumn.SetValue(DataGrid.GridColumn.CaptionProperty, "FORM");
             formColumn.SetValue(DataGrid.GridColumn.WidthProperty, new GridLength(8, GridUnitType.Star));
             formColumn.SetValue(DataGrid.GridColumn.FieldNameProperty, "Title");
-            var formHeaderLoader = new FormHeaderTemplateLoader { root = this };
-            var formHeaderTemplate = new DataTemplate(formHeaderLoader.LoadDataTemplate);
-            formHeaderLoader.parentValues = new object[] { formHeaderTemplate, formColumn, dataGrid, pancake, rootGrid, this };
+            var formHeaderTemplate = CreateFormHeaderTemplate();
             formColumn.SetValue(DataGrid.GridColumn.HeaderContentTemplateProperty, formHeaderTemplate);
-            var formCellLoader = new FormCellTemplateLoader { root = this };
-            var formCellTemplate = new DataTemplate(formCellLoader.LoadDataTemplate);
-            formCellLoader.parentValues = new object[] { formCellTemplate, formColumn, dataGrid, pancake, rootGrid, this };
+            var formCellTemplate = CreateValueCellTemplate();
             formColumn.SetValue(DataGrid.TemplateColumn.DisplayTemplateProperty, formCellTemplate);
             dataGrid.Columns.Add(formColumn);
 
             var resultColumn = new DataGrid.TemplateColumn();
             resultColumn.SetValue(DataGrid.GridColumn.CaptionProperty, "PASS / FAIL");
             resultColumn.SetValue(DataGrid.GridColumn.WidthProperty, new GridLength(5, GridUnitType.Star));
-            var resultHeaderLoader = new ResultHeaderTemplateLoader { root = this };
-            var resultHeaderTemplate = new DataTemplate(resultHeaderLoader.LoadDataTemplate);
-            resultHeaderLoader.parentValues = new object[] { resultHeaderTemplate, resultColumn, dataGrid, pancake, rootGrid, this };
+            // The result header's template exists nowhere: a header label as the other columns have.
+            var resultHeaderTemplate = new DataTemplate(() => new Label { Style = FindStyle("HeaderLabel"), Text = "PASS / FAIL" });
             resultColumn.SetValue(DataGrid.GridColumn.HeaderContentTemplateProperty, resultHeaderTemplate);
-            var resultCellLoader = new ResultCellTemplateLoader { root = this };
-            var resultCellTemplate = new DataTemplate(resultCellLoader.LoadDataTemplate);
-            resultCellLoader.parentValues = new object[] { resultCellTemplate, resultColumn, dataGrid, pancake, rootGrid, this };
+            var resultCellTemplate = CreatePassFailCellTemplate();
             resultColumn.SetValue(DataGrid.TemplateColumn.DisplayTemplateProperty, resultCellTemplate);
             dataGrid.Columns.Add(resultColumn);
 
@@ -133,7 +122,7 @@ namespace Sporty.Shared.Pages.Speedway {
         private object GetStaticResource(string key) {
             if (Resources != null && Resources.TryGetValue(key, out var value))
                 return value;
-            if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out value))
+            if (Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out value))
                 return value;
             throw new XamlParseException($"StaticResource not found for key {key}");
         }

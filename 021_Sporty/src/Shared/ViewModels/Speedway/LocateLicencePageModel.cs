@@ -52,10 +52,10 @@ public class LocateLicencePageModel : BasePageModel
     }
 
     /// <summary>
-    /// Race-number search opens to Participant and Admin roles, and to any role while a mid-event
+    /// Race-number search opens to ScrutineerOrInspector and Admin roles, and to any role while a mid-event
     /// sign-in licence is set.
     /// </summary>
-    public bool CanSearchRaceNumber => MidEventSignInForLicence != null || SpeedwayUserRole is SpeedwayRole.Participant or SpeedwayRole.Admin;
+    public bool CanSearchRaceNumber => MidEventSignInForLicence != null || SpeedwayUserRole is SpeedwayRole.ScrutineerOrInspector or SpeedwayRole.Admin;
 
     public string SearchLicence
     {
@@ -237,9 +237,9 @@ public class LocateLicencePageModel : BasePageModel
         await NavigationService.PushAsync(page, isAnimated: false);
     }
 
-    public bool ShowLicenceSection => SpeedwayUserRole is SpeedwayRole.CheckedInStaff or SpeedwayRole.Admin;
+    public bool ShowLicenceSection => SpeedwayUserRole is SpeedwayRole.Steward or SpeedwayRole.Admin;
 
-    public bool ShowVehicleSection => SpeedwayUserRole is SpeedwayRole.Participant or SpeedwayRole.Admin;
+    public bool ShowVehicleSection => SpeedwayUserRole is SpeedwayRole.ScrutineerOrInspector or SpeedwayRole.Admin;
 
     /// <summary>
     /// In mid-event sign-in mode the chosen vehicle is signed in to the held licence and no vehicle

@@ -22,7 +22,7 @@ namespace Sporty.Shared.ViewModels.Speedway
             _apiClient = apiClient;
             // Read once at construction, so a role change for the current user only shows on a new
             // instance.
-            CanProtest = userManager.CurrentUser().SpeedwayRole == GarmeRen.Speedway.Enums.SpeedwayRole.Secretary;
+            CanProtest = userManager.CurrentUser().SpeedwayRole == GarmeRen.Speedway.Enums.SpeedwayRole.Steward;
         }
 
         private bool _canProtest;

@@ -358,7 +358,7 @@ public class IssueInfringementPageModel : SuccessPopupBaseModel
             _enteredRule = value;
             OnPropertyChanged();
 
-            // Role check before searching: an Official may type only R prefixes, an OwnerDriver M
+            // Role check before searching: a Steward may type only R prefixes, an OwnerDriver M
             // or R. Any other role is not restricted. A rejected entry is cleared and re-raised so
             // the text box empties.
             if (AllRules is null)
@@ -379,7 +379,7 @@ public class IssueInfringementPageModel : SuccessPopupBaseModel
                         return;
                     }
                 }
-                else if (_currentUser.SpeedwayRole == GarmeRen.Speedway.Enums.SpeedwayRole.Official)
+                else if (_currentUser.SpeedwayRole == GarmeRen.Speedway.Enums.SpeedwayRole.Steward)
                 {
                    if(!value.StartsWith("R", StringComparison.CurrentCultureIgnoreCase))
                     {
