@@ -209,7 +209,8 @@ public sealed class Screen(Window window)
 
     void Walk(Element el, int indent)
     {
-        if (el is VisualElement { IsVisible: false }) { HookPickers(el); return; }
+        // A hidden picker still opens on the phone when the page focuses it (a tap on its drop-down): it is listed, so that `pick` reaches it.
+        if (el is VisualElement { IsVisible: false } and not Picker) { HookPickers(el); return; }
         if (el is Picker) HookPickers(el);
         var tappable = el is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
         string? text = el switch
