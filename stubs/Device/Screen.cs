@@ -166,6 +166,7 @@ public sealed class Screen(Window window)
         }
 
         var page = Top;
+        HookPickers(page);
         var depth = (window.Navigation.ModalStack.Count > 0 ? "modal, " : "") +
                     (page.Parent is NavigationPage np ? $"stack {np.Navigation.NavigationStack.Count}" : "");
         _out.AppendLine($"== {page.Title ?? page.GetType().Name} ({page.GetType().Name}{(depth.Length > 0 ? ", " + depth.TrimEnd(',', ' ') : "")}){(page.IsBusy ? " busy" : "")} ==");
@@ -229,6 +230,22 @@ public sealed class Screen(Window window)
             try { Walk(child, inner); }
             catch (Exception e) { _out.AppendLine($"{new string(' ', inner * 2)}[{child.GetType().Name} could not be shown: {e.Message}]"); }
         }
+    }
+
+    // As the platform does: Focus() on a picker, shown or hidden, opens its list as a dialog; the answer selects that item.
+    readonly HashSet<Picker> _hooked = new();
+    readonly Dictionary<Picker, Dialog> _open = new();
+    void HookPickers(Element el)
+    {
+        if (el is Picker p && _hooked.Add(p))
+            p.FocusChangeRequested += (_, a) =>
+            {
+                if (!a.Focus) return;
+                a.Result = true;
+                Add($"[picker] {p.Title}", PickerItems(p).ToArray(), x => { _open.Remove(p); if (x != null) p.SelectedIndex = PickerItems(p).IndexOf(x); }, false);
+                _open[p] = _dialogs[^1];
+            };
+        foreach (var child in ((IVisualTreeElement)el).GetVisualChildren().OfType<Element>().ToList()) HookPickers(child);
     }
 
     static string Source(ImageSource? s) => s switch
@@ -343,6 +360,13 @@ public sealed class Screen(Window window)
             case ListView lv when it.Row is Cell cell:
                 lv.NotifyRowTapped(it.Index / 100000, it.Index % 100000, cell, false);
                 return null;
+            // A swipe that brings a carousel's item into place reports it as the current position (scrolls from code move no Position here).
+            case View rowView when it.Row != null && rowView.Parent is CarouselView cv:
+                var at = cv.ItemsSource.Cast<object>().ToList().IndexOf(it.Row);
+                if (cv.Position != at) cv.Position = at;
+                else (typeof(CarouselView).GetField("PositionChanged", Any)?.GetValue(cv) as EventHandler<PositionChangedEventArgs>)
+                    ?.Invoke(cv, (PositionChangedEventArgs)Activator.CreateInstance(typeof(PositionChangedEventArgs), Any, null, [-1, at], null)!);
+                return null;
             case View rowView when it.Row != null && rowView.Parent is SelectableItemsView sv:
                 if (sv.SelectionMode == SelectionMode.Single) sv.SelectedItem = it.Row;
                 else if (sv.SelectionMode == SelectionMode.Multiple)
@@ -407,6 +431,7 @@ public sealed class Screen(Window window)
             if (i < 0) i = items.FindIndex(x => x.Contains(text, StringComparison.OrdinalIgnoreCase));
             if (i < 0) return $"no item \"{text}\" in [{string.Join(" | ", items)}]";
             p.SelectedIndex = i;
+            if (_open.Remove(p, out var open)) _dialogs.Remove(open);
             return null;
         }
         if (it == null) return $"no element {n}";

@@ -29,6 +29,30 @@ public class OfficialsTests : IDisposable
         return screen.Contains("[dialog] : No upcoming games") ? P.Run("answer OK") : screen;
     }
 
+    // The games list with the fixture whose home side is the given team selected.
+    string Game(string home)
+    {
+        var row = System.Text.RegularExpressions.Regex.Match(Games(), @"(\d+)\. row\n\s*\d+\. label """ + home + "\"").Groups[1].Value;
+        return P.Run($"tap {row}");
+    }
+
+    // The server's answer for a path, as the signed-in coach.
+    static string Get(string path)
+    {
+        using var http = new HttpClient { BaseAddress = new Uri(Server.Api) };
+        var token = http.PostAsync("api/v1/token", new FormUrlEncodedContent(new Dictionary<string, string> { ["grant_type"] = "password", ["username"] = "coach", ["password"] = "coach1" }))
+            .Result.Content.ReadAsStringAsync().Result.Split('"')[3];
+        http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
+        return http.GetStringAsync(path).Result;
+    }
+
+    // Score Game on the selected fixture, past the not-today warning.
+    string ScoreGame(string screen)
+    {
+        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Score Game\"")}");
+        return screen.Contains("[dialog] Warning") ? P.Run("answer Score Game") : screen;
+    }
+
     // A wrong password is answered as the login model answers it; the right one lands on the games list with the coach's fixtures.
     [Fact]
     public void LoginWithAWrongThenTheRightPasswordShowsTheOfficialsGames()
@@ -50,7 +74,7 @@ public class OfficialsTests : IDisposable
     [Fact]
     public void OpenAFixtureAndSubmitItsTeamSheet()
     {
-        var screen = P.Run($"tap {OwnPhone.No(Games(), "button \"Select Team For Game\"")}");
+        var screen = P.Run($"tap {OwnPhone.No(Game("Riverside Rovers Seniors"), "button \"Select Team For Game\"")}");
         Assert.Contains("(TeamBuilderPage", screen);
         screen = P.Until(screen, "Ben Back");
         screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Alex Player\"")) - 1}");
@@ -66,8 +90,7 @@ public class OfficialsTests : IDisposable
     [Fact]
     public void ScoreAGameToItsFinalResultAndTheServerKeepsIt()
     {
-        var screen = P.Run($"tap {OwnPhone.No(Games(), "button \"Score Game\"")}");
-        if (screen.Contains("[dialog] Warning")) screen = P.Run("answer Score Game");
+        var screen = ScoreGame(Game("Riverside Rovers Seniors"));
         screen = P.Run($"tap {OwnPhone.No(screen, "button \"Enter Final Score\"")}");
         Assert.Contains("(ScoreGenericGamePage", screen);
         var goal = int.Parse(OwnPhone.No(screen, "label \"Goal\""));
@@ -76,12 +99,74 @@ public class OfficialsTests : IDisposable
         Assert.Contains("(ViewScorePage", screen);
         Assert.Matches("label \"2\"\\n.*label \"V\"\\n.*label \"1\"", screen);
 
-        using var http = new HttpClient { BaseAddress = new Uri(Server.Api) };
-        var token = http.PostAsync("api/v1/token", new FormUrlEncodedContent(new Dictionary<string, string> { ["grant_type"] = "password", ["username"] = "coach", ["password"] = "coach1" }))
-            .Result.Content.ReadAsStringAsync().Result.Split('"')[3];
-        http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
-        var home = http.GetStringAsync("api/v2/scoring/fixture/9002/side/Home/result").Result;
+        var home = Get("api/v2/scoring/fixture/9002/side/Home/result");
         Assert.Contains("\"Final\":true", home);
         Assert.Equal(2, home.Split("GameEventTypeId").Length - 1);
+    }
+
+    // Live-score a rugby game: start the clock, a try (5) for the away side and a penalty (3) for the home side, each with its scorer
+    // picked, then full time: the score view shows 3 V 5, the server keeps both sides' final results, and the game is no longer offered for scoring.
+    [Fact]
+    public void LiveScoreARugbyGameToFullTime()
+    {
+        var screen = P.Run($"tap {OwnPhone.No(ScoreGame(Game("Hillside Firsts")), "button \"Score Game Live\"")}");
+        Assert.Contains("(ScoreRugbyGamePage", screen);
+        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Start\"")}");
+        var tries = System.Text.RegularExpressions.Regex.Matches(screen, @"(\d+)\. button ""TRY""").Select(m => int.Parse(m.Groups[1].Value)).ToList();
+        Assert.Contains("[picker] Choose Player", P.Run($"tap {tries[1]}"));
+        P.Run("answer #7", $"tap {tries[0] + 2}");
+        screen = P.Run("answer N/A");
+        Assert.Matches("label \"3\"\\n.*label \"V\"\\n.*label \"5\"", screen);
+
+        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Stop / Pause\"")}", "answer Full Time (submit score)");
+        screen = P.Until(P.Run($"tap {OwnPhone.No(screen, "button \"SUBMIT FINAL SCORE\"")}"), "label \"V\"");
+        Assert.Contains("(ViewScorePage", screen);
+        Assert.Matches("label \"3\"\\n.*label \"V\"\\n.*label \"5\"", screen);
+        Assert.Contains("\"Final\":true", Get("api/v2/scoring/fixture/9003/side/Home/result"));
+        Assert.Contains("\"Final\":true", Get("api/v2/scoring/fixture/9003/side/Away/result"));
+
+        Assert.Contains("button \"View Score\"", P.Run("back"));
+    }
+
+    // A finished game's score view lists the fixture reports its side owes: answer the match report's form; it shows as submitted and the server keeps it.
+    [Fact]
+    public void AnswerAFixtureReportFromTheScoreView()
+    {
+        var screen = P.Run($"tap {OwnPhone.No(ScoreGame(Game("Riverside Rovers U12")), "button \"Enter Final Score\"")}");
+        var goal = int.Parse(OwnPhone.No(screen, "label \"Goal\""));
+        screen = P.Run($"type {goal - 1} 1", $"type {goal + 1} 0", $"tap {OwnPhone.No(screen, "button \"Submit Score\"")}");
+        screen = P.Until(P.Run($"tap {OwnPhone.No(screen, "button \"SUBMIT FINAL SCORE\"")}"), "label \"Add\"");
+        Assert.Contains("label \"Match report\"", screen);
+
+        screen = P.Until(P.Run($"tap {OwnPhone.No(screen, "label \"Add\"")}"), "Ground condition");
+        Assert.Contains("(FixtureReportAnswerPage", screen);
+        Assert.Contains("button \"Submit\" (disabled)", screen);
+        screen = P.Run($"type {int.Parse(OwnPhone.No(screen, "label \"Ground condition")) + 1} Firm");
+        screen = P.Until(P.Run($"tap {OwnPhone.No(screen, "button \"Submit\"")}"), "(ViewScorePage");
+        Assert.Contains("label \"Submitted\"", P.Until(screen, "label \"Submitted\""));
+        Assert.Contains("Chris Coach", Get("api/v1/officials/fixtures/9001/fixturereports?side=Home"));
+    }
+
+    // From a game's team sheet, open its club kits (Tormetro), pick a field players' kit and a goalkeepers' kit and save them:
+    // the team sheet shows the chosen kits and the server keeps them for the team and fixture.
+    [Fact]
+    public void PickTheClubKitsForAFixture()
+    {
+        var screen = P.Until(P.Run($"tap {OwnPhone.No(Game("Riverside Rovers U12"), "button \"Select Team For Game\"")}"), "Ben Back");
+        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Alex Player\"")) - 1}");
+        screen = P.Run($"tap {OwnPhone.No(screen, "button \"DONE\"")}");
+        Assert.Contains("(TeamSheetPage", screen);
+        screen = P.Until(P.Run($"tap {int.Parse(OwnPhone.No(screen, "profile_pic_grey")) - 1}"), "Keeper yellow");
+        Assert.Contains("(TormetroClubKitSelectorPage", screen);
+        Assert.Contains("button \"Save changes\" (disabled)", screen);
+        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Away white\"")) - 2}", $"tap {int.Parse(OwnPhone.No(screen, "label \"Keeper yellow\"")) - 2}");
+        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Save changes\"")}");
+        Assert.Contains("[dialog] Success: Kit selections saved successfully.", screen);
+        screen = P.Until(P.Run("answer OK"), "kit-gk.png");
+        Assert.Contains("(TeamSheetPage", screen);
+        Assert.Contains("kit-away.png", screen);
+        var kits = Get("api/v1/mobile/tormetro-team-fixture-club-kit/GetSelectedClubKits/201/9001");
+        Assert.Contains("Away white", kits);
+        Assert.Contains("Keeper yellow", kits);
     }
 }
