@@ -101,6 +101,7 @@ public sealed class Screen(Window window)
 
     // A picker given focus by the app's code (even a hidden one) opens its list as the phone's picker dialog does; `back` cancels it.
     readonly HashSet<Picker> _hookedPickers = new();
+    readonly Dictionary<Picker, Dialog> _open = new();
     void HookPickers(Element el)
     {
         if (el is Picker p && _hookedPickers.Add(p))
@@ -108,7 +109,8 @@ public sealed class Screen(Window window)
             {
                 if (!a.Focus) return;
                 a.Result = true;
-                Add($"[picker] {p.Title}", PickerItems(p).ToArray(), x => { if (x != null) p.SelectedIndex = PickerItems(p).IndexOf(x); }, false);
+                Add($"[picker] {p.Title}", PickerItems(p).ToArray(), x => { _open.Remove(p); if (x != null) p.SelectedIndex = PickerItems(p).IndexOf(x); }, false);
+                _open[p] = _dialogs[^1];
             };
         foreach (var child in ((IVisualTreeElement)el).GetVisualChildren().OfType<Element>().ToList()) HookPickers(child);
     }
@@ -254,22 +256,6 @@ public sealed class Screen(Window window)
             try { Walk(child, inner); }
             catch (Exception e) { _out.AppendLine($"{new string(' ', inner * 2)}[{child.GetType().Name} could not be shown: {e.Message}]"); }
         }
-    }
-
-    // As the platform does: Focus() on a picker, shown or hidden, opens its list as a dialog; the answer selects that item.
-    readonly HashSet<Picker> _hooked = new();
-    readonly Dictionary<Picker, Dialog> _open = new();
-    void HookPickers(Element el)
-    {
-        if (el is Picker p && _hooked.Add(p))
-            p.FocusChangeRequested += (_, a) =>
-            {
-                if (!a.Focus) return;
-                a.Result = true;
-                Add($"[picker] {p.Title}", PickerItems(p).ToArray(), x => { _open.Remove(p); if (x != null) p.SelectedIndex = PickerItems(p).IndexOf(x); }, false);
-                _open[p] = _dialogs[^1];
-            };
-        foreach (var child in ((IVisualTreeElement)el).GetVisualChildren().OfType<Element>().ToList()) HookPickers(child);
     }
 
     static string Source(ImageSource? s) => s switch
