@@ -15,24 +15,24 @@ public class ChatTests : IDisposable
     string TeamChatItem()
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {OwnPhone.No(screen, "entry")} riv", $"tap {OwnPhone.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "row")}");
-        return P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Team Chat\"")) - 3}");
+        screen = P.Run($"type {P.No(screen, "entry")} riv", $"tap {P.No(screen, "button \">\"")}");
+        screen = P.Run($"tap {P.No(screen, "row")}");
+        return P.Run($"tap {int.Parse(P.No(screen, "label \"Team Chat\"")) - 3}");
     }
 
     // The Chat PIN page filled in with the email and the six digits, and Join Chat tapped.
     string JoinChat(string screen, string email, string pin)
     {
-        var at = int.Parse(OwnPhone.No(screen, "entry [Email]"));
+        var at = int.Parse(P.No(screen, "entry [Email]"));
         P.Run(new[] { $"type {at} {email}" }.Concat(pin.Select((c, i) => $"type {at + 1 + i} {c}")).ToArray());
-        return P.Run($"tap {OwnPhone.No(screen, "button \"Join Chat\"")}");
+        return P.Run($"tap {P.No(screen, "button \"Join Chat\"")}");
     }
 
     // Alex Player joins with the PIN 222222 and lands on the team's chat.
     string OpenChat()
     {
         var screen = TeamChatItem();
-        screen = JoinChat(P.Run($"tap {OwnPhone.No(screen, "button \"Enter Chat Pin\"")}"), "alex@riverside.example", "222222");
+        screen = JoinChat(P.Run($"tap {P.No(screen, "button \"Enter Chat Pin\"")}"), "alex@riverside.example", "222222");
         Assert.Contains("You have joined the chat for this team", screen);
         return P.Until(P.Run("answer OK"), "Welcome to the U12 chat!");
     }
@@ -61,7 +61,7 @@ public class ChatTests : IDisposable
     public void AWrongChatPinIsRefused()
     {
         var screen = TeamChatItem();
-        screen = JoinChat(P.Run($"tap {OwnPhone.No(screen, "button \"Enter Chat Pin\"")}"), "alex@riverside.example", "222221");
+        screen = JoinChat(P.Run($"tap {P.No(screen, "button \"Enter Chat Pin\"")}"), "alex@riverside.example", "222221");
         Assert.Contains("That Chat PIN and email combination are invalid", screen);
         Assert.Contains("(ChatPinPage", P.Run("answer OK"));
     }
@@ -80,9 +80,9 @@ public class ChatTests : IDisposable
     public void SendsAMessageButNotAnEmptyOne()
     {
         var screen = OpenChat();
-        P.Run($"tap {OwnPhone.No(screen, "button \"Send\"")}");
+        P.Run($"tap {P.No(screen, "button \"Send\"")}");
         Assert.Contains("is disabled", P.Message);
-        screen = P.Run($"type {OwnPhone.No(screen, "entry [Message]")} See you at training", $"tap {OwnPhone.No(screen, "button \"Send\"")}");
+        screen = P.Run($"type {P.No(screen, "entry [Message]")} See you at training", $"tap {P.No(screen, "button \"Send\"")}");
         Assert.Contains("label \"See you at training\"", P.Until(screen, "See you at training"));
         using var http = new HttpClient();
         Assert.Contains("See you at training", http.GetStringAsync(Server.Api + "firebase/feed").Result);
@@ -94,7 +94,7 @@ public class ChatTests : IDisposable
     {
         var screen = OpenChat();
         screen = P.Run($"tap {TappableAbove(screen, "Welcome to the U12 chat!")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "label \"🔥\"")}");
+        screen = P.Run($"tap {P.No(screen, "label \"🔥\"")}");
         var welcome = screen[screen.IndexOf("Welcome to the U12 chat!")..];
         Assert.Contains("label \"🔥\"", welcome[..welcome.IndexOf("entry [Message]")]);
     }
@@ -117,7 +117,7 @@ public class ChatTests : IDisposable
     [Fact]
     public void ListsTheMembers()
     {
-        var screen = P.Run($"tap {OwnPhone.No(OpenChat(), "Members\"")}");
+        var screen = P.Run($"tap {P.No(OpenChat(), "Members\"")}");
         Assert.Contains("(ChatMembers", screen);
         foreach (var name in new[] { "Alex Player", "Chris Coach", "Jo Junior", "Sam Scorer" }) Assert.Contains($"label \"{name}\"", screen);
     }
@@ -126,12 +126,12 @@ public class ChatTests : IDisposable
     [Fact]
     public void AnAdminDisablesAMemberAndSendsANewChatPin()
     {
-        var screen = P.Run($"tap {OwnPhone.No(TeamChatItem(), "button \"Enter Access Code\"")}");
-        screen = P.Run($"type {OwnPhone.No(screen, "[Username]")} coach", $"type {OwnPhone.No(screen, "[Password]")} coach1", $"tap {OwnPhone.No(screen, "button \"Log in\"")}");
+        var screen = P.Run($"tap {P.No(TeamChatItem(), "button \"Enter Access Code\"")}");
+        screen = P.Run($"type {P.No(screen, "[Username]")} coach", $"type {P.No(screen, "[Password]")} coach1", $"tap {P.No(screen, "button \"Log in\"")}");
         screen = P.Run("answer Cancel");
-        P.Run($"tap {OwnPhone.No(screen, "toolbar")}");
+        P.Run($"tap {P.No(screen, "toolbar")}");
         screen = JoinChat(P.Run("answer Chat PIN"), "coach@hillside.example", "111111");
-        screen = P.Run($"tap {OwnPhone.No(P.Run("answer OK"), "Members\"")}");
+        screen = P.Run($"tap {P.No(P.Run("answer OK"), "Members\"")}");
         var jo = TappableAbove(screen, "Jo Junior");
 
         Assert.Contains("[Send Chat Pin | Disable | Cancel]", P.Run($"tap {jo}"));

@@ -9,7 +9,8 @@ public abstract class MimevoPhone : IDisposable
     protected readonly OwnPhone P = new();
     public void Dispose() => P.Dispose();
 
-    protected static int No(string screen, string text) => int.Parse(OwnPhone.No(screen, text));
+    // The number of the element holding the text, once the page shows it (its data may still be on the way).
+    protected int No(string screen, string text) => int.Parse(P.No(screen, text));
 
     // Mimevo's home page, its menu item (the one over the label), and a login as that user.
     protected string LogIn(string item, string user)

@@ -13,14 +13,14 @@ public class OfficialsTests : IDisposable
     string OfficialsItem()
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {OwnPhone.No(screen, "entry")} riv", $"tap {OwnPhone.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "row")}");
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Officials\"")) - 3}");
-        return screen.Contains("(LoginSelectionPage") ? P.Run($"tap {OwnPhone.No(screen, "button \"Log in\"")}") : screen;
+        screen = P.Run($"type {P.No(screen, "entry")} riv", $"tap {P.No(screen, "button \">\"")}");
+        screen = P.Run($"tap {P.No(screen, "row")}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Officials\"")) - 3}");
+        return screen.Contains("(LoginSelectionPage") ? P.Run($"tap {P.No(screen, "button \"Log in\"")}") : screen;
     }
 
     string LogIn(string screen, string password) =>
-        P.Run($"type {OwnPhone.No(screen, "[Username]")} coach", $"type {OwnPhone.No(screen, "[Password]")} {password}", $"tap {OwnPhone.No(screen, "button \"Log in\"")}");
+        P.Run($"type {P.No(screen, "[Username]")} coach", $"type {P.No(screen, "[Password]")} {password}", $"tap {P.No(screen, "button \"Log in\"")}");
 
     string Games()
     {
@@ -49,7 +49,7 @@ public class OfficialsTests : IDisposable
     // Score Game on the selected fixture, past the not-today warning.
     string ScoreGame(string screen)
     {
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Score Game\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Score Game\"")}");
         return screen.Contains("[dialog] Warning") ? P.Run("answer Score Game") : screen;
     }
 
@@ -74,15 +74,15 @@ public class OfficialsTests : IDisposable
     [Fact]
     public void OpenAFixtureAndSubmitItsTeamSheet()
     {
-        var screen = P.Run($"tap {OwnPhone.No(Game("Riverside Rovers Seniors"), "button \"Select Team For Game\"")}");
+        var screen = P.Run($"tap {P.No(Game("Riverside Rovers Seniors"), "button \"Select Team For Game\"")}");
         Assert.Contains("(TeamBuilderPage", screen);
         screen = P.Until(screen, "Ben Back");
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Alex Player\"")) - 1}");
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Ben Back\"")) - 1}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Alex Player\"")) - 1}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Ben Back\"")) - 1}");
         Assert.Contains("2 Members Selected", screen);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"DONE\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"DONE\"")}");
         Assert.Contains("(TeamSheetPage", screen);
-        screen = P.Until(P.Run($"tap {OwnPhone.No(screen, "button \"Submit Team\"")}"), "Submitted By");
+        screen = P.Until(P.Run($"tap {P.No(screen, "button \"Submit Team\"")}"), "Submitted By");
         Assert.Contains("Submitted By: Chris Coach", screen);
     }
 
@@ -91,11 +91,11 @@ public class OfficialsTests : IDisposable
     public void ScoreAGameToItsFinalResultAndTheServerKeepsIt()
     {
         var screen = ScoreGame(Game("Riverside Rovers Seniors"));
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Enter Final Score\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Enter Final Score\"")}");
         Assert.Contains("(ScoreGenericGamePage", screen);
-        var goal = int.Parse(OwnPhone.No(screen, "label \"Goal\""));
-        screen = P.Run($"type {goal - 1} 2", $"type {goal + 1} 1", $"tap {OwnPhone.No(screen, "button \"Submit Score\"")}");
-        screen = P.Until(P.Run($"tap {OwnPhone.No(screen, "button \"SUBMIT FINAL SCORE\"")}"), "label \"V\"");
+        var goal = int.Parse(P.No(screen, "label \"Goal\""));
+        screen = P.Run($"type {goal - 1} 2", $"type {goal + 1} 1", $"tap {P.No(screen, "button \"Submit Score\"")}");
+        screen = P.Until(P.Run($"tap {P.No(screen, "button \"SUBMIT FINAL SCORE\"")}"), "label \"V\"");
         Assert.Contains("(ViewScorePage", screen);
         Assert.Matches("label \"2\"\\n.*label \"V\"\\n.*label \"1\"", screen);
 
@@ -109,17 +109,17 @@ public class OfficialsTests : IDisposable
     [Fact]
     public void LiveScoreARugbyGameToFullTime()
     {
-        var screen = P.Run($"tap {OwnPhone.No(ScoreGame(Game("Hillside Firsts")), "button \"Score Game Live\"")}");
+        var screen = P.Run($"tap {P.No(ScoreGame(Game("Hillside Firsts")), "button \"Score Game Live\"")}");
         Assert.Contains("(ScoreRugbyGamePage", screen);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Start\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Start\"")}");
         var tries = System.Text.RegularExpressions.Regex.Matches(screen, @"(\d+)\. button ""TRY""").Select(m => int.Parse(m.Groups[1].Value)).ToList();
         Assert.Contains("[picker] Choose Player", P.Run($"tap {tries[1]}"));
         P.Run("answer #7", $"tap {tries[0] + 2}");
         screen = P.Run("answer N/A");
         Assert.Matches("label \"3\"\\n.*label \"V\"\\n.*label \"5\"", screen);
 
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Stop / Pause\"")}", "answer Full Time (submit score)");
-        screen = P.Until(P.Run($"tap {OwnPhone.No(screen, "button \"SUBMIT FINAL SCORE\"")}"), "label \"V\"");
+        screen = P.Run($"tap {P.No(screen, "button \"Stop / Pause\"")}", "answer Full Time (submit score)");
+        screen = P.Until(P.Run($"tap {P.No(screen, "button \"SUBMIT FINAL SCORE\"")}"), "label \"V\"");
         Assert.Contains("(ViewScorePage", screen);
         Assert.Matches("label \"3\"\\n.*label \"V\"\\n.*label \"5\"", screen);
         Assert.Contains("\"Final\":true", Get("api/v2/scoring/fixture/9003/side/Home/result"));
@@ -132,17 +132,17 @@ public class OfficialsTests : IDisposable
     [Fact]
     public void AnswerAFixtureReportFromTheScoreView()
     {
-        var screen = P.Run($"tap {OwnPhone.No(ScoreGame(Game("Riverside Rovers U12")), "button \"Enter Final Score\"")}");
-        var goal = int.Parse(OwnPhone.No(screen, "label \"Goal\""));
-        screen = P.Run($"type {goal - 1} 1", $"type {goal + 1} 0", $"tap {OwnPhone.No(screen, "button \"Submit Score\"")}");
-        screen = P.Until(P.Run($"tap {OwnPhone.No(screen, "button \"SUBMIT FINAL SCORE\"")}"), "label \"Add\"");
+        var screen = P.Run($"tap {P.No(ScoreGame(Game("Riverside Rovers U12")), "button \"Enter Final Score\"")}");
+        var goal = int.Parse(P.No(screen, "label \"Goal\""));
+        screen = P.Run($"type {goal - 1} 1", $"type {goal + 1} 0", $"tap {P.No(screen, "button \"Submit Score\"")}");
+        screen = P.Until(P.Run($"tap {P.No(screen, "button \"SUBMIT FINAL SCORE\"")}"), "label \"Add\"");
         Assert.Contains("label \"Match report\"", screen);
 
-        screen = P.Until(P.Run($"tap {OwnPhone.No(screen, "label \"Add\"")}"), "Ground condition");
+        screen = P.Until(P.Run($"tap {P.No(screen, "label \"Add\"")}"), "Ground condition");
         Assert.Contains("(FixtureReportAnswerPage", screen);
         Assert.Contains("button \"Submit\" (disabled)", screen);
-        screen = P.Run($"type {int.Parse(OwnPhone.No(screen, "label \"Ground condition")) + 1} Firm");
-        screen = P.Until(P.Run($"tap {OwnPhone.No(screen, "button \"Submit\"")}"), "(ViewScorePage");
+        screen = P.Run($"type {int.Parse(P.No(screen, "label \"Ground condition")) + 1} Firm");
+        screen = P.Until(P.Run($"tap {P.No(screen, "button \"Submit\"")}"), "(ViewScorePage");
         Assert.Contains("label \"Submitted\"", P.Until(screen, "label \"Submitted\""));
         Assert.Contains("Chris Coach", Get("api/v1/officials/fixtures/9001/fixturereports?side=Home"));
     }
@@ -152,15 +152,15 @@ public class OfficialsTests : IDisposable
     [Fact]
     public void PickTheClubKitsForAFixture()
     {
-        var screen = P.Until(P.Run($"tap {OwnPhone.No(Game("Riverside Rovers U12"), "button \"Select Team For Game\"")}"), "Ben Back");
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Alex Player\"")) - 1}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"DONE\"")}");
+        var screen = P.Until(P.Run($"tap {P.No(Game("Riverside Rovers U12"), "button \"Select Team For Game\"")}"), "Ben Back");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Alex Player\"")) - 1}");
+        screen = P.Run($"tap {P.No(screen, "button \"DONE\"")}");
         Assert.Contains("(TeamSheetPage", screen);
-        screen = P.Until(P.Run($"tap {int.Parse(OwnPhone.No(screen, "profile_pic_grey")) - 1}"), "Keeper yellow");
+        screen = P.Until(P.Run($"tap {int.Parse(P.No(screen, "profile_pic_grey")) - 1}"), "Keeper yellow");
         Assert.Contains("(TormetroClubKitSelectorPage", screen);
         Assert.Contains("button \"Save changes\" (disabled)", screen);
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Away white\"")) - 2}", $"tap {int.Parse(OwnPhone.No(screen, "label \"Keeper yellow\"")) - 2}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Save changes\"")}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Away white\"")) - 2}", $"tap {int.Parse(P.No(screen, "label \"Keeper yellow\"")) - 2}");
+        screen = P.Run($"tap {P.No(screen, "button \"Save changes\"")}");
         Assert.Contains("[dialog] Success: Kit selections saved successfully.", screen);
         screen = P.Until(P.Run("answer OK"), "kit-gk.png");
         Assert.Contains("(TeamSheetPage", screen);

@@ -13,10 +13,10 @@ public class PriteDexTests : IDisposable
     string LogIn(string item, string user)
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {OwnPhone.No(screen, "entry")} pritedex", $"tap {OwnPhone.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "row")}");
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, $"label \"{item}\"")) - 3}");
-        screen = P.Run($"type {OwnPhone.No(screen, "[Username]")} {user}", $"type {OwnPhone.No(screen, "[Password]")} {user}1", $"tap {OwnPhone.No(screen, "button \"Log in\"")}");
+        screen = P.Run($"type {P.No(screen, "entry")} pritedex", $"tap {P.No(screen, "button \">\"")}");
+        screen = P.Run($"tap {P.No(screen, "row")}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, $"label \"{item}\"")) - 3}");
+        screen = P.Run($"type {P.No(screen, "[Username]")} {user}", $"type {P.No(screen, "[Password]")} {user}1", $"tap {P.No(screen, "button \"Log in\"")}");
         return P.Until(screen, "(LoginPage", false);
     }
 
@@ -24,14 +24,14 @@ public class PriteDexTests : IDisposable
     string KimsLicence(string menuItem = null)
     {
         var screen = P.Until(LogIn("Officials", "pofficial"), "(LocateLicencePage");
-        screen = P.Until(P.Run($"type {OwnPhone.No(screen, "[Search]")} Kim", $"enter {OwnPhone.No(screen, "[Search]")}"), "Junior Rotax");
+        screen = P.Until(P.Run($"type {P.No(screen, "[Search]")} Kim", $"enter {P.No(screen, "[Search]")}"), "Junior Rotax");
         if (menuItem == null) return screen;
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Menu\"")}");
-        return P.Run($"tap {OwnPhone.No(screen, $"button \"{menuItem}\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Menu\"")}");
+        return P.Run($"tap {P.No(screen, $"button \"{menuItem}\"")}");
     }
 
     // The button just before a label (the check boxes and radio buttons).
-    static string Before(string screen, string label) => $"{int.Parse(OwnPhone.No(screen, $"label \"{label}\"")) - 1}";
+    string Before(string screen, string label) => $"{int.Parse(P.No(screen, $"label \"{label}\"")) - 1}";
 
     static string Get(string path)
     {
@@ -47,10 +47,10 @@ public class PriteDexTests : IDisposable
     public void OfficialLocatesALicenceOnceWithNoMatch()
     {
         var screen = P.Until(LogIn("Officials", "pofficial"), "(LocateLicencePage");
-        screen = P.Run($"type {OwnPhone.No(screen, "[Search]")} nomatch", $"enter {OwnPhone.No(screen, "[Search]")}");
+        screen = P.Run($"type {P.No(screen, "[Search]")} nomatch", $"enter {P.No(screen, "[Search]")}");
         Assert.Contains("[toast] We could not find any matches for 'nomatch'", screen);
         Assert.Contains("(LocateLicencePage", screen);
-        screen = P.Until(P.Run($"type {OwnPhone.No(screen, "[Search]")} Kim", $"enter {OwnPhone.No(screen, "[Search]")}"), "(DriversLicencePage");
+        screen = P.Until(P.Run($"type {P.No(screen, "[Search]")} Kim", $"enter {P.No(screen, "[Search]")}"), "(DriversLicencePage");
         Assert.Contains("Licence: PX-5001", screen);
     }
 
@@ -61,11 +61,11 @@ public class PriteDexTests : IDisposable
         var screen = P.Until(LogIn("Driver Portal", "pdriver"), "Junior Rotax");
         Assert.Contains("(DriversLicencePage", screen);
         Assert.Contains("Licence: PX-5001", screen);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Menu\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Menu\"")}");
         Assert.DoesNotContain("button \"Accident Report\"", screen);
-        screen = P.Until(P.Run($"tap {OwnPhone.No(screen, "button \"View History\"")}"), "Riverside Kart Club 2026-11-28");
+        screen = P.Until(P.Run($"tap {P.No(screen, "button \"View History\"")}"), "Riverside Kart Club 2026-11-28");
         Assert.Contains("(ViewMeetHistoryPage", screen);
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Riverside Kart Club 2026-11-28\"")) - 1}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Riverside Kart Club 2026-11-28\"")) - 1}");
         Assert.Contains("(MeetDetailPage", screen);
         Assert.Contains("label \"Class: Junior Rotax\"", screen);
     }
@@ -75,17 +75,17 @@ public class PriteDexTests : IDisposable
     public void OfficialSignsADriverInToAMeet()
     {
         var screen = KimsLicence();
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Sign In\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Sign In\"")}");
         Assert.Contains("picker \"Select the track\" = \"Riverside Kart Club\"", screen);
         screen = P.Run($"tap {Before(screen, "Junior Rotax")}");
         screen = P.Run($"tap {Before(screen, "Gear check passed")}", $"tap {Before(screen, "Scrutineering card seen")}",
-            $"type {OwnPhone.No(screen, "[Transponder number]")} TX-22");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Sign In\"")}");
+            $"type {P.No(screen, "[Transponder number]")} TX-22");
+        screen = P.Run($"tap {P.No(screen, "button \"Sign In\"")}");
         Assert.Contains("please confirm that you are currently officiating at this track", screen);
         screen = P.Until(P.Run("answer OK"), "(DriversLicencePage");
         Assert.Equal(2, Get("pritedex/licences/5001/meets").Split("\"MeetNumber\"").Length - 1);
 
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Sign In\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Sign In\"")}");
         Assert.Contains("[toast] You have already signed in today", screen);
         Assert.Contains("(DriversLicencePage", screen);
     }
@@ -95,25 +95,25 @@ public class PriteDexTests : IDisposable
     public void OfficialCreatesAnObservationAndUpgradesTheRating()
     {
         var screen = P.Until(KimsLicence("View Sprint Observations"), "label \"Pass\"");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"New Observation\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"New Observation\"")}");
         Assert.Contains("(ObservationCreatePage", screen);
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Class\"")) + 1}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Class\"")) + 1}");
         Assert.Contains("[picker] Class Selection  [Junior Rotax]", screen);
-        screen = P.Run("answer Junior Rotax", $"type {OwnPhone.No(screen, "[Number of Entries in Class]")} 12", $"type {OwnPhone.No(screen, "[Overall Placing]")} 3",
-            $"type {OwnPhone.No(screen, "[Notes]")} Clean race", $"tap {Before(screen, "Pass")}", $"type {OwnPhone.No(screen, "[Full name]")} Chief Steward");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"New Observation\"")}", "answer OK");
+        screen = P.Run("answer Junior Rotax", $"type {P.No(screen, "[Number of Entries in Class]")} 12", $"type {P.No(screen, "[Overall Placing]")} 3",
+            $"type {P.No(screen, "[Notes]")} Clean race", $"tap {Before(screen, "Pass")}", $"type {P.No(screen, "[Full name]")} Chief Steward");
+        screen = P.Run($"tap {P.No(screen, "button \"New Observation\"")}", "answer OK");
         screen = P.Until(screen, "(ObservationsPage");
         Assert.Contains("\"Notes\":\"Clean race\"", Get("pritedex/licences/5001/observations?isSprint=true"));
 
         screen = P.Run("back");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Menu\"")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Upgrade Licence Rating\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Menu\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Upgrade Licence Rating\"")}");
         Assert.Contains("entry [] \"Club rated\"", screen);
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Upgrade Sprint Rating\"")) + 1}", "answer Tier 1",
-            $"type {OwnPhone.No(screen, "[Full name]")} Alex Official");
-        screen = P.Until(P.Run($"tap {OwnPhone.No(screen, "button \"Submit\"")}"), "(DriversLicencePage");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Menu\"")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Upgrade Licence Rating\"")}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Upgrade Sprint Rating\"")) + 1}", "answer Tier 1",
+            $"type {P.No(screen, "[Full name]")} Alex Official");
+        screen = P.Until(P.Run($"tap {P.No(screen, "button \"Submit\"")}"), "(DriversLicencePage");
+        screen = P.Run($"tap {P.No(screen, "button \"Menu\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Upgrade Licence Rating\"")}");
         Assert.Contains("entry [] \"Tier 1\"", screen);
     }
 
@@ -123,16 +123,16 @@ public class PriteDexTests : IDisposable
     {
         var screen = KimsLicence("Accident Report");
         Assert.Contains("(ReportInjuryPage", screen);
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Vehicles Involved\"")) + 1}", "answer Two Karts",
-            $"tap {int.Parse(OwnPhone.No(screen, "label \"Contact Between Vehicles\"")) + 1}", "answer Accidental");
-        var no = int.Parse(OwnPhone.No(screen, "label \"Was the competitor concussed?\""));
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Vehicles Involved\"")) + 1}", "answer Two Karts",
+            $"tap {int.Parse(P.No(screen, "label \"Contact Between Vehicles\"")) + 1}", "answer Accidental");
+        var no = int.Parse(P.No(screen, "label \"Was the competitor concussed?\""));
         screen = P.Run($"tap {no + 3}", $"tap {no + 8}", $"tap {no + 13}",
-            $"type {OwnPhone.No(screen, "[Incident Description]")} Spun at turn 3", $"type {OwnPhone.No(screen, "[Injury Description]")} Sore wrist",
-            $"type {OwnPhone.No(screen, "[Competitor Fitness Comments]")} Fit to race");
+            $"type {P.No(screen, "[Incident Description]")} Spun at turn 3", $"type {P.No(screen, "[Injury Description]")} Sore wrist",
+            $"type {P.No(screen, "[Competitor Fitness Comments]")} Fit to race");
         Assert.Contains("button \"Submit Report\" (disabled)", screen);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Take Photo\"")}", "answer Camera");
+        screen = P.Run($"tap {P.No(screen, "button \"Take Photo\"")}", "answer Camera");
         Assert.Contains("image ", screen.Split("label \"Photos\"")[1]);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Submit Report\"")}", "answer OK");
+        screen = P.Run($"tap {P.No(screen, "button \"Submit Report\"")}", "answer OK");
         Assert.Contains("Accident report submitted", screen);
         P.Until(screen, "(DriversLicencePage");
         Assert.Contains("\"FormName\":\"Injury report\"", Get("pritedex/licences/5001/injuries"));
@@ -143,13 +143,13 @@ public class PriteDexTests : IDisposable
     public void OfficialIssuesAnInfringement()
     {
         var screen = KimsLicence("Issue PNR (Infringement)");
-        screen = P.Run($"pick {OwnPhone.No(screen, "picker \"Race type\"")} Heat 1", $"type {OwnPhone.No(screen, "[Kart number]")} 22",
-            $"type {OwnPhone.No(screen, "[Rule number]")} K5");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"K5.3\"")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Choose Rule\"")}");
+        screen = P.Run($"pick {P.No(screen, "picker \"Race type\"")} Heat 1", $"type {P.No(screen, "[Kart number]")} 22",
+            $"type {P.No(screen, "[Rule number]")} K5");
+        screen = P.Run($"tap {P.No(screen, "button \"K5.3\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Choose Rule\"")}");
         Assert.Contains("label \"Dangerous driving\"", screen);
-        screen = P.Run($"type {OwnPhone.No(screen, "[Description]")} Pushed kart 7 off", $"tap {int.Parse(OwnPhone.No(screen, "label \"Driver present\"")) + 1}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Save\"")}", "answer OK");
+        screen = P.Run($"type {P.No(screen, "[Description]")} Pushed kart 7 off", $"tap {int.Parse(P.No(screen, "label \"Driver present\"")) + 1}");
+        screen = P.Run($"tap {P.No(screen, "button \"Save\"")}", "answer OK");
         Assert.Contains("Infringement issued", screen);
         Assert.Contains("\"InfringementIdentifier\":\"K5.3-", Get("pritedex/licences/5001/infringements"));
     }
@@ -160,8 +160,8 @@ public class PriteDexTests : IDisposable
     {
         var screen = KimsLicence("Add Check Result");
         Assert.Contains("label \"Gear test\"", screen);
-        screen = P.Run($"tap {Before(screen, "Yes")}", $"type {OwnPhone.No(screen, "editor")} All good");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Submit\"")}");
+        screen = P.Run($"tap {Before(screen, "Yes")}", $"type {P.No(screen, "editor")} All good");
+        screen = P.Run($"tap {P.No(screen, "button \"Submit\"")}");
         if (screen.Contains("[dialog]")) screen = P.Run("answer OK");
         Assert.Contains("Your check has been completed", screen);
     }
@@ -172,21 +172,21 @@ public class PriteDexTests : IDisposable
     {
         var screen = KimsLicence("Hearing/Protest");
         Assert.Contains("(LodgeProtestPage", screen);
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"What is the reason")) + 1}", "answer Protesting an infringement",
-            $"type {OwnPhone.No(screen, "editor")} Wrong kart", $"tap {Before(screen, "The Hearing/Protest is within the required timeframe")}",
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"What is the reason")) + 1}", "answer Protesting an infringement",
+            $"type {P.No(screen, "editor")} Wrong kart", $"tap {Before(screen, "The Hearing/Protest is within the required timeframe")}",
             $"tap {Before(screen, "Hearing/Protest is not on a judge of fact")}", $"tap {Before(screen, "Hearing/Protest criteria met")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"CREATE PROTEST\"")}", "answer OK");
+        screen = P.Run($"tap {P.No(screen, "button \"CREATE PROTEST\"")}", "answer OK");
         Assert.Contains("Protest Raised", screen);
         Assert.NotEqual("0", Get("pritedex/licences/5001/current-protest"));
 
-        screen = P.Run($"tap {OwnPhone.No(P.Until(screen, "(DriversLicencePage"), "button \"Menu\"")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Hearing/Protest\"")}");
+        screen = P.Run($"tap {P.No(P.Until(screen, "(DriversLicencePage"), "button \"Menu\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Hearing/Protest\"")}");
         Assert.Contains("(ProtestOutcomePage", screen);
         var entries = screen.Split('\n').Where(l => l.Contains("entry []")).Select(l => l.Trim().Split('.')[0]).ToArray();
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Outcome of Hearing/Protest\"")) + 1}", "answer Protest Unsuccessful",
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Outcome of Hearing/Protest\"")) + 1}", "answer Protest Unsuccessful",
             $"type {entries[0]} Pat Parent", $"type {entries[1]} Chris Chief",
-            $"tap {int.Parse(OwnPhone.No(screen, "label \"Refund Status\"")) + 1}", "answer No refund, protest was unsuccessful");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"CONFIRM PROTEST RESULT\"")}");
+            $"tap {int.Parse(P.No(screen, "label \"Refund Status\"")) + 1}", "answer No refund, protest was unsuccessful");
+        screen = P.Run($"tap {P.No(screen, "button \"CONFIRM PROTEST RESULT\"")}");
         Assert.Contains("PROTEST COMPLETE", screen);
         Assert.Equal("0", Get("pritedex/licences/5001/current-protest"));
     }

@@ -41,8 +41,8 @@ public sealed class OwnPhone : IDisposable
         return screen;
     }
 
-    // The number of the element whose line holds the text.
-    public static string No(string screen, string text) => Phone.No(screen, text);
+    // The number of the element whose line holds the text, once the page shows it (its data may still be on the way).
+    public string No(string screen, string text) => Phone.No(screen.Contains(text) ? screen : Until(screen, text), text);
 
     private string Read()
     {
