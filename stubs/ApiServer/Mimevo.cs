@@ -306,7 +306,8 @@ static class Mimevo
                 var id = Val(r, "orgFormResponseId", "sealId", "SealId");
                 if (Responses(name).FirstOrDefault(f => I(f["Id"]) == id) is not { } sent) return Results.NotFound("No such form response");
                 var answers = Answers(await r.ReadFromJsonAsync<JsonNode>());
-                if (Missing(Form(d, "mimevoForms", name)!, answers) is { } why) return Results.BadRequest(why);
+                // An update adds the form's last section (its result); the app sends the other sections' questions along, unanswered.
+                if (Missing(new JsonArray(Form(d, "mimevoForms", name)!.Last()!.DeepClone()), answers) is { } why) return Results.BadRequest(why);
                 var text = string.Join(" ", answers.Select(a => a?["Value"]?.ToString())).ToLowerInvariant();
                 lock (d)
                 {

@@ -15,6 +15,8 @@ public static class Essentials
 {
     // What the app opened outside itself (browser, dialer, mail, share): printed with the next screen.
     public static readonly List<string> Opened = new();
+    // The phone's network, which the offline and online commands take away and give back.
+    internal static readonly ConnectivityStandIn Network = new();
 
     public static void Install(string dataDir, Loop loop)
     {
@@ -29,7 +31,7 @@ public static class Essentials
         Set(typeof(AppInfo), appInfo);
         Set(typeof(DeviceInfo), new DeviceInfoStandIn());
         Set(typeof(DeviceDisplay), new DeviceDisplayStandIn());
-        Set(typeof(Connectivity), new ConnectivityStandIn());
+        Set(typeof(Connectivity), Network);
         Set(typeof(Launcher), new Opener());
         Set(typeof(Browser), new Opener());
         Set(typeof(Email), new Opener());
@@ -144,9 +146,17 @@ sealed class DeviceDisplayStandIn : IDeviceDisplay
 
 sealed class ConnectivityStandIn : IConnectivity
 {
-    public IEnumerable<ConnectionProfile> ConnectionProfiles => [ConnectionProfile.WiFi];
-    public NetworkAccess NetworkAccess => NetworkAccess.Internet;
-    public event EventHandler<ConnectivityChangedEventArgs>? ConnectivityChanged { add { } remove { } }
+    public IEnumerable<ConnectionProfile> ConnectionProfiles => NetworkAccess == NetworkAccess.Internet ? [ConnectionProfile.WiFi] : [];
+    public NetworkAccess NetworkAccess { get; private set; } = NetworkAccess.Internet;
+    public event EventHandler<ConnectivityChangedEventArgs>? ConnectivityChanged;
+
+    // The network goes or comes back, and the platform tells the app as Android's connectivity broadcast does.
+    public string Set(NetworkAccess access)
+    {
+        NetworkAccess = access;
+        ConnectivityChanged?.Invoke(this, new ConnectivityChangedEventArgs(access, ConnectionProfiles));
+        return access == NetworkAccess.Internet ? "online" : "offline";
+    }
 }
 
 // Whatever the app hands to another app is recorded and printed, not opened.

@@ -45,7 +45,7 @@ namespace Sporty.Device
     // The phone: its UI thread, its Essentials, the app's window and screen. Tests can drive it as the console does.
     public static class Phone
     {
-        public const string Commands = "commands: show | tap N | type N TEXT | enter N | pick N ITEM | back | answer TEXT | quit";
+        public const string Commands = "commands: show | tap N | type N TEXT | enter N | pick N ITEM | back | answer TEXT | offline | online | quit";
         public static int Idle = 400, Max = 8000;
         public static Loop Loop { get; private set; } = null!;
         public static Window Window { get; private set; } = null!;
@@ -121,6 +121,8 @@ namespace Sporty.Device
                 "pick" => Screen.Pick(Arg(1), Arg(2)),
                 "back" => Screen.Back(),
                 "answer" => Screen.Answer(line.Trim().Length > 7 ? line.Trim()[7..] : ""),
+                "offline" => Essentials.Network.Set(Microsoft.Maui.Networking.NetworkAccess.None),
+                "online" => Essentials.Network.Set(Microsoft.Maui.Networking.NetworkAccess.Internet),
                 _ => Commands
             });
             Settle();

@@ -136,6 +136,12 @@ namespace Sporty.Shared.Services
                 return value;
             }
 
+            // An enum comes back from the JSON as its number, which Convert.ChangeType can't turn into the enum.
+            if (t.IsEnum)
+            {
+                return Enum.ToObject(t, value);
+            }
+
             return Convert.ChangeType(value, t);
         }
     }

@@ -121,7 +121,7 @@ public class AddCheckResultPageModel : MimevoBasePageModel
                 await _formService.PostGenericFormAsync(
                     new
                     {
-                        userId = Licence!.Id,
+                        licenceId = Licence!.Id,
                         eventId = SelectedEvent.Id
                     }.ToDictionary(),
                     FormGroup.MimevoLicenceCheck,

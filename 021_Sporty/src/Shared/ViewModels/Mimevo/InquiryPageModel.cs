@@ -134,7 +134,7 @@ public class InquiryPageModel : MimevoBasePageModel
                 {
                     await _formService.PostGenericFormAsync(new
                         {
-                            id = CurrentInquiryId
+                            orgFormResponseId = CurrentInquiryId
                         }.ToDictionary(), FormGroup.MimevoLicenceInquiry,
                         SportyForm.AnswersRequest(), PostGenericFormAction.Update);
                 }
@@ -142,8 +142,8 @@ public class InquiryPageModel : MimevoBasePageModel
                 {
                     await _formService.PostGenericFormAsync(new
                     {
-                        lid = Licence.Id,
-                        eid = SelectedEvent.Id
+                        licenceId = Licence.Id,
+                        eventId = SelectedEvent.Id
                     }.ToDictionary(), GarmeRen.Enums.FormGroup.MimevoLicenceInquiry, SportyForm.AnswersRequest());
                 }
                 ShowSuccessPopup = true;

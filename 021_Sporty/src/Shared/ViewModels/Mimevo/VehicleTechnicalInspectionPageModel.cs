@@ -101,7 +101,7 @@ public class VehicleTechnicalInspectionPageModel : VehicleBasePageModel
             // Unlike the safety-structure post, this also sends the event id.
             await _formService.PostGenericFormAsync(new
             {
-                vehicleeventid = Vehicle.AssetId,
+                vehicleId = Vehicle.AssetId,
                 eventId = SelectedEvent.Id
             }.ToDictionary(), _formGroup, vehicleInspections);
 

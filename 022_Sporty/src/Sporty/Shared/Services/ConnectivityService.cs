@@ -16,6 +16,7 @@ namespace Sporty.Shared.Services {
             _heartBeatClient = new HttpClient();
             // Requests are cut off after 5 seconds by the client, before the 6 second delay below.
             _heartBeatClient.Timeout = TimeSpan.FromSeconds(5);
+            Connectivity.ConnectivityChanged += (s, e) => ConnectivityChanged?.Invoke(this, e.NetworkAccess == NetworkAccess.Internet);
         }
 
         private DateTime _isPoorConnectionLastCheckedDate = DateTime.MinValue;
