@@ -162,7 +162,7 @@ public class MimevoDecisionTests : MimevoPhone
         Assert.Contains("label \"Riverside Raceway Club Day\"", P.Until(screen, "Riverside Raceway Club Day"));
     }
 
-    // At the Hillside Sprint, where Dana drove, a protest is lodged with the first protest fee; Dana's history of that meet lists it.
+    // At the Hillside Sprint, where Dana drove, a protest is lodged with the first protest fee, then its result recorded; Dana's history of that meet lists it.
     [Fact]
     public void AnOfficialLodgesAProtest()
     {
@@ -170,6 +170,11 @@ public class MimevoDecisionTests : MimevoPhone
         Assert.Contains("label \"Protest fee - ", screen);
         screen = P.Run($"type {No(screen, "label \"Protest against *\"") + 1} Car 12", $"type {No(screen, "label \"Details of the protest *\"") + 1} Blocked at turn 3");
         screen = Saved(P.Run($"tap {No(screen, "button \"Save\"")}"), "DriversLicencePage");
+        screen = P.Until(Menu(screen, "Protest"), "label \"Decision\"");
+        P.Run($"tap {No(screen, "label \"Decision\"") + 1}", "answer Successful");
+        screen = Saved(P.Run($"tap {No(screen, "button \"Save\"")}"), "DriversLicencePage");
+        Assert.Contains("label \"Protest against *\"", P.Until(Menu(screen, "Protest"), "label \"Protest against *\""));
+        screen = P.Run("back");
         screen = P.Until(Menu(screen, "View History"), "label \"Hillside Sprint\"");
         screen = P.Until(P.Run($"tap {No(screen, "label \"Hillside Sprint\"") - 2}"), "label \"Protest\"");
         Assert.Contains("(MeetDetailPage", screen);

@@ -139,12 +139,12 @@ public class LodgeProtestPageModel : MimevoBasePageModel
         IsLoading = true;
         await ErrorWrapperAsync(async () =>
         {
-            // An update posts only the answers under protestId, while a create posts the full form
+            // An update posts only the answers under the protest's response id, while a create posts the full form
             // under the licence and event ids.
             if (CurrentProtestId > 0)
                 await _formService.PostGenericFormAsync(new
                 {
-                    protestId = CurrentProtestId
+                    orgFormResponseId = CurrentProtestId
                 }.ToDictionary(), FormGroup.MimevoProtest, SportyForm.AnswersRequest(), PostGenericFormAction.Update);
             else
                 await _formService.PostGenericFormAsync(new
