@@ -49,6 +49,8 @@ static class Officials
         var side = Side(body["HomeAway"]?.ToString());
         if (Fixture(d, id) == null) return Results.NotFound();
         if (side == "") return Results.BadRequest("HomeAway must be home or away");
+        // A live score sent after the final result leaves the final result as it is (as clearing does).
+        if (!final && (bool?)Result(d, id, side)?["Final"] == true) return Results.Json(true);
         var row = (JsonObject)body.DeepClone();
         row["HomeAway"] = side;
         row["Final"] = final;

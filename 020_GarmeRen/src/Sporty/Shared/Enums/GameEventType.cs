@@ -272,6 +272,6 @@ namespace Sporty.Shared.Enums
         /// <summary>
         /// Not tied to a named sport; it counts one point for sports with no specific events.
         /// </summary>
-        public static readonly GameEventType GenericPoint = new GameEventType("GenericPoint", 80, SportType.Unknown, 1, "Point");
+        public static readonly GameEventType GenericPoint = new GameEventType("GenericPoint", 80, SportType.Generic, 1, "Point");
     }
 }

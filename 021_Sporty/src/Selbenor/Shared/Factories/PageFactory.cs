@@ -176,6 +176,7 @@ namespace Sporty.Shared.Factories
                 case SportType.Softball_13_A_Side:
                     return new ScoreSoftballGamePage(fixture, isResolvingDisputes);
 
+                case SportType.RugbyLeague:
                 case SportType.Rugby_League:
                 case SportType.Rugby_League_9s:
                 case SportType.Rugby_league_Tackle:
@@ -183,6 +184,7 @@ namespace Sporty.Shared.Factories
                     // other scoring pages.
                     return new ScoreRugbyLeagueGamePage(fixture.Id, isResolvingDisputes);
 
+                case SportType.Touch:
                 case SportType.Touch_Rugby:
                 case SportType.Touch_Rugby_AU:
                     return new ScoreTouchRugbyGamePage(fixture, isResolvingDisputes);
@@ -317,6 +319,7 @@ namespace Sporty.Shared.Factories
                 case SportType.Softball:
                 case SportType.Softball_13_A_Side:
                     return new ViewScoreInningsPage(fixture.Id);
+                case SportType.Touch:
                 case SportType.Touch_Rugby:
                 case SportType.Touch_Rugby_AU:
                     return new ViewTouchScorePage(fixture.Id);

@@ -135,7 +135,7 @@ public partial class ScoreHockeyGamePage : ContentPage
         {
             IconImageSource = new FontImageSource
             {
-                FontFamily = (string)AppResource("FontAwesomeSolid"),
+                FontFamily = (OnPlatform<string>)AppResource("FontAwesomeSolid"),
                 Glyph = "\uF015",
                 Color = Colors.White,
                 Size = 25
@@ -299,7 +299,7 @@ public partial class ScoreHockeyGamePage : ContentPage
             HeightRequest = 30,
             TextColor = (Color)AppResource("SpeedwayDarkColour"),
             Text = "\uF2F9",
-            FontFamily = (string)AppResource("FontAwesomeSolid"),
+            FontFamily = (OnPlatform<string>)AppResource("FontAwesomeSolid"),
             BackgroundColor = Colors.Transparent,
             Margin = new Thickness(0, 0, 0, 10),
             FontAttributes = FontAttributes.Bold,
