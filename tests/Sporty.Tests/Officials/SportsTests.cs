@@ -15,11 +15,11 @@ public abstract class SportsTestsBase : IDisposable
     string Games()
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {OwnPhone.No(screen, "entry")} riv", $"tap {OwnPhone.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "row")}");
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Officials\"")) - 3}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Log in\"")}");
-        screen = P.Run($"type {OwnPhone.No(screen, "[Username]")} coach", $"type {OwnPhone.No(screen, "[Password]")} coach1", $"tap {OwnPhone.No(screen, "button \"Log in\"")}");
+        screen = P.Run($"type {P.No(screen, "entry")} riv", $"tap {P.No(screen, "button \">\"")}");
+        screen = P.Run($"tap {P.No(screen, "row")}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Officials\"")) - 3}");
+        screen = P.Run($"tap {P.No(screen, "button \"Log in\"")}");
+        screen = P.Run($"type {P.No(screen, "[Username]")} coach", $"type {P.No(screen, "[Password]")} coach1", $"tap {P.No(screen, "button \"Log in\"")}");
         return screen.Contains("[dialog] : No upcoming games") ? P.Run("answer OK") : screen;
     }
 
@@ -33,7 +33,7 @@ public abstract class SportsTestsBase : IDisposable
         for (var i = 0; i < 3 && Row(screen, home) == ""; i++)
         {
             var first = Regex.Match(screen, @"\d+\. row\n\s*\d+\. label ""[^""]*""").Value;
-            screen = P.Until(P.Run($"tap {OwnPhone.No(screen, "row")}"), first, false);
+            screen = P.Until(P.Run($"tap {P.No(screen, "row")}"), first, false);
         }
         return P.Run($"tap {Row(screen, home)}");
     }
@@ -41,9 +41,9 @@ public abstract class SportsTestsBase : IDisposable
     // Score Game on the selected fixture, past the not-today warning, then live scoring.
     protected string ScoreLive(string home, string? games = null)
     {
-        var screen = P.Run($"tap {OwnPhone.No(Game(home, games), "button \"Score Game\"")}");
+        var screen = P.Run($"tap {P.No(Game(home, games), "button \"Score Game\"")}");
         if (screen.Contains("[dialog] Warning")) screen = P.Run("answer Score Game");
-        return P.Run($"tap {OwnPhone.No(screen, "button \"Score Game Live\"")}");
+        return P.Run($"tap {P.No(screen, "button \"Score Game Live\"")}");
     }
 
     protected static List<int> Buttons(string screen, string text) =>
@@ -51,7 +51,7 @@ public abstract class SportsTestsBase : IDisposable
 
     // Confirms the final score: the score view shows it.
     protected string SubmitFinal(string screen) =>
-        P.Until(P.Run($"tap {OwnPhone.No(screen, "button \"SUBMIT FINAL SCORE\"")}"), "(ViewScore");
+        P.Until(P.Run($"tap {P.No(screen, "button \"SUBMIT FINAL SCORE\"")}"), "(ViewScore");
 
     // The server's answer for a path, as the signed-in coach.
     protected static string Get(string path)
@@ -73,9 +73,9 @@ public class SportsTests : SportsTestsBase
     {
         var screen = ScoreLive("Hillside Netball");
         Assert.Contains("(ScoreNetballGamePage", screen);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"START\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"START\"")}");
         var goals = Buttons(screen, "GOAL");
-        screen = P.Run($"tap {goals[0]}", $"tap {goals[1]}", $"tap {goals[1]}", $"tap {OwnPhone.No(screen, "button \"PAUSE\"")}");
+        screen = P.Run($"tap {goals[0]}", $"tap {goals[1]}", $"tap {goals[1]}", $"tap {P.No(screen, "button \"PAUSE\"")}");
         screen = P.Run("answer End Game (Submit Score)");
         screen = SubmitFinal(screen);
         Assert.Matches("label \"1\"\\n.*label \"V\"\\n.*label \"2\"", P.Until(screen, "label \"V\""));
@@ -89,12 +89,12 @@ public class SportsTests : SportsTestsBase
     {
         var screen = ScoreLive("Hillside Sticks");
         Assert.Contains("(ScoreHockeyGamePage", screen);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"START\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"START\"")}");
         var goal = Regex.Matches(screen, @"(\d+)\. label ""GOAL""").Last().Groups[1].Value;
         Assert.Contains("[picker] Choose Player", P.Run($"tap {int.Parse(goal) - 1}"));
         screen = P.Run("answer #CF - Alex Player");
         Assert.Contains("label \"#CF - Alex Player\"", screen);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"PAUSE\"")}", "answer End Game (Submit Score)");
+        screen = P.Run($"tap {P.No(screen, "button \"PAUSE\"")}", "answer End Game (Submit Score)");
         screen = SubmitFinal(screen);
         Assert.Matches("label \"0\"\n.*label \"V\"\n.*label \"1\"", P.Until(screen, "label \"V\""));
         Assert.Contains("\"Final\":true", Get("api/v2/scoring/fixture/9005/side/Away/result"));
@@ -106,11 +106,11 @@ public class SportsTests : SportsTestsBase
     {
         var screen = ScoreLive("Hillside Hoops");
         Assert.Contains("(ScoreBasketballGamePage", screen);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"START\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"START\"")}");
         var two = Regex.Matches(screen, @"(\d+)\. label ""\+2""").Last().Groups[1].Value;
         Assert.Contains("[picker] Choose Player", P.Run($"tap {int.Parse(two) - 1}"));
         screen = P.Run("answer #7");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"PAUSE\"")}", "answer End Game (Submit Score)");
+        screen = P.Run($"tap {P.No(screen, "button \"PAUSE\"")}", "answer End Game (Submit Score)");
         screen = SubmitFinal(screen);
         Assert.Matches("label \"0\"\n.*label \"V\"\n.*label \"2\"", P.Until(screen, "label \"V\""));
         Assert.Contains("\"Final\":true", Get("api/v2/scoring/fixture/9006/side/Away/result"));
@@ -125,10 +125,10 @@ public class MoreSportsTests : SportsTestsBase
     {
         var screen = ScoreLive("Hillside League");
         Assert.Contains("(ScoreRugbyLeagueGamePage", screen);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Start\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Start\"")}");
         Assert.Contains("[picker] Choose Player", P.Run($"tap {Buttons(screen, "TRY")[1]}"));
         screen = P.Run("answer #7");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Stop / Pause\"")}", "answer Full Time (submit score)");
+        screen = P.Run($"tap {P.No(screen, "button \"Stop / Pause\"")}", "answer Full Time (submit score)");
         screen = SubmitFinal(screen);
         Assert.Matches("label \"0\"\n.*label \"V\"\n.*label \"4\"", P.Until(screen, "label \"V\""));
         Assert.Contains("\"Final\":true", Get("api/v2/scoring/fixture/9007/side/Away/result"));
@@ -139,19 +139,19 @@ public class MoreSportsTests : SportsTestsBase
     [Fact]
     public void SubmitTheTeamSheetThenLiveScoreASoftballGameToFullTime()
     {
-        var screen = P.Until(P.Run($"tap {OwnPhone.No(Game("Hillside Sluggers"), "button \"Select Team For Game\"")}"), "Ben Back");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"DONE\"")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "label \"Review\"")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"SUBMIT TEAM\"")}");
+        var screen = P.Until(P.Run($"tap {P.No(Game("Hillside Sluggers"), "button \"Select Team For Game\"")}"), "Ben Back");
+        screen = P.Run($"tap {P.No(screen, "button \"DONE\"")}");
+        screen = P.Run($"tap {P.No(screen, "label \"Review\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"SUBMIT TEAM\"")}");
         if (screen.Contains("[dialog] Warning")) screen = P.Run("answer SUBMIT TEAM");
         Assert.Contains("Submitted By: Chris Coach", P.Until(screen, "Submitted By"));
 
         screen = ScoreLive("Hillside Sluggers", P.Run("back"));
         Assert.Contains("(ScoreSoftballGamePage", screen);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Start\"")}", $"tap {OwnPhone.No(screen, "button \"Run\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Start\"")}", $"tap {P.No(screen, "button \"Run\"")}");
         screen = P.Run("answer #7");
         Assert.Contains("label \"0 MIN RUN\"", screen);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Stop / Pause\"")}", "answer Full Time (submit score)");
+        screen = P.Run($"tap {P.No(screen, "button \"Stop / Pause\"")}", "answer Full Time (submit score)");
         screen = SubmitFinal(screen);
         Assert.Contains("(ViewScoreInningsPage", screen);
         Assert.Contains("\"Final\":true", Get("api/v2/scoring/fixture/9008/side/Away/result"));
@@ -166,11 +166,11 @@ public class SetsAndTouchTests : SportsTestsBase
     {
         var screen = ScoreLive("Hillside Spikers");
         Assert.Contains("(ScoreSetsGamePage", screen);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"START\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"START\"")}");
         var point = Regex.Matches(screen, @"(\d+)\. label ""Point""").Last().Groups[1].Value;
         screen = P.Run($"tap {int.Parse(point) - 1}");
         Assert.Contains("label \"1st  Set 0 - 1\"", screen);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"PAUSE\"")}", "answer End Game (Submit Score)");
+        screen = P.Run($"tap {P.No(screen, "button \"PAUSE\"")}", "answer End Game (Submit Score)");
         screen = SubmitFinal(screen);
         Assert.Matches("label \"0\"\n.*label \"V\"\n.*label \"1\"", P.Until(screen, "label \"V\""));
         Assert.Contains("\"Final\":true", Get("api/v2/scoring/fixture/9009/side/Away/result"));
@@ -182,11 +182,11 @@ public class SetsAndTouchTests : SportsTestsBase
     {
         var screen = ScoreLive("Hillside Touch");
         Assert.Contains("(ScoreTouchRugbyGamePage", screen);
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Start\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Start\"")}");
         var tryNo = Regex.Matches(screen, @"(\d+)\. label ""TRY""").Last().Groups[1].Value;
         Assert.Contains("[picker]", P.Run($"tap {tryNo}"));
         screen = P.Run("answer #7");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Stop / Pause\"")}", "answer Full Time (submit score)");
+        screen = P.Run($"tap {P.No(screen, "button \"Stop / Pause\"")}", "answer Full Time (submit score)");
         screen = SubmitFinal(screen);
         Assert.Contains("(ViewTouchScorePage", screen);
         Assert.Matches("label \"0\"\n.*label \"V\"\n.*label \"1\"", P.Until(screen, "label \"V\""));
