@@ -71,6 +71,23 @@ static class Speedway
             lock (d) { s["Passed"] = (bool?)body["passed"] ?? false; Vehicle(assetId)!["ScrutineeringPassed"] = s["Passed"]!.DeepClone(); }
             return Results.Ok();
         });
+        // Weigh-ins and impounds are kept as the vehicle's rows (photos as their count), read back in its log book.
+        IResult KeepVehicle(int assetId, HttpRequest r, string list, JsonObject body)
+        {
+            if (Vehicle(assetId) == null) return Results.NotFound($"No vehicle {assetId}");
+            var row = Keep(d, r, list, body, new { AssetId = assetId, Date = Now() });
+            row["Photos"] = $"{Arr(body["Photos"]).Count} photo(s)";
+            return Results.Ok();
+        }
+        api.MapPost("/vehicles/{assetId:int}/weigh-ins", (int assetId, HttpRequest r, JsonObject body) => KeepVehicle(assetId, r, "speedwayWeighIns", body));
+        api.MapPost("/vehicles/{assetId:int}/impounds", (int assetId, HttpRequest r, JsonObject body) => KeepVehicle(assetId, r, "speedwayImpounds", body));
+        // A new VIN tag and/or race number (and photo) for the vehicle.
+        api.MapPut("/vehicles/{assetId:int}", (int assetId, JsonObject body) =>
+        {
+            if (Vehicle(assetId) is not { } v) return Results.NotFound($"No vehicle {assetId}");
+            lock (d) foreach (var k in new[] { "Vin", "RaceNumber" }) if (!string.IsNullOrWhiteSpace((string?)body[k])) v[k] = body[k]!.DeepClone();
+            return Results.Ok();
+        });
         api.MapGet("/vehicles/{assetId:int}/damage", (int assetId) => Results.Json(d.Rows("speedwayDamage").Where(x => I(x["AssetId"]) == assetId).ToArr()));
         api.MapPost("/vehicles/{assetId:int}/damage", (int assetId, HttpRequest r, JsonObject body) =>
         {
@@ -99,7 +116,7 @@ static class Speedway
                 ["Cvi"] = Lines("speedwayFormResponses", f => I(f["AssetId"]) == assetId && (string?)f["Form"] == "cvi", "CVI"),
                 ["Damage"] = Lines("speedwayDamage", x => I(x["AssetId"]) == assetId, "Damage"),
                 ["Scrutineering"] = Lines("speedwayScrutineering", x => I(x["AssetId"]) == assetId, "Scrutineering"),
-                ["Impound"] = new JsonArray(), ["WeighIn"] = new JsonArray(), ["VinChange"] = new JsonArray(), ["RaceNumberChange"] = new JsonArray()
+                ["Impound"] = Lines("speedwayImpounds", x => I(x["AssetId"]) == assetId, "Impound"), ["WeighIn"] = Lines("speedwayWeighIns", x => I(x["AssetId"]) == assetId, "Weigh-in"), ["VinChange"] = new JsonArray(), ["RaceNumberChange"] = new JsonArray()
             });
         });
 
@@ -119,6 +136,13 @@ static class Speedway
             if (Missing(form, answers) is { } why) return Results.BadRequest(why);
             var row = Keep(d, r, "speedwayFormResponses", null, new { AssetId = assetId, Form = slug.ToLowerInvariant() });
             row["Answers"] = answers;
+            // A scrutineering check is today's scrutineering of the vehicle: its pass or fail is what a sign-in then carries.
+            if (slug.Equals("scrutineering", StringComparison.OrdinalIgnoreCase))
+            {
+                var passed = Passed(form, answers) == true;
+                lock (d) Vehicle(assetId)!["ScrutineeringPassed"] = passed;
+                Keep(d, r, "speedwayScrutineering", null, new { AssetId = assetId, Date = Now(), Passed = passed });
+            }
             return Results.Ok();
         });
 

@@ -350,8 +350,8 @@ public sealed class Screen(Window window)
         {
             var template = iv.ItemTemplate is DataTemplateSelector sel ? sel.SelectTemplate(item, iv) : iv.ItemTemplate;
             view = template?.CreateContent() as View ?? new Label { Text = item?.ToString() };
-            iv.AddLogicalChild(view);
             view.BindingContext = item;
+            iv.AddLogicalChild(view);
             _rows[(iv, item)] = view;
         }
         var selected = iv is SelectableItemsView s && (ReferenceEquals(s.SelectedItem, item) || s.SelectedItems?.Contains(item) == true);

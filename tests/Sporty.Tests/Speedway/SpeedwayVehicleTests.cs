@@ -1,0 +1,149 @@
+using Xunit;
+using Sporty.Tests.Start;
+
+namespace Sporty.Tests.Speedway;
+
+// Speedway Central's vehicle jobs: a scrutineer finds a car by its race number and works on it from the vehicle page.
+public class SpeedwayScrutineerTests : IDisposable
+{
+    readonly OwnPhone P = new();
+    public void Dispose() => P.Dispose();
+
+    // Speedway Central's Officials item, a login as the scrutineer, and car 41 found by its race number.
+    string Car41()
+    {
+        var screen = P.Run("show");
+        screen = P.Run($"type {OwnPhone.No(screen, "entry")} speedway", $"tap {OwnPhone.No(screen, "button \">\"")}");
+        screen = P.Run($"tap {OwnPhone.No(screen, "row")}");
+        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Officials\"")) - 3}");
+        screen = P.Run($"type {OwnPhone.No(screen, "[Username]")} sscrutineer", $"type {OwnPhone.No(screen, "[Password]")} sscrutineer1", $"tap {OwnPhone.No(screen, "button \"Log in\"")}");
+        screen = P.Until(screen, "(LocateLicencePage");
+        screen = P.Run($"type {OwnPhone.No(screen, "[Search for Race Number]")} 41", $"enter {OwnPhone.No(screen, "[Search for Race Number]")}");
+        return P.Until(screen, "SW754VIN0004");
+    }
+
+    // The vehicle menu (the nav bar's right-hand button), answered with the item.
+    string Menu(string screen, string item) => P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Vehicle\"")) + 2}", $"answer {item}");
+
+    // The green light asks for the tech request first, then the scrutineering check; a pass signs the car in for today.
+    [Fact]
+    public void ScrutineerPassesAScrutineeringCheck()
+    {
+        var screen = Car41();
+        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "image green_light.png")) - 1}", "answer OK");
+        screen = P.Until(screen, "(VehicleTechRequestPage");
+        screen = P.Run($"type {int.Parse(OwnPhone.No(screen, "label \"Request *\"")) + 1} Check the roll cage", $"tap {OwnPhone.No(screen, "button \"Proceed to Scrutineering Check\"")}");
+        screen = P.Until(screen, "(VehicleScrutineeringCheckPage");
+        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Pass\"")}", $"tap {OwnPhone.No(screen, "button \"Next to summary\"")}");
+        screen = P.Run($"tap {OwnPhone.No(P.Until(screen, "button \"Submit\""), "button \"Submit\"")}");
+        Assert.Contains("label \"COMPLETE\"", P.Until(screen, "COMPLETE"));
+        screen = P.Until(P.Run("back"), "(VehiclePage");
+        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "image green_light.png")) - 1}");
+        Assert.Contains("You have already signed in today", screen);
+    }
+
+    [Fact]
+    public void ScrutineerLogsAWeight()
+    {
+        var screen = P.Until(Menu(Car41(), "Log Weight"), "(VehicleWeightCheckPage");
+        screen = P.Run($"type {int.Parse(OwnPhone.No(screen, "label \"Final Weight (kg)\"")) + 1} 1180", $"tap {OwnPhone.No(screen, "button \"PASS\"")}");
+        Assert.Contains("label \"COMPLETE\"", P.Until(screen, "COMPLETE"));
+    }
+
+    [Fact]
+    public void ScrutineerConductsACvi()
+    {
+        var screen = P.Until(Menu(Car41(), "Conduct CVI"), "(VehicleCviPage");
+        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Roll cage *\"")) + 2}", $"tap {int.Parse(OwnPhone.No(screen, "label \"Seat and belts *\"")) + 2}");
+        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Next to summary\"")}");
+        screen = P.Run($"tap {OwnPhone.No(P.Until(screen, "button \"Submit\""), "button \"Submit\"")}");
+        Assert.Contains("label \"COMPLETE\"", P.Until(screen, "COMPLETE"));
+    }
+}
+
+// Car 5 has a fix-it ticket from its last damage inspection: its yellow light opens the damage summary.
+public class SpeedwayDamageTests : IDisposable
+{
+    readonly OwnPhone P = new();
+    public void Dispose() => P.Dispose();
+
+    // The scrutineer's walk to car 5, found by its race number.
+    string Car5()
+    {
+        var screen = P.Run("show");
+        screen = P.Run($"type {OwnPhone.No(screen, "entry")} speedway", $"tap {OwnPhone.No(screen, "button \">\"")}");
+        screen = P.Run($"tap {OwnPhone.No(screen, "row")}");
+        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Officials\"")) - 3}");
+        screen = P.Run($"type {OwnPhone.No(screen, "[Username]")} sscrutineer", $"type {OwnPhone.No(screen, "[Password]")} sscrutineer1", $"tap {OwnPhone.No(screen, "button \"Log in\"")}");
+        screen = P.Until(screen, "(LocateLicencePage");
+        screen = P.Run($"type {OwnPhone.No(screen, "[Search for Race Number]")} 5", $"enter {OwnPhone.No(screen, "[Search for Race Number]")}");
+        return P.Until(screen, "image yellow_light.png");
+    }
+
+    [Fact]
+    public void ScrutineerSeesTheOutstandingDamage()
+    {
+        var screen = Car5();
+        screen = P.Until(P.Run($"tap {int.Parse(OwnPhone.No(screen, "image yellow_light.png")) - 1}"), "Rear wing damaged");
+        Assert.Contains("(DamageSummaryPage", screen);
+        Assert.Contains("label \"Replace rear wing\"", screen);
+    }
+
+    // A new VIN tag is kept: the vehicle page reads it back.
+    [Fact]
+    public void ScrutineerUpdatesAVinTag()
+    {
+        var screen = Car5();
+        screen = P.Until(P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Vehicle\"")) + 2}", "answer Update VIN Tag"), "(VehicleUpdatePage");
+        screen = P.Run($"type {int.Parse(OwnPhone.No(screen, "button \"Save\"")) - 1} SW752VIN0099", $"tap {OwnPhone.No(screen, "button \"Save\"")}");
+        Assert.Contains("label \"COMPLETE\"", P.Until(screen, "COMPLETE"));
+        Assert.Contains("label \"SW752VIN0099\"", P.Until(P.Run("back"), "SW752VIN0099"));
+    }
+}
+
+// A driver's own licence jobs, from the Driver Portal item.
+public class SpeedwayDriverTests : IDisposable
+{
+    readonly OwnPhone P = new();
+    public void Dispose() => P.Dispose();
+
+    // Sid races Stockcars; Saloons is added as a secondary class.
+    [Fact]
+    public void DriverAddsAClass()
+    {
+        var screen = P.Run("show");
+        screen = P.Run($"type {OwnPhone.No(screen, "entry")} speedway", $"tap {OwnPhone.No(screen, "button \">\"")}");
+        screen = P.Run($"tap {OwnPhone.No(screen, "row")}");
+        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Driver Portal\"")) - 3}");
+        screen = P.Run($"type {OwnPhone.No(screen, "[Username]")} sdriver", $"type {OwnPhone.No(screen, "[Password]")} sdriver1", $"tap {OwnPhone.No(screen, "button \"Log in\"")}");
+        screen = P.Until(screen, "SW-4001");
+        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Licence\"")) + 2}", "answer Add Extra Class to Licence");
+        screen = P.Until(screen, "(AddClassPage");
+        screen = P.Run($"pick {OwnPhone.No(screen, "picker \"Class Selection\"")} Saloons", $"tap {OwnPhone.No(screen, "button \"Add Class\"")}");
+        Assert.Contains("Your new class has been added", P.Until(screen, "Class Added"));
+    }
+}
+
+// Mia holds a mentor licence: the steward signs her off with a photo.
+public class SpeedwayMentorTests : IDisposable
+{
+    readonly OwnPhone P = new();
+    public void Dispose() => P.Dispose();
+
+    [Fact]
+    public void OfficialSignsOffAMentor()
+    {
+        var screen = P.Run("show");
+        screen = P.Run($"type {OwnPhone.No(screen, "entry")} speedway", $"tap {OwnPhone.No(screen, "button \">\"")}");
+        screen = P.Run($"tap {OwnPhone.No(screen, "row")}");
+        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Officials\"")) - 3}");
+        screen = P.Run($"type {OwnPhone.No(screen, "[Username]")} sofficial", $"type {OwnPhone.No(screen, "[Password]")} sofficial1", $"tap {OwnPhone.No(screen, "button \"Log in\"")}");
+        screen = P.Until(screen, "(LocateLicencePage");
+        screen = P.Run($"type {OwnPhone.No(screen, "[Search]")} Mia", $"enter {OwnPhone.No(screen, "[Search]")}");
+        screen = P.Until(screen, "SW-4005");
+        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Licence\"")) + 2}", "answer Sign Off Mentor");
+        screen = P.Run($"tap {OwnPhone.No(P.Until(screen, "(SignOffMentorPage"), "button \"Take Photo\"")}", "answer Camera");
+        screen = P.Run($"tap {OwnPhone.No(P.Until(screen, "photo-1.png"), "button \"Sign Off\"")}");
+        Assert.Contains("label \"COMPLETE\"", P.Until(screen, "COMPLETE"));
+    }
+}
