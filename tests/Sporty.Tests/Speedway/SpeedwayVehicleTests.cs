@@ -13,32 +13,32 @@ public class SpeedwayScrutineerTests : IDisposable
     string Car41()
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {OwnPhone.No(screen, "entry")} speedway", $"tap {OwnPhone.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "row")}");
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Officials\"")) - 3}");
-        screen = P.Run($"type {OwnPhone.No(screen, "[Username]")} sscrutineer", $"type {OwnPhone.No(screen, "[Password]")} sscrutineer1", $"tap {OwnPhone.No(screen, "button \"Log in\"")}");
+        screen = P.Run($"type {P.No(screen, "entry")} speedway", $"tap {P.No(screen, "button \">\"")}");
+        screen = P.Run($"tap {P.No(screen, "row")}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Officials\"")) - 3}");
+        screen = P.Run($"type {P.No(screen, "[Username]")} sscrutineer", $"type {P.No(screen, "[Password]")} sscrutineer1", $"tap {P.No(screen, "button \"Log in\"")}");
         screen = P.Until(screen, "(LocateLicencePage");
-        screen = P.Run($"type {OwnPhone.No(screen, "[Search for Race Number]")} 41", $"enter {OwnPhone.No(screen, "[Search for Race Number]")}");
+        screen = P.Run($"type {P.No(screen, "[Search for Race Number]")} 41", $"enter {P.No(screen, "[Search for Race Number]")}");
         return P.Until(screen, "SW754VIN0004");
     }
 
     // The vehicle menu (the nav bar's right-hand button), answered with the item.
-    string Menu(string screen, string item) => P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Vehicle\"")) + 2}", $"answer {item}");
+    string Menu(string screen, string item) => P.Run($"tap {int.Parse(P.No(screen, "label \"Vehicle\"")) + 2}", $"answer {item}");
 
     // The green light asks for the tech request first, then the scrutineering check; a pass signs the car in for today.
     [Fact]
     public void ScrutineerPassesAScrutineeringCheck()
     {
         var screen = Car41();
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "image green_light.png")) - 1}", "answer OK");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "image green_light.png")) - 1}", "answer OK");
         screen = P.Until(screen, "(VehicleTechRequestPage");
-        screen = P.Run($"type {int.Parse(OwnPhone.No(screen, "label \"Request *\"")) + 1} Check the roll cage", $"tap {OwnPhone.No(screen, "button \"Proceed to Scrutineering Check\"")}");
+        screen = P.Run($"type {int.Parse(P.No(screen, "label \"Request *\"")) + 1} Check the roll cage", $"tap {P.No(screen, "button \"Proceed to Scrutineering Check\"")}");
         screen = P.Until(screen, "(VehicleScrutineeringCheckPage");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Pass\"")}", $"tap {OwnPhone.No(screen, "button \"Next to summary\"")}");
-        screen = P.Run($"tap {OwnPhone.No(P.Until(screen, "button \"Submit\""), "button \"Submit\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Pass\"")}", $"tap {P.No(screen, "button \"Next to summary\"")}");
+        screen = P.Run($"tap {P.No(P.Until(screen, "button \"Submit\""), "button \"Submit\"")}");
         Assert.Contains("label \"COMPLETE\"", P.Until(screen, "COMPLETE"));
         screen = P.Until(P.Run("back"), "(VehiclePage");
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "image green_light.png")) - 1}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "image green_light.png")) - 1}");
         Assert.Contains("You have already signed in today", screen);
     }
 
@@ -46,7 +46,7 @@ public class SpeedwayScrutineerTests : IDisposable
     public void ScrutineerLogsAWeight()
     {
         var screen = P.Until(Menu(Car41(), "Log Weight"), "(VehicleWeightCheckPage");
-        screen = P.Run($"type {int.Parse(OwnPhone.No(screen, "label \"Final Weight (kg)\"")) + 1} 1180", $"tap {OwnPhone.No(screen, "button \"PASS\"")}");
+        screen = P.Run($"type {int.Parse(P.No(screen, "label \"Final Weight (kg)\"")) + 1} 1180", $"tap {P.No(screen, "button \"PASS\"")}");
         Assert.Contains("label \"COMPLETE\"", P.Until(screen, "COMPLETE"));
     }
 
@@ -54,9 +54,9 @@ public class SpeedwayScrutineerTests : IDisposable
     public void ScrutineerConductsACvi()
     {
         var screen = P.Until(Menu(Car41(), "Conduct CVI"), "(VehicleCviPage");
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Roll cage *\"")) + 2}", $"tap {int.Parse(OwnPhone.No(screen, "label \"Seat and belts *\"")) + 2}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "button \"Next to summary\"")}");
-        screen = P.Run($"tap {OwnPhone.No(P.Until(screen, "button \"Submit\""), "button \"Submit\"")}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Roll cage *\"")) + 2}", $"tap {int.Parse(P.No(screen, "label \"Seat and belts *\"")) + 2}");
+        screen = P.Run($"tap {P.No(screen, "button \"Next to summary\"")}");
+        screen = P.Run($"tap {P.No(P.Until(screen, "button \"Submit\""), "button \"Submit\"")}");
         Assert.Contains("label \"COMPLETE\"", P.Until(screen, "COMPLETE"));
     }
 }
@@ -71,12 +71,12 @@ public class SpeedwayDamageTests : IDisposable
     string Car5()
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {OwnPhone.No(screen, "entry")} speedway", $"tap {OwnPhone.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "row")}");
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Officials\"")) - 3}");
-        screen = P.Run($"type {OwnPhone.No(screen, "[Username]")} sscrutineer", $"type {OwnPhone.No(screen, "[Password]")} sscrutineer1", $"tap {OwnPhone.No(screen, "button \"Log in\"")}");
+        screen = P.Run($"type {P.No(screen, "entry")} speedway", $"tap {P.No(screen, "button \">\"")}");
+        screen = P.Run($"tap {P.No(screen, "row")}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Officials\"")) - 3}");
+        screen = P.Run($"type {P.No(screen, "[Username]")} sscrutineer", $"type {P.No(screen, "[Password]")} sscrutineer1", $"tap {P.No(screen, "button \"Log in\"")}");
         screen = P.Until(screen, "(LocateLicencePage");
-        screen = P.Run($"type {OwnPhone.No(screen, "[Search for Race Number]")} 5", $"enter {OwnPhone.No(screen, "[Search for Race Number]")}");
+        screen = P.Run($"type {P.No(screen, "[Search for Race Number]")} 5", $"enter {P.No(screen, "[Search for Race Number]")}");
         return P.Until(screen, "image yellow_light.png");
     }
 
@@ -84,7 +84,7 @@ public class SpeedwayDamageTests : IDisposable
     public void ScrutineerSeesTheOutstandingDamage()
     {
         var screen = Car5();
-        screen = P.Until(P.Run($"tap {int.Parse(OwnPhone.No(screen, "image yellow_light.png")) - 1}"), "Rear wing damaged");
+        screen = P.Until(P.Run($"tap {int.Parse(P.No(screen, "image yellow_light.png")) - 1}"), "Rear wing damaged");
         Assert.Contains("(DamageSummaryPage", screen);
         Assert.Contains("label \"Replace rear wing\"", screen);
     }
@@ -94,8 +94,8 @@ public class SpeedwayDamageTests : IDisposable
     public void ScrutineerUpdatesAVinTag()
     {
         var screen = Car5();
-        screen = P.Until(P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Vehicle\"")) + 2}", "answer Update VIN Tag"), "(VehicleUpdatePage");
-        screen = P.Run($"type {int.Parse(OwnPhone.No(screen, "button \"Save\"")) - 1} SW752VIN0099", $"tap {OwnPhone.No(screen, "button \"Save\"")}");
+        screen = P.Until(P.Run($"tap {int.Parse(P.No(screen, "label \"Vehicle\"")) + 2}", "answer Update VIN Tag"), "(VehicleUpdatePage");
+        screen = P.Run($"type {int.Parse(P.No(screen, "button \"Save\"")) - 1} SW752VIN0099", $"tap {P.No(screen, "button \"Save\"")}");
         Assert.Contains("label \"COMPLETE\"", P.Until(screen, "COMPLETE"));
         Assert.Contains("label \"SW752VIN0099\"", P.Until(P.Run("back"), "SW752VIN0099"));
     }
@@ -112,14 +112,14 @@ public class SpeedwayDriverTests : IDisposable
     public void DriverAddsAClass()
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {OwnPhone.No(screen, "entry")} speedway", $"tap {OwnPhone.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "row")}");
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Driver Portal\"")) - 3}");
-        screen = P.Run($"type {OwnPhone.No(screen, "[Username]")} sdriver", $"type {OwnPhone.No(screen, "[Password]")} sdriver1", $"tap {OwnPhone.No(screen, "button \"Log in\"")}");
+        screen = P.Run($"type {P.No(screen, "entry")} speedway", $"tap {P.No(screen, "button \">\"")}");
+        screen = P.Run($"tap {P.No(screen, "row")}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Driver Portal\"")) - 3}");
+        screen = P.Run($"type {P.No(screen, "[Username]")} sdriver", $"type {P.No(screen, "[Password]")} sdriver1", $"tap {P.No(screen, "button \"Log in\"")}");
         screen = P.Until(screen, "SW-4001");
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Licence\"")) + 2}", "answer Add Extra Class to Licence");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Licence\"")) + 2}", "answer Add Extra Class to Licence");
         screen = P.Until(screen, "(AddClassPage");
-        screen = P.Run($"pick {OwnPhone.No(screen, "picker \"Class Selection\"")} Saloons", $"tap {OwnPhone.No(screen, "button \"Add Class\"")}");
+        screen = P.Run($"pick {P.No(screen, "picker \"Class Selection\"")} Saloons", $"tap {P.No(screen, "button \"Add Class\"")}");
         Assert.Contains("Your new class has been added", P.Until(screen, "Class Added"));
     }
 }
@@ -134,16 +134,16 @@ public class SpeedwayMentorTests : IDisposable
     public void OfficialSignsOffAMentor()
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {OwnPhone.No(screen, "entry")} speedway", $"tap {OwnPhone.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {OwnPhone.No(screen, "row")}");
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Officials\"")) - 3}");
-        screen = P.Run($"type {OwnPhone.No(screen, "[Username]")} sofficial", $"type {OwnPhone.No(screen, "[Password]")} sofficial1", $"tap {OwnPhone.No(screen, "button \"Log in\"")}");
+        screen = P.Run($"type {P.No(screen, "entry")} speedway", $"tap {P.No(screen, "button \">\"")}");
+        screen = P.Run($"tap {P.No(screen, "row")}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Officials\"")) - 3}");
+        screen = P.Run($"type {P.No(screen, "[Username]")} sofficial", $"type {P.No(screen, "[Password]")} sofficial1", $"tap {P.No(screen, "button \"Log in\"")}");
         screen = P.Until(screen, "(LocateLicencePage");
-        screen = P.Run($"type {OwnPhone.No(screen, "[Search]")} Mia", $"enter {OwnPhone.No(screen, "[Search]")}");
+        screen = P.Run($"type {P.No(screen, "[Search]")} Mia", $"enter {P.No(screen, "[Search]")}");
         screen = P.Until(screen, "SW-4005");
-        screen = P.Run($"tap {int.Parse(OwnPhone.No(screen, "label \"Licence\"")) + 2}", "answer Sign Off Mentor");
-        screen = P.Run($"tap {OwnPhone.No(P.Until(screen, "(SignOffMentorPage"), "button \"Take Photo\"")}", "answer Camera");
-        screen = P.Run($"tap {OwnPhone.No(P.Until(screen, "photo-1.png"), "button \"Sign Off\"")}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Licence\"")) + 2}", "answer Sign Off Mentor");
+        screen = P.Run($"tap {P.No(P.Until(screen, "(SignOffMentorPage"), "button \"Take Photo\"")}", "answer Camera");
+        screen = P.Run($"tap {P.No(P.Until(screen, "photo-1.png"), "button \"Sign Off\"")}");
         Assert.Contains("label \"COMPLETE\"", P.Until(screen, "COMPLETE"));
     }
 }
