@@ -2,10 +2,10 @@ using System;
 using GarmeRen.EventsArgs;
 using Sporty.Shared.Dto;
 using Sporty.Shared.ViewModels.Officials;
-using Xamarin.Forms;
-using Xamarin.Forms.PlatformConfiguration;
-using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
-using Xamarin.Forms.Xaml;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.PlatformConfiguration;
+using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
+using Microsoft.Maui.Controls.Xaml;
 
 namespace Sporty.Shared.Pages.Officials
 {
