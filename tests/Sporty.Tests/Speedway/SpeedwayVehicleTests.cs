@@ -3,14 +3,13 @@ using Sporty.Tests.Start;
 
 namespace Sporty.Tests.Speedway;
 
-// Speedway Central's vehicle jobs: a scrutineer finds a car by its race number and works on it from the vehicle page.
-public class SpeedwayScrutineerTests : IDisposable
+// A scrutineer's own phone: Speedway Central's Officials item, a login as the scrutineer, and a car found by its race number.
+public abstract class SpeedwayScrutineerPhone : IDisposable
 {
-    readonly OwnPhone P = new();
+    protected readonly OwnPhone P = new();
     public void Dispose() => P.Dispose();
 
-    // Speedway Central's Officials item, a login as the scrutineer, and car 41 found by its race number.
-    string Car41()
+    protected string Car(string raceNumber, string shown)
     {
         var screen = P.Run("show");
         screen = P.Run($"type {P.No(screen, "entry")} speedway", $"tap {P.No(screen, "button \">\"")}");
@@ -18,9 +17,15 @@ public class SpeedwayScrutineerTests : IDisposable
         screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Officials\"")) - 3}");
         screen = P.Run($"type {P.No(screen, "[Username]")} sscrutineer", $"type {P.No(screen, "[Password]")} sscrutineer1", $"tap {P.No(screen, "button \"Log in\"")}");
         screen = P.Until(screen, "(LocateLicencePage");
-        screen = P.Run($"type {P.No(screen, "[Search for Race Number]")} 41", $"enter {P.No(screen, "[Search for Race Number]")}");
-        return P.Until(screen, "SW754VIN0004");
+        screen = P.Run($"type {P.No(screen, "[Search for Race Number]")} {raceNumber}", $"enter {P.No(screen, "[Search for Race Number]")}");
+        return P.Until(screen, shown);
     }
+}
+
+// Speedway Central's vehicle jobs: a scrutineer finds a car by its race number and works on it from the vehicle page.
+public class SpeedwayScrutineerTests : SpeedwayScrutineerPhone
+{
+    string Car41() => Car("41", "SW754VIN0004");
 
     // The vehicle menu (the nav bar's right-hand button), answered with the item.
     string Menu(string screen, string item) => P.Run($"tap {int.Parse(P.No(screen, "label \"Vehicle\"")) + 2}", $"answer {item}");
@@ -62,23 +67,9 @@ public class SpeedwayScrutineerTests : IDisposable
 }
 
 // Car 5 has a fix-it ticket from its last damage inspection: its yellow light opens the damage summary.
-public class SpeedwayDamageTests : IDisposable
+public class SpeedwayDamageTests : SpeedwayScrutineerPhone
 {
-    readonly OwnPhone P = new();
-    public void Dispose() => P.Dispose();
-
-    // The scrutineer's walk to car 5, found by its race number.
-    string Car5()
-    {
-        var screen = P.Run("show");
-        screen = P.Run($"type {P.No(screen, "entry")} speedway", $"tap {P.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {P.No(screen, "row")}");
-        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Officials\"")) - 3}");
-        screen = P.Run($"type {P.No(screen, "[Username]")} sscrutineer", $"type {P.No(screen, "[Password]")} sscrutineer1", $"tap {P.No(screen, "button \"Log in\"")}");
-        screen = P.Until(screen, "(LocateLicencePage");
-        screen = P.Run($"type {P.No(screen, "[Search for Race Number]")} 5", $"enter {P.No(screen, "[Search for Race Number]")}");
-        return P.Until(screen, "image yellow_light.png");
-    }
+    string Car5() => Car("5", "image yellow_light.png");
 
     [Fact]
     public void ScrutineerSeesTheOutstandingDamage()
