@@ -78,7 +78,7 @@ public class SportsTests : SportsTestsBase
         screen = P.Run($"tap {goals[0]}", $"tap {goals[1]}", $"tap {goals[1]}", $"tap {P.No(screen, "button \"PAUSE\"")}");
         screen = P.Run("answer End Game (Submit Score)");
         screen = SubmitFinal(screen);
-        Assert.Matches("label \"1\"\\n.*label \"V\"\\n.*label \"2\"", P.Until(screen, "label \"V\""));
+        Assert.Matches("label \"1\"\\n.*label \"V\"\\n.*label \"2\"", P.Until(P.Until(screen, "label \"V\""), "label \"2\""));
         Assert.Contains("\"Final\":true", Get("api/v2/scoring/fixture/9004/side/Away/result"));
     }
 
