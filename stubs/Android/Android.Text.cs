@@ -1,0 +1,19 @@
+// Part of the Android host stand-in: Android.Text.
+using System;
+using Android.Runtime;
+
+namespace Android.Text {
+	[Register ("android/text/Editable", "", "Android.Text.IEditableInvoker")]
+	public partial interface IEditable : Java.Lang.ICharSequence { }
+
+	[Register ("android/text/TextUtils", DoNotGenerateAcw = true)]
+	public partial class TextUtils : Java.Lang.Object {
+		[Register ("android/text/TextUtils$TruncateAt", DoNotGenerateAcw = true)]
+		public sealed partial class TruncateAt : Java.Lang.Enum {
+			internal TruncateAt (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		}
+	}
+
+	[Flags]
+	public enum InputTypes { }
+}
