@@ -10,6 +10,10 @@ namespace Android.Content {
 	}
 }
 
+namespace Android.Content.PM {
+	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
+}
+
 namespace Android.Content.Res {
 	[Register ("android/content/res/ColorStateList", DoNotGenerateAcw = true)]
 	public partial class ColorStateList : Java.Lang.Object { }

@@ -17,3 +17,13 @@ namespace Android.Text {
 	[Flags]
 	public enum InputTypes { }
 }
+
+namespace Android.Text.Method {
+	[Register ("android/text/method/LinkMovementMethod", DoNotGenerateAcw = true)]
+	public partial class LinkMovementMethod : Java.Lang.Object { }
+}
+
+namespace Android.Text.Style {
+	[Register ("android/text/style/URLSpan", DoNotGenerateAcw = true)]
+	public partial class URLSpan : Java.Lang.Object { }
+}
