@@ -1,0 +1,13 @@
+// Part of the stand-in for DevExpress's Android libraries: the native view that the editors, grid and navigation controls derive from. No JVM: it measures to nothing.
+using System;
+using Android.Runtime;
+
+namespace DevExpress.Android.Core {
+	[Register ("com/devexpress/core/DXNativeView", DoNotGenerateAcw = true)]
+	public abstract partial class DXNativeView : global::Android.Views.ViewGroup {
+		protected DXNativeView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		[Register ("onMeasureCore", "(II)Landroid/util/Size;", "GetOnMeasureCore_IIHandler")]
+		protected virtual global::Android.Util.Size OnMeasureCore (int widthMeasureSpec, int heightMeasureSpec) => null;
+	}
+}

@@ -1,0 +1,10 @@
+// Part of the stand-in for DevExpress's Android libraries: a Java enum that 002 names; no JVM, so it has no values here.
+using System;
+using Android.Runtime;
+
+namespace DevExpress.Android.Editors {
+	[Register ("com/devexpress/editors/DXIconVisibility", DoNotGenerateAcw = true)]
+	public sealed partial class DXIconVisibility : global::Java.Lang.Enum {
+		internal DXIconVisibility (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
