@@ -6,7 +6,6 @@ using Android.Content;
 using Android.Util;
 using Android.Views;
 using static Android.Graphics.PorterDuff;
-using AndroidX.Core.Content;
 using Java.Lang;
 using Java.Interop;
 using DevExpress.Android.Core;

@@ -679,7 +679,7 @@ namespace DevExpress.Android.Editors {
 		/// Register attribute names GetGetStyleHandler, which links Java getStyle calls to a
 		/// managed override.
 		/// </summary>
-		public override global::DevExpress.Android.Editors.Style.AutoCompleteEditStyle Style {
+		public override unsafe global::DevExpress.Android.Editors.Style.AutoCompleteEditStyle Style {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.devexpress.editors']/class[@name='AutoCompleteEdit']/method[@name='getStyle' and count(parameter)=0]"
 			[Register ("getStyle", "()Lcom/devexpress/editors/style/AutoCompleteEditStyle;", "GetGetStyleHandler")]
 			get {

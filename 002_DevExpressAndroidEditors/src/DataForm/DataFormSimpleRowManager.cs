@@ -9,7 +9,7 @@ namespace DevExpress.Android.Editors.DataForm {
     /// callable wrapper is generated, so the Java class must already exist.
     /// </summary>
     [global::Android.Runtime.RegisterAttribute("com/devexpress/editors/dataForm/DataFormSimpleRowManager", DoNotGenerateAcw=true)]
-    public sealed class DataFormSimpleRowManager : global::Java.Lang.Object, global::DevExpress.Android.Editors.DataForm.IDataFormRowManager {
+    public sealed unsafe class DataFormSimpleRowManager : global::Java.Lang.Object, global::DevExpress.Android.Editors.DataForm.IDataFormRowManager {
         /// <summary>
         /// One shared table of JNI members per type; every call below looks up methods through it
         /// by name and signature.

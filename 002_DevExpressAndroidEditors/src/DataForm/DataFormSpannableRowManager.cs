@@ -10,7 +10,7 @@ namespace DevExpress.Android.Editors.DataForm {
     /// column position.
     /// </summary>
     [global::Android.Runtime.RegisterAttribute("com/devexpress/editors/dataForm/DataFormSpannableRowManager", DoNotGenerateAcw=true)]
-    public sealed class DataFormSpannableRowManager : global::Java.Lang.Object, global::DevExpress.Android.Editors.DataForm.IDataFormRowManager {
+    public sealed unsafe class DataFormSpannableRowManager : global::Java.Lang.Object, global::DevExpress.Android.Editors.DataForm.IDataFormRowManager {
         static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers("com/devexpress/editors/dataForm/DataFormSpannableRowManager", typeof(DataFormSpannableRowManager));
 
         internal static IntPtr class_ref {

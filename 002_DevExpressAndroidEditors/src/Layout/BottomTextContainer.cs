@@ -10,7 +10,7 @@ namespace DevExpress.Android.Editors.Layout
     /// Sealed managed peer of the Java class; the base ZStack supplies the peer plumbing.
     /// </summary>
     [Register("com/devexpress/editors/layout/BottomTextContainer", DoNotGenerateAcw = true)]
-    public sealed class BottomTextContainer : ZStack
+    public sealed unsafe class BottomTextContainer : ZStack
     {
         /// <summary>
         /// These values mirror the Java STATE_ constants and must stay equal to them, because State

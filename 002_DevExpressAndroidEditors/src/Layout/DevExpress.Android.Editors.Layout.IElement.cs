@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using Android.Runtime;
+using Java.Interop;
 using Android.Views;
 using Android.Widget;
 using Android.Graphics;

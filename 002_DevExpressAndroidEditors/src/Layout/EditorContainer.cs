@@ -11,7 +11,7 @@ namespace DevExpress.Android.Editors.Layout
     /// elements.
     /// </summary>
     [Register("com/devexpress/editors/layout/EditorContainer", DoNotGenerateAcw = true)]
-    public sealed class EditorContainer : ZStack
+    public sealed unsafe class EditorContainer : ZStack
     {
         static readonly JniPeerMembers _members = new XAPeerMembers("com/devexpress/editors/layout/EditorContainer", typeof(EditorContainer));
 

@@ -10,7 +10,7 @@ namespace DevExpress.Android.Editors.Layout2 {
 	/// from emitting a Java class, because the Java type already exists.
 	/// </summary>
 	[Register ("com/devexpress/editors/layout2/Layout", DoNotGenerateAcw=true)]
-	internal class LayoutInvoker : Layout {
+	internal unsafe class LayoutInvoker : Layout {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/editors/layout2/Layout", typeof (LayoutInvoker));
 
 		/// <summary>

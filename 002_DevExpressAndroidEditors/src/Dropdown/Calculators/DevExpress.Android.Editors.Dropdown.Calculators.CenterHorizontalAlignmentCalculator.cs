@@ -8,7 +8,7 @@ namespace DevExpress.Android.Editors.Dropdown.Calculators
 	/// callable wrapper is generated, so the Java class must already exist in the bound library.
 	/// </summary>
 	[Register ("com/devexpress/editors/dropdown/calculators/CenterHorizontalAlignmentCalculator", DoNotGenerateAcw=true)]
-	public sealed class CenterHorizontalAlignmentCalculator : global::Java.Lang.Object, global::DevExpress.Android.Editors.Dropdown.Placement.IHorizontalAlignmentCalculator {
+	public sealed unsafe class CenterHorizontalAlignmentCalculator : global::Java.Lang.Object, global::DevExpress.Android.Editors.Dropdown.Placement.IHorizontalAlignmentCalculator {
 
 		public global::DevExpress.Android.Editors.Dropdown.DXDropdownHorizontalAlignment ActualAlignment {
 			[Register ("getActualAlignment", "()Lcom/devexpress/editors/dropdown/DXDropdownHorizontalAlignment;", "")]

@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace DevExpress.Android.Editors.Dropdown.Calculators
 {
 	[Register ("com/devexpress/editors/dropdown/calculators/CenterVerticalAlignmentCalculator", DoNotGenerateAcw=true)]
-	public sealed partial class CenterVerticalAlignmentCalculator : global::Java.Lang.Object, global::DevExpress.Android.Editors.Dropdown.Placement.IVerticalAlignmentCalculator {
+	public sealed unsafe partial class CenterVerticalAlignmentCalculator : global::Java.Lang.Object, global::DevExpress.Android.Editors.Dropdown.Placement.IVerticalAlignmentCalculator {
 
 		/// <summary>
 		/// The returned value is read from the Java calculator on every access and is never cached

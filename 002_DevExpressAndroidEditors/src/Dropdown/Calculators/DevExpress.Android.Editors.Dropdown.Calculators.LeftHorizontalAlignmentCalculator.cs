@@ -8,7 +8,7 @@ namespace DevExpress.Android.Editors.Dropdown.Calculators
 	/// differs.
 	/// </summary>
 	[Register ("com/devexpress/editors/dropdown/calculators/LeftHorizontalAlignmentCalculator", DoNotGenerateAcw=true)]
-	public sealed class LeftHorizontalAlignmentCalculator : global::Java.Lang.Object, global::DevExpress.Android.Editors.Dropdown.Placement.IHorizontalAlignmentCalculator {
+	public sealed unsafe class LeftHorizontalAlignmentCalculator : global::Java.Lang.Object, global::DevExpress.Android.Editors.Dropdown.Placement.IHorizontalAlignmentCalculator {
 
 		public global::DevExpress.Android.Editors.Dropdown.DXDropdownHorizontalAlignment ActualAlignment {
 			[Register ("getActualAlignment", "()Lcom/devexpress/editors/dropdown/DXDropdownHorizontalAlignment;", "")]

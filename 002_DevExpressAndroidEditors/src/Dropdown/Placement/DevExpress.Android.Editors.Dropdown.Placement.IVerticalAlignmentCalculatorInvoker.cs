@@ -128,11 +128,11 @@ namespace DevExpress.Android.Editors.Dropdown.Placement
 
         IntPtr id_getActualPlacement;
         
-        public unsafe DevExpress.Android.Editors.Dropdown.Placement.DXPlacement ActualPlacement {
+        public unsafe DevExpress.Android.Editors.Dropdown.DXPlacement ActualPlacement {
             get {
                 if (id_getActualPlacement == IntPtr.Zero)
                     id_getActualPlacement = JNIEnv.GetMethodID (class_ref, "getActualPlacement", "()Lcom/devexpress/editors/dropdown/DXPlacement;");
-                return GetObject<DevExpress.Android.Editors.Dropdown.Placement.DXPlacement> (JNIEnv.CallObjectMethod (Handle, id_getActualPlacement), JniHandleOwnership.TransferLocalRef);
+                return GetObject<DevExpress.Android.Editors.Dropdown.DXPlacement> (JNIEnv.CallObjectMethod (Handle, id_getActualPlacement), JniHandleOwnership.TransferLocalRef);
             }
         }
 

@@ -8,7 +8,7 @@ using Java.Interop;
 namespace DevExpress.Android.Editors.Layout.Factories {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.editors.layout.factories']/class[@name='AbstractEditLayoutElementsFactory']"
 	[global::Android.Runtime.Register ("com/devexpress/editors/layout/factories/AbstractEditLayoutElementsFactory", DoNotGenerateAcw=true)]
-	public abstract class AbstractEditLayoutElementsFactory : global::Java.Lang.Object, global::DevExpress.Android.Editors.Layout.Factories.ILayoutElementsFactory {
+	public abstract class AbstractEditLayoutElementsFactory : global::Java.Lang.Object, global::DevExpress.Android.Editors.ILayoutElementsFactory {
 		/// <summary>
 		/// Binds this wrapper to the Java class by its JNI name. Every member lookup below goes
 		/// through it, so the name must match the Java class exactly.
@@ -27,11 +27,11 @@ namespace DevExpress.Android.Editors.Layout.Factories {
 		/// Explicit interface members forward to the public virtual properties. A C# override of
 		/// those properties therefore also answers calls made through ILayoutElementsFactory.
 		/// </summary>
-		IElement global::DevExpress.Android.Editors.Layout.Factories.ILayoutElementsFactory.ErrorTextElement {
+		IElement global::DevExpress.Android.Editors.ILayoutElementsFactory.ErrorTextElement {
 			get { return ErrorTextElement; }
 		}
 
-		IElement global::DevExpress.Android.Editors.Layout.Factories.ILayoutElementsFactory.HelpTextElement {
+		IElement global::DevExpress.Android.Editors.ILayoutElementsFactory.HelpTextElement {
 			get { return HelpTextElement; }
 		}
 
@@ -172,14 +172,14 @@ namespace DevExpress.Android.Editors.Layout.Factories {
 		/// Virtual dispatch means a Java subclass override is honoured. A managed override is
 		/// reached through n_GetCounterElement.
 		/// </summary>
-		public virtual unsafe global::DevExpress.Android.Editors.Layout.Factories.IElement CounterElement {
+		public virtual unsafe global::DevExpress.Android.Editors.Layout.IElement CounterElement {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.devexpress.editors.layout.factories']/class[@name='AbstractEditLayoutElementsFactory']/method[@name='getCounterElement' and count(parameter)=0]"
 			[Register ("getCounterElement", "()Lcom/devexpress/editors/layout/Element;", "GetGetCounterElementHandler")]
 			get {
 				const string __id = "getCounterElement.()Lcom/devexpress/editors/layout/Element;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::DevExpress.Android.Editors.Layout.Factories.IElement> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::DevExpress.Android.Editors.Layout.IElement> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -221,7 +221,7 @@ namespace DevExpress.Android.Editors.Layout.Factories {
 		static IntPtr n_GetEndImageElements (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<AbstractEditLayoutElementsFactory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return global::Android.Runtime.JavaList<global::DevExpress.Android.Editors.Layout.Factories.IElement>.ToLocalJniHandle ( __this.EndImageElements);
+			return global::Android.Runtime.JavaList<global::DevExpress.Android.Editors.Layout.IElement>.ToLocalJniHandle ( __this.EndImageElements);
 		}
 #pragma warning disable 0169
 
@@ -235,7 +235,7 @@ namespace DevExpress.Android.Editors.Layout.Factories {
 		/// <summary>
 		/// The returned IList wraps the Java list and takes over its local reference.
 		/// </summary>
-		public virtual unsafe global::System.Collections.Generic.IList<global::DevExpress.Android.Editors.Layout.Factories.IElement> EndImageElements {
+		public virtual unsafe global::System.Collections.Generic.IList<global::DevExpress.Android.Editors.Layout.IElement> EndImageElements {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.devexpress.editors.layout.factories']/class[@name='AbstractEditLayoutElementsFactory']/method[@name='getEndImageElements' and count(parameter)=0]"
 			[Register ("getEndImageElements", "()Ljava/util/List;", "GetGetEndImageElementsHandler")]
 			get {
@@ -243,7 +243,7 @@ namespace DevExpress.Android.Editors.Layout.Factories {
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 					// A zero handle from Java becomes a null list, not an empty one.
-					return global::Android.Runtime.JavaList<global::DevExpress.Android.Editors.Layout.Factories.IElement>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::DevExpress.Android.Editors.Layout.IElement>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -379,7 +379,7 @@ namespace DevExpress.Android.Editors.Layout.Factories {
 		static IntPtr n_GetStartImageElements (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<AbstractEditLayoutElementsFactory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return global::Android.Runtime.JavaList<global::DevExpress.Android.Editors.Layout.Factories.IElement>.ToLocalJniHandle ( __this.StartImageElements);
+			return global::Android.Runtime.JavaList<global::DevExpress.Android.Editors.Layout.IElement>.ToLocalJniHandle ( __this.StartImageElements);
 		}
 #pragma warning disable 0169
 
@@ -390,14 +390,14 @@ namespace DevExpress.Android.Editors.Layout.Factories {
 			return cb_getStartImageElements;
 		}
 
-		public virtual unsafe global::System.Collections.Generic.IList<global::DevExpress.Android.Editors.Layout.Factories.IElement> StartImageElements {
+		public virtual unsafe global::System.Collections.Generic.IList<global::DevExpress.Android.Editors.Layout.IElement> StartImageElements {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.devexpress.editors.layout.factories']/class[@name='AbstractEditLayoutElementsFactory']/method[@name='getStartImageElements' and count(parameter)=0]"
 			[Register ("getStartImageElements", "()Ljava/util/List;", "GetGetStartImageElementsHandler")]
 			get {
 				const string __id = "getStartImageElements.()Ljava/util/List;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Android.Runtime.JavaList<global::DevExpress.Android.Editors.Layout.Factories.IElement>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::DevExpress.Android.Editors.Layout.IElement>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}

@@ -40,7 +40,7 @@ namespace DevExpress.Android.Editors.Util.Textstrategies {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.devexpress.editors.utils.textstrategies']/class[@name='DisplayFormatTextProcessor']/constructor[@name='DisplayFormatTextProcessor' and count(parameter)=3 and parameter[1][@type='java.lang.CharSequence'] and parameter[2][@type='com.devexpress.editors.DisplayTextFormatter'] and parameter[3][@type='com.devexpress.editors.utils.textstrategies.TextProcessor']]"
 		[global::Android.Runtime.Register (".ctor", "(Ljava/lang/CharSequence;Lcom/devexpress/editors/DisplayTextFormatter;Lcom/devexpress/editors/utils/textstrategies/TextProcessor;)V", "")]
-		public unsafe DisplayFormatTextProcessor (Java.Lang.ICharSequence? format, global::DevExpress.Android.Editors.Util.Textstrategies.IDisplayTextFormatter? textFormatter, global::DevExpress.Android.Editors.Util.Textstrategies.ITextProcessor? wrappee) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe DisplayFormatTextProcessor (Java.Lang.ICharSequence? format, global::DevExpress.Android.Editors.IDisplayTextFormatter? textFormatter, global::DevExpress.Android.Editors.Util.Textstrategies.ITextProcessor? wrappee) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero handle means the instance was already bound to a native object, as when
 			// the runtime creates this type from a reference, so native construction is skipped.
@@ -75,7 +75,7 @@ namespace DevExpress.Android.Editors.Util.Textstrategies {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.devexpress.editors.utils.textstrategies']/class[@name='DisplayFormatTextProcessor']/constructor[@name='DisplayFormatTextProcessor' and count(parameter)=3 and parameter[1][@type='java.lang.CharSequence'] and parameter[2][@type='com.devexpress.editors.DisplayTextFormatter'] and parameter[3][@type='com.devexpress.editors.utils.textstrategies.TextProcessor']]"
 		[global::Android.Runtime.Register (".ctor", "(Ljava/lang/CharSequence;Lcom/devexpress/editors/DisplayTextFormatter;Lcom/devexpress/editors/utils/textstrategies/TextProcessor;)V", "")]
-		public unsafe DisplayFormatTextProcessor (string? format, global::DevExpress.Android.Editors.Util.Textstrategies.IDisplayTextFormatter? textFormatter, global::DevExpress.Android.Editors.Util.Textstrategies.ITextProcessor? wrappee) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe DisplayFormatTextProcessor (string? format, global::DevExpress.Android.Editors.IDisplayTextFormatter? textFormatter, global::DevExpress.Android.Editors.Util.Textstrategies.ITextProcessor? wrappee) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;
