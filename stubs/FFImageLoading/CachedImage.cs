@@ -3,4 +3,7 @@ namespace FFImageLoading.Forms;
 
 public class CachedImage : Image
 {
+    public TimeSpan CacheDuration { get; set; }
+
+    public ImageSource LoadingPlaceholder { get; set; }
 }

@@ -1,4 +1,3 @@
-using Xamarin.Forms;
 
 namespace GardaRia.Controls
 {
@@ -45,8 +44,8 @@ namespace GardaRia.Controls
             mainGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
             mainGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(40) });
 
-            mainGrid.Children.Add(textLabel, 0, 0);
-            mainGrid.Children.Add(detailsImage, 1, 0);
+            mainGrid.Add(textLabel, 0, 0);
+            mainGrid.Add(detailsImage, 1, 0);
 
             // The caller's padding is applied around the whole grid.
             mainGrid.Padding = stackPadding;

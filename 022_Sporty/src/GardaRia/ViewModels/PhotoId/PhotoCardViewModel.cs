@@ -1,7 +1,6 @@
 using System.Linq;
-using Xamarin.Forms;
-using Device = Xamarin.Essentials.DeviceDisplay;
-using GardaRia.Dal.PersistenceModels;
+using Device = Microsoft.Maui.Devices.DeviceDisplay;
+using Sporty.Shared.Dal.PersistenceModels;
 using Sporty.Shared.Interfaces;
 using GarmeRen.Extensions;
 using Sporty.Shared.Dal.Stores;

@@ -1,4 +1,3 @@
-using Sporty.Shared.PageModels.BottomSheetPageModels;
 
 namespace Sporty.Shared.Dto
 {

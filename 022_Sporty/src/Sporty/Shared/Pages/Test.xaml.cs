@@ -1,9 +1,9 @@
-using Xamarin.Forms.Xaml;
+using Microsoft.Maui.Controls.Xaml;
 
 namespace Sporty.Shared.Pages
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class Test : Xamarin.Forms.ContentPage
+    public partial class Test : ContentPage
     {
         public Test()
         {

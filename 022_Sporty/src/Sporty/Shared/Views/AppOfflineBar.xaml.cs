@@ -1,8 +1,4 @@
-using GarmeRen.Domain;
-using GarmeRen.Misc;
 using Sporty.Shared.Managers;
-using Sporty.Shared.Platform.Interfaces;
-using Xamarin.Forms;
 
 namespace Sporty.Shared.Views
 {
