@@ -605,7 +605,7 @@ namespace DevExpress.Android.Grid.Appearance {
 		}
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public ImageCellContainerAppearance () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe ImageCellContainerAppearance () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle can already be set here when the Java side built this object first and is
 			// now attaching a managed peer. Returning early then stops a second Java instance from

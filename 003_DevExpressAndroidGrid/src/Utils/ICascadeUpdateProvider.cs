@@ -4,12 +4,11 @@ using Android.OS;
 using Android.Runtime;
 using Android.Widget;
 using DevExpress.Android.Core;
-using DevExpress.Android.Grid.Behaviors;
 using DevExpress.Android.Grid.Interfaces;
-using DevExpress.Android.Grid.Model;
 using DevExpress.Android.Grid.Providers;
 using DevExpress.Android.Grid.Utils;
 using DevExpress.Android.Grid.Views;
+using Java.Interop;
 using Java.Lang;
 
 namespace DevExpress.Android.Grid.Utils;

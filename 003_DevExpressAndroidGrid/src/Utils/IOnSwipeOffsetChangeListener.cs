@@ -5,7 +5,7 @@ using Java.Interop;
 namespace DevExpress.Android.Grid.Utils {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.devexpress.dxgrid.utils']/interface[@name='OnSwipeOffsetChangeListener']"
 	[Register ("com/devexpress/dxgrid/utils/OnSwipeOffsetChangeListener", "", "DevExpress.Android.Grid.Utils.IOnSwipeOffsetChangeListenerInvoker")]
-	internal partial interface IOnSwipeOffsetChangeListener : IJavaObject {
+	public partial interface IOnSwipeOffsetChangeListener : IJavaObject {
 
 		/// <summary>
 		/// Java calls rowSwipeOffsetChanged with no arguments and no result. The connector string

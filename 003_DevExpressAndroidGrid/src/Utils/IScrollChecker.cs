@@ -5,7 +5,7 @@ using Java.Interop;
 namespace DevExpress.Android.Grid.Utils {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.devexpress.dxgrid.utils']/interface[@name='ScrollChecker']"
 	[Register ("com/devexpress/dxgrid/utils/ScrollChecker", "", "DevExpress.Android.Grid.Utils.IScrollCheckerInvoker")]
-	internal partial interface IScrollChecker : IJavaObject {
+	public partial interface IScrollChecker : IJavaObject {
 
 		/// <summary>
 		/// Signature (I)Z means one int in and a boolean out. GetCanScroll_IHandler is found

@@ -10,7 +10,6 @@ using DevExpress.Android.Grid.Utils;
 using DevExpress.Android.Grid.Utils.Providers;
 using Java.Interop;
 using Java.Lang;
-using Java.Util;
 
 namespace DevExpress.Android.Grid.Views {
 	/// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Android.Database;
 using Android.Runtime;
 using Java.Interop;
 

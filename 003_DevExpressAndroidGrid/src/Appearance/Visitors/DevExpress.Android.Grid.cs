@@ -106,7 +106,7 @@ namespace DevExpress.Android.Grid.Appearance.Visitors {
 		/// The getter always calls through virtual Java dispatch, so a Java-side override of
 		/// getAppearance is honoured.
 		/// </summary>
-		public unsafe virtual global::DevExpress.Android.Grid.Interfaces.IGridCellContainerAppearance Appearance {
+		public unsafe virtual global::DevExpress.Android.Grid.Appearance.IGridCellContainerAppearance Appearance {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.devexpress.dxgrid.appearance.visitors']/class[@name='GridCellContainerAppearanceVisitor']/method[@name='getAppearance' and count(parameter)=0]"
 			[global::Android.Runtime.Register ("getAppearance", "()Lcom/devexpress/dxgrid/appearance/GridCellContainerAppearance;", "GetGetAppearanceHandler")]
 			get {
@@ -116,7 +116,7 @@ namespace DevExpress.Android.Grid.Appearance.Visitors {
 				// TransferLocalRef makes the returned wrapper own the local reference from the
 				// call; an existing wrapper for the same Java object may be returned instead of a
 				// new one.
-				return global::Java.Lang.Object.GetObject<global::DevExpress.Android.Grid.Interfaces.IGridCellContainerAppearance> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::DevExpress.Android.Grid.Appearance.IGridCellContainerAppearance> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -136,14 +136,14 @@ namespace DevExpress.Android.Grid.Appearance.Visitors {
 		static void n_SetAppearanceBase_Lcom_devexpress_dxgrid_appearance_GridCellContainerAppearance_ (IntPtr jnienv, IntPtr native__this, IntPtr native_appearance)
 		{
 			global::DevExpress.Android.Grid.Appearance.Visitors.GridCellContainerAppearanceVisitor __this = global::Java.Lang.Object.GetObject<global::DevExpress.Android.Grid.Appearance.Visitors.GridCellContainerAppearanceVisitor> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
-			global::DevExpress.Android.Grid.Interfaces.IGridCellContainerAppearance appearance = (global::DevExpress.Android.Grid.Interfaces.IGridCellContainerAppearance)global::Java.Lang.Object.GetObject<global::DevExpress.Android.Grid.Interfaces.IGridCellContainerAppearance> (native_appearance, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			global::DevExpress.Android.Grid.Appearance.IGridCellContainerAppearance appearance = (global::DevExpress.Android.Grid.Appearance.IGridCellContainerAppearance)global::Java.Lang.Object.GetObject<global::DevExpress.Android.Grid.Appearance.IGridCellContainerAppearance> (native_appearance, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			__this.SetAppearanceBase (appearance);
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.devexpress.dxgrid.appearance.visitors']/class[@name='GridCellContainerAppearanceVisitor']/method[@name='setAppearanceBase' and count(parameter)=1 and parameter[1][@type='com.devexpress.dxgrid.appearance.GridCellContainerAppearance']]"
 		[global::Android.Runtime.Register ("setAppearanceBase", "(Lcom/devexpress/dxgrid/appearance/GridCellContainerAppearance;)V", "GetSetAppearanceBase_Lcom_devexpress_dxgrid_appearance_GridCellContainerAppearance_Handler")]
-		public unsafe virtual void SetAppearanceBase (global::DevExpress.Android.Grid.Interfaces.IGridCellContainerAppearance appearance)
+		public unsafe virtual void SetAppearanceBase (global::DevExpress.Android.Grid.Appearance.IGridCellContainerAppearance appearance)
 		{
 			const string __id = "setAppearanceBase.(Lcom/devexpress/dxgrid/appearance/GridCellContainerAppearance;)V";
 			try {

@@ -1113,11 +1113,11 @@ namespace DevExpress.Android.Grid.Utils.Providers
 		}
 
 		/// <summary>
-		/// The signature names ColumnInfo in the Java utils package, while the C# type sits in the
-		/// Providers namespace. The __id must follow the Java package.
+		/// The signature names ColumnInfo in the Java utils package, as the C# type does. The __id
+		/// must follow the Java package.
 		/// </summary>
 		[global::Android.Runtime.Register ("getColumn", "(I)Lcom/devexpress/dxgrid/utils/ColumnInfo;", "GetGetColumn_IHandler")]
-		public unsafe virtual global::DevExpress.Android.Grid.Utils.Providers.ColumnInfo GetColumn (int columnIndex)
+		public unsafe virtual global::DevExpress.Android.Grid.Utils.ColumnInfo GetColumn (int columnIndex)
 		{
 			const string __id = "getColumn.(I)Lcom/devexpress/dxgrid/utils/ColumnInfo;";
 
@@ -1125,7 +1125,7 @@ namespace DevExpress.Android.Grid.Utils.Providers
 			__args [0] = new JniArgumentValue (columnIndex);
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 			// Wraps the returned ColumnInfo with TransferLocalRef. A Java null gives null.
-			return global::Java.Lang.Object.GetObject<global::DevExpress.Android.Grid.Utils.Providers.ColumnInfo> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::DevExpress.Android.Grid.Utils.ColumnInfo> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_getColumnHeaderView_Landroid_content_Context_I;
@@ -1711,14 +1711,14 @@ namespace DevExpress.Android.Grid.Utils.Providers
 		static bool n_IsColumnInScreen_Lcom_devexpress_dxgrid_utils_ColumnInfo_ (IntPtr jnienv, IntPtr native__this, IntPtr native_columnInfo)
 		{
 			var __this = global::Java.Lang.Object.GetObject<ServiceProvider> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			var columnInfo = global::Java.Lang.Object.GetObject<global::DevExpress.Android.Grid.Utils.Providers.ColumnInfo> (native_columnInfo, JniHandleOwnership.DoNotTransfer);
+			var columnInfo = global::Java.Lang.Object.GetObject<global::DevExpress.Android.Grid.Utils.ColumnInfo> (native_columnInfo, JniHandleOwnership.DoNotTransfer);
 			// columnInfo is null when Java passes null, and the override receives it as is.
 			bool __ret = __this.IsColumnInScreen (columnInfo);
 			return __ret;
 		}
 
 		[global::Android.Runtime.Register ("isColumnInScreen", "(Lcom/devexpress/dxgrid/utils/ColumnInfo;)Z", "GetIsColumnInScreen_Lcom_devexpress_dxgrid_utils_ColumnInfo_Handler")]
-		public unsafe virtual bool IsColumnInScreen (global::DevExpress.Android.Grid.Utils.Providers.ColumnInfo? columnInfo)
+		public unsafe virtual bool IsColumnInScreen (global::DevExpress.Android.Grid.Utils.ColumnInfo? columnInfo)
 		{
 			const string __id = "isColumnInScreen.(Lcom/devexpress/dxgrid/utils/ColumnInfo;)Z";
 
