@@ -1,5 +1,4 @@
 using System;
-using Java.Util;
 
 
 namespace DevExpress.Android.CollectionView
@@ -149,7 +148,7 @@ namespace DevExpress.Android.CollectionView
 		/// The base call starts with no handle. The Java peer is created below only when no handle
 		/// exists yet.
 		/// </summary>
-		public IListViewListenerImplementor (object sender)
+		public unsafe IListViewListenerImplementor (object sender)
             : base (global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 	    {
 		    // A non-zero handle means the Java side already owns a peer for this object, so a

@@ -15,7 +15,7 @@ namespace DevExpress.Android.CollectionView;
 /// path exactly.
 /// </summary>
 [Register("com/devexpress/dxlistview/DXVirtualScrollView", DoNotGenerateAcw = true)]
-public sealed class DXVirtualScrollView : Java.Lang.Object, IVirtualScrollLayoutOwner, IJavaObject, IDisposable, IJavaPeerable, IVirtualScrollView, ILoadMoreActionProvider {
+public sealed partial class DXVirtualScrollView : Java.Lang.Object, IVirtualScrollLayoutOwner, IJavaObject, IDisposable, IJavaPeerable, IVirtualScrollView, ILoadMoreActionProvider {
     /// <summary>
     /// This JNI signature must match the Java constructor's parameter list and order, or the
     /// constructor lookup fails at runtime. It is also the key that ties StartCreateInstance and

@@ -10,7 +10,7 @@ using Java.Interop;
 namespace DevExpress.Android.CollectionView {
     // Metadata.xml XPath interface reference: path="/api/package[@name='com.devexpress.dxlistview']/interface[@name='IVirtualScrollView']"
     [Register("com/devexpress/dxlistview/IVirtualScrollView", DoNotGenerateAcw = true)]
-    internal class IVirtualScrollViewInvoker : global::Java.Lang.Object, global::DevExpress.Android.CollectionView.IVirtualScrollView {
+    internal partial class IVirtualScrollViewInvoker : global::Java.Lang.Object, global::DevExpress.Android.CollectionView.IVirtualScrollView {
         
         /// <summary>
         /// Global reference to the peer's runtime Java class, taken in the constructor and released
@@ -290,7 +290,7 @@ namespace DevExpress.Android.CollectionView {
 
         static void n_ItemTap_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_e)
         {
-            var __this = global::Java.Lang.Object.GetObject<global::DevExpress.Android.CollectionView.IVirtualScrollView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = global::Java.Lang.Object.GetObject<IVirtualScrollViewInvoker> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             // The event handle belongs to the Java caller, so it is wrapped without taking
             // ownership. The null-forgiving operator passes a possibly null wrapper straight on to
             // ItemTap.
@@ -346,7 +346,7 @@ namespace DevExpress.Android.CollectionView {
 
         static IntPtr n_MeasureSubviews (IntPtr jnienv, IntPtr native__this)
         {
-            var __this = global::Java.Lang.Object.GetObject<global::DevExpress.Android.CollectionView.IVirtualScrollView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = global::Java.Lang.Object.GetObject<IVirtualScrollViewInvoker> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             return JNIEnv.ToLocalJniHandle (__this.MeasureSubviews ());
         }
 
@@ -667,7 +667,7 @@ namespace DevExpress.Android.CollectionView {
 
         static IntPtr n_TransformPoint_Landroid_graphics_Point_ (IntPtr jnienv, IntPtr native__this, IntPtr native_point)
         {
-            var __this = global::Java.Lang.Object.GetObject<global::DevExpress.Android.CollectionView.IVirtualScrollView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            var __this = global::Java.Lang.Object.GetObject<IVirtualScrollViewInvoker> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             // The incoming Point is wrapped without taking ownership. The Point that comes back is
             // converted to a new local reference for Java, which leaves the managed object free to
             // be reused or collected.

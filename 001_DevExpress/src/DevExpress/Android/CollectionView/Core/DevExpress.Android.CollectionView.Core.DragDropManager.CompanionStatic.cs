@@ -3,22 +3,18 @@ using Android.Runtime;
 using System.Data.Common;
 using Android.Content;
 using Android.Content.Res;
-using Android.Database;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Net;
 using Android.OS;
-using Android.Provider;
 using Android.Text;
 using Android.Text.Method;
 using Android.Text.Style;
 using Android.Util;
 using Android.Views;
-using Android.Views.Animations;
 using Android.Widget;
 using Java.Interop;
 using Java.Lang;
-using Java.IO;
 using DevExpress.Android.Core;
 
 namespace DevExpress.Android.CollectionView.Core {

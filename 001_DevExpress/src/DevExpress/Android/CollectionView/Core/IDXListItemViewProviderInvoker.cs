@@ -12,7 +12,7 @@ namespace DevExpress.Android.CollectionView.Core {
     /// invokes it through JNI.
     /// </summary>
     [Register("com/devexpress/dxlistview/core/DXListItemViewProvider", DoNotGenerateAcw=true)]
-    internal class IDXListItemViewProviderInvoker : global::Java.Lang.Object, global::DevExpress.Android.CollectionView.Core.IDXListItemViewProvider {
+    internal partial class IDXListItemViewProviderInvoker : global::Java.Lang.Object, global::DevExpress.Android.CollectionView.Core.IDXListItemViewProvider {
         /// <summary>
         /// The interface's class reference, held by the shared peer members. Validate checks
         /// against it, which differs from class_ref, the class of this particular instance.
@@ -186,7 +186,7 @@ namespace DevExpress.Android.CollectionView.Core {
 
         static IntPtr n_GetViewByIndex_I (IntPtr jnienv, IntPtr native__this, int p0)
         {
-            global::DevExpress.Android.CollectionView.Core.IDXListItemViewProvider __this = global::Java.Lang.Object.GetObject<global::DevExpress.Android.CollectionView.Core.IDXListItemViewProvider> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            IDXListItemViewProviderInvoker __this = global::Java.Lang.Object.GetObject<IDXListItemViewProviderInvoker> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             // Java expects a local reference as the return value, and it takes over that
             // reference. A null view becomes a zero handle.
             return JNIEnv.ToLocalJniHandle (__this.GetViewByIndex (p0));
@@ -272,7 +272,7 @@ namespace DevExpress.Android.CollectionView.Core {
 
         static void n_UpdateView_Landroid_view_View_I (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, int p1)
         {
-            global::DevExpress.Android.CollectionView.Core.IDXListItemViewProvider __this = global::Java.Lang.Object.GetObject<global::DevExpress.Android.CollectionView.Core.IDXListItemViewProvider> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            IDXListItemViewProviderInvoker __this = global::Java.Lang.Object.GetObject<IDXListItemViewProviderInvoker> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             global::Android.Views.View? p0 = global::Java.Lang.Object.GetObject<global::Android.Views.View> (native_p0, JniHandleOwnership.DoNotTransfer);
             __this.UpdateView (p0, p1);
         }

@@ -8,7 +8,7 @@ namespace DevExpress.Android.CollectionView.Core {
     /// A .NET Implementor for interface DevExpress.Android.CollectionView.Core.IGestureInteractionListener.
     /// </summary>
     [Register ("mono/com/devexpress/dxlistview/core/GestureInteractionListenerImplementor")]
-    internal sealed class IGestureInteractionListenerImplementor : Java.Lang.Object, IGestureInteractionListener {
+    internal sealed partial class IGestureInteractionListenerImplementor : Java.Lang.Object, IGestureInteractionListener {
         public IGestureInteractionListenerImplementor (object sender)
             : base (
                 global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/devexpress/dxlistview/core/GestureInteractionListenerImplementor", "()V"),

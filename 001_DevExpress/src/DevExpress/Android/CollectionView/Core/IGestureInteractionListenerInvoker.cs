@@ -12,7 +12,7 @@ namespace DevExpress.Android.CollectionView.Core {
     /// lazily, and callback delegates are static.
     /// </summary>
     [Register("com/devexpress/dxlistview/core/GestureInteractionListener", DoNotGenerateAcw=true)]
-    internal class IGestureInteractionListenerInvoker : global::Java.Lang.Object, global::DevExpress.Android.CollectionView.Core.IGestureInteractionListener {
+    internal partial class IGestureInteractionListenerInvoker : global::Java.Lang.Object, global::DevExpress.Android.CollectionView.Core.IGestureInteractionListener {
         /// <summary>
         /// The interface class, used only to check the type of incoming handles.
         /// </summary>

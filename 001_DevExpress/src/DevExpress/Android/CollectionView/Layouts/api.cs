@@ -5,7 +5,7 @@ using Java.Interop;
 namespace DevExpress.Android.CollectionView.Layouts {
     // Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.dxlistview.layouts']/class[@name='ComplexItemsLayout']"
     [global::Android.Runtime.Register("com/devexpress/dxlistview/layouts/ComplexItemsLayout", DoNotGenerateAcw=true)]
-    public abstract class ComplexItemsLayout : global::Java.Lang.Object, global::DevExpress.Android.CollectionView.Core.IItemsViewAdapterListener {
+    public abstract partial class ComplexItemsLayout : global::Java.Lang.Object, global::DevExpress.Android.CollectionView.Core.IItemsViewAdapterListener {
         /// <summary>
         /// Managed face of the Java list layout class. Every virtual member calls the Java method
         /// named in its Register attribute. Every one also has a static n_ entry point, so when the

@@ -1,0 +1,10 @@
+// Part of the stand-in for DevExpress's Android libraries: a Java class that 001's item layouts names; no JVM, so it holds nothing.
+using System;
+using Android.Runtime;
+
+namespace DevExpress.Android.CollectionView.Layouts {
+	[Register ("com/devexpress/dxlistview/layouts/Thickness", DoNotGenerateAcw = true)]
+	public partial class Thickness : global::Java.Lang.Object {
+		protected Thickness (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
