@@ -5,7 +5,7 @@ using System;
 namespace DevExpress.Android.Navigation.Navigationdrawer {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.devexpress.navigation.navigationdrawer']/interface[@name='IDrawerViewAdapter']"
 	[Register ("com/devexpress/navigation/navigationdrawer/IDrawerViewAdapter", "", "DevExpress.Android.Navigation.Navigationdrawer.IDrawerViewAdapterInvoker")]
-	internal partial interface IDrawerViewAdapter : IJavaObject {
+	public partial interface IDrawerViewAdapter : IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.devexpress.navigation.navigationdrawer']/interface[@name='IDrawerViewAdapter']/method[@name='ApplyMainContent' and count(parameter)=1 and parameter[1][@type='com.devexpress.navigation.navigationdrawer.ContentView']]"
 		void ApplyMainContent (global::DevExpress.Android.Navigation.Navigationdrawer.ContentView p0);

@@ -495,11 +495,11 @@ public abstract class BaseTransitionStrategy : global::Java.Lang.Object {
 	}
 
 	[Register ("mSizeCalculator")]
-	protected global::DevExpress.Android.Navigation.Navigationdrawer.Transitionstrategy.DrawerSizeCalculator? MSizeCalculator {
+	protected global::DevExpress.Android.Navigation.Navigationdrawer.DrawerSizeCalculator? MSizeCalculator {
 		get {
 			const string __id = "mSizeCalculator.Lcom/devexpress/navigation/navigationdrawer/DrawerSizeCalculator;";
 			var __v = _members.InstanceFields.GetObjectValue (__id, this);
-			return global::Java.Lang.Object.GetObject<global::DevExpress.Android.Navigation.Navigationdrawer.Transitionstrategy.DrawerSizeCalculator> (__v.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::DevExpress.Android.Navigation.Navigationdrawer.DrawerSizeCalculator> (__v.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 		set {
 			const string __id = "mSizeCalculator.Lcom/devexpress/navigation/navigationdrawer/DrawerSizeCalculator;";

@@ -50,7 +50,7 @@ namespace DevExpress.Android.Navigation.Navigationdrawer.Transitionstrategy {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.devexpress.navigation.navigationdrawer.transitionstrategy']/class[@name='SlideOnTopStrategy']/constructor[@name='SlideOnTopStrategy' and count(parameter)=8 and parameter[1][@type='android.view.View'] and parameter[2][@type='android.view.View'] and parameter[3][@type='android.view.View'] and parameter[4][@type='androidx.customview.widget.ViewDragHelper'] and parameter[5][@type='com.devexpress.navigation.navigationdrawer.DrawerSizeCalculator'] and parameter[6][@type='com.devexpress.navigation.common.Position'] and parameter[7][@type='boolean'] and parameter[8][@type='java.util.List&lt;com.devexpress.navigation.drawerview.DrawerView.OnDrawerStateChangedListener&gt;']]"
 		[global::Android.Runtime.RegisterAttribute (".ctor", "(Landroid/view/View;Landroid/view/View;Landroid/view/View;Landroidx/customview/widget/ViewDragHelper;Lcom/devexpress/navigation/navigationdrawer/DrawerSizeCalculator;Lcom/devexpress/navigation/common/Position;ZLjava/util/List;)V", "")]
-		public unsafe SlideOnTopStrategy (global::Android.Views.View sidePanel, global::Android.Views.View parentView, global::Android.Views.View drawerView, global::AndroidX.CustomView.Widget.ViewDragHelper dragHelper, global::DevExpress.Android.Navigation.Navigationdrawer.DrawerSizeCalculator sizeCalculator, global::DevExpress.Android.Navigation.Common.Position sidePanelPosition, bool isOpen, global::System.Collections.Generic.IList<global::DevExpress.Android.Navigation.Navigationdrawer.DrawerView.IOnDrawerStateChangedListener> onDrawerStateChangedListeners)
+		public unsafe SlideOnTopStrategy (global::Android.Views.View sidePanel, global::Android.Views.View parentView, global::Android.Views.View drawerView, global::AndroidX.CustomView.Widget.ViewDragHelper dragHelper, global::DevExpress.Android.Navigation.Navigationdrawer.DrawerSizeCalculator sizeCalculator, global::DevExpress.Android.Navigation.Common.Position sidePanelPosition, bool isOpen, global::System.Collections.Generic.IList<global::DevExpress.Android.Navigation.DrawerView.IOnDrawerStateChangedListener> onDrawerStateChangedListeners)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A peer handle already exists when Java created this object and the runtime is
@@ -61,7 +61,7 @@ namespace DevExpress.Android.Navigation.Navigationdrawer.Transitionstrategy {
 			// The managed list becomes a new Java list held as a local reference; it is deleted in
 			// the finally block, so the Java constructor must copy or retain the list itself if it
 			// needs it later.
-			IntPtr native_onDrawerStateChangedListeners = global::Android.Runtime.JavaList<global::DevExpress.Android.Navigation.Navigationdrawer.DrawerView.IOnDrawerStateChangedListener>.ToLocalJniHandle (onDrawerStateChangedListeners);
+			IntPtr native_onDrawerStateChangedListeners = global::Android.Runtime.JavaList<global::DevExpress.Android.Navigation.DrawerView.IOnDrawerStateChangedListener>.ToLocalJniHandle (onDrawerStateChangedListeners);
 			try {
 				// Eight slots, one per constructor parameter, in the exact order of the JNI
 				// signature; reordering them silently passes values into the wrong Java

@@ -51,7 +51,7 @@ namespace DevExpress.Android.Navigation.Navigationdrawer.Transitionstrategy {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.devexpress.navigation.navigationdrawer.transitionstrategy']/class[@name='SplitStrategy']/constructor[@name='SplitStrategy' and count(parameter)=8 and parameter[1][@type='android.view.View'] and parameter[2][@type='android.view.View'] and parameter[3][@type='android.view.View'] and parameter[4][@type='androidx.customview.widget.ViewDragHelper'] and parameter[5][@type='com.devexpress.navigation.navigationdrawer.DrawerSizeCalculator'] and parameter[6][@type='com.devexpress.navigation.common.Position'] and parameter[7][@type='boolean'] and parameter[8][@type='java.util.List&lt;com.devexpress.navigation.navigationdrawer.DrawerView.IOnDrawerStateChangedListener&gt;']]"
 		[Register (".ctor", "(Landroid/view/View;Landroid/view/View;Landroid/view/View;Landroidx/customview/widget/ViewDragHelper;Lcom/devexpress/navigation/navigationdrawer/DrawerSizeCalculator;Lcom/devexpress/navigation/common/Position;ZLjava/util/List;)V", "")]
-		public unsafe SplitStrategy (global::Android.Views.View sidePanel, global::Android.Views.View parentView, global::Android.Views.View drawerView, global::AndroidX.CustomView.Widget.ViewDragHelper dragHelper, global::DevExpress.Android.Navigation.Navigationdrawer.DrawerSizeCalculator sizeCalculator, global::DevExpress.Android.Navigation.Common.Position sidePanelPosition, bool isOpen, global::System.Collections.Generic.IList<global::DevExpress.Android.Navigation.Navigationdrawer.DrawerView.IOnDrawerStateChangedListener> onDrawerStateChangedListeners)
+		public unsafe SplitStrategy (global::Android.Views.View sidePanel, global::Android.Views.View parentView, global::Android.Views.View drawerView, global::AndroidX.CustomView.Widget.ViewDragHelper dragHelper, global::DevExpress.Android.Navigation.Navigationdrawer.DrawerSizeCalculator sizeCalculator, global::DevExpress.Android.Navigation.Common.Position sidePanelPosition, bool isOpen, global::System.Collections.Generic.IList<global::DevExpress.Android.Navigation.DrawerView.IOnDrawerStateChangedListener> onDrawerStateChangedListeners)
 			: base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 		{
 			// This JNI signature must list the same eight parameter types in the same order as the
@@ -65,7 +65,7 @@ namespace DevExpress.Android.Navigation.Navigationdrawer.Transitionstrategy {
 
 			// The managed list is turned into a Java list as a local reference, so it has to be
 			// deleted in the finally block on success and on failure.
-			IntPtr native_onDrawerStateChangedListeners = global::Android.Runtime.JavaList<global::DevExpress.Android.Navigation.Navigationdrawer.DrawerView.IOnDrawerStateChangedListener>.ToLocalJniHandle (onDrawerStateChangedListeners);
+			IntPtr native_onDrawerStateChangedListeners = global::Android.Runtime.JavaList<global::DevExpress.Android.Navigation.DrawerView.IOnDrawerStateChangedListener>.ToLocalJniHandle (onDrawerStateChangedListeners);
 			try {
 				// The eight slots follow the Java parameter order; a null managed argument is
 				// passed as a zero handle, which reaches Java as null.

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.Versioning;
 using Android.Runtime;
-using AndroidX.ViewPager.Widget;
-using Com.Devexpress.Core;
 using Java.Interop;
 using Kotlin.Jvm.Functions;
 
