@@ -183,7 +183,7 @@ public partial class TeamSheetPage
 
             var positionLabel = new Label();
             positionLabel.SetValue(Label.TextColorProperty, StaticResource("TextLight"));
-            positionLabel.FontSize = (double)StaticResource("NamedFontSizeLarge");
+            positionLabel.FontSize = (double)(OnPlatform<double>)StaticResource("NamedFontSizeLarge");
             Grid.SetColumn(positionLabel, 0);
             positionLabel.HeightRequest = 50;
             positionLabel.WidthRequest = 50;
@@ -232,7 +232,7 @@ public partial class TeamSheetPage
             var nameLabel = new Label { LineBreakMode = Microsoft.Maui.LineBreakMode.TailTruncation };
             nameLabel.SetBinding(Label.TextProperty, new Binding("Name"));
             nameLabel.TextColor = Colors.White;
-            nameLabel.FontSize = (double)StaticResource("NamedFontSizeSmall");
+            nameLabel.FontSize = (double)(OnPlatform<double>)StaticResource("NamedFontSizeSmall");
             detailsStack.Children.Add(nameLabel);
 
             var idStack = new StackLayout { Orientation = StackOrientation.Horizontal };

@@ -122,7 +122,7 @@ public partial class TeamSheetPage : ContentPage
       var playersLayout = new StackLayout { Spacing = 0 };
       playersLayout.SetBinding(BindableLayout.ItemsSourceProperty, "Players");
       playersLayout.SetValue(VisualElement.BackgroundColorProperty, AppResource("TextLightMedium"));
-      BindableLayout.SetItemTemplate(playersLayout, new DataTemplate(new MemberTemplate().LoadDataTemplate));
+      BindableLayout.SetItemTemplate(playersLayout, new DataTemplate(new ata { root = this }.LoadDataTemplate));
       content.Add(playersLayout);
 
       var officialsHeader = new Label
@@ -205,6 +205,12 @@ public partial class TeamSheetPage : ContentPage
       Grid.SetRowSpan(uploadingView, 3);
 
       Content = grid;
+  }
+
+  // The players' row (TeamSheetPage.3) reads the page as root: its handlers, resources and view model.
+  private sealed partial class ata
+  {
+      internal TeamSheetPage root;
   }
 
   /// <summary>

@@ -18,6 +18,11 @@ public partial class TeamSheetPageReadOnly : ContentPage
     {
         InitializeComponent();
 
+        // The rows are the member template (Selbenor's TeamSheetPageReadOnly.xaml.cs): a tap on one picks that member.
+        var rows = new atf { root = this, parentValues = [this] };
+        BindableLayout.SetItemTemplate(PlayersList, new DataTemplate(rows.LoadDataTemplate));
+        BindableLayout.SetItemTemplate(OfficialsList, new DataTemplate(rows.LoadDataTemplate));
+
         if (DeviceInfo.Platform == DevicePlatform.iOS)
         {
             NavigationPage.SetBackButtonTitle(this, "Back");
@@ -33,6 +38,12 @@ public partial class TeamSheetPageReadOnly : ContentPage
         Title = "Game Day Team";
 
         PlayerSelected = OnPlayerSelected;
+    }
+
+    private sealed partial class atf
+    {
+        internal TeamSheetPageReadOnly root;
+        internal object[] parentValues;
     }
 
     private async Task OnPlayerSelected(TeamSheetMemberDto member)

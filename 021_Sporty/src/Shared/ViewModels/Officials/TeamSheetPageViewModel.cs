@@ -893,6 +893,7 @@ public class TeamSheetPageViewModel : BasePageModel
                 // SummaryLabel counts Members but the collection itself is not replaced, so its
                 // label is raised by hand.
                 OnPropertyChanged(nameof(SummaryLabel));
+                OnPropertyChanged(nameof(Players));
                 OnMembersUpdated();
             }
         });

@@ -73,7 +73,7 @@ namespace Sporty.Shared.Pages.Officials
                 var positionLabel = new Label();
                 positionLabel.SetValue(Label.TextColorProperty, FindResource("TextLight"));
                 // This cast throws if the resource is missing or is not a double.
-                positionLabel.FontSize = (double)FindResource("NamedFontSizeLarge");
+                positionLabel.FontSize = (double)(OnPlatform<double>)FindResource("NamedFontSizeLarge");
                 Grid.SetColumn(positionLabel, 0);
                 positionLabel.HeightRequest = 50;
                 positionLabel.WidthRequest = 50;
@@ -126,7 +126,7 @@ namespace Sporty.Shared.Pages.Officials
                 nameLabel.LineBreakMode = LineBreakMode.TailTruncation;
                 nameLabel.SetBinding(Label.TextProperty, new Binding("Name"));
                 nameLabel.TextColor = Colors.White;
-                nameLabel.FontSize = (double)FindResource("NamedFontSizeSmall");
+                nameLabel.FontSize = (double)(OnPlatform<double>)FindResource("NamedFontSizeSmall");
                 detailsLayout.Children.Add(nameLabel);
 
                 var idLayout = new StackLayout();
