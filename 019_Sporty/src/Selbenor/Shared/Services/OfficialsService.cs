@@ -11,6 +11,7 @@ using Sporty.Api.Officials.Request;
 using Sporty.Api.Officials.Response;
 using Sporty.Application;
 using Sporty.Application.Dal.PersistenceModels;
+using Sporty.Application.Services;
 using Sporty.Application.Utils;
 using GarmeRen;
 using GarmeRen.Abstractions;
@@ -1038,7 +1039,7 @@ namespace Sporty.Shared.Services
         /// whole loop, not just that fixture.
         /// </summary>
         public async Task StoreTeamForFixturesAsync(IEnumerable<Fixture> fixtures,
-            bool skipExistingTeamFixtures = false)
+            bool skipExistingTeamFixtures = false, Action<string> progressAction = null)
         {
             // only do this online, the data from these calls is too large to estimate the cost
             if (await _connectivityService.IsOfflineOrHasPoorConnectionAsync())
@@ -1074,6 +1075,8 @@ namespace Sporty.Shared.Services
 
                     if (_unitOfWork.OfficialsStore.HaveTeam(team.Id))
                         continue;
+
+                    progressAction?.Invoke("Saving team " + team.TeamName);
 
                     if (team.Id == fixture.GetMySideTeamId())
                     {
@@ -1775,6 +1778,38 @@ namespace Sporty.Shared.Services
         public void DeletePoint(int pointId)
         {
             _unitOfWork.OfficialsStore.DeletePoint(pointId);
+        }
+
+        /// <summary>
+        /// Only a sync that was never recorded (a first login, or ResetLastDataSync) makes one due.
+        /// </summary>
+        public bool RequiresDataSync()
+        {
+            return SettingsStore.Current.Get().OfficalsLastSync == null;
+        }
+
+        /// <summary>
+        /// Stores the details of every fixture the server lists for the user. Offline, or when
+        /// the server lists none, the local fixtures stay as they are.
+        /// </summary>
+        public async Task InitFixtures()
+        {
+            if (await _connectivityService.IsOfflineOrHasPoorConnectionAsync())
+                return;
+
+            var fixtureIds = (await _apiClient.GetBasicFixturesAsync()).Select(x => x.Id).ToList();
+            if (!fixtureIds.Any())
+                return;
+
+            await ServiceLocator.Current.GetInstance<IFixturesService>().UpdateFixturesAsync(fixtureIds);
+        }
+
+        /// <summary>
+        /// StoreTeamForFixturesAsync, telling progressAction the name of each team as it is saved.
+        /// </summary>
+        public Task StoreTeamForFixtures(IEnumerable<Fixture> fixtures, Action<string> progressAction)
+        {
+            return StoreTeamForFixturesAsync(fixtures, false, progressAction);
         }
 
         public void UpdateLastDataSync()

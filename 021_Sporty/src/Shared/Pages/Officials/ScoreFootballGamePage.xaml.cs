@@ -19,6 +19,7 @@ public partial class ScoreFootballGamePage : ContentPage
     public ScoreFootballGamePage()
     {
         InitializeComponent();
+        BindableLayout.SetItemTemplate(PointsList, new DataTemplate(CreateScoringPeriodView));
 
         // On iOS the selection is only committed when the picker closes, so scrolling the wheel
         // does not record a point for each player passed.

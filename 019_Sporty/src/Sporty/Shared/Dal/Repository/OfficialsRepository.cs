@@ -6,6 +6,7 @@ using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Microsoft.Extensions.Logging;
 using GardaRia.Dal.Repository;
 using SQLite;
+using Sporty.Application.Dal.Repository;
 
 namespace Sporty.Shared.Dal.Repository;
 
@@ -473,6 +474,11 @@ public class OfficialsRepository : BaseRepository<OfficialsRepository>
 
         return teamMembers.ToList();
     }
+
+    /// <summary>
+    /// The stored fixtures, as the fixture repository keeps them (in start order).
+    /// </summary>
+    public List<Fixture> GetFixtures() => FixtureRepository.Current.GetFixtures();
 
     /// <summary>
     /// Gets the teams for fixture.

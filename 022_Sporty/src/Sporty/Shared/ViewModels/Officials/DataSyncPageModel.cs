@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using GarmeRen;
+using Sporty.Maui;
 using Sporty.Shared.Dal;
 
 
