@@ -29,7 +29,7 @@ namespace Sporty.Shared.ViewModels.Officials
             _teamId = teamId;
 
             _unitOfWork = new UnitOfWork();
-            Fixture = _unitOfWork.OfficialsStore.GetFixture(fixtureId);
+            Fixture = _unitOfWork.FixtureStore.GetFixture(fixtureId);
             Team = _unitOfWork.OfficialsStore.GetTeam(teamId);
 
             // The short name depends on which side of the fixture teamId is on, so it needs
