@@ -316,6 +316,33 @@ public class SignInRaceMeetPageModel : SuccessPopupBaseModel
                 return;
             _date = value;
             OnPropertyChanged(nameof(Date));
+            OnPropertyChanged(nameof(PickedDate));
+        }
+    }
+
+    /// <summary>
+    /// "Toggle dates" turns a one-day sign-in into a range from Date to the day after, and a range
+    /// back into one day.
+    /// </summary>
+    public ICommand ToggleDateDurationCommand => new RelayCommand(() =>
+    {
+        EndDate = EndDate.HasValue ? null : Date.AddDays(1);
+        OnPropertyChanged(nameof(PickedDate));
+    });
+
+    /// <summary>
+    /// The page's one date picker sets the range's end date while there is a range, else the day.
+    /// </summary>
+    public DateTime PickedDate
+    {
+        get => EndDate ?? Date;
+        set
+        {
+            if (EndDate.HasValue)
+                EndDate = value;
+            else
+                Date = value;
+            OnPropertyChanged(nameof(PickedDate));
         }
     }
 

@@ -1,5 +1,6 @@
 using Sporty.Shared.ViewModels.PriteDex;
 using System;
+using System.Windows.Input;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
@@ -79,6 +80,16 @@ namespace Sporty.Shared.Pages.PriteDex
             await SuccessCircleObject.TranslateTo(SuccessCircleObject.X, DeviceDisplay.MainDisplayInfo.Height, 500);
             await Navigation.PopAsync(true);
         }
+
+        /// <summary>
+        /// The payment button passes "True": the official has the competitor's permission to use
+        /// their payment method, the one-day licence approval that the sign-in sends.
+        /// </summary>
+        public ICommand AddPaymentCommand => new Command<string>(approved =>
+        {
+            if (BindingContext is SignInRaceMeetPageModel m)
+                m.HasPromotionApproval = bool.Parse(approved);
+        });
 
         private void PmOnTrackTapped(object sender, EventArgs e)
         {
