@@ -345,7 +345,7 @@ public class LoginViewModel : BasePageModel
 
 			await NavigationService.PushAsync(page);
 		}
-		else if (LoginTarget is LoginTarget.PriteDex or LoginTarget.MiniKart or LoginTarget.AdminPriteDex or LoginTarget.PriteDexDriver)
+		else if (LoginTarget is LoginTarget.PriteDex or LoginTarget.MiniKart or LoginTarget.AdminPriteDex or LoginTarget.PriteDexDriver or LoginTarget.MARSHAL)
 		{
 			ContentPage page = _pageFactory.GetPriteDexPage(LoginTarget);
 

@@ -34,7 +34,7 @@ public class SwitchUserPageModel : BasePageModel
     {
       FirstName = activeUser.FirstName,
       LastName = activeUser.LastName,
-      LicenceNumber = activeUser.PriteDexLicenseId.ToString(),
+      RacingNumber = activeUser.PriteDexLicenseId.ToString(),
       ProfileImageUrl = activeUser.ProfileUrl ?? "profilepicgrey.png",
     };
   }
