@@ -206,7 +206,9 @@ static class Mimevo
             return Results.Ok();
         });
         api.MapPost("/vehicles/{id:int}/issues/{issueId:int}/clear", (int id, int issueId, HttpRequest r, JsonObject body) => ClearIssue(d, Vehicle(id), issueId, r, body));
-        api.MapGet("/vehicles/{id:int}/damage", (int id) => Results.Json(d.Rows("mimevoDamage").Where(x => I(x["VehicleId"]) == id).ToArr()));
+        // The vehicle's outstanding damage: a fix-it ticket not yet reinspected as compliant.
+        api.MapGet("/vehicles/{id:int}/damage", (int id) => Results.Json(d.Rows("mimevoDamage")
+            .Where(x => I(x["VehicleId"]) == id && (bool?)x["FixItTicketRequired"] == true && (bool?)x["ReinspectionCompliant"] != true).ToArr()));
         api.MapPut("/vehicles/{id:int}/damage/{damageId:int}", (int id, int damageId, HttpRequest r) =>
         {
             if (d.Rows("mimevoDamage").FirstOrDefault(x => I(x["VehicleId"]) == id && I(x["OrgFormResponseId"]) == damageId) is not { } x) return Results.NotFound("No such damage");
@@ -304,8 +306,20 @@ static class Mimevo
             if (update != null) api.MapPut("/" + update, async (HttpRequest r) =>
             {
                 var id = Val(r, "orgFormResponseId", "sealId", "SealId");
-                if (Responses(name).FirstOrDefault(f => I(f["Id"]) == id) is not { } sent) return Results.NotFound("No such form response");
                 var answers = Answers(await r.ReadFromJsonAsync<JsonNode>());
+                // A damage's reinspection: the Issue form's result, sent on the id of the form response that noted the damage.
+                if (name == "Issue" && d.Rows("mimevoDamage").FirstOrDefault(x => I(x["OrgFormResponseId"]) == id) is { } damage)
+                {
+                    var who = Accounts.User(d, r)!;
+                    lock (d)
+                    {
+                        damage["ReinspectionCompliant"] = Answer(Form(d, "mimevoForms", name)!, answers, "Outcome") == "Resolved";
+                        damage["ReinspectionDate"] = Now();
+                        damage["ReinspectionOfficialName"] = $"{who["FirstName"]} {who["LastName"]}";
+                    }
+                    return Results.Ok();
+                }
+                if (Responses(name).FirstOrDefault(f => I(f["Id"]) == id) is not { } sent) return Results.NotFound("No such form response");
                 // An update adds the form's last section (its result); the app sends the other sections' questions along, unanswered.
                 if (Missing(new JsonArray(Form(d, "mimevoForms", name)!.Last()!.DeepClone()), answers) is { } why) return Results.BadRequest(why);
                 var text = string.Join(" ", answers.Select(a => a?["Value"]?.ToString())).ToLowerInvariant();

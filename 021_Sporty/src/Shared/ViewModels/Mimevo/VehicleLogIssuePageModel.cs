@@ -68,6 +68,11 @@ public class VehicleLogIssuePageModel(IMimevoFormService formService) : VehicleB
             var adapted = _formAdapter.Adapt(form);
             adapted.AnswerQuestionByMapping(MappingFieldType.OfficialName, $"{CurrentUser.FirstName} {CurrentUser.LastName}");
             adapted.AnswerQuestionByTitle(0, "Date", DateTime.Now.NzShortDateString());
+            // A reinspection fills in only the damage's result, the form's last section; a new issue leaves that section out.
+            if (LastDamageInspection != null)
+                adapted.RemoveAllButLastSection();
+            else
+                adapted.RemoveLastSection();
             DisplayForm = adapted;
             IsLoading = false;
         });
