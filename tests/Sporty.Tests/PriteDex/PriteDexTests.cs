@@ -145,7 +145,7 @@ public class PriteDexTests : IDisposable
         var screen = KimsLicence("Issue PNR (Infringement)");
         screen = P.Run($"pick {P.No(screen, "picker \"Race type\"")} Heat 1", $"type {P.No(screen, "[Kart number]")} 22",
             $"type {P.No(screen, "[Rule number]")} K5");
-        screen = P.Run($"tap {P.No(screen, "button \"K5.3\"")}");
+        screen = P.Run($"tap {P.No(screen, "label \"K5.3\"")}");
         screen = P.Run($"tap {P.No(screen, "button \"Choose Rule\"")}");
         Assert.Contains("label \"Dangerous driving\"", screen);
         screen = P.Run($"type {P.No(screen, "[Description]")} Pushed kart 7 off", $"tap {int.Parse(P.No(screen, "label \"Driver present\"")) + 1}");

@@ -7,6 +7,8 @@ namespace Sporty.Shared.Pages.PriteDex
     {
         private sealed partial class RuleTemplate
         {
+            internal IssueInfringementPage root;
+
             /// <summary>
             /// Builds one rule row as a fresh view tree on each call. Both layouts sit in the same
             /// grid cell, and their visibility is bound to the same flag, one of them inverted, so
@@ -29,7 +31,7 @@ namespace Sporty.Shared.Pages.PriteDex
                     VerticalTextAlignment = TextAlignment.Center,
                     Padding = new Thickness(10, 10, 10, 0),
                 };
-                ruleLinkLabel.SetValue(Label.FontSizeProperty, (double)FindResource("NamedFontSizeLarge"));
+                ruleLinkLabel.SetValue(Label.FontSizeProperty, (double)(OnPlatform<double>)FindResource("NamedFontSizeLarge"));
                 ruleLinkLabel.SetValue(Label.TextColorProperty, FindResource("TextDark"));
                 // Keeps the label no wider than the rule entry field, so long rule numbers wrap
                 // instead of widening the row.
@@ -64,7 +66,7 @@ namespace Sporty.Shared.Pages.PriteDex
                     MaximumWidthRequest = 250,
                     HorizontalOptions = LayoutOptions.Start,
                 };
-                ruleNumberLabel.SetValue(Label.FontSizeProperty, (double)FindResource("NamedFontSizeLarge"));
+                ruleNumberLabel.SetValue(Label.FontSizeProperty, (double)(OnPlatform<double>)FindResource("NamedFontSizeLarge"));
                 ruleNumberLabel.SetValue(Label.TextColorProperty, FindResource("TextDark"));
                 ruleNumberLabel.SetBinding(Label.TextProperty, new Binding("RuleNumber"));
                 ruleRow.Children.Add(ruleNumberLabel);
@@ -101,8 +103,7 @@ namespace Sporty.Shared.Pages.PriteDex
 
             /// <summary>
             /// Page resources take precedence over application resources with the same key. A key
-            /// found in neither makes the indexer throw, and the double casts throw if the stored
-            /// value is not a double.
+            /// found in neither makes the indexer throw.
             /// </summary>
             private object FindResource(string key)
             {
@@ -113,6 +114,14 @@ namespace Sporty.Shared.Pages.PriteDex
 
                 return Microsoft.Maui.Controls.Application.Current.Resources[key];
             }
+        }
+
+        // A rule's earlier infringements, as the page lays them out (LoadExistingInfringementTemplate).
+        private sealed class ExistingInfringementTemplate
+        {
+            internal IssueInfringementPage root;
+
+            internal object LoadDataTemplate() => root.LoadExistingInfringementTemplate();
         }
     }
 }

@@ -69,10 +69,9 @@ namespace Sporty.Shared.Pages.PriteDex {
 
         private void SetSmallFontSize(Label label) {
             object value = FindResource("NamedFontSizeSmall");
-            // A BindingBase is passed through unchanged; any other value is unboxed straight to
-            // double, so the resource must hold a boxed double or this throws
-            // InvalidCastException.
-            label.SetValue(Label.FontSizeProperty, value is BindingBase ? value : (object)(double)value);
+            // A BindingBase is passed through unchanged; any other value is the OnPlatform<double>
+            // resource, read as its double.
+            label.SetValue(Label.FontSizeProperty, value is BindingBase ? value : (object)(double)(OnPlatform<double>)value);
         }
 
         /// <summary>

@@ -11,6 +11,7 @@ public partial class IssueInfringementPage
     public IssueInfringementPage()
     {
         InitializeComponent();
+        BindableLayout.SetItemTemplate(RulesLayout, new DataTemplate(new RuleTemplate { root = this }.LoadDataTemplate));
     }
 
     protected override void OnAppearing()
