@@ -1,18 +1,10 @@
 using Acr.UserDialogs;
-using FFImageLoading;
 using FFImageLoading.Forms;
-using Plugin.Media;
-using Plugin.Permissions.Abstractions;
-using Sporty.Api.Mimevo.Dtos;
 using Sporty.Api.Mimevo.Models;
-using Sporty.Shared.Dialogs;
 using Sporty.Shared.Extensions;
 using Sporty.Shared.Services;
 using Sporty.Shared.ViewModels.Mimevo;
-using Xamarin.Essentials;
-using Xamarin.Forms;
-using Xamarin.Forms.Extended;
-using Xamarin.Forms.PancakeView;
+using Microsoft.Maui.Controls;
 
 
 namespace Sporty.Shared.Pages.Mimevo

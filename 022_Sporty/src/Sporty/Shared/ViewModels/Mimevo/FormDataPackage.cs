@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Sporty.Api.Mimevo.Response;
+using Question = Sporty.Api.Officials.Response.Question;
 
 namespace Sporty.Shared.ViewModels.Mimevo
 {

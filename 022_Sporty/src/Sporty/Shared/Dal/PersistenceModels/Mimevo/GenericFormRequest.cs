@@ -1,6 +1,7 @@
 using System;
 using Newtonsoft.Json;
 using Sporty.Api.Mimevo.Response;
+using FormResponse = Sporty.Api.Officials.Response.FormResponse;
 using SQLite;
 
 namespace Sporty.Shared.Dal.PersistenceModels.Mimevo
