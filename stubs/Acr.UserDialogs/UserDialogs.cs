@@ -9,7 +9,7 @@ public class PendingDialog
     public TaskCompletionSource<string> Answer;
 }
 
-public class UserDialogs : IUserDialogs
+public partial class UserDialogs : IUserDialogs
 {
     public static readonly List<PendingDialog> Pending = new();
     public static readonly List<string> Shown = new();

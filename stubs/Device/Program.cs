@@ -16,9 +16,8 @@ var quiet = args.Contains("--quiet");
 var mark = args.Contains("--mark"); // a line after each answer, for a program that drives the device
 try
 {
-    // Started from a tapped notification, as MainActivity is: its data (type, organisationId, teamId, message...).
-    if (Opt("--push", "") is { Length: > 0 } push) Phone.Launch(push);
-    Phone.Start(Opt("--api", "http://127.0.0.1:5080/"), data);
+    // Started from a tapped notification: its intent's extras (type, organisationId, teamId, message, richmessage...).
+    Phone.Start(Opt("--api", "http://127.0.0.1:5080/"), data, Opt("--push", ""));
 }
 catch (Exception e)
 {
@@ -45,13 +44,14 @@ namespace Sporty.Device
     // The phone: its UI thread, its Essentials, the app's window and screen. Tests can drive it as the console does.
     public static class Phone
     {
-        public const string Commands = "commands: show | tap N | type N TEXT | enter N | pick N ITEM | back | answer TEXT | offline | online | quit";
+        public const string Commands = "commands: show | tap N | type N TEXT | enter N | pick N ITEM | back | answer TEXT | offline | online | push KEY=VALUE&... | notification [ID] | quit";
         public static int Idle = 400, Max = 8000;
         public static Loop Loop { get; private set; } = null!;
         public static Window Window { get; private set; } = null!;
         public static Screen Screen { get; private set; } = null!;
+        public static AndroidPhone Android { get; private set; } = null!;
 
-        public static void Start(string api, string dataDir)
+        public static void Start(string api, string dataDir, string push = "")
         {
             if (!api.EndsWith('/')) api += "/";
             dataDir = Path.GetFullPath(dataDir);
@@ -65,33 +65,21 @@ namespace Sporty.Device
             Essentials.Install(dataDir, Loop);
             GarmeRen.AppSettings.ApiDomainUri = api;
             Plugin.Firebase.Core.FirebaseBackend.Connect(api); // Firebase's service, which the server stand-in plays
-            GarmeRen.AppSettings.IsRegisteredForPush = true; // as MainActivity once Firebase messaging gives it a token
 
-            // As MainApplication.CreateMauiApp() does on Android; then the platform makes the app's window.
-            var mauiApp = Sporty.Maui.MauiProgram.CreateMauiApp();
-            var app = (Microsoft.Maui.Controls.Application)mauiApp.Services.GetRequiredService<IApplication>();
-            Window = (Window)((IApplication)app).CreateWindow(new ActivationState(new MauiContext(mauiApp.Services)));
-            Window.Handler = new WindowStandInHandler(mauiApp.Services, Loop);
+            // Android starts the app's head: its process (MainApplication, whose CreateMauiApp reaches MauiProgram), the launcher
+            // activity with the launch intent, Firebase's token; then the activity's window shows the app.
+            Android = new AndroidPhone(typeof(Sporty.Maui.MauiProgram).Assembly);
+            Android.StartProcess();
+            Android.Launch(AndroidPhone.LaunchIntent(push));
+            Android.HandToken();
+            var services = MauiApplication.Current.Services;
+            var app = (Microsoft.Maui.Controls.Application)MauiApplication.Current.Application;
+            Window = (Window)((IApplication)app).CreateWindow(new ActivationState(new MauiContext(services)));
+            Window.Handler = new WindowStandInHandler(services, Loop);
             Screen = new Screen(Window);
             ((IWindow)Window).Created();
             ((IWindow)Window).Activated();
             Settle();
-        }
-
-        // As MainActivity.HandleNotificationLaunch: the notification's data, parsed as the app parses it, becomes the launch notification.
-        public static void Launch(string data)
-        {
-            var values = data.Split('&').Select(kv => kv.Split('=', 2)).ToDictionary(kv => kv[0], kv => Uri.UnescapeDataString(kv.ElementAtOrDefault(1) ?? ""));
-            if (new LaunchParser(values).ParseNotification() is not { } n) return;
-            GarmeRen.AppSettings.LaunchNotification = new GarmeRen.Models.PushNotifications.LaunchNotification
-            {
-                Type = n.Type, OrganisationId = int.Parse(n.OrganisationId), TeamId = int.Parse(n.TeamId), Notice = n.RichMessage
-            };
-        }
-
-        sealed class LaunchParser(Dictionary<string, string> values) : Sporty.Maui.Utils.PushNotification.PushNotificationParser
-        {
-            public override string GetValueOrDefault(string key, string defaultValue = null!) => values.GetValueOrDefault(key, defaultValue);
         }
 
         // Runs the app's work until it is idle, handing on dialogs and Appearing as the platform would.
@@ -121,8 +109,10 @@ namespace Sporty.Device
                 "pick" => Screen.Pick(Arg(1), Arg(2)),
                 "back" => Screen.Back(),
                 "answer" => Screen.Answer(line.Trim().Length > 7 ? line.Trim()[7..] : ""),
-                "offline" => Essentials.Network.Set(Microsoft.Maui.Networking.NetworkAccess.None),
-                "online" => Essentials.Network.Set(Microsoft.Maui.Networking.NetworkAccess.Internet),
+                "offline" => Android.Network(false),
+                "online" => Android.Network(true),
+                "push" => Android.Push(line.Trim().Length > 5 ? line.Trim()[5..] : ""),
+                "notification" => Android.TapNotification(Arg(1)),
                 _ => Commands
             });
             Settle();

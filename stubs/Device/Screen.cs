@@ -169,6 +169,7 @@ public sealed class Screen(Window window)
                 lock (shown) shown.Clear();
             }
         foreach (var o in Essentials.Opened) _out.AppendLine($"[opened] {o}");
+        foreach (var line in Phone.Android?.Shown() ?? []) _out.AppendLine(line);
         Essentials.Opened.Clear();
         foreach (var d in _dialogs.OrderBy(x => x.Seq))
             _out.AppendLine(d.Choices.Length > 0 ? $"{d.Text}  [{string.Join(" | ", d.Choices)}]" : d.Text);

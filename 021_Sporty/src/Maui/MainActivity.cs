@@ -217,10 +217,10 @@ public class MainActivity : MauiAppCompatActivity, IOnSuccessListener
 	{
 		// Other code sends these messages to unlock rotation or restore the portrait lock declared
 		// on the activity.
-		MessagingCenter.Subscribe<object>(this, "allowLandScapePortrait",
+		new Sporty.Shared.Services.MessageHub().Subscribe<object>(this, "allowLandScapePortrait",
 										  (sender) => { RequestedOrientation = ScreenOrientation.Unspecified; });
 
-		MessagingCenter.Subscribe<object>(this, "preventLandScape",
+		new Sporty.Shared.Services.MessageHub().Subscribe<object>(this, "preventLandScape",
 										  (sender) => { RequestedOrientation = ScreenOrientation.Portrait; });
 	}
 

@@ -6,7 +6,7 @@ using Microsoft.Maui.Controls.Handlers.Items;
 
 namespace Sporty.Maui;
 
-[Application]
+[Android.App.Application]
 public class MainApplication : MauiApplication
 {
 	/// <summary>

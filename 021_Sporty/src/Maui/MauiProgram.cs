@@ -1,9 +1,7 @@
 using Plugin.Firebase.Auth;
 using Microsoft.Maui.Controls.Maps;
 using Microsoft.Maui.LifecycleEvents;
-#if ANDROID
 using Plugin.Firebase.Core.Platforms.Android;
-#endif
 using CommunityToolkit.Maui;
 using CommunityToolkit.Maui.Core;
 using Autofac.Extras.CommonServiceLocator;
@@ -38,13 +36,11 @@ public static class MauiProgram
     /// </summary>
     private static MauiAppBuilder RegisterFirebaseServices(this MauiAppBuilder builder)
     {
-#if ANDROID
         builder.ConfigureLifecycleEvents(events =>
         {
             events.AddAndroid(android => android.OnCreate((activity, _) =>
                                                               CrossFirebase.Initialize(activity)));
         });
-#endif
 
         // Resolved lazily through a factory, so CrossFirebaseAuth.Current is read on first request
         // rather than at registration time.

@@ -1,4 +1,7 @@
-// Stand-in for Plugin.Firebase.CloudMessaging: a device token, topic subscriptions in memory, and Deliver for the device stand-in to send a push.
+// Stand-in for Plugin.Firebase.CloudMessaging: a device token, the phone's topic subscriptions (those that Firebase's Android
+// binding keeps, as the app's head subscribes them there too), and Deliver for the device stand-in to send a push to a topic.
+using Firebase.Messaging;
+
 namespace Plugin.Firebase.CloudMessaging;
 
 public class FCMNotification
@@ -51,39 +54,31 @@ public static class CrossFirebaseCloudMessaging
 
     private sealed class InMemoryMessaging : IFirebaseCloudMessaging
     {
-        private readonly object _gate = new();
-        private readonly HashSet<string> _topics = new();
         private readonly string _token = Guid.NewGuid().ToString("N");
 
         public event EventHandler<FCMNotificationReceivedEventArgs> NotificationReceived;
         public event EventHandler<FCMNotificationTappedEventArgs> NotificationTapped;
 
-        public IReadOnlyCollection<string> Topics
-        {
-            get { lock (_gate) return _topics.ToList(); }
-        }
+        public IReadOnlyCollection<string> Topics => FirebaseMessaging.Instance.Topics;
 
         public Task<string> GetTokenAsync() => Task.FromResult(_token);
 
         public Task SubscribeToTopicAsync(string topic)
         {
-            lock (_gate)
-                _topics.Add(topic);
+            FirebaseMessaging.Instance.SubscribeToTopic(topic);
             return Task.CompletedTask;
         }
 
         public Task UnsubscribeFromTopicAsync(string topic)
         {
-            lock (_gate)
-                _topics.Remove(topic);
+            FirebaseMessaging.Instance.UnsubscribeFromTopic(topic);
             return Task.CompletedTask;
         }
 
         public bool Deliver(FCMNotification notification, string topic, bool tapped)
         {
-            lock (_gate)
-                if (topic != null && !_topics.Contains(topic))
-                    return false;
+            if (topic != null && !Topics.Contains(topic))
+                return false;
             NotificationReceived?.Invoke(this, new FCMNotificationReceivedEventArgs(notification));
             if (tapped)
                 NotificationTapped?.Invoke(this, new FCMNotificationTappedEventArgs(notification));

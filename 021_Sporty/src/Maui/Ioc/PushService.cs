@@ -1,7 +1,5 @@
-#if ANDROID
 using Android.Util;
 using Firebase.Messaging;
-#endif
 using Microsoft.Extensions.Logging;
 using GarmeRen;
 using GarmeRen.Enums;
@@ -28,7 +26,6 @@ public class PushService : IPushService
 	/// <param name="unsubscribe">List of tags to Unsubscribe from.</param>
 	public async Task RegisterTagsAsync(string[] tags, string[] unsubscribe)
 	{
-#if ANDROID // Firebase topics through the Android binding; elsewhere nothing is subscribed.
 		await Task.Run(() =>
 			{
 				if (string.IsNullOrWhiteSpace(MainActivity.NotificationRegistrationId))
@@ -75,12 +72,10 @@ public class PushService : IPushService
 				Log.Info("SPORTY", "Registered with Firebase for tags " + string.Join(", ", tags));
 			}
 		).ConfigureAwait(false);
-#endif
 	}
 
     public async Task UnsubscribeAsync(string topic)
     {
-#if ANDROID
 		await Task.Run(() =>
 		{
 			// Without a registration id this returns before storing anything, so no pending
@@ -102,7 +97,7 @@ public class PushService : IPushService
 				existingTopic = new SubscriptionTopic
 				{
 					Topic = envTopic,
-					TopicAction = TopicAction.Unsubscribe
+					TopicAction = TopicAction.UnSubscribing
 				};
 				SubscriptionTopicStore.Current.Add(existingTopic);
 			}
@@ -117,7 +112,6 @@ public class PushService : IPushService
 				// Nothing to do, unsubscribe will be handled in Background when it connects to the network
 			}
 		}).ConfigureAwait(false);
-#endif
     }
 
     /// <summary>
@@ -126,7 +120,6 @@ public class PushService : IPushService
     /// <param name="topic"></param>
     public async Task SubscribeAsync(string topic)
     {
-#if ANDROID
 		await Task.Run(() =>
 		{
 			if (string.IsNullOrWhiteSpace(MainActivity.NotificationRegistrationId))
@@ -145,7 +138,6 @@ public class PushService : IPushService
 				FirebaseMessaging.Instance.SubscribeToTopic(eTopic);
 			}
 		}).ConfigureAwait(false);
-#endif
     }
 
     public PushService(ILogger<PushService> logger)

@@ -1,4 +1,3 @@
-#if ANDROID // Android's input method service; on other targets the view is a plain ContentView.
 using Android.Content;
 using Android.Views;
 using Android.Views.InputMethods;
@@ -8,7 +7,6 @@ using Microsoft.Maui.Platform;
 using MauiApp = Microsoft.Maui.MauiApplication;
 using MauiSwitch = Microsoft.Maui.Controls.Switch;
 using ViewGroup = Android.Views.ViewGroup;
-#endif
 
 namespace Sporty.Maui.Views
 {
@@ -16,11 +14,9 @@ namespace Sporty.Maui.Views
     {
         public KeyboardContentView()
         {
-#if ANDROID
             // GetSystemService returns a plain Java object, so the application-context result is
             // cast to InputMethodManager.
             var imm = (InputMethodManager)Microsoft.Maui.MauiApplication.Current.GetSystemService(Context.InputMethodService);
-#endif
         }
     }
 }

@@ -9,6 +9,7 @@ using Sporty.Maui;
 using Sporty.Shared.Controls;
 using Url = Flurl.Url;
 using System.Net.Http;
+using Android.Content.PM;
 using Sporty.Application.Services;
 
 namespace Sporty.Shared.Pages;
@@ -283,7 +284,7 @@ public class WebPageWithAd : AdPage
         // Exposes the current web view globally while shown; cleared on disappearing so no stale
         // view is kept.
         App.WebView = _web;
-        CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send(this, "allowLandScapePortrait");
+        CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send<object>(this, "allowLandScapePortrait");
     }
 
     protected override void OnDisappearing()
@@ -292,7 +293,7 @@ public class WebPageWithAd : AdPage
             
         App.WebView = null;
             
-        CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send(this, "preventLandScape");
+        CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send<object>(this, "preventLandScape");
     }
 
     private void Web_Navigated(object sender, WebNavigatedEventArgs e)
@@ -353,7 +354,6 @@ public class WebPageWithAd : AdPage
 
         // Intent URLs are handed to Android; if no activity resolves them, the
         // s.browser_fallback_url value in the fragment is loaded instead.
-#if ANDROID
         if (url.StartsWith("intent://"))
         {
             // we shouldn't get here but in the scenario that the social app isn't installed...
@@ -386,7 +386,6 @@ public class WebPageWithAd : AdPage
 
             return;
         }
-#endif
 
         // Restarts the five-second countdown so a new portal load gets a full timeout.
         if (IsSportyDomain(url))

@@ -8,6 +8,7 @@ using Firebase.Messaging;
 using Sporty.Maui;
 using Sporty.Maui.Models.PushNotification;
 using Sporty.Maui.Utils.PushNotification;
+using Color = Android.Graphics.Color;
 
 namespace GardaRia.Droid.Services;
 

@@ -76,20 +76,16 @@ public partial class ChatDetails : ContentPage
         Vm.MessageAddedEvent += OnMessagedAdded;
         // AdjustResize shrinks the page when the keyboard opens, keeping the input visible;
         // disappearing restores AdjustPan for other pages.
-#if ANDROID
         Microsoft.Maui.ApplicationModel.Platform.CurrentActivity?.Window?
             .SetSoftInputMode(Android.Views.SoftInput.AdjustResize);
-#endif
 
         await Vm.Load();
     }
     
     protected override async void OnDisappearing()
     {
-#if ANDROID
         Microsoft.Maui.ApplicationModel.Platform.CurrentActivity?.Window?
             .SetSoftInputMode(Android.Views.SoftInput.AdjustPan);
-#endif
 
         Vm.MessageAddedEvent -= OnMessagedAdded;
         await Vm.Unload();

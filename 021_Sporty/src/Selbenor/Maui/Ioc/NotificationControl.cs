@@ -1,6 +1,4 @@
-#if ANDROID
 using Android.App;
-#endif
 using Sporty.Shared.Interfaces;
 
 namespace Sporty.Maui.Ioc;
@@ -12,9 +10,7 @@ public class NotificationControl : INotificationControl
 	/// </summary>
 	public void ClearBadgeCount()
 	{
-#if ANDROID // Android's notification manager; elsewhere there is no badge to clear.
 		var notificationManager = (NotificationManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.NotificationService);
 		notificationManager.CancelAll();
-#endif
     }
 }

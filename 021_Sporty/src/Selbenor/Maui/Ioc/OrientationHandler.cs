@@ -1,7 +1,5 @@
 using Sporty.Shared.Interfaces;
-#if ANDROID
 using Android.Content.PM;
-#endif
 using Microsoft.Maui.ApplicationModel;
 
 namespace Sporty.Maui.Ioc;
@@ -13,15 +11,11 @@ public class OrientationHandler : IOrientationHandler
 {
     public void ForceLandscape()
     {
-#if ANDROID // The Android activity's orientation; elsewhere the page keeps its own.
         Platform.CurrentActivity!.RequestedOrientation = ScreenOrientation.Landscape;
-#endif
     }
 
     public void ForcePortrait()
     {
-#if ANDROID
         Platform.CurrentActivity!.RequestedOrientation = ScreenOrientation.Portrait;
-#endif
     }
 }
