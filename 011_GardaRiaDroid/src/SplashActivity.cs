@@ -1,6 +1,7 @@
 using Android.App;
 using Android.Content;
 using Android.OS;
+using Sporty.Maui;
 using Xamarin.Forms.Platform.Android;
 
 namespace GardaRia.Droid

@@ -1,4 +1,5 @@
 using Android.Widget;
+using Microsoft.Maui.Platform;
 using Sporty.Shared.Utils;
 using GardaRia.Droid.Renderers;
 using Xamarin.Forms;
@@ -43,7 +44,7 @@ namespace GardaRia.Droid.Renderers
             // to the cell layout breaks these casts.
             var tview = (TextView)((LinearLayout)((LinearLayout)((LinearLayout)view).GetChildAt(0)).GetChildAt(1)).GetChildAt(0);
 
-            tview.SetTextColor(StyleUtil.TextColorLight().ToAndroid());
+            tview.SetTextColor(StyleUtil.TextColorLight().ToPlatform());
 
             // Send the Row View along
             return view;

@@ -1,9 +1,8 @@
-using Android.Gms.Tasks;
 using Android.Net;
 using Android.Util;
 using Firebase.Messaging;
 using GarmeRen.Enums;
-using GarmeRen.Interfaces;
+using Sporty.Maui;
 using Sporty.Shared.Dal.Stores;
 using Sporty.Shared.Interfaces;
 using GardaRia.Dal.PersistenceModels;
@@ -77,7 +76,7 @@ namespace GardaRia.Droid.Services
                     topics = new SubscriptionTopic
                     {
                         Topic = topic,
-                        TopicAction = TopicAction.Unsubscribe
+                        TopicAction = TopicAction.UnSubscribing
                     };
                     SubscriptionTopicStore.Current.Add(topics);
                 }

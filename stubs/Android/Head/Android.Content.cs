@@ -69,7 +69,7 @@ namespace Android.Content {
 	}
 
 	[Flags]
-	public enum ActivityFlags { ClearTop = 0x4000000, NewTask = 0x10000000, SingleTop = 0x20000000 }
+	public enum ActivityFlags { NewDocument = 0x80000, ClearTop = 0x4000000, NewTask = 0x10000000, SingleTop = 0x20000000 }
 
 	[Register ("android/content/BroadcastReceiver", DoNotGenerateAcw = true)]
 	public abstract partial class BroadcastReceiver : Java.Lang.Object {

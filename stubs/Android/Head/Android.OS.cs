@@ -11,7 +11,7 @@ namespace Android.OS {
 		public ICollection<string> KeySet () => strings.Keys;
 	}
 
-	public enum BuildVersionCodes { O = 26, P = 28, Q = 29, R = 30, S = 31, Tiramisu = 33, UpsideDownCake = 34 }
+	public enum BuildVersionCodes { JellyBean = 16, O = 26, P = 28, Q = 29, R = 30, S = 31, Tiramisu = 33, UpsideDownCake = 34 }
 
 	[Register ("android/os/Build", DoNotGenerateAcw = true)]
 	public partial class Build : Java.Lang.Object {
