@@ -9,13 +9,7 @@ namespace Xamarin.Forms {
 	public static class Forms {
 		// The activity that last started Forms.
 		public static Context Context { get; private set; }
-		public static bool IsInitialized { get; private set; }
-
-		public static void Init (Context activity, Bundle bundle)
-		{
-			Context = activity;
-			IsInitialized = true;
-		}
+		public static void Init (Context activity, Bundle bundle) => Context = activity;
 	}
 
 	// Names the Android renderer of a Forms element type.
