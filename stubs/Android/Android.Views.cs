@@ -8,10 +8,10 @@ namespace Android.Views {
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
 	public partial class View : Java.Lang.Object {
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public View (Context context) { }
-		public View (Context context, IAttributeSet attrs) { }
-		public View (Context context, IAttributeSet attrs, int defStyleAttr) { }
-		public View (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) { }
+		public View (Context context) { this.context = context; }
+		public View (Context context, IAttributeSet attrs) { this.context = context; }
+		public View (Context context, IAttributeSet attrs, int defStyleAttr) { this.context = context; }
+		public View (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) { this.context = context; }
 
 		[Register ("android/view/View$OnTouchListener", "", "Android.Views.View/IOnTouchListenerInvoker")]
 		public partial interface IOnTouchListener : IJavaObject, Java.Interop.IJavaPeerable {
@@ -34,7 +34,7 @@ namespace Android.Views {
 		public ViewGroup (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public ViewGroup (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
 		public ViewGroup (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs, defStyleAttr, defStyleRes) { }
-		protected abstract void OnLayout (bool changed, int l, int t, int r, int b);
+		protected abstract override void OnLayout (bool changed, int l, int t, int r, int b);
 
 		[Register ("android/view/ViewGroup$LayoutParams", DoNotGenerateAcw = true)]
 		public partial class LayoutParams : Java.Lang.Object { }

@@ -9,5 +9,9 @@ namespace DevExpress.Android.Core {
 
 		[Register ("onMeasureCore", "(II)Landroid/util/Size;", "GetOnMeasureCore_IIHandler")]
 		protected virtual global::Android.Util.Size OnMeasureCore (int widthMeasureSpec, int heightMeasureSpec) => null;
+
+		// The largest size, in pixels, that the view measures to (DevExpress.Maui's handlers set it from the MAUI view).
+		public virtual int MaximumWidth { get; set; } = int.MaxValue;
+		public virtual int MaximumHeight { get; set; } = int.MaxValue;
 	}
 }

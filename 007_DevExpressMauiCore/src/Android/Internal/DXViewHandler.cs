@@ -60,7 +60,7 @@ namespace DevExpress.Maui.Core.Android.Internal {
 		/// and nothing runs once the platform view is disposed.
 		/// </summary>
 		public override void UpdateValue(string property) {
-			if(IsPlatformViewDisposed())
+			if(this.IsPlatformViewDisposed())
 				return;
 			switch(property) {
 				case nameof(IDXViewController.MaximumWidthRequest):
@@ -75,7 +75,7 @@ namespace DevExpress.Maui.Core.Android.Internal {
 			}
 		}
 		protected virtual void UpdateAll() {
-			if(IsPlatformViewDisposed())
+			if(this.IsPlatformViewDisposed())
 				return;
 			UpdateMaximumWidth();
 			UpdateMaximumHeight();
@@ -84,11 +84,11 @@ namespace DevExpress.Maui.Core.Android.Internal {
 			// Only DXNativeView platform views accept maximum sizes; other views ignore these
 			// properties.
 			if(PlatformView is DXNativeView view)
-				view.MaximumWidth = VirtualView.MaximumWidthRequest.ToNative(Context);
+				view.MaximumWidth = VirtualView.MaximumWidthRequest.ToNative(this.Context);
 		}
 		void UpdateMaximumHeight() {
 			if(PlatformView is DXNativeView view)
-				view.MaximumHeight = VirtualView.MaximumHeightRequest.ToNative(Context);
+				view.MaximumHeight = VirtualView.MaximumHeightRequest.ToNative(this.Context);
 		}
 		protected virtual void AfterInvalidateView() { }
 		protected virtual void BeforeInvalidateView() { }
