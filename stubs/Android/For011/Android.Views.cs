@@ -12,21 +12,15 @@ namespace Android.Views {
 	public enum LayerType { None = 0, Software = 1, Hardware = 2 }
 
 	public partial class View {
-		public virtual Context Context => null;
-		public int Width => 0;
-		public int Height => 0;
 		// Raised when the user taps the view: no one taps a native view here.
 		public event EventHandler Click;
 
 		public virtual void SetPadding (int left, int top, int right, int bottom) { }
 		public virtual void SetBackgroundDrawable (Drawable background) { }
 		public virtual void SetLayerType (LayerType layerType, Paint paint) { }
-		public virtual bool OnTouchEvent (MotionEvent e) => false;
 	}
 
 	public abstract partial class ViewGroup {
-		public virtual View GetChildAt (int index) => null;
-		public virtual bool OnInterceptTouchEvent (MotionEvent ev) => false;
 		protected virtual bool DrawChild (Canvas canvas, View child, long drawingTime) => false;
 	}
 }
@@ -105,7 +99,6 @@ namespace Android.Graphics {
 	}
 
 	public partial class Paint {
-		public virtual bool AntiAlias { get; set; }
 		public virtual float StrokeWidth { get; set; }
 		public virtual void SetStyle (Style style) { }
 

@@ -20,7 +20,7 @@ namespace Android.Views {
 	public enum WindowManagerFlags { LayoutNoLimits = 0x200, DrawsSystemBarBackgrounds = unchecked ((int) 0x80000000) }
 
 	[Flags]
-	public enum SoftInput { AdjustUnspecified = 0, AdjustResize = 0x10, AdjustPan = 0x20 }
+	public enum SoftInput { AdjustUnspecified = 0, AdjustResize = 0x10, AdjustPan = 0x20, AdjustNothing = 0x30 }
 
 	public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3 }
 
