@@ -84,7 +84,11 @@ public class ScoreHockeyGamePageModel : BaseScoreGamePageModel
         if (await IsGameNotRunning()) return;
         SideBeingActioned = side == "away" ? TeamSide.Away : TeamSide.Home;
         var teamId = Fixture.GetTeamIdForSide(SideBeingActioned);
-        PlayersForSideBeingActioned = new(_unitOfWork.TeamSheetMemberStore.GetTeamSheetMembers(Fixture.Id, teamId, SideBeingActioned));
+        // As the other sports' pickers: "N/A" (a blank member) first, then the side's team sheet, or the jersey numbers without one.
+        var members = _unitOfWork.TeamSheetMemberStore.GetTeamSheetMembers(Fixture.Id, teamId, SideBeingActioned).ToList();
+        if (members.Count == 0)
+            members.AddRange(_officialsService.GetAllPlayerPositionsOrJerseyNumbers(Fixture.Id, false).Select(x => new TeamSheetMember { Position = x.Value }));
+        PlayersForSideBeingActioned = new(members.Prepend(new TeamSheetMember()));
         ShowPlayerPicker?.Invoke(this, EventArgs.Empty);
     });
 
@@ -92,7 +96,7 @@ public class ScoreHockeyGamePageModel : BaseScoreGamePageModel
     {
         if (await IsGameNotRunning()) return;
         var teamId = side == "away" ? Fixture.AwayTeamId : Fixture.HomeTeamId;
-        await OpenPointPageAsync(new PointPage(Fixture.Id, teamId, CurrentMinute, null, Settings.CurrentPeriodNumber));
+        await OpenPointPageAsync(new PointPage(Fixture.Id, teamId, CurrentMinute, "GOAL", Settings.CurrentPeriodNumber));
     });
 
     public ICommand AddNewPointCommand => new AsyncRelayCommand<string>(async side =>
@@ -137,6 +141,7 @@ public class ScoreHockeyGamePageModel : BaseScoreGamePageModel
         }
 
         var teamId = Fixture.GetTeamIdForSide(side);
+        if (memberId == 0) memberId = null; // "N/A" or a bare number: no member
         var member = memberId.HasValue
             ? _unitOfWork.TeamSheetMemberStore.GetTeamSheetMemberDto(Fixture.Id, memberId.Value)
             : _unitOfWork.TeamSheetMemberStore.GetTeamSheetMemberByPositionOrName(Fixture.Id, teamId, playerPosition, null);

@@ -2,8 +2,8 @@ using System;
 using GarmeRen.EventsArgs;
 using Sporty.Shared.Dto;
 using Sporty.Shared.ViewModels.Officials;
-using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
 
 namespace Sporty.Shared.Pages.Officials
 {

@@ -1,0 +1,77 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Sporty.Tests.Officials;
+
+// Hockey's other events and the goal picker of a side with no team sheet (fixture 9011, its own).
+public class HockeyEventsTests : SportsTestsBase
+{
+    // Add Event opens the point page; a Green 1 card for #7 is saved and shows in the quarter's points.
+    [Fact]
+    public void AddACardThroughAddEvent()
+    {
+        var screen = ScoreLive("Hillside Mallets");
+        screen = P.Run($"tap {P.No(screen, "button \"START\"")}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Add Event\"")) - 1}");
+        Assert.Contains("(PointPage", screen);
+        screen = P.Run($"pick {P.No(screen, "picker \"Points or Cards\"")} Green 1", $"pick {P.No(screen, "picker \"Choose a Player\"")} #7");
+        screen = P.Run($"tap {P.No(screen, "button \"Save\"")}");
+        Assert.Matches("label \"Green 1\"\n.*label \"#7\"", P.Until(screen, "Green 1"));
+    }
+
+    // GOAL for the home side, which has no team sheet: the picker offers N/A and the jersey numbers, and #9's goal counts.
+    [Fact]
+    public void ScoreAGoalForASideWithNoTeamSheet()
+    {
+        var screen = ScoreLive("Hillside Mallets");
+        screen = P.Run($"tap {P.No(screen, "button \"START\"")}");
+        var goal = Regex.Matches(screen, @"(\d+)\. label ""GOAL""").First().Groups[1].Value;
+        Assert.Contains("[picker] Choose Player  [N/A | #1 | #2", P.Run($"tap {int.Parse(goal) - 1}"));
+        screen = P.Run("answer #9");
+        Assert.Matches("label \"Goal\"\n.*label \"9\"", screen);
+        Assert.Contains("label \"1st QUARTER 1 - 0\"", screen);
+    }
+}
+
+// Softball on a fixture of its own (9012): the count buttons, and the line-up page.
+public class SoftballCountTests : SportsTestsBase
+{
+    // Four balls ask for a walk; three strikes ask for an out, which is recorded for the player picked.
+    [Fact]
+    public void CountBallsAndStrikes()
+    {
+        var screen = ScoreLive("Hillside Pitchers");
+        screen = P.Run($"tap {P.No(screen, "button \"Start\"")}");
+        var ball = P.No(screen, "button \"Ball\"");
+        screen = P.Run($"tap {ball}", $"tap {ball}", $"tap {ball}", $"tap {ball}");
+        Assert.Contains("[dialog] Take a Walk", screen);
+        screen = P.Run("answer Yes, Clear");
+        var strike = P.No(screen, "button \"Strike\"");
+        screen = P.Run($"tap {strike}", $"tap {strike}", $"tap {strike}");
+        Assert.Contains("[dialog] 3 strikes", screen);
+        Assert.Contains("[picker] OUT: Choose Player", P.Run("answer Yes, Out"));
+        Assert.Contains("label \"0 MIN OUT\"", P.Run("answer #7"));
+    }
+
+    // DONE on the Number tab opens the line-up page; a player and a fielding position picked for the first two batting slots are
+    // saved, and the Review tab shows each player's order and position.
+    [Fact]
+    public void PickTheBattingOrderAndFieldingPositionsOnTheLineupPage()
+    {
+        var screen = P.Until(P.Run($"tap {P.No(Game("Hillside Pitchers"), "button \"Select Team For Game\"")}"), "Ben Back");
+        screen = P.Run($"tap {P.No(screen, "label \"Number\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"DONE\"")}");
+        Assert.Contains("(SoftballLineupPage", screen);
+        foreach (var (slot, player, position) in new[] { ("1", "Alex Player", "1(P)"), ("2", "Ben Back", "2(C)") })
+        {
+            var row = int.Parse(P.No(screen, $"label \"{slot}\""));
+            Assert.Contains("[picker]", P.Run($"tap {row + 1}"));
+            P.Run($"answer {player}");
+            screen = P.Run($"tap {row + 4}", $"answer {position}");
+        }
+        screen = P.Run($"tap {P.No(screen, "button \"SAVE\"")}");
+        Assert.Contains("(TeamSheetReviewPage", screen);
+        Assert.Matches("label \"Alex Player\"\n(.*\n)*?.*label \"1\"\n.*label \"1\\(P\\)\"", screen);
+        Assert.Matches("label \"Ben Back\"\n(.*\n)*?.*label \"2\"\n.*label \"2\\(C\\)\"", screen);
+    }
+}
