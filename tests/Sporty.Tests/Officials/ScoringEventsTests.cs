@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Sporty.Tests.Officials;
 
-// Hockey's other events and the goal picker of a side with no team sheet (fixture 9011, its own).
+// Hockey's other events (fixture 9011, its own).
 public class HockeyEventsTests : SportsTestsBase
 {
     // Add Event opens the point page; a Green 1 card for #7 is saved and shows in the quarter's points.
@@ -18,18 +18,60 @@ public class HockeyEventsTests : SportsTestsBase
         screen = P.Run($"tap {P.No(screen, "button \"Save\"")}");
         Assert.Matches("label \"Green 1\"\n.*label \"#7\"", P.Until(screen, "Green 1"));
     }
+}
 
-    // GOAL for the home side, which has no team sheet: the picker offers N/A and the jersey numbers, and #9's goal counts.
+// A hockey game scored to its final result for the home side, which has no team sheet (fixture 9014, its own).
+public class HockeyNoSheetTests : SportsTestsBase
+{
+    // The goal picker offers N/A and the jersey numbers; #9's goal counts, and the score view lists it under its quarter.
     [Fact]
-    public void ScoreAGoalForASideWithNoTeamSheet()
+    public void ScoreAGoalForASideWithNoTeamSheetThenSeeItOnTheScoreView()
     {
-        var screen = ScoreLive("Hillside Mallets");
+        var screen = ScoreLive("Hillside Blades");
         screen = P.Run($"tap {P.No(screen, "button \"START\"")}");
         var goal = Regex.Matches(screen, @"(\d+)\. label ""GOAL""").First().Groups[1].Value;
         Assert.Contains("[picker] Choose Player  [N/A | #1 | #2", P.Run($"tap {int.Parse(goal) - 1}"));
         screen = P.Run("answer #9");
-        Assert.Matches("label \"Goal\"\n.*label \"9\"", screen);
         Assert.Contains("label \"1st QUARTER 1 - 0\"", screen);
+        screen = P.Run($"tap {P.No(screen, "button \"PAUSE\"")}", "answer End Game (Submit Score)");
+        screen = SubmitFinal(screen);
+        var quarter = Regex.Match(P.Until(screen, "1st QUARTER"), @"label ""1st QUARTER 1 - 0 ""\n(.*\n){2}\s*(\d+)\. tappable").Groups[2].Value;
+        Assert.Matches("label \"Goal\"\n.*label \"9\"", P.Run($"tap {quarter}"));
+    }
+}
+
+// Rugby's periods on the score page (fixture 9013, its own): a try's row opens it for editing.
+public class RugbyPeriodsTests : SportsTestsBase
+{
+    // A try for #7, then its row tapped: the point page edits it, and deleting it takes the half back to 0 - 0.
+    [Fact]
+    public void EditATryFromItsRow()
+    {
+        var screen = ScoreLive("Hillside Scrum");
+        Assert.Contains("(ScoreRugbyGamePage", screen);
+        screen = P.Run($"tap {P.No(screen, "button \"Start\"")}");
+        Assert.Contains("[picker] Choose Player", P.Run($"tap {Buttons(screen, "TRY")[0]}"));
+        screen = P.Run("answer #7");
+        var row = Regex.Match(screen, @"(\d+)\. tappable\n\s*\d+\. tappable\n\s*\d+\. label ""Try""").Groups[1].Value;
+        screen = P.Run($"tap {row}");
+        Assert.Contains("(PointPage", screen);
+        screen = P.Run($"tap {P.No(screen, "button \"Delete\"")}", "answer Delete");
+        Assert.Contains("label \"1st HALF 0 - 0\"", P.Until(screen, "(ScoreRugbyGamePage"));
+    }
+}
+
+// The games list's arrows move to the next game.
+public class GamesArrowsTests : SportsTestsBase
+{
+    // From Hillside Mallets (10 Jan), the right arrow selects the next game, Hillside Touch (17 Jan): its team page shows its date.
+    [Fact]
+    public void TheRightArrowSelectsTheNextGame()
+    {
+        var screen = Game("Hillside Mallets");
+        var arrows = Regex.Matches(screen, @"(\d+)\. tappable\n\s*\d+\. label ""\uF054""");
+        screen = P.Run($"tap {arrows.Single().Groups[1].Value}");
+        screen = P.Until(P.Run($"tap {P.No(screen, "button \"Select Team For Game\"")}"), "(TeamBuilderPage");
+        Assert.Contains("label \"Sat 17 Jan, 3:00 AM\"", screen);
     }
 }
 

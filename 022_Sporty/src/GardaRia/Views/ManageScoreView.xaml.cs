@@ -3,9 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using GarmeRen.Officials;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
-using Xamarin.Forms;
-using Xamarin.Forms.Internals;
-using Xamarin.Forms.Xaml;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
 using Point = Sporty.Shared.Dal.PersistenceModels.Officials.Point;
 
 namespace GardaRia.Views

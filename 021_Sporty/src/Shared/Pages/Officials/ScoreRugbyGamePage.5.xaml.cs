@@ -9,6 +9,8 @@ public partial class ScoreRugbyGamePage : ContentPage
 {
     private sealed partial class ary
     {
+        internal ScoreRugbyGamePage root;
+
         /// <summary>
         /// Builds the view for one scoring period each time the template is used. Its bindings
         /// without a source resolve against that period item, and those with source root reach the
@@ -135,16 +137,8 @@ public partial class ScoreRugbyGamePage : ContentPage
             scoresLayout.Padding = new Thickness(0, 20, 0, 20);
             scoresLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("Scores"));
 
-            var scoreTemplate = new DataTemplate();
-            // Each score row is built by arz, which is handed the same root and the enclosing
-            // template and layouts.
-            var scoreRowTemplate = new arz
-            {
-                root = root,
-                parentValues = new object[] { scoreTemplate, scoresLayout, periodLayout }
-            };
-            scoreTemplate.LoadTemplate = scoreRowTemplate.LoadDataTemplate;
-            BindableLayout.SetItemTemplate(scoresLayout, scoreTemplate);
+            // Each score row is built by the page's score row template.
+            BindableLayout.SetItemTemplate(scoresLayout, new DataTemplate(root.LoadScoreRowTemplate));
             periodLayout.Children.Add(scoresLayout);
 
             return periodLayout;
@@ -158,7 +152,7 @@ public partial class ScoreRugbyGamePage : ContentPage
         {
             if (root is VisualElement page && page.Resources.TryGetValue(key, out var pageValue))
                 return pageValue;
-            if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out var appValue))
+            if (Microsoft.Maui.Controls.Application.Current != null && Microsoft.Maui.Controls.Application.Current.Resources.TryGetValue(key, out var appValue))
                 return appValue;
             return null;
         }

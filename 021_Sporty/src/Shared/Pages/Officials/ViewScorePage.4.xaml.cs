@@ -10,6 +10,8 @@ public partial class ViewScorePage : ContentPage
 
     private sealed partial class atk
     {
+        internal ViewScorePage root;
+
         /// <summary>
         /// Builds one period's view; the template creates it once per period, with that period as
         /// the binding context. The outer stack holds the header first and the score rows beneath
@@ -130,8 +132,8 @@ public partial class ViewScorePage : ContentPage
             stackLayout.Spacing = 30.0;
             stackLayout.Padding = new Thickness(0, 20, 0, 20);
             stackLayout.SetBinding(BindableLayout.ItemsSourceProperty, "Scores");
-            // root is handed on so the row template can bind to the page as well.
-            DataTemplate dataTemplate = new DataTemplate(new atl { root = root }.LoadDataTemplate);
+            // The page's score row template, which binds to the page as well.
+            DataTemplate dataTemplate = root.CreateScoreRowTemplate();
             BindableLayout.SetItemTemplate(stackLayout, dataTemplate);
             stackLayout2.Children.Add(stackLayout);
             return stackLayout2;

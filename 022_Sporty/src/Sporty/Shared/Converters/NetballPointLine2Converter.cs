@@ -2,7 +2,7 @@ using GarmeRen.Extensions;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using System;
 using System.Globalization;
-using Xamarin.Forms;
+using Point = Sporty.Shared.Dal.PersistenceModels.Officials.Point;
 
 namespace Sporty.Shared.Converters
 {
