@@ -197,7 +197,10 @@ static class Motorsport
             .OrderByDescending(s => Data.Date(s["Date"])).Select(s => (JsonNode)new JsonObject
             {
                 ["Id"] = s["Id"]?.DeepClone(), ["MeetNumber"] = $"{Track(s["TrackId"])} {Day(s["Date"])}", ["RaceDate"] = Date(s["Date"]), ["TrackName"] = Track(s["TrackId"]),
-                ["Classes"] = Arr(s["ClassIds"]).Select(c => (JsonNode?)(string?)d.Find(p + "Classes", "Id", I(c))?["Name"]).ToArr(), ["FormUrl"] = Url(r, p + "SignIns", s["Id"])
+                ["Classes"] = Arr(s["ClassIds"]).Select(c => (JsonNode?)(string?)d.Find(p + "Classes", "Id", I(c))?["Name"]).ToArr(), ["FormUrl"] = Url(r, p + "SignIns", s["Id"]),
+                // The venue's club, the classes raced, the race number of the vehicle signed in, and the placings the data set holds.
+                ["VenueClub"] = d.Find(p + "Tracks", "Id", I(s["TrackId"]))?["Club"]?.DeepClone(), ["CompetitionCategory"] = string.Join(", ", Arr(s["ClassIds"]).Select(c => (string?)d.Find(p + "Classes", "Id", I(c))?["Name"])),
+                ["RiderMeetNumber"] = d.Find(p + "Vehicles", "AssetId", I(s["AssetId"]))?["RaceNumber"]?.DeepClone(), ["Positions"] = s["Positions"]?.DeepClone()
             }).ToArr();
         api.MapGet("/licences/{id:int}/meets", (int id, HttpRequest r) => speedway ? Results.Json(new { Meets = Meets(r, id, false) }) : Results.Json(Meets(r, id, false)));
         api.MapGet("/licences/{id:int}/meets/season", (int id, HttpRequest r) => Results.Json(Meets(r, id, true)));

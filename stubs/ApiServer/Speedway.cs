@@ -81,11 +81,17 @@ static class Speedway
         }
         api.MapPost("/vehicles/{assetId:int}/weigh-ins", (int assetId, HttpRequest r, JsonObject body) => KeepVehicle(assetId, r, "speedwayWeighIns", body));
         api.MapPost("/vehicles/{assetId:int}/impounds", (int assetId, HttpRequest r, JsonObject body) => KeepVehicle(assetId, r, "speedwayImpounds", body));
-        // A new VIN tag and/or race number (and photo) for the vehicle.
-        api.MapPut("/vehicles/{assetId:int}", (int assetId, JsonObject body) =>
+        // A new VIN tag and/or race number (and photo) for the vehicle; each change is kept for the log book.
+        api.MapPut("/vehicles/{assetId:int}", (int assetId, HttpRequest r, JsonObject body) =>
         {
             if (Vehicle(assetId) is not { } v) return Results.NotFound($"No vehicle {assetId}");
-            lock (d) foreach (var k in new[] { "Vin", "RaceNumber" }) if (!string.IsNullOrWhiteSpace((string?)body[k])) v[k] = body[k]!.DeepClone();
+            var by = Accounts.User(d, r) is { } u ? $"{u["FirstName"]} {u["LastName"]}" : "";
+            foreach (var k in new[] { "Vin", "RaceNumber" })
+                if (!string.IsNullOrWhiteSpace((string?)body[k]) && (string?)body[k] != (string?)v[k])
+                {
+                    Keep(d, r, "speedwayVehicleChanges", null, new { AssetId = assetId, Field = k, OldValue = (string?)v[k], NewValue = (string?)body[k], ChangedBy = by, Date = Now() });
+                    lock (d) v[k] = body[k]!.DeepClone();
+                }
             return Results.Ok();
         });
         api.MapGet("/vehicles/{assetId:int}/damage", (int assetId) => Results.Json(d.Rows("speedwayDamage").Where(x => I(x["AssetId"]) == assetId).ToArr()));
@@ -103,20 +109,26 @@ static class Speedway
             return Results.Ok();
         });
 
-        // The vehicle's log book: its kept CVIs, scrutineering checks and damage reports, each a dated line.
+        // The vehicle's log book: its kept CVIs, scrutineering checks, damage reports, weigh-ins and impounds, each a dated line
+        // with its pass or fail where it has one, and its VIN and race number changes.
         api.MapGet("/vehicles/{assetId:int}/logbook", (int assetId, HttpRequest r) =>
         {
             if (Vehicle(assetId) == null) return Results.NotFound($"No vehicle {assetId}");
-            JsonArray Lines(string list, Func<JsonObject, bool> of, string title) => d.Rows(list).Where(of).Select(x => (JsonNode)new JsonObject
+            JsonArray Lines(string list, Func<JsonObject, bool> of, string title, Func<JsonObject, bool?>? pass = null) => d.Rows(list).Where(of).Select(x => (JsonNode)new JsonObject
             {
-                ["Id"] = x["Id"]?.DeepClone(), ["Title"] = title, ["Date"] = Date(x["Date"] ?? x["Created"]), ["FormUrl"] = Url(r, list, x["Id"])
+                ["Id"] = x["Id"]?.DeepClone(), ["Title"] = title, ["Date"] = Date(x["Date"] ?? x["Created"]), ["FormUrl"] = Url(r, list, x["Id"]), ["Pass"] = pass?.Invoke(x)
+            }).ToArr();
+            JsonArray Changes(string field, string title) => d.Rows("speedwayVehicleChanges").Where(x => I(x["AssetId"]) == assetId && (string?)x["Field"] == field).Select(x => (JsonNode)new JsonObject
+            {
+                ["Id"] = x["Id"]?.DeepClone(), ["Title"] = title, ["Date"] = Date(x["Date"]), ["OldValue"] = x["OldValue"]?.DeepClone(), ["NewValue"] = x["NewValue"]?.DeepClone(), ["ChangedBy"] = x["ChangedBy"]?.DeepClone()
             }).ToArr();
             return Results.Json(new JsonObject
             {
-                ["Cvi"] = Lines("speedwayFormResponses", f => I(f["AssetId"]) == assetId && (string?)f["Form"] == "cvi", "CVI"),
-                ["Damage"] = Lines("speedwayDamage", x => I(x["AssetId"]) == assetId, "Damage"),
-                ["Scrutineering"] = Lines("speedwayScrutineering", x => I(x["AssetId"]) == assetId, "Scrutineering"),
-                ["Impound"] = Lines("speedwayImpounds", x => I(x["AssetId"]) == assetId, "Impound"), ["WeighIn"] = Lines("speedwayWeighIns", x => I(x["AssetId"]) == assetId, "Weigh-in"), ["VinChange"] = new JsonArray(), ["RaceNumberChange"] = new JsonArray()
+                ["Cvi"] = Lines("speedwayFormResponses", f => I(f["AssetId"]) == assetId && (string?)f["Form"] == "cvi", "CVI", f => Passed(Form(d, "speedwayForms", "cvi")!, f["Answers"])),
+                ["Damage"] = Lines("speedwayDamage", x => I(x["AssetId"]) == assetId, "Damage", x => (bool?)x["ReinspectionCompliant"]),
+                ["Scrutineering"] = Lines("speedwayScrutineering", x => I(x["AssetId"]) == assetId, "Scrutineering", x => (bool?)x["Passed"]),
+                ["Impound"] = Lines("speedwayImpounds", x => I(x["AssetId"]) == assetId, "Impound"), ["WeighIn"] = Lines("speedwayWeighIns", x => I(x["AssetId"]) == assetId, "Weigh-in", x => (bool?)x["Compliant"]),
+                ["VinChange"] = Changes("Vin", "VIN Change"), ["RaceNumberChange"] = Changes("RaceNumber", "Race Number Change")
             });
         });
 

@@ -77,6 +77,11 @@ public class LicenceMeetsResponseMeet
     public string TrackName { get; set; }
     public string[] Classes { get; set; } = [];
     public string FormUrl { get; set; }
+    // The meet history's cells (ViewMeetHistoryPage.xaml): the venue's club, the class raced, the rider's race number and placings.
+    public string VenueClub { get; set; }
+    public string CompetitionCategory { get; set; }
+    public string RiderMeetNumber { get; set; }
+    public string Positions { get; set; }
 }
 
 public class Reason

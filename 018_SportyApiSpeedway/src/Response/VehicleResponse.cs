@@ -114,4 +114,7 @@ public class VehicleLogBookResponseItem
     public string NewValue { get; set; }
     public string ChangedBy { get; set; }
     public bool IsChangeLog { get; set; }
+    // The log book's PASS / FAIL cell (VehicleLogBookPage): the entry's result, none for an entry without one.
+    public bool? Pass { get; set; }
+    public bool HasPassFail => Pass.HasValue;
 }

@@ -133,8 +133,8 @@ public class SpeedwayMentorTests : IDisposable
         screen = P.Run($"type {P.No(screen, "[Search]")} Mia", $"enter {P.No(screen, "[Search]")}");
         screen = P.Until(screen, "SW-4005");
         screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Licence\"")) + 2}", "answer Sign Off Mentor");
-        screen = P.Run($"tap {P.No(P.Until(screen, "(SignOffMentorPage"), "button \"Take Photo\"")}", "answer Camera");
-        screen = P.Run($"tap {P.No(P.Until(screen, "photo-1.png"), "button \"Sign Off\"")}");
-        Assert.Contains("label \"COMPLETE\"", P.Until(screen, "COMPLETE"));
+        screen = P.Run($"tap {int.Parse(P.No(P.Until(screen, "(SignOffMentorPage"), "label \"Take Photo\"")) - 2}", "answer Camera");
+        screen = P.Run($"tap {P.No(P.Until(screen, "photo-1.png"), "button \"SIGN OFF MENTOR\"")}");
+        Assert.Contains("label \"Sign off saved\"", P.Until(screen, "Sign off saved"));
     }
 }

@@ -18,15 +18,15 @@ public partial class VehicleLogBookPage : ContentPage
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
                 Text = ""
             };
-            // The label is shown only while HasPassFail is true, so an entry without a pass/fail
-            // result leaves the cell empty.
-            label.SetBinding(VisualElement.IsVisibleProperty, new Binding("HasPassFail"));
+            // The label is shown only while the entry's HasPassFail is true (the cell binds to its CellData,
+            // the entry is its Item), so an entry without a pass/fail result leaves the cell empty.
+            label.SetBinding(VisualElement.IsVisibleProperty, new Binding("Item.HasPassFail"));
 
             // When Pass matches "true", the label shows PASS in green; the Text is empty until one
             // of the two triggers applies.
             label.Triggers.Add(new DataTrigger(typeof(Label))
             {
-                Binding = new Binding("Pass"),
+                Binding = new Binding("Item.Pass"),
                 Value = "true",
                 Setters =
                 {
@@ -38,7 +38,7 @@ public partial class VehicleLogBookPage : ContentPage
             // When Pass matches "false", the label shows FAIL in red.
             label.Triggers.Add(new DataTrigger(typeof(Label))
             {
-                Binding = new Binding("Pass"),
+                Binding = new Binding("Item.Pass"),
                 Value = "false",
                 Setters =
                 {

@@ -48,9 +48,9 @@ public class DamageSummaryPageModel : VehicleBasePageModel
     }
 
     /// <summary>
-    /// Only technical officials may open a reinspection.
+    /// Only the scrutineer, the technical official, may open a reinspection (the others are told to present the vehicle to one).
     /// </summary>
-    public bool CanReinspect => SpeedwayUserRole == SpeedwayRole.Technical;
+    public bool CanReinspect => SpeedwayUserRole == SpeedwayRole.ScrutineerOrInspector;
 
     private bool _reloadItemsOnAppearing;
     public override async void OnAppearing()

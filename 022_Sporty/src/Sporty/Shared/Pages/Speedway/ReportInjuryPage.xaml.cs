@@ -1,18 +1,18 @@
 using Sporty.Shared.ViewModels.Speedway;
 using System;
 using System.Threading.Tasks;
-using Xamarin.Essentials;
-using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Devices;
 
 namespace Sporty.Shared.Pages.Speedway
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
+    // XamlCompilation is on the piece in 021 (Shared/Pages/Speedway/ReportInjuryPage.xaml.cs).
     public partial class ReportInjuryPage : ContentPage
     {
         public ReportInjuryPage()
         {
             InitializeComponent();
+            BindableLayout.SetItemTemplate(PhotosLayout, CreatePhotoTemplate());
         }
 
         /// <summary>
