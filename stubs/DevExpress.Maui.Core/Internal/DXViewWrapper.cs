@@ -20,9 +20,9 @@ public abstract class DXViewWrapper<V, N>
         Control = CreateNativeView();
     }
 
+    // The handler that shows the Android view disposes it.
     public virtual void Disconnect()
     {
-        Control?.Dispose();
         Control = null;
     }
 

@@ -43,13 +43,9 @@ internal class ListViewDelegate : global::Java.Lang.Object, IListViewListener
 
 internal class SwipeViewDelegate : global::Java.Lang.Object, ISwipeViewListener
 {
-    private readonly DXCollectionView _view;
-    private readonly ViewProvider _viewProvider;
-
+    // The view defines no swipe items, so a swipe item tap has nothing to run.
     public SwipeViewDelegate(DXCollectionView view, ViewProvider viewProvider)
     {
-        _view = view;
-        _viewProvider = viewProvider;
     }
 
     public bool RaiseItemTapImmediately => false;

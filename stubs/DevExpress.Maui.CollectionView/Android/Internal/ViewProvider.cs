@@ -12,13 +12,11 @@ namespace DevExpress.Maui.CollectionView.Android.Internal;
 
 internal class ViewProvider : global::Java.Lang.Object, IDXListItemViewProvider, IDXSwipeItemsViewProvider
 {
-    private readonly Context _context;
     private readonly DXCollectionView _view;
     private readonly IListViewDataAdapter _dataAdapter;
 
     public ViewProvider(Context context, DXCollectionView view, IListViewDataAdapter dataAdapter)
     {
-        _context = context;
         _view = view;
         _dataAdapter = dataAdapter;
     }
