@@ -1,4 +1,4 @@
-// Part of the DevExpress.Maui.Core stand-in: the colours DevExpress's views treat specially; Transparent marks "no colour".
+// Part of the DevExpress.Maui.Core stand-in: the colours that the Android wrappers fall back on when an appearance gives none.
 using Microsoft.Maui.Graphics;
 
 namespace DevExpress.Maui.Core.Internal;

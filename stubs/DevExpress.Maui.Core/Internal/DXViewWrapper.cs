@@ -1,31 +1,49 @@
-// Part of the DevExpress.Maui.Core stand-in: the base of DevExpress's Android view wrappers (popup, tab view, button, editors), which make
-// the platform view for a MAUI view and push the view's properties to it.
+// Part of the DevExpress.Maui.Core stand-in: the base of the Android wrappers that tie a DevExpress view (Element) to its Android
+// view (Control): Connect makes the Android view, Disconnect lets it go, and UpdateValue and UpdateAll pass property changes on.
 using Android.Content;
-using Microsoft.Maui.Controls;
 
 namespace DevExpress.Maui.Core.Internal;
 
-public abstract class DXViewWrapper<V, N> where V : View where N : global::Android.Views.View
+public abstract class DXViewWrapper<V, N>
+    where V : Microsoft.Maui.Controls.View
+    where N : global::Android.Views.View
 {
-    public V Element { get; private set; }
+    // Set by the handler that hosts the wrapper.
+    public V Element { get; internal set; }
+    public Context Context { get; internal set; }
     public N Control { get; private set; }
-    public Context Context { get; private set; }
 
     public abstract N CreateNativeView();
 
-    // Makes the platform view for the element on the given Android context; Connect then ties the two together.
-    public N Initialize(V element, Context context)
+    public virtual void Connect()
     {
-        (Element, Context) = (element, context);
         Control = CreateNativeView();
         Setup();
-        return Control;
     }
 
-    public virtual void Setup() { }
-    public virtual void Connect() { }
-    public virtual void Disconnect() { }
-    public virtual void UpdateValue(string property) { }
-    public virtual void UpdateAll() { }
-    public virtual void UpdateTheme() => UpdateAll();
+    // Prepares the new Android view before the wrapper connects to it.
+    public virtual void Setup()
+    {
+    }
+
+    public virtual void Disconnect()
+    {
+        Control?.Dispose();
+        Control = null;
+    }
+
+    // The base wrapper maps no property of its own.
+    public virtual void UpdateValue(string property)
+    {
+    }
+
+    public virtual void UpdateAll()
+    {
+    }
+
+    // A theme change gives the appearance new values.
+    public virtual void UpdateTheme()
+    {
+        UpdateAll();
+    }
 }

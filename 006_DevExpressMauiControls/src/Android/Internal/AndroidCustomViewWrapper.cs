@@ -11,10 +11,9 @@ using System.Threading.Tasks;
 using Android.Util;
 using Android.Graphics;
 using Microsoft.Maui.Platform;
-using Microsoft.Maui.Controls.Platform.Compatibility;
 
 namespace DevExpress.Maui.Controls.Android.Internal {
-	internal static class DXColorExtensions {
+	public static class DXColorExtensions {
 		/// <summary>
 		/// The Transparent sentinel maps to platform transparent; everything else converts, with
 		/// EmptyColor (transparent white) used when the colour is null.

@@ -1,7 +1,6 @@
 using System;
 using DevExpress.Maui.Core.Internal;
 using DevExpress.Maui.Core;
-using Microsoft.Maui.Controls.Platform.Compatibility;
 using DevExpress.Android.Editors.Dropdown;
 using Android.Graphics.Drawables;
 using Android.Content;
@@ -9,7 +8,6 @@ using Android.Content;
 using Microsoft.Maui.Controls;
 using Android.Graphics;
 using Android.Views;
-using Android.Views.Animations;
 using DevExpress.Maui.Core.Android.Internal;
 using SystemKeyboardService = Microsoft.Maui.Platform.KeyboardExtensions;
 

@@ -6,7 +6,7 @@ using DevExpress.Android.Editors.Dropdown.Utils;
 using DevExpress.Maui.Core;
 using DevExpress.Maui.Core.Internal;
 using Microsoft.Maui.Controls.Compatibility.Platform.Android;
-using DropdownVerticalAlignment = DevExpress.Android.Editors.Dropdown.DropdownVerticalAlignment;
+using DropdownVerticalAlignment = DevExpress.Android.Editors.Dropdown.DXDropdownVerticalAlignment;
 
 namespace DevExpress.Maui.Controls.Android.Internal {
 	/// <summary>
@@ -200,7 +200,7 @@ namespace DevExpress.Maui.Controls.Android.Internal {
 				DropDownContainer.PlacementTarget = null;
 				placementTargetNativeView = null;
 			} else if(Element.PlacementTarget.Handler is Microsoft.Maui.Handlers.ViewHandler handler) {
-				placementTargetNativeView = handler.PlatformView;
+				placementTargetNativeView = (global::Android.Views.View)handler.PlatformView;
 				DropDownContainer.PlacementTarget = placementTargetNativeView;
 			} else {
 				placementTargetNativeView = null;

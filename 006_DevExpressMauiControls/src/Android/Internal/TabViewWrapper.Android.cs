@@ -2,7 +2,6 @@ using Android.Views;
 using DevExpress.Android.Navigation;
 using DevExpress.Android.Navigation.Tabcontrol;
 using DevExpress.Android.Navigation.Tabs.Models;
-using DevExpress.Android.Navigation.Tabs.ThreadManagement;
 using DevExpress.Maui.Core;
 using DevExpress.Maui.Core.Android.Internal;
 using DevExpress.Maui.Core.Internal;
@@ -16,7 +15,6 @@ using System;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Platform;
-using Microsoft.Maui.Controls.Platform.Compatibility;
 using Thickness = Microsoft.Maui.Thickness;
 using Android.Graphics.Drawables;
 
