@@ -1,5 +1,5 @@
 // Part of the Android host stand-in: the Android members that DevExpress.Maui.Controls' Android parts (006) call. No JVM: views keep the
-// plain state that a caller reads back (visibility, alpha); what only Java draws or dispatches (a background, click and touch listeners) does nothing.
+// plain state that a caller reads back (visibility, alpha); what only Java dispatches (click and touch listeners) does nothing.
 using Android.Graphics;
 
 namespace Android.Views {
@@ -7,18 +7,12 @@ namespace Android.Views {
 		public virtual ViewStates Visibility { get; set; }
 		public virtual float Alpha { get; set; } = 1;
 
-		public virtual void SetBackgroundColor (Color color) { }
 		public virtual void SetOnClickListener (IOnClickListener l) { }
 		public virtual void SetOnTouchListener (IOnTouchListener l) { }
 
 		public partial interface IOnClickListener {
 			void OnClick (View v);
 		}
-	}
-
-	public abstract partial class ViewGroup {
-		public virtual void SetClipToPadding (bool clipToPadding) { }
-		public virtual void SetClipChildren (bool clipChildren) { }
 	}
 
 	public sealed partial class MotionEvent {
@@ -29,7 +23,5 @@ namespace Android.Views {
 namespace Android.Graphics {
 	public partial struct Color {
 		public static Color Transparent => new Color (0);
-
-		public static explicit operator int (Color color) => color.argb;
 	}
 }

@@ -1,4 +1,4 @@
-// Part of the DevExpress.Maui.Core stand-in: the Android typeface of a MAUI font, from the font manager of the view that shows it.
+// Part of the DevExpress.Maui.Core stand-in: the Android typeface of a MAUI font, from the font manager of the element's MAUI context.
 using Android.Graphics;
 using DevExpress.Maui.Core.Internal;
 using Microsoft.Maui;
@@ -8,6 +8,9 @@ namespace DevExpress.Maui.Core.Android.Internal;
 
 public static class FontTypefaceExtensions
 {
-    public static Typeface ConvertToTypeface(this Font font, Element element) =>
-        (element.GetMauiContext()?.Services.GetService(typeof(IFontManager)) as IFontManager)?.GetTypeface(font) ?? Typeface.Default;
+    public static Typeface ConvertToTypeface(this Font font, Element element)
+    {
+        var fontManager = element.GetMauiContext()?.Services.GetService(typeof(IFontManager)) as IFontManager;
+        return fontManager?.GetTypeface(font) ?? Typeface.Default;
+    }
 }

@@ -1,5 +1,5 @@
-// Part of the DevExpress.Maui.Core stand-in: the Android view that hosts a MAUI view inside a DevExpress platform view (a popup's or a
-// button's content): it holds the MAUI view's own platform view, made with the MAUI context that the view is shown with.
+// Part of the DevExpress.Maui.Core stand-in: an Android view that hosts a MAUI view inside a DevExpress platform view (a chip's content,
+// a data form editor): the MAUI view's own platform view, made by its handler with the hosting view's MAUI context, is its child.
 using Android.Content;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
@@ -9,12 +9,20 @@ namespace DevExpress.Maui.Core.Internal;
 
 public class DXViewContainer : PView
 {
-    public DXViewContainer(Context context, View content, IMauiContext mauiContext = null) : base(context)
+    public DXViewContainer(Context context, View view, IMauiContext mauiContext = null, Element parent = null) : base(context)
     {
-        Content = content;
-        if ((mauiContext ?? content.GetMauiContext()) is IMauiContext shownWith && content.ToHandler(shownWith).PlatformView is global::Android.Views.View view)
-            AddView(view);
+        View = view;
+        if (parent != null)
+            view.Parent = parent;
+        mauiContext ??= view.GetMauiContext();
+        if (mauiContext != null)
+        {
+            PlatformView = view.ToPlatform(mauiContext) as global::Android.Views.View;
+            if (PlatformView != null)
+                AddView(PlatformView);
+        }
     }
 
-    public View Content { get; }
+    public View View { get; }
+    public global::Android.Views.View PlatformView { get; }
 }

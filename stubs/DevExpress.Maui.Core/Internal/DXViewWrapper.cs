@@ -1,38 +1,43 @@
-// Part of the DevExpress.Maui.Core stand-in: the base of the Android wrappers that tie a DevExpress view (Element) to its Android
-// view (Control): Connect makes the Android view, Disconnect lets it go, and UpdateValue and UpdateAll pass property changes on.
+// Part of the DevExpress.Maui.Core stand-in: the base of the Android wrappers (009's editors, chips, calendar and data form) that make
+// a DevExpress view's platform view and keep it in step with the view's properties. A handler hands over its context and element;
+// Connect makes the platform view once (CreateNativeView, then Setup).
 using Android.Content;
+using Microsoft.Maui.Controls;
 
 namespace DevExpress.Maui.Core.Internal;
 
-public abstract class DXViewWrapper<V, N>
-    where V : Microsoft.Maui.Controls.View
-    where N : global::Android.Views.View
+public abstract class DXViewWrapper<TElement, TNative>
+    where TElement : View
+    where TNative : global::Android.Views.View
 {
-    // Set by the handler that hosts the wrapper.
-    public V Element { get; internal set; }
-    public Context Context { get; internal set; }
-    public N Control { get; private set; }
+    public Context Context { get; private set; }
+    public TElement Element { get; private set; }
+    public TNative Control { get; private set; }
 
-    public abstract N CreateNativeView();
-
-    public virtual void Connect()
+    public void SetElement(Context context, TElement element)
     {
-        Control = CreateNativeView();
-        Setup();
+        Context = context;
+        Element = element;
     }
 
-    // Prepares the new Android view before the wrapper connects to it.
+    public abstract TNative CreateNativeView();
+
     public virtual void Setup()
     {
     }
 
-    public virtual void Disconnect()
+    public virtual void Connect()
     {
-        Control?.Dispose();
-        Control = null;
+        if (Control != null)
+            return;
+        Control = CreateNativeView();
+        Setup();
     }
 
-    // The base wrapper maps no property of its own.
+    public virtual void Disconnect()
+    {
+    }
+
     public virtual void UpdateValue(string property)
     {
     }
@@ -41,7 +46,7 @@ public abstract class DXViewWrapper<V, N>
     {
     }
 
-    // A theme change gives the appearance new values.
+    // A theme change gives the view's appearance new values (006's popup wrapper reapplies them).
     public virtual void UpdateTheme()
     {
         UpdateAll();

@@ -1,4 +1,4 @@
-// Part of the DevExpress.Maui.Core stand-in: makes a MAUI font from a view's font attributes, family and size.
+// Part of the DevExpress.Maui.Core stand-in: the MAUI font of a control's font settings; no family, size or attributes is the default font.
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 
@@ -8,8 +8,11 @@ public static class FontBuilder
 {
     public static Font CreateFont(FontAttributes attributes, string family, double size)
     {
+        var hasSize = size > 0 && !double.IsNaN(size);
+        if (attributes == FontAttributes.None && string.IsNullOrEmpty(family) && !hasSize)
+            return Font.Default;
         var weight = attributes.HasFlag(FontAttributes.Bold) ? FontWeight.Bold : FontWeight.Regular;
-        var font = string.IsNullOrEmpty(family) ? Font.SystemFontOfSize(size, weight) : Font.OfSize(family, size, weight);
-        return attributes.HasFlag(FontAttributes.Italic) ? font.WithSlant(FontSlant.Italic) : font;
+        var slant = attributes.HasFlag(FontAttributes.Italic) ? FontSlant.Italic : FontSlant.Default;
+        return Font.OfSize(family, hasSize ? size : 0, weight, slant);
     }
 }

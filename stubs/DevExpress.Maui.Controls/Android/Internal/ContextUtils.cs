@@ -7,7 +7,7 @@ namespace DevExpress.Maui.Controls.Android.Internal;
 
 public static class ContextUtils
 {
-    public static float DXToPixels(Context context, double value) => context.ToPixels(value);
+    public static float DXToPixels(this Context context, double value) => context.ToPixels(value);
 
     public static Activity GetActivity(Context context) => ContextExtensions.GetActivity(context);
 }
