@@ -1,2 +1,1 @@
-using DevExpress.CollectionView.Android;
 using DevExpress.Maui.Core;

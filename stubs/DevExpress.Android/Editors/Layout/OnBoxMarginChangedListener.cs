@@ -1,4 +1,4 @@
-// Part of the stand-in for DevExpress's Android libraries: a Java class that 002 names; no JVM, so it holds nothing.
+// Part of the stand-in for DevExpress's Android libraries: a Java class that 002 names, which 009's BoxModeChangedListener extends; no JVM, so it holds nothing.
 using System;
 using Android.Runtime;
 
@@ -6,5 +6,9 @@ namespace DevExpress.Android.Editors.Layout {
 	[Register ("com/devexpress/editors/layout/OnBoxMarginChangedListener", DoNotGenerateAcw = true)]
 	public partial class OnBoxMarginChangedListener : global::Java.Lang.Object {
 		protected OnBoxMarginChangedListener (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public OnBoxMarginChangedListener () { }
+
+		// Called with the editor box's new margin, in pixels.
+		public virtual void OnChange (global::Android.Graphics.Rect margin) { }
 	}
 }

@@ -6,7 +6,6 @@ using DevExpress.Android.Editors;
 using AView = Android.Views.View;
 using DevExpress.Maui.Editors.Internal;
 using Android.Content.Res;
-using DevExpress.Android.Editors.ComboBoxEdit;
 using Microsoft.Maui.Handlers;
 using Microsoft.Maui.Platform;
 using Microsoft.Maui.Controls.Platform;

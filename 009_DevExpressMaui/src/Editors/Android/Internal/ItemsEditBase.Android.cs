@@ -1,5 +1,4 @@
 using DevExpress.Android.Editors;
-using DevExpress.CollectionView.Android;
 using DevExpress.Maui.Core;
 using DevExpress.Maui.Core.Android.Internal;
 using Microsoft.Maui.Controls;
