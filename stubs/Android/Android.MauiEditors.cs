@@ -10,6 +10,24 @@ namespace Android.Graphics {
 }
 
 namespace Android.Views {
+	public partial class View {
+		public int PaddingLeft { get; private set; }
+		public int PaddingTop { get; private set; }
+		public int PaddingRight { get; private set; }
+		public int PaddingBottom { get; private set; }
+
+		public virtual void SetPadding (int left, int top, int right, int bottom) =>
+			(PaddingLeft, PaddingTop, PaddingRight, PaddingBottom) = (left, top, right, bottom);
+	}
+
+	public abstract partial class ViewGroup {
+		public bool ClipToPadding { get; private set; } = true;
+		public bool ClipChildren { get; private set; } = true;
+
+		public virtual void SetClipToPadding (bool clipToPadding) => ClipToPadding = clipToPadding;
+		public virtual void SetClipChildren (bool clipChildren) => ClipChildren = clipChildren;
+	}
+
 	[Register ("android/view/Menu", DoNotGenerateAcw = true)]
 	public partial interface IMenu : IJavaObject { }
 

@@ -6,6 +6,7 @@ namespace DevExpress.Android.Core {
 	[Register ("com/devexpress/core/DXNativeView", DoNotGenerateAcw = true)]
 	public abstract partial class DXNativeView : global::Android.Views.ViewGroup {
 		protected DXNativeView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		protected DXNativeView (global::Android.Content.Context context) : base (context) { }
 
 		[Register ("onMeasureCore", "(II)Landroid/util/Size;", "GetOnMeasureCore_IIHandler")]
 		protected virtual global::Android.Util.Size OnMeasureCore (int widthMeasureSpec, int heightMeasureSpec) => null;
