@@ -9,6 +9,16 @@ namespace Android.Graphics {
 	}
 }
 
+namespace Android.Widget {
+	public partial class TextView {
+		public virtual string Text { get; set; }
+		public virtual Graphics.Typeface Typeface { get; set; }
+		public virtual float TextSize { get; set; }
+		public Graphics.Color TextColor { get; private set; }
+		public virtual void SetTextColor (Graphics.Color color) => TextColor = color;
+	}
+}
+
 namespace Android.Views {
 	public partial class View {
 		public int PaddingLeft { get; private set; }
@@ -18,7 +28,13 @@ namespace Android.Views {
 
 		public virtual void SetPadding (int left, int top, int right, int bottom) =>
 			(PaddingLeft, PaddingTop, PaddingRight, PaddingBottom) = (left, top, right, bottom);
+
+		public Graphics.Color BackgroundColor { get; private set; }
+		public virtual void SetBackgroundColor (Graphics.Color color) => BackgroundColor = color;
+		public virtual TextAlignment TextAlignment { get; set; }
 	}
+
+	public enum TextAlignment { Inherit, Gravity, TextStart, TextEnd, Center, ViewStart, ViewEnd }
 
 	public abstract partial class ViewGroup {
 		public bool ClipToPadding { get; private set; } = true;

@@ -1,6 +1,5 @@
 using System;
 using Android.Content;
-using DevExpress.Android.Editors.Internal;
 using DevExpress.Android.Editors.Pickers;
 using DevExpress.Maui.Controls.Android.Internal;
 using DevExpress.Maui.Core;
