@@ -9,7 +9,27 @@ namespace Android.Graphics {
 	}
 }
 
+namespace Android.Content.Res {
+	// A colour per view state: the first state set that a view's state matches gives its colour.
+	public partial class ColorStateList {
+		public ColorStateList (int [][] states, int [] colors) => (States, Colors) = (states, colors);
+		public int [][] States { get; }
+		public int [] Colors { get; }
+	}
+}
+
+namespace AndroidX.Fragment.App {
+	[Register ("androidx/fragment/app/FragmentActivity", DoNotGenerateAcw = true)]
+	public partial class FragmentActivity : Android.App.Activity {
+		public virtual FragmentManager SupportFragmentManager => null;
+	}
+}
+
 namespace Android.Widget {
+	public partial class ImageView {
+		public virtual Graphics.Drawables.Drawable Drawable { get; set; }
+	}
+
 	public partial class TextView {
 		public virtual string Text { get; set; }
 		public virtual Graphics.Typeface Typeface { get; set; }
@@ -32,7 +52,35 @@ namespace Android.Views {
 		public Graphics.Color BackgroundColor { get; private set; }
 		public virtual void SetBackgroundColor (Graphics.Color color) => BackgroundColor = color;
 		public virtual TextAlignment TextAlignment { get; set; }
+
+		bool hasFocus;
+		public virtual bool Enabled { get; set; } = true;
+		public virtual ViewStates Visibility { get; set; }
+		public virtual ImportantForAutofill ImportantForAutofill { get; set; }
+		public string [] AutofillHints { get; private set; }
+		public virtual void SetAutofillHints (params string [] autofillHints) => AutofillHints = autofillHints;
+		public event EventHandler<FocusChangeEventArgs> FocusChange;
+
+		// No window gives focus here: a view takes it when asked (and tells its listeners) if it is enabled.
+		public bool RequestFocus ()
+		{
+			if (!Enabled)
+				return false;
+			if (!hasFocus) {
+				hasFocus = true;
+				FocusChange?.Invoke (this, new FocusChangeEventArgs (true));
+			}
+			return true;
+		}
+
+		public class FocusChangeEventArgs : EventArgs {
+			public FocusChangeEventArgs (bool hasFocus) => HasFocus = hasFocus;
+			public bool HasFocus { get; }
+		}
 	}
+
+	[Flags]
+	public enum ImportantForAutofill { Auto = 0, Yes = 1, No = 2 }
 
 	public enum TextAlignment { Inherit, Gravity, TextStart, TextEnd, Center, ViewStart, ViewEnd }
 

@@ -15,7 +15,7 @@ namespace Android.Text {
 	}
 
 	[Flags]
-	public enum InputTypes { }
+	public enum InputTypes { ClassText = 1, ClassNumber = 2, ClassPhone = 3, MaskClass = 15, TextVariationUri = 16, TextVariationEmailAddress = 32, NumberFlagSigned = 4096, NumberFlagDecimal = 8192, TextFlagMultiLine = 131072 }
 }
 
 namespace Android.Text.Method {

@@ -54,7 +54,7 @@ namespace Android.Views {
 }
 
 namespace Android.Views.InputMethods {
-	public enum ImeAction { }
+	public enum ImeAction { Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6 }
 }
 
 namespace Android.Views.Autofill {

@@ -12,7 +12,6 @@ namespace DevExpress.Maui.Editors.Android.Internal {
     using DevExpress.Maui.Core.Internal;
     using DevExpress.Maui.Editors.Internal;
     using Microsoft.Maui.Controls.Handlers.Items;
-    using Microsoft.Maui.Controls.Platform.Compatibility;
     using Microsoft.Maui.Graphics;
     using AContext = global::Android.Content.Context;
 
