@@ -56,6 +56,11 @@ namespace Android.Views {
 		bool hasFocus;
 		public virtual bool Enabled { get; set; } = true;
 		public virtual ViewStates Visibility { get; set; }
+		public virtual ViewGroup.LayoutParams LayoutParameters { get; set; }
+		public int MinimumWidth { get; private set; }
+		public int MinimumHeight { get; private set; }
+		public virtual void SetMinimumWidth (int minWidth) => MinimumWidth = minWidth;
+		public virtual void SetMinimumHeight (int minHeight) => MinimumHeight = minHeight;
 		public virtual ImportantForAutofill ImportantForAutofill { get; set; }
 		public string [] AutofillHints { get; private set; }
 		public virtual void SetAutofillHints (params string [] autofillHints) => AutofillHints = autofillHints;
@@ -85,6 +90,13 @@ namespace Android.Views {
 	public enum TextAlignment { Inherit, Gravity, TextStart, TextEnd, Center, ViewStart, ViewEnd }
 
 	public abstract partial class ViewGroup {
+		public partial class LayoutParams {
+			public LayoutParams () { }
+			public LayoutParams (int width, int height) => (Width, Height) = (width, height);
+			public int Width { get; set; }
+			public int Height { get; set; }
+		}
+
 		public bool ClipToPadding { get; private set; } = true;
 		public bool ClipChildren { get; private set; } = true;
 
