@@ -56,6 +56,7 @@ namespace Android.Views {
 		bool hasFocus;
 		public virtual bool Enabled { get; set; } = true;
 		public virtual ViewStates Visibility { get; set; }
+		public virtual string ContentDescription { get; set; }
 		public virtual ViewGroup.LayoutParams LayoutParameters { get; set; }
 		public int MinimumWidth { get; private set; }
 		public int MinimumHeight { get; private set; }

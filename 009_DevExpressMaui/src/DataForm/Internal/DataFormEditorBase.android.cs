@@ -2,6 +2,7 @@ using DevExpress.Android.Editors;
 using DevExpress.Android.Editors.DataForm.Protocols;
 using DevExpress.Maui.Core.Internal;
 using DevExpress.Maui.Editors;
+using EditBase = DevExpress.Android.Editors.EditBase;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 
