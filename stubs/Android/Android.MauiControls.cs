@@ -4,7 +4,6 @@ using Android.Graphics;
 
 namespace Android.Views {
 	public partial class View {
-		public virtual ViewStates Visibility { get; set; }
 		public virtual float Alpha { get; set; } = 1;
 
 		public virtual void SetOnClickListener (IOnClickListener l) { }

@@ -15,7 +15,6 @@ namespace Android.Views {
 		// Raised when the user taps the view: no one taps a native view here.
 		public event EventHandler Click;
 
-		public virtual void SetPadding (int left, int top, int right, int bottom) { }
 		public virtual void SetBackgroundDrawable (Drawable background) { }
 		public virtual void SetLayerType (LayerType layerType, Paint paint) { }
 	}
@@ -27,7 +26,6 @@ namespace Android.Views {
 
 namespace Android.Widget {
 	public partial class TextView {
-		public virtual void SetTextColor (Color color) { }
 	}
 
 	[Register ("android/widget/Button", DoNotGenerateAcw = true)]

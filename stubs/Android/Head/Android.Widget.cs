@@ -56,7 +56,6 @@ namespace Android.Graphics {
 		public static Color GreenYellow => new Color (unchecked ((int) 0xFFADFF2F));
 		public static Color YellowGreen => new Color (unchecked ((int) 0xFF9ACD32));
 		public int ToArgb () => argb;
-		public static explicit operator int (Color color) => color.argb;
 	}
 
 	public partial class Paint {

@@ -1,5 +1,4 @@
 using DevExpress.Android.Editors;
-using DevExpress.CollectionView.Android;
 using DevExpress.Maui.Core;
 using DevExpress.Maui.Core.Android.Internal;
 using Microsoft.Maui.Controls;
@@ -13,7 +12,6 @@ namespace DevExpress.Maui.Editors.Android.Internal {
     using DevExpress.Maui.Core.Internal;
     using DevExpress.Maui.Editors.Internal;
     using Microsoft.Maui.Controls.Handlers.Items;
-    using Microsoft.Maui.Controls.Platform.Compatibility;
     using Microsoft.Maui.Graphics;
     using AContext = global::Android.Content.Context;
 
