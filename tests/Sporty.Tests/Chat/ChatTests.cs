@@ -52,7 +52,7 @@ public class ChatTests : IDisposable
     {
         OpenChat();
         P.Dispose();
-        using var again = new OwnPhone(P.Data, "--push \"type=chat&organisationId=101&teamId=201&message=Bring%20your%20boots\"");
+        using var again = new OwnPhone(P.Data, "--push \"type=chat&organisationId=101&teamId=201&message=Bring%20your%20boots&richmessage=Bring%20your%20boots\"");
         var screen = again.Until(again.Run("show"), "Welcome to the U12 chat!");
         Assert.Contains("Riverside Rovers U12 (ChatDetails", screen);
     }

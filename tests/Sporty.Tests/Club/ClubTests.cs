@@ -53,7 +53,7 @@ public class ClubTests
             first.Run($"tap {int.Parse(Start.Phone.No(s, "Riverside Rovers FC")) - 2}");
             data = first.Data;
         }
-        using var again = new Start.OwnPhone(data, "--push \"type=notice&organisationId=102&message=Pitch%20closed%20today\"");
+        using var again = new Start.OwnPhone(data, "--push \"type=notice&organisationId=102&message=Pitch%20closed%20today&richmessage=Pitch%20closed%20today\"");
         var screen = again.Run("show");
         Assert.Contains("Alerts (WebPageWithAd", screen);
         Assert.Contains("web \"Pitch closed today\"", screen);
