@@ -35,8 +35,9 @@ namespace GarmeRen
 
         /// <summary>
         /// Empty means the general app; a non-empty id makes this a single-organisation custom app.
+        /// A custom build's host hands its id in (AppContext data "SingleOrganisationId") before this is first read.
         /// </summary>
-        public static string SingleOrganisationId = "";
+        public static string SingleOrganisationId = AppContext.GetData(nameof(SingleOrganisationId)) as string ?? "";
         public const string IconBgColour = "#303030";
 
         public const string ApiKey = "YOUR_API_KEY";

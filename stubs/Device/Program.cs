@@ -6,9 +6,11 @@ using Sporty.Device;
 string Opt(string name, string dflt) { var i = Array.IndexOf(args, name); return i >= 0 && i + 1 < args.Length ? args[i + 1] : dflt; }
 if (args.Contains("--help"))
 {
-    Console.WriteLine("Sporty.Device [--api URL] [--data DIR] [--idle MS] [--max MS] [--quiet] [--mark] [--push KEY=VALUE&...]\n" + Phone.Commands);
+    Console.WriteLine("Sporty.Device [--api URL] [--data DIR] [--single-org ID] [--idle MS] [--max MS] [--quiet] [--mark] [--push KEY=VALUE&...]\n" + Phone.Commands);
     return 0;
 }
+// A single-organisation (custom) build of the app: its organisation, there before the app first reads its settings.
+if (Opt("--single-org", "") is { Length: > 0 } org) AppContext.SetData("SingleOrganisationId", org);
 var data = Opt("--data", Path.Combine(Path.GetTempPath(), "sporty-device-" + Guid.NewGuid().ToString("N")[..8]));
 Phone.Idle = int.Parse(Opt("--idle", "400"));
 Phone.Max = int.Parse(Opt("--max", "8000"));
@@ -45,7 +47,7 @@ namespace Sporty.Device
     // The phone: its UI thread, its Essentials, the app's window and screen. Tests can drive it as the console does.
     public static class Phone
     {
-        public const string Commands = "commands: show | tap N | type N TEXT | enter N | pick N ITEM | back | answer TEXT | offline | online | quit";
+        public const string Commands = "commands: show | tap N | type N TEXT | enter N | pick N ITEM | scroll [N] | scan N TEXT | back | answer TEXT | offline | online | quit";
         public static int Idle = 400, Max = 8000;
         public static Loop Loop { get; private set; } = null!;
         public static Window Window { get; private set; } = null!;
@@ -119,6 +121,8 @@ namespace Sporty.Device
                 "type" => Screen.Type(Arg(1), Arg(2)),
                 "enter" => Screen.Enter(Arg(1)),
                 "pick" => Screen.Pick(Arg(1), Arg(2)),
+                "scroll" => Screen.Scroll(Arg(1)),
+                "scan" => Screen.Scan(Arg(1), Arg(2)),
                 "back" => Screen.Back(),
                 "answer" => Screen.Answer(line.Trim().Length > 7 ? line.Trim()[7..] : ""),
                 "offline" => Essentials.Network.Set(Microsoft.Maui.Networking.NetworkAccess.None),

@@ -232,6 +232,8 @@ public sealed class Screen(Window window)
             Image i => $"image {Source(i.Source)}",
             ActivityIndicator a => a.IsRunning ? "busy..." : null,
             WebView w => $"web {(w.Source is UrlWebViewSource u ? u.Url : w.Source is HtmlWebViewSource h ? Q(Text(h.Html)) : "")}",
+            ZXing.Net.Maui.Controls.CameraBarcodeReaderView c => $"camera (reads {c.Options?.Formats ?? ZXing.Net.Maui.BarcodeFormat.QrCode})",
+            Microsoft.Maui.Controls.Maps.Map m => $"map ({m.VisibleRegion?.Center.Latitude}, {m.VisibleRegion?.Center.Longitude})",
             ListView or ItemsView => $"list",
             _ => null
         };
@@ -239,6 +241,13 @@ public sealed class Screen(Window window)
         else if (tappable) text += " (tappable)";
         var inner = indent;
         if (text != null) { Line(el, indent, text); inner = indent + 1; }
+        // A span that takes a tap is a link of its own within the label's text.
+        if (el is Label { FormattedText: { } ft })
+            foreach (var span in ft.Spans.Where(x => x.GestureRecognizers.OfType<TapGestureRecognizer>().Any()))
+                Line(span, inner, $"span {Q(span.Text)} (tappable)");
+        if (el is Microsoft.Maui.Controls.Maps.Map map)
+            foreach (var pin in map.Pins)
+                _out.Append(new string(' ', inner * 2)).AppendLine($"pin {Q(pin.Label)} {Q(pin.Address)} ({pin.Location?.Latitude}, {pin.Location?.Longitude})");
         switch (el)
         {
             case ListView lv: ListRows(lv, inner); return;
@@ -283,7 +292,7 @@ public sealed class Screen(Window window)
     void ListRows(ListView lv, int indent)
     {
         var templated = ((ITemplatedItemsView<Cell>)lv).TemplatedItems;
-        if (lv.Header is View h) Walk(h, indent);
+        if (((IListViewController)lv).HeaderElement is View h) Walk(h, indent);
         if (lv.IsGroupingEnabled)
             for (var g = 0; g < templated.Count; g++)
             {
@@ -293,7 +302,7 @@ public sealed class Screen(Window window)
             }
         else
             for (var i = 0; i < templated.Count; i++) CellRow(lv, templated[i], indent, (0, i));
-        if (lv.Footer is View f) Walk(f, indent);
+        if (((IListViewController)lv).FooterElement is View f) Walk(f, indent);
     }
 
     void CellRow(ListView lv, Cell cell, int indent, (int G, int I) at)
@@ -325,7 +334,7 @@ public sealed class Screen(Window window)
 
     void ItemRows(ItemsView iv, int indent)
     {
-        if (iv is StructuredItemsView { Header: { } h }) { if (h is View hv) Walk(hv, indent); else _out.AppendLine($"{new string(' ', indent * 2)}{h}"); }
+        if (iv is StructuredItemsView { Header: { } h } sh) { if (Part(sh, h, sh.HeaderTemplate) is { } hv) Walk(hv, indent); else _out.AppendLine($"{new string(' ', indent * 2)}{h}"); }
         var items = iv.ItemsSource?.Cast<object>().ToList() ?? new();
         if (items.Count == 0 && iv.EmptyView != null)
         {
@@ -341,7 +350,22 @@ public sealed class Screen(Window window)
             }
             else ItemRow(iv, items[i], indent);
         }
-        if (iv is StructuredItemsView { Footer: View f }) Walk(f, indent);
+        if (iv is StructuredItemsView { Footer: { } f } sf && Part(sf, f, sf.FooterTemplate) is { } fv) Walk(fv, indent);
+    }
+
+    // A list's header or footer: a view, or its data shown through its template (made once, as a row is).
+    View? Part(ItemsView iv, object part, DataTemplate? template)
+    {
+        if (part is View v) return v;
+        if (template == null) return null;
+        if (!_rows.TryGetValue((template, part), out var view))
+        {
+            view = (View)template.CreateContent();
+            view.BindingContext = part;
+            iv.AddLogicalChild(view);
+            _rows[(template, part)] = view;
+        }
+        return view;
     }
 
     void ItemRow(ItemsView iv, object item, int indent)
@@ -383,7 +407,7 @@ public sealed class Screen(Window window)
                 if (sv.SelectionMode == SelectionMode.Single) sv.SelectedItem = it.Row;
                 else if (sv.SelectionMode == SelectionMode.Multiple)
                 { if (!sv.SelectedItems.Remove(it.Row)) sv.SelectedItems.Add(it.Row); }
-                else if (!TapGestures(rowView)) return "this list does not select";
+                else if (!TapGestures(rowView, rowView)) return "this list does not select";
                 return null;
             case Page p when p.Parent is TabbedPage tp: tp.CurrentPage = p; return null;
             case SwitchCell sc: sc.On = !sc.On; return null;
@@ -395,25 +419,74 @@ public sealed class Screen(Window window)
             case Switch s: s.IsToggled = !s.IsToggled; return null;
             case CheckBox c: c.IsChecked = !c.IsChecked; return null;
             case RadioButton r: r.IsChecked = true; return null;
-            case View v when TapGestures(v): return null;
+            case View v when TapGestures(v, v): return null;
+            case Span sp when TapGestures(sp, Ancestors(sp).OfType<View>().First()): return null;
             case Entry or Editor: it.El.GetType().GetMethod("Focus")?.Invoke(it.El, null); return null;
         }
         return $"{n} is not tappable";
     }
 
-    static bool TapGestures(View v)
+    // The element's tap gestures, sent from the view that shows it (a span's label).
+    static bool TapGestures(IGestureRecognizers g, View sender)
     {
-        var taps = v.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
+        var taps = g.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
         foreach (var t in taps)
-            typeof(TapGestureRecognizer).GetMethod("SendTapped", Any)!.Invoke(t, [v, null]);
+            typeof(TapGestureRecognizer).GetMethod("SendTapped", Any)!.Invoke(t, [sender, null]);
         return taps.Count > 0;
     }
+
+    static IEnumerable<Element> Ancestors(Element el)
+    {
+        for (var e = el.Parent; e != null; e = e.Parent) yield return e;
+    }
+
+    // A swipe to the end of the list or scroll view that holds element N (the page's first without N): the items it
+    // passes appear, and it reports that it scrolled, as the platform does.
+    public string? Scroll(string n)
+    {
+        var it = n.Length == 0 ? null : Item(n);
+        if (n.Length > 0 && it == null) return $"no element {n}";
+        static bool Scrolls(Element e) => e is ScrollView or ListView or ItemsView;
+        var target = it == null ? Descendants(Top).FirstOrDefault(Scrolls) : new[] { it.Value.El }.Concat(Ancestors(it.Value.El)).FirstOrDefault(Scrolls);
+        switch (target)
+        {
+            case ScrollView sv:
+                sv.SetScrolledPosition(0, Math.Max(0, sv.ContentSize.Height - sv.Height));
+                return null;
+            case ListView lv:
+                var cells = ((ITemplatedItemsView<Cell>)lv).TemplatedItems;
+                var all = lv.IsGroupingEnabled ? Enumerable.Range(0, cells.Count).SelectMany(g => cells.GetGroup(g).Cast<Cell>()) : cells.Cast<Cell>();
+                foreach (var cell in all.ToList()) lv.SendCellAppearing(cell);
+                lv.SendScrolled(new ScrolledEventArgs(0, 0));
+                return null;
+            case ItemsView iv:
+                var count = iv.ItemsSource?.Cast<object>().Count() ?? 0;
+                iv.SendScrolled(new ItemsViewScrolledEventArgs { FirstVisibleItemIndex = 0, CenterItemIndex = count / 2, LastVisibleItemIndex = count - 1 });
+                if (iv.RemainingItemsThreshold >= 0) iv.SendRemainingItemsThresholdReached();
+                return null;
+        }
+        return "nothing here scrolls";
+    }
+
+    static IEnumerable<Element> Descendants(Element el) =>
+        ((IVisualTreeElement)el).GetVisualChildren().OfType<Element>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+    // A QR code reading TEXT held before the camera reader N.
+    public string? Scan(string n, string text) => Item(n)?.El switch
+    {
+        ZXing.Net.Maui.Controls.CameraBarcodeReaderView c => Run(() => c.Detect(new ZXing.Net.Maui.BarcodeResult { Value = text, Format = ZXing.Net.Maui.BarcodeFormat.QrCode })),
+        null => $"no element {n}",
+        _ => $"{n} is not a camera"
+    };
+
+    static string? Run(Action a) { a(); return null; }
 
     public string? Type(string n, string text)
     {
         switch (Item(n)?.El)
         {
-            case InputView iv: iv.Text = text; return null;
+            // As a user does: into the entry, the text, then on to what comes next (the entry gets Focused and Unfocused).
+            case InputView iv: ((IView)iv).IsFocused = true; iv.Text = text; ((IView)iv).IsFocused = false; return null;
             case EntryCell ec: ec.Text = text; return null;
             case DatePicker d when DateTime.TryParse(text, out var date): d.Date = date; return null;
             case TimePicker t when TimeSpan.TryParse(text, out var time): t.Time = time; return null;

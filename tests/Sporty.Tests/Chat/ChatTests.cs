@@ -75,6 +75,18 @@ public class ChatTests : IDisposable
         Assert.Contains("label \"Welcome to the U12 chat!\"", screen);
     }
 
+    // The Seniors' chat has 36 messages: it opens on the latest 32, and a swipe to the end of the list loads the earlier ones.
+    [Fact]
+    public void ScrollingToTheEndLoadsEarlierMessages()
+    {
+        var screen = JoinChat(P.Run($"tap {P.No(TeamChatItem(), "button \"Enter Chat Pin\"")}"), "pat@riverside.example", "555555");
+        screen = P.Until(P.Run("answer OK"), "Seniors note 36");
+        Assert.Contains("label \"Seniors note 5\"", screen);
+        Assert.DoesNotContain("label \"Seniors note 4\"", screen);
+        screen = P.Until(P.Run("scroll"), "label \"Seniors note 1\"");
+        Assert.Contains("label \"Seniors note 4\"", screen);
+    }
+
     // Send stays disabled for an empty message; a typed one shows in the chat and reaches the server's Firestore.
     [Fact]
     public void SendsAMessageButNotAnEmptyOne()

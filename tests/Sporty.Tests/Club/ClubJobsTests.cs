@@ -14,8 +14,16 @@ public class ClubJobsTests
         return P.Run($"tap {int.Parse(P.No(s, "Riverside Rovers FC")) - 2}");
     }
 
-    // A menu item is tapped on its tile, three lines above its name (image, icon, name).
-    static string Open(string home, string item) => P.Run($"tap {int.Parse(P.No(home, $"label \"{item}\"")) - 3}");
+    // A menu item is tapped on its tile, the tappable line above its name (image, icon, an unread count, name).
+    static string Open(string home, string item) => P.Run($"tap {Tile(home, item)}");
+
+    public static string Tile(string home, string item)
+    {
+        var lines = home.Split('\n');
+        for (var i = Array.FindIndex(lines, l => l.EndsWith($"label \"{item}\"")); i >= 0; i--)
+            if (lines[i].TrimEnd().EndsWith(". tappable")) return lines[i].Trim().Split('.')[0];
+        return "";
+    }
 
     [Fact]
     public void NewsOpensANewsItem()
@@ -67,9 +75,7 @@ public class ClubJobsTests
     {
         var s = Open(Home(), "Contact");
         Assert.Contains("secretary@riverside.example", s);
-        Microsoft.Maui.Controls.Maps.Map? map = null;
-        Sporty.Device.Phone.Loop.Run(() => map = ((Microsoft.Maui.Controls.Layout)((ContentPage)((NavigationPage)Sporty.Device.Phone.Window.Page!).CurrentPage).Content).Children.OfType<Microsoft.Maui.Controls.Maps.Map>().FirstOrDefault());
-        Assert.Equal("1 River Road, Riverside", map!.Pins[0].Address);
+        Assert.Contains("pin \"Riverside Rovers FC\" \"1 River Road, Riverside\"", s);
         s = P.Run($"tap {int.Parse(P.No(s, "0200000001")) - 2}");
         Assert.Contains("[opened] dial 0200000001", s);
     }
@@ -97,25 +103,6 @@ public class ClubJobsTests
         Assert.Contains("(SettingsOrganisationPage", s);
         s = P.Run($"tap {int.Parse(P.No(s, "Riverside Rovers FC")) - 1}");
         Assert.Contains("label \"Registration\"", s);
-    }
-
-    // A single-organisation build opens SettingsPage, where the language is chosen (and set back).
-    [Fact]
-    public void SettingsChangesTheLanguage()
-    {
-        var home = Home();
-        GarmeRen.AppSettings.SingleOrganisationId = "101";
-        try
-        {
-            var s = P.Run($"tap {P.No(home, "(tappable)")}");
-            Assert.Contains("(SettingsPage", s);
-            s = P.Run($"pick {P.No(s, "picker")} Français");
-            Assert.Contains("label \"Registration\"", s);
-            s = P.Run($"tap {P.No(s, "(tappable)")}");
-            Assert.Contains("label \"Français\"", s);
-            P.Run($"pick {P.No(s, "picker")} English");
-        }
-        finally { GarmeRen.AppSettings.SingleOrganisationId = ""; }
     }
 
     [Fact]

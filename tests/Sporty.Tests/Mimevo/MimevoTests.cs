@@ -6,7 +6,7 @@ namespace Sporty.Tests.Mimevo;
 // A Mimevo user's own phone and the walks to the pages the tests start from; the tests are in three classes, which run side by side.
 public abstract class MimevoPhone : IDisposable
 {
-    protected readonly OwnPhone P = new();
+    protected readonly OwnPhone P = new(options: "--single-org 23082");
     public void Dispose() => P.Dispose();
 
     // The number of the element holding the text, once the page shows it (its data may still be on the way).
@@ -16,9 +16,7 @@ public abstract class MimevoPhone : IDisposable
     protected string LogIn(string item, string user)
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {No(screen, "entry")} mimevo", $"tap {No(screen, "button \">\"")}");
-        screen = P.Run($"tap {No(screen, "row")}");
-        screen = P.Run($"tap {No(screen, $"label \"{item}\"") - 3}");
+        screen = P.Run($"tap {No(screen, $"label \"{item}\"") - 2}");
         screen = P.Run($"type {No(screen, "[Username]")} {user}", $"type {No(screen, "[Password]")} {user}1", $"tap {No(screen, "button \"Log in\"")}");
         return P.Until(screen, "(LoginPage", false);
     }

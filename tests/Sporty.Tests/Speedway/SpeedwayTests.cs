@@ -6,15 +6,13 @@ namespace Sporty.Tests.Speedway;
 // Speedway Central's licensing jobs, each from the start on a phone of its own.
 public class SpeedwayTests : IDisposable
 {
-    readonly OwnPhone P = new();
+    readonly OwnPhone P = new(options: "--single-org 14028");
     public void Dispose() => P.Dispose();
 
     // Speedway Central's home page, the menu item over the label, and a login as that user (password: user + "1").
     string LogIn(string item, string user)
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {P.No(screen, "entry")} speedway", $"tap {P.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {P.No(screen, "row")}");
         screen = P.Run($"tap {int.Parse(P.No(screen, $"label \"{item}\"")) - 3}");
         screen = P.Run($"type {P.No(screen, "[Username]")} {user}", $"type {P.No(screen, "[Password]")} {user}1", $"tap {P.No(screen, "button \"Log in\"")}");
         return P.Until(screen, "(LoginPage", false);

@@ -6,14 +6,12 @@ namespace Sporty.Tests.Speedway;
 // A scrutineer's own phone: Speedway Central's Officials item, a login as the scrutineer, and a car found by its race number.
 public abstract class SpeedwayScrutineerPhone : IDisposable
 {
-    protected readonly OwnPhone P = new();
+    protected readonly OwnPhone P = new(options: "--single-org 14028");
     public void Dispose() => P.Dispose();
 
     protected string Car(string raceNumber, string shown)
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {P.No(screen, "entry")} speedway", $"tap {P.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {P.No(screen, "row")}");
         screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Officials\"")) - 3}");
         screen = P.Run($"type {P.No(screen, "[Username]")} sscrutineer", $"type {P.No(screen, "[Password]")} sscrutineer1", $"tap {P.No(screen, "button \"Log in\"")}");
         screen = P.Until(screen, "(LocateLicencePage");
@@ -95,7 +93,7 @@ public class SpeedwayDamageTests : SpeedwayScrutineerPhone
 // A driver's own licence jobs, from the Driver Portal item.
 public class SpeedwayDriverTests : IDisposable
 {
-    readonly OwnPhone P = new();
+    readonly OwnPhone P = new(options: "--single-org 14028");
     public void Dispose() => P.Dispose();
 
     // Sid races Stockcars; Saloons is added as a secondary class.
@@ -103,8 +101,6 @@ public class SpeedwayDriverTests : IDisposable
     public void DriverAddsAClass()
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {P.No(screen, "entry")} speedway", $"tap {P.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {P.No(screen, "row")}");
         screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Driver Portal\"")) - 3}");
         screen = P.Run($"type {P.No(screen, "[Username]")} sdriver", $"type {P.No(screen, "[Password]")} sdriver1", $"tap {P.No(screen, "button \"Log in\"")}");
         screen = P.Until(screen, "SW-4001");
@@ -118,15 +114,13 @@ public class SpeedwayDriverTests : IDisposable
 // Mia holds a mentor licence: the steward signs her off with a photo.
 public class SpeedwayMentorTests : IDisposable
 {
-    readonly OwnPhone P = new();
+    readonly OwnPhone P = new(options: "--single-org 14028");
     public void Dispose() => P.Dispose();
 
     [Fact]
     public void OfficialSignsOffAMentor()
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {P.No(screen, "entry")} speedway", $"tap {P.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {P.No(screen, "row")}");
         screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Officials\"")) - 3}");
         screen = P.Run($"type {P.No(screen, "[Username]")} sofficial", $"type {P.No(screen, "[Password]")} sofficial1", $"tap {P.No(screen, "button \"Log in\"")}");
         screen = P.Until(screen, "(LocateLicencePage");

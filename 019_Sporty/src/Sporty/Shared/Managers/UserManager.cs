@@ -186,7 +186,7 @@ namespace Sporty.Shared.Managers
 
             // Only one of the three organisation blocks can run, since each compares the same
             // SingleOrganisationId.
-            if (AppSettings.SingleOrganisationId == NamedOrg.Speedway || Sporty.Shared.Dal.DbManager.Instance.ActiveOrganisationId == NamedOrg.Speedway.Value)
+            if (AppSettings.SingleOrganisationId == NamedOrg.Speedway)
             {
                 try
                 {
@@ -207,7 +207,7 @@ namespace Sporty.Shared.Managers
                 }
             }
 
-            if (AppSettings.SingleOrganisationId == NamedOrg.Ksnz || Sporty.Shared.Dal.DbManager.Instance.ActiveOrganisationId == NamedOrg.Ksnz.Value)
+            if (AppSettings.SingleOrganisationId == NamedOrg.Ksnz)
             {
                 try
                 {
@@ -228,7 +228,7 @@ namespace Sporty.Shared.Managers
                 }
             }
 
-            if (AppSettings.SingleOrganisationId == NamedOrg.Mimevo || Sporty.Shared.Dal.DbManager.Instance.ActiveOrganisationId == NamedOrg.Mimevo.Value) // the Mimevo app, or its organisation in this one
+            if (AppSettings.SingleOrganisationId == NamedOrg.Mimevo)
             {
                 try
                 {

@@ -457,12 +457,10 @@ public class ChatDetailsPageViewModel : BindableModel
             new MessageReactionSummary
             {
                 Reaction = "ALL",
+                Count = ReactionsForMessage.Count,
                 IsSelected = true
-            }
-        ];
-
-        ReactionFilters
-            .AddRange(ReactionsForMessage
+            },
+            .. ReactionsForMessage
                 .Where(r => r.Reactions.Length > 0)
                 .GroupBy(r => r.Reactions)
                 .Select(g => new MessageReactionSummary
@@ -470,7 +468,7 @@ public class ChatDetailsPageViewModel : BindableModel
                     Reaction = g.Key,
                     Count = g.Count()
                 })
-                .ToList());
+        ];
     }
 
     public ICommand FilterViewedReactionsCommand

@@ -177,10 +177,7 @@ public class ChatHomePageViewModel : BaseViewModel
             // An empty server result keeps the local list rather than wiping it.
             if (result.Any())
             {
-                // The list is changed in place, so the TeamDetails setter is not run and no
-                // property change is raised.
-                TeamDetails.Clear();
-                TeamDetails.AddRange(result);
+                TeamDetails = result;
             }
         }
 

@@ -161,7 +161,7 @@ public partial class ViewScoreInningsPage : ContentPage
         {
             IconImageSource = new FontImageSource
             {
-                FontFamily = (string)AppResource("FontAwesomeSolid"),
+                FontFamily = (OnPlatform<string>)AppResource("FontAwesomeSolid"),
                 Glyph = "\uF015",
                 Color = Colors.White,
                 Size = 25
