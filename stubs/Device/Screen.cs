@@ -233,7 +233,7 @@ public sealed class Screen(Window window)
             ActivityIndicator a => a.IsRunning ? "busy..." : null,
             WebView w => $"web {(w.Source is UrlWebViewSource u ? u.Url : w.Source is HtmlWebViewSource h ? Q(Text(h.Html)) : "")}",
             ZXing.Net.Maui.Controls.CameraBarcodeReaderView c => $"camera (reads {c.Options?.Formats ?? ZXing.Net.Maui.BarcodeFormat.QrCode})",
-            Microsoft.Maui.Controls.Maps.Map m => $"map ({m.VisibleRegion?.Center.Latitude}, {m.VisibleRegion?.Center.Longitude})",
+            Microsoft.Maui.Controls.Maps.Map m => FormattableString.Invariant($"map ({m.VisibleRegion?.Center.Latitude}, {m.VisibleRegion?.Center.Longitude})"),
             ListView or ItemsView => $"list",
             _ => null
         };
@@ -247,7 +247,7 @@ public sealed class Screen(Window window)
                 Line(span, inner, $"span {Q(span.Text)} (tappable)");
         if (el is Microsoft.Maui.Controls.Maps.Map map)
             foreach (var pin in map.Pins)
-                _out.Append(new string(' ', inner * 2)).AppendLine($"pin {Q(pin.Label)} {Q(pin.Address)} ({pin.Location?.Latitude}, {pin.Location?.Longitude})");
+                _out.Append(new string(' ', inner * 2)).AppendLine(FormattableString.Invariant($"pin {Q(pin.Label)} {Q(pin.Address)} ({pin.Location?.Latitude}, {pin.Location?.Longitude})"));
         switch (el)
         {
             case ListView lv: ListRows(lv, inner); return;

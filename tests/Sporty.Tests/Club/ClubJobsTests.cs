@@ -11,7 +11,10 @@ public class ClubJobsTests
     {
         var s = P.Reset();
         s = P.Run($"type {P.No(s, "entry")} riv", $"tap {P.No(s, "button \">\"")}");
-        return P.Run($"tap {int.Parse(P.No(s, "Riverside Rovers FC")) - 2}");
+        s = P.Run($"tap {int.Parse(P.No(s, "Riverside Rovers FC")) - 2}");
+        // The menu comes from the server after the page opens.
+        for (var i = 0; i < 50 && !s.Contains("label \"Share\""); i++) s = P.Run("show");
+        return s;
     }
 
     // A menu item is tapped on its tile, the tappable line above its name (image, icon, an unread count, name).
@@ -75,7 +78,7 @@ public class ClubJobsTests
     {
         var s = Open(Home(), "Contact");
         Assert.Contains("secretary@riverside.example", s);
-        Assert.Contains("pin \"Riverside Rovers FC\" \"1 River Road, Riverside\"", s);
+        Assert.Contains("pin \"Riverside Rovers\" \"1 River Road, Riverside\" (-33.86, 151.2)", s);
         s = P.Run($"tap {int.Parse(P.No(s, "0200000001")) - 2}");
         Assert.Contains("[opened] dial 0200000001", s);
     }
