@@ -111,6 +111,19 @@ public class ChatTests : IDisposable
         Assert.Contains("label \"🔥\"", welcome[..welcome.IndexOf("entry [Message]")]);
     }
 
+    // Tapping a message's reactions shows who reacted, with a count for all and for each reaction.
+    [Fact]
+    public void TheReactionsShowWhoReacted()
+    {
+        var screen = OpenChat();
+        screen = P.Run($"tap {TappableAbove(screen, "Welcome to the U12 chat!")}");
+        screen = P.Run($"tap {P.No(screen, "label \"👏\"")}");
+        screen = P.Run($"tap {TappableAbove(screen, "label \"👏\"")}");
+        Assert.Contains("label \"ALL 1\"", screen);
+        Assert.Contains("label \"👏 1\"", screen);
+        Assert.Contains("label \"Alex Player\"", screen[screen.IndexOf("ALL 1")..]);
+    }
+
     // Sam Scorer signs up and posts through the server while Alex has the chat open: it arrives through Firestore's listener.
     [Fact]
     public void AnotherMembersMessageArrivesWhileTheChatIsOpen()

@@ -11,10 +11,7 @@ public class ClubJobsTests
     {
         var s = P.Reset();
         s = P.Run($"type {P.No(s, "entry")} riv", $"tap {P.No(s, "button \">\"")}");
-        s = P.Run($"tap {int.Parse(P.No(s, "Riverside Rovers FC")) - 2}");
-        // The menu comes from the server after the page opens.
-        for (var i = 0; i < 50 && !s.Contains("label \"Share\""); i++) s = P.Run("show");
-        return s;
+        return P.Until(P.Run($"tap {int.Parse(P.No(s, "Riverside Rovers FC")) - 2}"), "label \"Share\"");
     }
 
     // A menu item is tapped on its tile, the tappable line above its name (image, icon, an unread count, name).
@@ -65,7 +62,7 @@ public class ClubJobsTests
     [Fact]
     public void GalleryOpensAFolderAndAnImage()
     {
-        var s = Open(Home(), "Gallery");
+        var s = P.Until(Open(Home(), "Gallery"), "Grand final");
         s = P.Run($"tap {int.Parse(P.No(s, "Grand final")) - 2}");
         Assert.Contains("(GalleryImagesListPage", s);
         s = P.Run($"tap {P.No(s, "t1.png")}");

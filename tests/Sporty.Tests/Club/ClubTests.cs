@@ -17,7 +17,7 @@ public class ClubTests
         Assert.Contains("Riverside Rovers FC", screen);
         Assert.DoesNotContain("Hillside Hockey Club", screen);
 
-        screen = Start.Phone.Run($"tap {Start.Phone.No(screen, "row")}");
+        screen = Start.Phone.Until(Start.Phone.Run($"tap {Start.Phone.No(screen, "row")}"), "label \"Notices\"");
         Assert.Contains("(HomePage", screen);
         Assert.Contains("label \"News\"", screen);
         Assert.Contains("label \"Notices\"", screen);

@@ -62,6 +62,13 @@ public sealed class Phone
         return Run("show");
     }
 
+    // The screen once it shows the text: pages load from the server after they open.
+    public static string Until(string screen, string text)
+    {
+        for (var i = 0; i < 50 && !screen.Contains(text); i++) screen = Run("show");
+        return screen;
+    }
+
     // The number the device gives the first element whose line holds the text.
     public static string No(string screen, string text) =>
         Regex.Match(screen, @"^\s*(\d+)\. [^\n]*" + Regex.Escape(text), RegexOptions.Multiline).Groups[1].Value;
