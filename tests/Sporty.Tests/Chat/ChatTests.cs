@@ -75,6 +75,18 @@ public class ChatTests : IDisposable
         Assert.Contains("label \"Welcome to the U12 chat!\"", screen);
     }
 
+    // The Seniors' chat has 36 messages: it opens on the latest 32, and a swipe to the end of the list loads the earlier ones.
+    [Fact]
+    public void ScrollingToTheEndLoadsEarlierMessages()
+    {
+        var screen = JoinChat(P.Run($"tap {P.No(TeamChatItem(), "button \"Enter Chat Pin\"")}"), "pat@riverside.example", "555555");
+        screen = P.Until(P.Run("answer OK"), "Seniors note 36");
+        Assert.Contains("label \"Seniors note 5\"", screen);
+        Assert.DoesNotContain("label \"Seniors note 4\"", screen);
+        screen = P.Until(P.Run("scroll"), "label \"Seniors note 1\"");
+        Assert.Contains("label \"Seniors note 4\"", screen);
+    }
+
     // Send stays disabled for an empty message; a typed one shows in the chat and reaches the server's Firestore.
     [Fact]
     public void SendsAMessageButNotAnEmptyOne()
@@ -97,6 +109,19 @@ public class ChatTests : IDisposable
         screen = P.Run($"tap {P.No(screen, "label \"🔥\"")}");
         var welcome = screen[screen.IndexOf("Welcome to the U12 chat!")..];
         Assert.Contains("label \"🔥\"", welcome[..welcome.IndexOf("entry [Message]")]);
+    }
+
+    // Tapping a message's reactions shows who reacted, with a count for all and for each reaction.
+    [Fact]
+    public void TheReactionsShowWhoReacted()
+    {
+        var screen = OpenChat();
+        screen = P.Run($"tap {TappableAbove(screen, "Welcome to the U12 chat!")}");
+        screen = P.Run($"tap {P.No(screen, "label \"👏\"")}");
+        screen = P.Run($"tap {TappableAbove(screen, "label \"👏\"")}");
+        Assert.Contains("label \"ALL 1\"", screen);
+        Assert.Contains("label \"👏 1\"", screen);
+        Assert.Contains("label \"Alex Player\"", screen[screen.IndexOf("ALL 1")..]);
     }
 
     // Sam Scorer signs up and posts through the server while Alex has the chat open: it arrives through Firestore's listener.
