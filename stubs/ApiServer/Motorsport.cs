@@ -227,7 +227,7 @@ static class Motorsport
             row["FormUrl"] = Url(r, p + list, row["Id"]);
             if (list == "Infringements")
             {
-                row["InfringementIdentifier"] = $"{body["RuleNumber"]}-{row["Id"]}";
+                row["InfringementIdentifier"] = body["RuleNumber"]?.DeepClone();
                 row["ValidUntil"] = Date(DateTime.UtcNow.AddYears(1));
                 AddIssue(d, l, I(row["Id"]), "Infringement", $"Infringement {body["RuleNumber"]}", (string?)body["Description"]);
             }

@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using Sporty.Api.PriteDex.Models;
 
 namespace Sporty.Api.PriteDex.Response;
@@ -23,7 +24,7 @@ public class InfringementRulesResponse
         public string RuleNumber { get; set; }
         public string BriefDescription { get; set; }
         public string FixedPenalty { get; set; }
-        public List<IExistingInfringement> ExistingInfringements { get; set; } = [];
+        public ObservableCollection<IExistingInfringement> ExistingInfringements { get; set; } = [];
     }
 }
 

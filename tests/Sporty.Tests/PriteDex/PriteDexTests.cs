@@ -138,7 +138,7 @@ public class PriteDexTests : IDisposable
         Assert.Contains("\"FormName\":\"Injury report\"", Get("pritedex/licences/5001/injuries"));
     }
 
-    // An infringement: the rule is first checked against the licence's earlier ones, then chosen; the server keeps it.
+    // An infringement: the rule is first checked against the licence's earlier ones, then chosen; the server keeps it, and the next check shows it.
     [Fact]
     public void OfficialIssuesAnInfringement()
     {
@@ -151,7 +151,14 @@ public class PriteDexTests : IDisposable
         screen = P.Run($"type {P.No(screen, "[Description]")} Pushed kart 7 off", $"tap {int.Parse(P.No(screen, "label \"Driver present\"")) + 1}");
         screen = P.Run($"tap {P.No(screen, "button \"Save\"")}", "answer OK");
         Assert.Contains("Infringement issued", screen);
-        Assert.Contains("\"InfringementIdentifier\":\"K5.3-", Get("pritedex/licences/5001/infringements"));
+        Assert.Contains("\"InfringementIdentifier\":\"K5.3\"", Get("pritedex/licences/5001/infringements"));
+
+        // Checking the rule again for Kim shows that infringement under it.
+        screen = P.Run($"tap {P.No(P.Until(screen, "(DriversLicencePage"), "button \"Menu\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"Issue PNR (Infringement)\"")}");
+        screen = P.Run($"type {P.No(screen, "[Rule number]")} K5");
+        screen = P.Run($"tap {P.No(screen, "label \"K5.3\"")}");
+        Assert.Contains("label \"Valid To\"", P.Until(screen, "label \"Valid To\""));
     }
 
     // A random check result (gear test passed) is sent and confirmed.
