@@ -6,15 +6,13 @@ namespace Sporty.Tests.PriteDex;
 
 public class PriteDexSignInTests : IDisposable
 {
-    readonly OwnPhone P = new();
+    readonly OwnPhone P = new(options: "--single-org 15895");
     public void Dispose() => P.Dispose();
 
     // PriteDex Karting's home page, its menu item (the tappable over the label), and a login as that user.
     string LogIn(string item, string user)
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {P.No(screen, "entry")} pritedex", $"tap {P.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {P.No(screen, "row")}");
         screen = P.Run($"tap {int.Parse(P.No(screen, $"label \"{item}\"")) - 3}");
         return LogInAs(screen, user);
     }

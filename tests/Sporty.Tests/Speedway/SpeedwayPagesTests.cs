@@ -6,15 +6,13 @@ namespace Sporty.Tests.Speedway;
 // Rae Rookie's licence (SW-4006) as the steward works on it: its condition, an injury report, its meet history.
 public class SpeedwayStewardPagesTests : IDisposable
 {
-    readonly OwnPhone P = new();
+    readonly OwnPhone P = new(options: "--single-org 14028");
     public void Dispose() => P.Dispose();
 
     // Speedway Central's Officials item, a login as the steward, and Rae's licence found by name.
     string Licence()
     {
         var screen = P.Run("show");
-        screen = P.Run($"type {P.No(screen, "entry")} speedway", $"tap {P.No(screen, "button \">\"")}");
-        screen = P.Run($"tap {P.No(screen, "row")}");
         screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Officials\"")) - 3}");
         screen = P.Run($"type {P.No(screen, "[Username]")} sofficial", $"type {P.No(screen, "[Password]")} sofficial1", $"tap {P.No(screen, "button \"Log in\"")}");
         screen = P.Until(screen, "(LocateLicencePage");
