@@ -154,6 +154,7 @@ public class MoreSportsTests : SportsTestsBase
         screen = P.Run($"tap {P.No(screen, "button \"Stop / Pause\"")}", "answer Full Time (submit score)");
         screen = SubmitFinal(screen);
         Assert.Contains("(ViewScoreInningsPage", screen);
+        Assert.Contains("label \"0 MIN RUN\"", P.Until(screen, "label \"V\"")); // the innings view lists the run
         Assert.Contains("\"Final\":true", Get("api/v2/scoring/fixture/9008/side/Away/result"));
     }
 }
