@@ -59,9 +59,9 @@ public class FixtureRepository : BaseRepository<FixtureRepository>, IFixtureRepo
             return GetRugbyFixturesQuery();
         }
 
-        // Only used when no rugby setting applies; a SportType of None means no filter, so every
-        // stored fixture is returned.
-        if (AppSettings.CustomAppSettings != null && AppSettings.CustomAppSettings.SportType != SportType.None)
+        // Only used when no rugby setting applies; a SportType of Unknown (an organisation of no one
+        // sport) means no filter, so every stored fixture is returned.
+        if (AppSettings.CustomAppSettings != null && AppSettings.CustomAppSettings.SportType != SportType.Unknown)
         {
             return GetCustomSportFixtures();
         }
