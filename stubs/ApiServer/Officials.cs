@@ -203,24 +203,34 @@ static class Officials
         {
             if (Fixture(d, id) is not { } f) return Results.NotFound();
             var s = Side(side);
-            return Results.Json(d.Rows("fixtureReportTemplates").Select(t => new
+            // A template that names its fixtures (FixtureIds) is owed for those alone.
+            return Results.Json(d.Rows("fixtureReportTemplates").Where(t => t["FixtureIds"] is not JsonArray ids || ids.Any(x => (int?)x == id)).Select(t => new
             {
                 OrgFormId = (int)t["OrgFormId"]!, Name = (string?)t["Name"], ReportType = (int?)t["ReportType"], ToBeCompletedFor = (int?)t["ToBeCompletedFor"],
                 CompletedInfo = d.Rows("fixtureReports").Where(x => (int?)x["FixtureId"] == id && (string?)x["HomeAway"] == s && (int?)x["OrgFormId"] == (int?)t["OrgFormId"])
-                    .Select(x => new { CompletedForTeamId = (int?)TeamId(f, s), CompletedForPersonName = (string?)x["CompletedBy"], CompletedResponseId = (int?)x["Id"] }).ToList()
+                    .Select(x => new { CompletedForTeamId = (int?)TeamId(f, s), CompletedForPersonName = (string?)x["PlayerName"] ?? (string?)x["CompletedBy"], CompletedResponseId = (int?)x["Id"] }).ToList()
             }));
         });
 
         v1.MapPost("/fixturereports", (HttpRequest r, JsonObject body) =>
         {
             var id = (int?)body["FixtureId"] ?? 0;
-            if (Fixture(d, id) == null || d.Find("fixtureReportTemplates", "OrgFormId", (int?)body["OrgFormId"] ?? 0) == null) return Results.NotFound();
+            if (Fixture(d, id) == null || d.Find("fixtureReportTemplates", "OrgFormId", (int?)body["OrgFormId"] ?? 0) is not { } t) return Results.NotFound();
             var me = Me(r);
             var row = new JsonObject
             {
                 ["FixtureId"] = id, ["OrgFormId"] = (int?)body["OrgFormId"], ["HomeAway"] = Side(body["HomeAway"]?.ToString()),
                 ["Answers"] = body["Answers"]?.DeepClone(), ["CompletedBy"] = $"{me["FirstName"]} {me["LastName"]}".Trim()
             };
+            // A reference-player report (ReportType 3) sends the picked team sheet member as its ResponseId: each such report is kept with its player.
+            if ((int?)t["ReportType"] == 3)
+            {
+                if (d.Find("players", "Id", (int?)body["ResponseId"] ?? 0) is not { } player) return Results.BadRequest("No such player");
+                row["PlayerId"] = (int?)player["Id"];
+                row["PlayerName"] = (string?)player["Name"];
+                d.Add("fixtureReports", row);
+                return Results.Json(new { FixtureReportResponseId = (int)row["Id"]! });
+            }
             var old = d.Rows("fixtureReports").FirstOrDefault(x => (int?)x["Id"] == (int?)body["ResponseId"]);
             if (old != null) row["Id"] = (int?)old["Id"];
             lock (d) { if (old != null) d.List("fixtureReports").Remove(old); d.Add("fixtureReports", row); }
