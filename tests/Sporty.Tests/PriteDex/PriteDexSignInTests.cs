@@ -1,38 +1,11 @@
-using System.Net.Http.Headers;
 using Xunit;
 using Sporty.Tests.Start;
 
 namespace Sporty.Tests.PriteDex;
 
-public class PriteDexSignInTests : IDisposable
+public class PriteDexSignInTests : PriteDexPhone
 {
-    readonly OwnPhone P = new(options: "--single-org 15895");
-    public void Dispose() => P.Dispose();
-
-    // PriteDex Karting's home page, its menu item (the tappable over the label), and a login as that user.
-    string LogIn(string item, string user)
-    {
-        var screen = P.Run("show");
-        screen = P.Run($"tap {int.Parse(P.No(screen, $"label \"{item}\"")) - 3}");
-        return LogInAs(screen, user);
-    }
-
-    string LogInAs(string screen, string user)
-    {
-        screen = P.Run($"type {P.No(screen, "[Username]")} {user}", $"type {P.No(screen, "[Password]")} {user}1", $"tap {P.No(screen, "button \"Log in\"")}");
-        return P.Until(screen, "(LoginPage", false);
-    }
-
     string Before(string screen, string label) => $"{int.Parse(P.No(screen, $"label \"{label}\"")) - 1}";
-
-    static string Get(string path)
-    {
-        using var http = new HttpClient { BaseAddress = new Uri(Server.Api) };
-        var token = http.PostAsync("api/v1/token", new FormUrlEncodedContent(new Dictionary<string, string> { ["grant_type"] = "password", ["username"] = "pofficial", ["password"] = "pofficial1" }))
-            .Result.Content.ReadAsStringAsync().Result.Split('"')[3];
-        http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
-        return http.GetStringAsync("api/v1/" + path).Result;
-    }
 
     // Dee's one-day licence is signed in for three days from today with the competitor's payment method: one sign-in a day, each approved.
     [Fact]

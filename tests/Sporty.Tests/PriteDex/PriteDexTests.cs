@@ -4,19 +4,37 @@ using Sporty.Tests.Start;
 
 namespace Sporty.Tests.PriteDex;
 
-public class PriteDexTests : IDisposable
+// The PriteDex app's own phone, its logins, and the server's answers as the official reads them; the test classes share it.
+public abstract class PriteDexPhone : IDisposable
 {
-    readonly OwnPhone P = new(options: "--single-org 15895");
+    protected readonly OwnPhone P = new(options: "--single-org 15895");
     public void Dispose() => P.Dispose();
 
     // PriteDex Karting's home page, its menu item (the tappable over the label), and a login as that user.
-    string LogIn(string item, string user)
+    protected string LogIn(string item, string user)
     {
         var screen = P.Run("show");
-        screen = P.Run($"tap {int.Parse(P.No(screen, $"label \"{item}\"")) - 3}");
+        return LogInAs(P.Run($"tap {int.Parse(P.No(screen, $"label \"{item}\"")) - 3}"), user);
+    }
+
+    protected string LogInAs(string screen, string user)
+    {
         screen = P.Run($"type {P.No(screen, "[Username]")} {user}", $"type {P.No(screen, "[Password]")} {user}1", $"tap {P.No(screen, "button \"Log in\"")}");
         return P.Until(screen, "(LoginPage", false);
     }
+
+    protected static string Get(string path)
+    {
+        using var http = new HttpClient { BaseAddress = new Uri(Server.Api) };
+        var token = http.PostAsync("api/v1/token", new FormUrlEncodedContent(new Dictionary<string, string> { ["grant_type"] = "password", ["username"] = "pofficial", ["password"] = "pofficial1" }))
+            .Result.Content.ReadAsStringAsync().Result.Split('"')[3];
+        http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
+        return http.GetStringAsync("api/v1/" + path).Result;
+    }
+}
+
+public class PriteDexTests : PriteDexPhone
+{
 
     // The official finds Kim's licence and opens an item of its menu.
     string KimsLicence(string menuItem = null)
@@ -30,15 +48,6 @@ public class PriteDexTests : IDisposable
 
     // The button just before a label (the check boxes and radio buttons).
     string Before(string screen, string label) => $"{int.Parse(P.No(screen, $"label \"{label}\"")) - 1}";
-
-    static string Get(string path)
-    {
-        using var http = new HttpClient { BaseAddress = new Uri(Server.Api) };
-        var token = http.PostAsync("api/v1/token", new FormUrlEncodedContent(new Dictionary<string, string> { ["grant_type"] = "password", ["username"] = "pofficial", ["password"] = "pofficial1" }))
-            .Result.Content.ReadAsStringAsync().Result.Split('"')[3];
-        http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
-        return http.GetStringAsync("api/v1/" + path).Result;
-    }
 
     // The official's search: no match is answered by the model's toast, then one match opens that licence.
     [Fact]
