@@ -116,8 +116,11 @@ public partial class UserDialogs : IUserDialogs
 
     public async Task<PromptResult> PromptAsync(string message, string title = null, string okText = null, string cancelText = null, string placeholder = "", InputType inputType = InputType.Default, CancellationToken? cancelToken = null)
     {
-        var answer = await Answered(Ask(title, message, okText ?? "OK", cancelText ?? "Cancel"), cancelToken);
-        return new PromptResult(answer != null, answer ?? string.Empty);
+        cancelText ??= "Cancel";
+        var answer = await Answered(Ask(title, message, okText ?? "OK", cancelText), cancelToken);
+        // Its cancel button (or back) cancels it; any other answer is the typed text.
+        var ok = answer != null && answer != cancelText;
+        return new PromptResult(ok, ok ? answer : string.Empty);
     }
 
     public IDisposable Toast(ToastConfig config)

@@ -70,6 +70,17 @@ public class OfficialsTests : IDisposable
         P.Run("answer OK");
     }
 
+    // The forgot-password prompt answered with its Cancel button is cancelled: no username is sent, so no answer comes back.
+    [Fact]
+    public void ACancelledForgotPasswordPromptSendsNothing()
+    {
+        var screen = P.Run($"tap {P.No(OfficialsItem(), "label \"Forgot Password?\"")}");
+        Assert.Contains("[dialog] Forgot Password: Please enter your username  [Send Email | Cancel]", screen);
+        screen = P.Run("answer Cancel");
+        Assert.Contains("(LoginPage", screen);
+        Assert.DoesNotContain("[dialog]", screen);
+    }
+
     // Open the selected fixture's team builder, pick both players and submit the team sheet: the server names who sent it.
     [Fact]
     public void OpenAFixtureAndSubmitItsTeamSheet()
