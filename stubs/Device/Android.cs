@@ -5,6 +5,7 @@
 using System.Reflection;
 using Android.App;
 using Android.Content;
+using Android.Content.PM;
 using Android.Net;
 using Android.Runtime;
 using Firebase.Messaging;
@@ -17,6 +18,7 @@ public sealed class AndroidPhone : Instrumentation
 {
     const string MessagingEvent = "com.google.firebase.MESSAGING_EVENT";
     readonly Assembly _app;
+    string? _started; // what Android did with the last intent that the app started
     public Android.App.Application Application { get; private set; } = null!;
 
     public AndroidPhone(Assembly app)
@@ -33,12 +35,21 @@ public sealed class AndroidPhone : Instrumentation
         CallApplicationOnCreate(Application);
     }
 
-    // An activity of the app (the launcher's, if none is named) is made for the intent and created; the one before it leaves.
-    public void Launch(Intent intent, Type? type = null)
+    // An activity of the app (the launcher's, if none is named) for the intent: while one of that type runs and is not of the
+    // standard launch mode (by its manifest entry, or the intent's SingleTop flag), the intent goes to its OnNewIntent; else one
+    // is made for the intent and created, and the one before it leaves.
+    public string Launch(Intent intent, Type? type = null)
     {
         type ??= _app.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+        if (Platform.CurrentActivity is { IsFinishing: false } running && running.GetType() == type
+            && (type.GetCustomAttribute<ActivityAttribute>()?.LaunchMode != LaunchMode.Multiple || intent.Flags.HasFlag(ActivityFlags.SingleTop)))
+        {
+            CallActivityOnNewIntent(running, intent);
+            return $"{type.Name} runs: the intent goes to its OnNewIntent";
+        }
         Platform.CurrentActivity?.Finish();
         CallActivityOnCreate(NewActivity(type, intent), null);
+        return $"{type.Name} created with the intent";
     }
 
     // The intent that a tapped notification carries, or the launcher's: KEY=VALUE&... become its extras.
@@ -75,6 +86,7 @@ public sealed class AndroidPhone : Instrumentation
     }
 
     // A tap on a shown notification (the last one if no id is given): it goes if it cancels itself, and its intent starts.
+    // Answers what Android did with the intent.
     public string? TapNotification(string id)
     {
         var manager = NotificationManager.FromContext(Application);
@@ -82,8 +94,9 @@ public sealed class AndroidPhone : Instrumentation
         var tapped = id == "" ? shown.LastOrDefault() : shown.FirstOrDefault(n => n.Id.ToString() == id);
         if (tapped == null) return $"no notification {id}".TrimEnd();
         if (tapped.Notification.Flags.HasFlag(NotificationFlags.AutoCancel)) manager.Cancel(tapped.Id);
+        _started = null;
         tapped.Notification.ContentIntent?.Send();
-        return null;
+        return _started;
     }
 
     // The network goes or comes back: Essentials' connectivity tells the app, and so does Android's broadcast.
@@ -101,7 +114,7 @@ public sealed class AndroidPhone : Instrumentation
     {
         if (Type.GetType(intent.Component?.ClassName ?? "") is { } type && type.IsSubclassOf(typeof(Activity)))
         {
-            Launch(intent, type);
+            _started = Launch(intent, type);
             ((IWindow)Phone.Window).Deactivated();
             ((IWindow)Phone.Window).Activated();
         }

@@ -44,6 +44,7 @@ namespace Android.App {
 		public virtual bool DispatchTouchEvent (MotionEvent ev) => false;
 		protected internal virtual void OnCreate (Bundle savedInstanceState) { }
 		protected internal virtual void OnActivityResult (int requestCode, Result resultCode, Intent data) { }
+		protected internal virtual void OnNewIntent (Intent intent) { }
 		public virtual void StartActivityForResult (Intent intent, int requestCode) => Instrumentation.Current.ExecStartActivity (this, intent, requestCode);
 		public virtual void Finish () => IsFinishing = true;
 		// The phone's user allows what the app asks for.
@@ -63,6 +64,7 @@ namespace Android.App {
 		public virtual void CallApplicationOnCreate (Application app) => app.OnCreate ();
 		public virtual void CallActivityOnCreate (Activity activity, Bundle icicle) => activity.OnCreate (icicle);
 		public virtual void CallActivityOnResult (Activity activity, int requestCode, Result resultCode, Intent data) => activity.OnActivityResult (requestCode, resultCode, data);
+		public virtual void CallActivityOnNewIntent (Activity activity, Intent intent) => activity.OnNewIntent (intent);
 
 		// An activity of the app made for an intent, with what its manifest entry ([Activity]) sets.
 		public virtual Activity NewActivity (Type type, Intent intent)

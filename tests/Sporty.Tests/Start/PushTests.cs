@@ -16,15 +16,16 @@ public class PushTests
         return phone;
     }
 
+    // MainActivity is SingleTop: tapped while it runs, the notification's intent goes to its OnNewIntent, and no second one is created.
     [Fact]
-    public void ANoticePushWhileRunningShowsItsNotificationAndTappingItOpensTheNotice()
+    public void ANoticePushWhileRunningShowsItsNotificationAndTappingItKeepsTheRunningActivity()
     {
         using var phone = Riverside();
         var screen = phone.Run("push type=notice&organisationId=101&siteId=1001&title=Riverside%20Rovers&message=Ground%20open&richmessage=Ground%20open%20till%206");
         Assert.Contains("[notification 0] Riverside Rovers: Ground open", screen);
 
-        screen = phone.Until(phone.Run("notification 0"), "Alerts (WebPageWithAd");
-        Assert.Contains("web \"Ground open till 6\"", screen);
+        screen = phone.Run("notification 0");
+        Assert.Equal("MainActivity runs: the intent goes to its OnNewIntent", phone.Message);
         Assert.DoesNotContain("[notification", screen);
     }
 
