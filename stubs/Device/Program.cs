@@ -67,6 +67,7 @@ namespace Sporty.Device
             Essentials.Install(dataDir, Loop);
             GarmeRen.AppSettings.ApiDomainUri = api;
             Plugin.Firebase.Core.FirebaseBackend.Connect(api); // Firebase's service, which the server stand-in plays
+            Firebase.Messaging.FirebaseMessaging.Instance.KeepTopicsIn(Path.Combine(dataDir, "firebase-topics.txt")); // as Firebase keeps this phone's topics
 
             // Android starts the app's head: its process (MainApplication, whose CreateMauiApp reaches MauiProgram), the launcher
             // activity with the launch intent, Firebase's token; then the activity's window shows the app.

@@ -1,7 +1,9 @@
 // Part of the Android host stand-in, for the app's head: Firebase's Android bindings (Firebase, Firebase.Messaging,
 // Firebase.Crashlytics). Firebase's service is played by the host: it hands the phone its token (SetToken) and
-// passes pushes to the app's messaging service; the topics this phone is subscribed to are kept here.
+// passes pushes to the app's messaging service; the topics this phone is subscribed to are kept here, and in the phone's
+// storage once the host names it (KeepTopicsIn), so that a restarted phone has them again.
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Android.Content;
 using Android.Gms.Tasks;
@@ -20,20 +22,35 @@ namespace Firebase.Messaging {
 	public partial class FirebaseMessaging : Java.Lang.Object {
 		readonly TaskCompletionSource token = new TaskCompletionSource ();
 		readonly SortedSet<string> topics = new SortedSet<string> ();
+		string keptIn;
 		public static FirebaseMessaging Instance { get; } = new FirebaseMessaging ();
 
 		public Task GetToken () => token.Task;
 
 		public Task SubscribeToTopic (string topic)
 		{
-			lock (topics) topics.Add (topic);
+			lock (topics) if (topics.Add (topic)) Keep ();
 			return Tasks.ForResult (null);
 		}
 
 		public Task UnsubscribeFromTopic (string topic)
 		{
-			lock (topics) topics.Remove (topic);
+			lock (topics) if (topics.Remove (topic)) Keep ();
 			return Tasks.ForResult (null);
+		}
+
+		// The file in the phone's storage that keeps its topics: those kept there before are this phone's again.
+		public void KeepTopicsIn (string file)
+		{
+			lock (topics) {
+				keptIn = file;
+				if (File.Exists (file)) topics.UnionWith (File.ReadAllLines (file));
+			}
+		}
+
+		void Keep ()
+		{
+			if (keptIn != null) File.WriteAllLines (keptIn, topics);
 		}
 
 		// The topics this phone is subscribed to, as Firebase's service keeps them.

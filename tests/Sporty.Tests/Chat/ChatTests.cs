@@ -57,6 +57,17 @@ public class ChatTests : IDisposable
         Assert.Contains("Riverside Rovers U12 (ChatDetails", screen);
     }
 
+    // Firebase keeps the phone's topics: after a restart, a push to the team's chat still reaches it.
+    [Fact]
+    public void AChatPushReachesARestartedPhone()
+    {
+        OpenChat();
+        P.Dispose();
+        using var again = new OwnPhone(P.Data);
+        var screen = again.Run("push type=chat&topic=Team-00000000-0000-0000-0000-000000000201&organisationId=101&teamId=201&title=U12&message=Bring%20your%20boots");
+        Assert.Contains("[notification 0] U12: Bring your boots", screen);
+    }
+
     [Fact]
     public void AWrongChatPinIsRefused()
     {
