@@ -74,16 +74,17 @@ static class Motorsport
         return q == null ? null : Arr(answers).OfType<JsonObject>().FirstOrDefault(a => I(a["QuestionId"]) == I(q["Id"]))?["Value"]?.ToString();
     }
 
-    // The first pass/fail answer of a kept form: true, false, or null when there is none.
+    // The pass/fail answers of a kept form: false if any fails, else true if any passes, or null when there is none.
     public static bool? Passed(JsonArray form, JsonNode? answers)
     {
+        bool? passed = null;
         foreach (var q in Questions(form).Where(q => q["QuestionType"]?.ToString() is "PassFail" or "69"))
             switch (Arr(answers).OfType<JsonObject>().FirstOrDefault(a => I(a["QuestionId"]) == I(q["Id"]))?["Value"]?.ToString().Trim().ToLowerInvariant())
             {
-                case "pass" or "passed" or "true" or "yes" or "1": return true;
+                case "pass" or "passed" or "true" or "yes" or "1": passed = true; break;
                 case "fail" or "failed" or "false" or "no" or "2": return false;
             }
-        return null;
+        return passed;
     }
 
     // The template with the kept answers filled in, read-only: how a sent form reads back.

@@ -53,14 +53,17 @@ public class SpeedwayScrutineerTests : SpeedwayScrutineerPhone
         Assert.Contains("label \"COMPLETE\"", P.Until(screen, "COMPLETE"));
     }
 
+    // A CVI whose roll cage passes and whose seat and belts fail is a failed CVI: the log book shows FAIL for it.
     [Fact]
-    public void ScrutineerConductsACvi()
+    public void ScrutineerConductsACviWithAFailedItem()
     {
         var screen = P.Until(Menu(Car41(), "Conduct CVI"), "(VehicleCviPage");
-        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Roll cage *\"")) + 2}", $"tap {int.Parse(P.No(screen, "label \"Seat and belts *\"")) + 2}");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Roll cage *\"")) + 2}", $"tap {int.Parse(P.No(screen, "label \"Seat and belts *\"")) + 1}");
         screen = P.Run($"tap {P.No(screen, "button \"Next to summary\"")}");
         screen = P.Run($"tap {P.No(P.Until(screen, "button \"Submit\""), "button \"Submit\"")}");
         Assert.Contains("label \"COMPLETE\"", P.Until(screen, "COMPLETE"));
+        screen = P.Until(Menu(P.Until(P.Run("back"), "(VehiclePage"), "Vehicle History"), "label \"CVI\"");
+        Assert.Matches(@"label ""CVI""\n\s*\d+\. label ""FAIL""", screen);
     }
 }
 
