@@ -32,6 +32,31 @@ public class CustomAppTests
         Assert.Contains("button \"Sign in\"", screen);
     }
 
+    // MyNetball's notice settings: its main site (subscribed from the start) and a league whose switch subscribes its site.
+    [Fact]
+    public void MyNetballsNoticeSwitchSubscribesItsSite()
+    {
+        using var p = new OwnPhone(options: "--single-org 3117");
+        var screen = p.Run($"tap {p.No(p.Until(p.Run("show"), "(MyNetballHomePage"), "(tappable)")}");
+        screen = p.Run($"tap {int.Parse(p.No(screen, "label \"Notifications\"")) - 1}");
+        screen = p.Until(p.Run($"tap {p.No(screen, "toolbar \"Settings\"")}"), "Premier League");
+        Assert.Contains("topics 3101", screen);
+        screen = p.Run($"tap {int.Parse(p.No(screen, "Premier League")) + 1}");
+        Assert.Contains("topics 3101 3102", screen);
+    }
+
+    // MyTouch's official has Touch games near today: they are in the games list after the login.
+    [Fact]
+    public void MyTouchListsItsOfficialsTouchGames()
+    {
+        using var p = new OwnPhone(options: "--single-org 1064");
+        var screen = p.Run($"tap {p.No(p.Run("show"), "button \"SIGN IN\"")}");
+        screen = p.Run($"type {p.No(screen, "[Username]")} tofficial", $"type {p.No(screen, "[Password]")} tofficial1", $"tap {p.No(screen, "button \"Log in\"")}");
+        screen = p.Until(screen, "label \"MyTouch Hawks\"");
+        Assert.Contains("(GamesPage", screen);
+        Assert.Contains("label \"MyTouch Tigers\"", screen);
+    }
+
     // A club's own app opens its home page at once; its settings (not the organisation list) change the language.
     [Fact]
     public void AClubsOwnAppChangesItsLanguageInItsSettings()
