@@ -21,5 +21,5 @@ public enum MappingFieldType
         ReinspectionEventId,
         ReinspectionCompliant,
         ReinspectionPhotos,
-        AssetName, BreachType, CurrentUserFullname, Event, FirstName, Firstname, LastName, Lastname, LoggedInUsersName, Meet, MimevoEvent, MimevoEventObservation, MimevoFirstName, MimevoInjuryReportName, MimevoLastName, MimevoOfficialsName, Name, UserName, None = NotSet
+        AssetName, BreachType, CurrentUserFullname, Event, FirstName, Firstname, LastName, Lastname, LoggedInUsersName, Meet, MimevoEvent, MimevoEventObservation, MimevoFirstName, MimevoInjuryReportName, MimevoLastName, MimevoOfficialsName, Name, UserName, UserName2, MimevoId, MimevoId2, CurrentDate, None = NotSet
     }

@@ -1,6 +1,6 @@
 using Sporty.Shared.ViewModels.Mimevo;
-using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
 
 namespace Sporty.Shared.Pages.Mimevo
 {

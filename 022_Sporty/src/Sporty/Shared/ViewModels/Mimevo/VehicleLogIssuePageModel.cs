@@ -10,16 +10,16 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.Forms;
-using static Xamarin.Essentials.Permissions;
+using CommunityToolkit.Mvvm.Input;
+using Microsoft.Maui.ApplicationModel;
+using static Microsoft.Maui.ApplicationModel.Permissions;
 
 namespace Sporty.Shared.ViewModels.Mimevo
 {
     public class VehicleLogIssuePageModel : VehicleBasePageModel
     {
         private readonly IMimevoFormService _formService;
-        private readonly GarmeRen.Abstractions.IModelAdapter<Api.Mimevo.Response.FormResponse, SportyForm> _formAdapter;
+        private readonly GarmeRen.Abstractions.IModelAdapter<Api.Officials.Response.FormResponse, SportyForm> _formAdapter;
 
         private readonly GarmeRen.Enums.FormGroup _formGroup = FormGroup.MimevoVehicleIssue;
 
@@ -33,7 +33,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
         /// Leaving the page throws away the unsaved form, so the user must confirm before the page
         /// is popped.
         /// </summary>
-        public override ICommand BackCommand => new AsyncCommand(async () =>
+        public override ICommand BackCommand => new AsyncRelayCommand(async () =>
         {
             if (await DialogService.ConfirmAsync("Exit", "Are you sure you want to exit? All progress will be lost", "OK", "Cancel"))
             {
@@ -74,7 +74,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
             }
         }
 
-        public ICommand SaveCommand => new AsyncCommand(async () =>
+        public ICommand SaveCommand => new AsyncRelayCommand(async () =>
         {
             await ErrorWrapperAsync(async () =>
             {
@@ -97,9 +97,9 @@ namespace Sporty.Shared.ViewModels.Mimevo
                 var request = DisplayForm.AnswersRequest(); //Generate the request payload
                 // An existing damage inspection makes the post an edit of that response, and
                 // otherwise a new form is added. The payload then carries a null
-                // org_form_response_id.
-                var model = LastDamageInspection == null ? PostGenericFormAction.Add : PostGenericFormAction.Edit; //Add or Edit
-                await _formService.PostGenericFormAsync(new { org_form_response_id = LastDamageInspection?.OrgFormResponseId, asset_id = Vehicle.AssetId, event_id = SelectedEvent.Id }.ToDictionary(), _formGroup, request, model);
+                // orgFormResponseId.
+                var model = LastDamageInspection == null ? PostGenericFormAction.Create : PostGenericFormAction.Update; //Add or Edit
+                await _formService.PostGenericFormAsync(new { orgFormResponseId = LastDamageInspection?.OrgFormResponseId, vehicleId = Vehicle.AssetId, eventId = SelectedEvent.Id }.ToDictionary(), _formGroup, request, model);
                 ShowSuccessPopup = true;
             });
         }, () => CanSave);
@@ -155,7 +155,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
 
             async Task load()
             {
-                var responseData = await _formService.GetGenericFormAsync(new { event_id = SelectedEvent.Id }.ToDictionary(), _formGroup);
+                var responseData = await _formService.GetGenericFormAsync(new { eventId = SelectedEvent.Id }.ToDictionary(), _formGroup);
                 var form = _formAdapter.Adapt(responseData); //Convert to SportyForm
                 // The two groups of answers fill the issue fields and the damage fields of the
                 // same form. The Date is set by the title of section 0, and the others by their
@@ -191,7 +191,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
             await ErrorWrapperAsync(load, async () => 
             {
                 await Task.Delay(2000);
-                await Device.InvokeOnMainThreadAsync(async () => await NavigationService.PopAsync());
+                await MainThread.InvokeOnMainThreadAsync(async () => await NavigationService.PopAsync());
             });
         }
     }
