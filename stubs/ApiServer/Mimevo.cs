@@ -35,16 +35,10 @@ static class Mimevo
         ["SafetyStructure"] = "SafetyStructureInspection", ["VehicleSeal"] = "Seals", ["Impound"] = "Issue", ["Change"] = "Issue"
     };
 
-    // A route value, else a query value (the seal form sends AssetId in the query and leaves {VehicleId} unfilled).
-    static int Val(HttpRequest r, params string[] names)
-    {
-        foreach (var n in names)
-        {
-            if (r.RouteValues.TryGetValue(n, out var v) && int.TryParse(v?.ToString(), out var i)) return i;
-            if (int.TryParse(r.Query.FirstOrDefault(q => q.Key.Equals(n, StringComparison.OrdinalIgnoreCase)).Value.ToString(), out var j)) return j;
-        }
-        return 0;
-    }
+    // A route value: the ids come from the template's path alone (each placeholder an int), so a placeholder the caller left unfilled is a 404.
+    static int Val(HttpRequest r, params string[] names) =>
+        names.Select(n => r.RouteValues.TryGetValue(n, out var v) && int.TryParse(v?.ToString(), out var i) ? i : 0).FirstOrDefault(i => i != 0);
+    static string Ints(string template) => template.Replace("}", ":int}");
 
     public static void Map(WebApplication app, Data d)
     {
@@ -248,7 +242,8 @@ static class Mimevo
             {
                 ["Id"] = f["Id"]?.DeepClone(), ["SealId"] = Answer(form, f["Answers"], "Seal ID"), ["Date"] = Date(f["Created"]),
                 ["ExpiryDate"] = Parse(Answer(form, f["Answers"], "Expiry Date")) is { } x ? Date(x) : null,
-                ["Category"] = Answer(form, f["Answers"], "Category of Seal"), ["Type"] = Answer(form, f["Answers"], "Type of Seal"), ["Event"] = Event(I(f["EventId"]))?["Name"]?.DeepClone()
+                ["Category"] = Answer(form, f["Answers"], "Category of Seal"), ["Type"] = Answer(form, f["Answers"], "Type of Seal"),
+                ["Component"] = Answer(form, f["Answers"], "Component Sealed"), ["Event"] = Event(I(Answer(form, f["Answers"], "Event")))?["Name"]?.DeepClone()
             }).ToArr());
         });
         api.MapPost("/vehicles/{id:int}/events/{eventId:int}/safety-audit-not-required", (int id, int eventId, HttpRequest r) =>
@@ -277,23 +272,21 @@ static class Mimevo
         // Dynamic forms: GET answers the template (a Cvi with a formResponseId reads back the one sent); POST keeps the answers; PUT adds a result.
         foreach (var (name, get, create, update) in Forms)
         {
-            if (get != null) api.MapGet("/" + get, (HttpRequest r) =>
+            if (get != null) api.MapGet("/" + Ints(get), (HttpRequest r) =>
             {
-                if (Form(d, "mimevoForms", name) is not { } form || (Val(r, "eventId", "MimevoEventId") is var e && e != 0 && Event(e) == null)) return Results.NotFound();
+                if (Form(d, "mimevoForms", name) is not { } form || (Val(r, "eventId") is var e && e != 0 && Event(e) == null)) return Results.NotFound();
                 if (Val(r, "formResponseId") is var id && id != 0)
                     return Responses(name).FirstOrDefault(f => I(f["Id"]) == id) is { } sent ? Results.Json(Filled(form, sent["Answers"])) : Results.NotFound();
                 return Results.Json(form);
             });
-            api.MapPost("/" + create, async (HttpRequest r) =>
+            api.MapPost("/" + Ints(create), async (HttpRequest r) =>
             {
                 var form = Form(d, "mimevoForms", name)!;
                 var body = await r.ReadFromJsonAsync<JsonNode>();
                 var answers = Answers(body);
                 if (Missing(form, answers) is { } why) return Results.BadRequest(why);
-                int eventId = Val(r, "eventId", "MimevoEventId"), licenceId = Val(r, "licenceId"), vehicleId = Val(r, "vehicleId", "AssetId");
+                int eventId = Val(r, "eventId"), licenceId = Val(r, "licenceId"), vehicleId = Val(r, "vehicleId");
                 if (name == "EventRegistration" && licenceId == 0) licenceId = I(Me(r)?["Id"]);
-                if (eventId == 0 && Questions(form).FirstOrDefault(q => q["FirstMappingField"]?.ToString() is "MimevoEvent" or "EventId") is { } eq)
-                    eventId = I(answers.OfType<JsonObject>().FirstOrDefault(a => I(a["QuestionId"]) == I(eq["Id"]))?["Value"]);
                 if ((create.Contains("{eventId}") && Event(eventId) == null) || (create.Contains("{licenceId}") && !Rows(licenceId).Any())
                     || (create.Contains("vehicleId}", StringComparison.OrdinalIgnoreCase) && Vehicle(vehicleId) == null)) return Results.NotFound("No such event, licence or vehicle");
                 var row = Keep(d, r, "mimevoFormResponses", null, new { Form = name, EventId = eventId, LicenceId = licenceId, VehicleId = vehicleId, ProtestStatus = 0 });
@@ -303,9 +296,9 @@ static class Mimevo
                 if (name == "Infringement") AddIssue(d, Rows(licenceId).First(), I(row["Id"]), "Infringement", "Infringement", Answer(form, answers, "Breach"));
                 return Results.Ok();
             });
-            if (update != null) api.MapPut("/" + update, async (HttpRequest r) =>
+            if (update != null) api.MapPut("/" + Ints(update), async (HttpRequest r) =>
             {
-                var id = Val(r, "orgFormResponseId", "sealId", "SealId");
+                var id = Val(r, "orgFormResponseId", "sealId");
                 var answers = Answers(await r.ReadFromJsonAsync<JsonNode>());
                 // A damage's reinspection: the Issue form's result, sent on the id of the form response that noted the damage.
                 if (name == "Issue" && d.Rows("mimevoDamage").FirstOrDefault(x => I(x["OrgFormResponseId"]) == id) is { } damage)

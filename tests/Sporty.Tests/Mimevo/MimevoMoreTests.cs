@@ -25,6 +25,18 @@ public class MimevoOfflineTests : MimevoPhone
         Assert.Contains("label \"Turbo\"", P.Until(Menu(screen, "View Seals"), "label \"Turbo\""));
     }
 
+    // After the event's DOWNLOAD, offline, a licence found in the download opens its injury report.
+    [Fact]
+    public void AnInjuryReportOpensOfflineAfterTheDownload()
+    {
+        var screen = P.Run($"tap {No(Official("Hillside Sprint"), "button \"DOWNLOAD\"")}");
+        screen = P.Run("answer OK", "offline");
+        screen = P.Run($"tap {No(screen, "label \"SEARCH\"") - 2}");
+        screen = P.Run($"type {No(screen, "[Search for licence]")} Driver,Dana", $"tap {No(screen, "button \"SEARCH\"")}");
+        screen = P.Until(P.Run($"tap {No(screen, "Dana Driver") - 2}"), "(DriversLicencePage");
+        Assert.Contains("label \"Injury description *\"", P.Until(Menu(screen, "Report Injury"), "label \"Injury description *\""));
+    }
+
     // A technical inspection passed and saved; the vehicle's history lists it under today's date.
     [Fact]
     public void AnOfficialRecordsATechnicalInspection()
@@ -34,6 +46,38 @@ public class MimevoOfflineTests : MimevoPhone
         screen = Saved(P.Run($"tap {No(screen, "button \"SAVE\"")}"), "VehiclePage");
         screen = P.Until(Menu(screen, "Vehicle History"), "label \"Technical inspection\"");
         Assert.Matches($"\"{DateTime.Now:dd/MM/yyyy}\"\n.*\"Technical inspection\"\n.*\"PASS\"", screen.ReplaceLineEndings("\n"));
+    }
+}
+
+// The vehicle's inspections: each opens with the official's name and is saved on its template's path.
+public class MimevoInspectionTests : MimevoPhone
+{
+    [Fact]
+    public void AnOfficialRecordsAPostSessionInspection()
+    {
+        var screen = P.Until(Menu(Vehicle(), "Post Session Inspection"), "label \"Result *\"");
+        Assert.Matches("label \"Official Name\"\n.*entry \\[\\] \"Owen Official\"", screen.ReplaceLineEndings("\n"));
+        screen = P.Run($"tap {No(screen, "button \"Pass\"")}");
+        Saved(P.Run($"tap {No(screen, "button \"SAVE\"")}"), "VehiclePage");
+    }
+
+    [Fact]
+    public void AnOfficialRecordsASafetyStructureInspection()
+    {
+        var screen = P.Until(Menu(Vehicle(), "Safety Structure Inspection"), "label \"Result *\"");
+        screen = P.Run($"tap {No(screen, "button \"Pass\"")}", $"tap {No(screen, "button \"Next to summary\"")}");
+        Saved(P.Run($"tap {No(screen, "button \"Submit\"")}"), "VehiclePage");
+    }
+
+    // Signing the vehicle in, the official does its safety audit.
+    [Fact]
+    public void AnOfficialRecordsASafetyAudit()
+    {
+        var screen = P.Run($"tap {No(Vehicle(), "button \"Sign In\"")}", "answer Yes");
+        screen = P.Until(screen, "label \"Result *\"");
+        Assert.Matches("label \"Official Name\"\n.*entry \\[\\] \"Owen Official\"", screen.ReplaceLineEndings("\n"));
+        screen = P.Run($"tap {No(screen, "button \"Pass\"")}", $"tap {No(screen, "button \"Next to summary\"")}");
+        Saved(P.Run($"tap {No(screen, "button \"Submit\"")}"), "VehiclePage");
     }
 }
 

@@ -68,7 +68,7 @@ public class InquiryPageModel : MimevoBasePageModel
 
             var response = await _formService.GetGenericFormAsync(new
             {
-                eid = SelectedEvent.Id
+                eventId = SelectedEvent.Id
             }.ToDictionary(), GarmeRen.Enums.FormGroup.MimevoLicenceInquiry);
             var sportyForm = new FormResponseToSportyFormAdapter().Adapt(response);
             // An existing inquiry only needs the last section, as the follow-up. A new inquiry

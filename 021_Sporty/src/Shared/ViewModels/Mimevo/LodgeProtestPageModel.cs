@@ -76,7 +76,7 @@ public class LodgeProtestPageModel : MimevoBasePageModel
             var productsResponse = await _formService.GetProducts(SelectedEvent.Id);
             var formResponse = await _formService.GetGenericFormAsync(new
             {
-                mimevoEventId = SelectedEvent.Id
+                eventId = SelectedEvent.Id
             }.ToDictionary(), FormGroup.MimevoProtest);
 
             _formAdapter.Adapt(formResponse);

@@ -60,8 +60,8 @@ public class ReportInjuryPageModel : MimevoBasePageModel
 			{
 				IsLoading = true;
 					
-				// The anonymous object turns into route or query values LicenceId and Id.
-				await _formService.PostGenericFormAsync(new { LicenceId = Licence.Id, SelectedEvent.Id }.ToDictionary(),
+				// The anonymous object turns into the route values LicenceId and EventId.
+				await _formService.PostGenericFormAsync(new { LicenceId = Licence.Id, EventId = SelectedEvent.Id }.ToDictionary(),
 					FormGroup.MimevoLicenceInjury,
 					SportyForm.AnswersRequest());
 
@@ -79,7 +79,7 @@ public class ReportInjuryPageModel : MimevoBasePageModel
 		try
 		{
 			IsLoading = true;
-			var response = await _formService.GetGenericFormAsync(new { SelectedEvent.Id }.ToDictionary(), FormGroup.MimevoLicenceInjury);
+			var response = await _formService.GetGenericFormAsync(new { EventId = SelectedEvent.Id }.ToDictionary(), FormGroup.MimevoLicenceInjury);
 			var form = new FormResponseToSportyFormAdapter().Adapt(response);
 				
 			// The reporter name comes from the signed-in user, whereas the first and last name

@@ -197,7 +197,7 @@ public class SealCreatePageModel : MimevoBasePageModel
 
                     var meta = new
                     {
-                        AssetId = Vehicle.AssetId,
+                        VehicleId = Vehicle.AssetId,
                         SealId = CurrentSeal?.Id
                     }.ToDictionary()!;
 

@@ -82,7 +82,7 @@ public class VehicleAuthorityCardPageModel : VehicleOnlyBasePageModel
 
 
     var answersRequest = DisplayForm.AnswersRequest();
-    await _formService.PostGenericFormAsync(new { assetId = Vehicle!.AssetId }.ToDictionary(), _formGroup , answersRequest );
+    await _formService.PostGenericFormAsync(new { vehicleId = Vehicle!.AssetId }.ToDictionary(), _formGroup , answersRequest );
 
 
     ShowSuccessPopup = true;

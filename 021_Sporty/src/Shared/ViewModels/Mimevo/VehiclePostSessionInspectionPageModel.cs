@@ -100,7 +100,7 @@ public class VehiclePostSessionInspectionPageModel : VehicleBasePageModel
 
 			// The post is keyed by both vehicle asset and event; loading the form needs only the
 			// event.
-			await _formService.PostGenericFormAsync( new { AssetId = Vehicle!.AssetId, EventId = SelectedEvent!.Id }.ToDictionary( ), _formGroup, request );
+			await _formService.PostGenericFormAsync( new { VehicleId = Vehicle!.AssetId, EventId = SelectedEvent!.Id }.ToDictionary( ), _formGroup, request );
 
 			ShowSuccessPopup = true;
 		} );
@@ -152,7 +152,7 @@ public class VehiclePostSessionInspectionPageModel : VehicleBasePageModel
 
 			var request = DisplayForm!.AnswersRequest( );
 
-			await _formService.PostGenericFormAsync( new { AssetId = Vehicle!.AssetId, EventId = SelectedEvent!.Id }.ToDictionary( ), _formGroup, request );
+			await _formService.PostGenericFormAsync( new { VehicleId = Vehicle!.AssetId, EventId = SelectedEvent!.Id }.ToDictionary( ), _formGroup, request );
 
 			ShowTempSuccessPopup = true;
 

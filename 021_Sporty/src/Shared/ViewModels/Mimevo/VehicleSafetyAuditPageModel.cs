@@ -88,7 +88,7 @@ public class VehicleSafetyAuditPageModel : VehicleBasePageModel
 
 			var request = DisplayForm!.AnswersRequest( );
 
-			await _formService.PostGenericFormAsync( new { AssetId = Vehicle!.AssetId, EventId = SelectedEvent!.Id }.ToDictionary( ), _formGroup, request );
+			await _formService.PostGenericFormAsync( new { VehicleId = Vehicle!.AssetId, EventId = SelectedEvent!.Id }.ToDictionary( ), _formGroup, request );
 
       //reset count - include that we have entered it today
       var safetyAuditCount = SafetyAuditCountStore.Current.ForToday( );

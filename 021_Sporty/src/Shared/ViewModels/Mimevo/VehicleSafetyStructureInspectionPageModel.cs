@@ -96,7 +96,7 @@ public class VehicleSafetyStructureInspectionPageModel : VehicleBasePageModel
 
             await _formService.PostGenericFormAsync(new
             {
-                vehicleeventid = Vehicle.AssetId
+                vehicleId = Vehicle.AssetId
             }.ToDictionary(), _formGroup, safetyStructureInspectionJson);
 
             ShowSuccessPopup = true;
