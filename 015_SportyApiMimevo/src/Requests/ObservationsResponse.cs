@@ -21,5 +21,6 @@ public class Seal
     public DateTime? ExpiryDate { get; set; }
     public string Category { get; set; }
     public string Type { get; set; }
+    public string Component { get; set; }
     public string Event { get; set; }
 }

@@ -71,6 +71,14 @@ public class MimevoLicenceTests : MimevoPhone
         Assert.Contains("label \"Clubman\"", screen);
     }
 
+    // A user with no licence who is no admin waits on the approval page.
+    [Fact]
+    public void ANewUserWaitsForApproval()
+    {
+        var screen = P.Until(LogIn("Officials", "mnew"), "(ApprovalPage");
+        Assert.Contains("Please ensure your registration is approved to proceed", screen);
+    }
+
     [Fact]
     public void AnOfficialFindsALicenceByName()
     {
@@ -125,11 +133,15 @@ public class MimevoVehicleTests : MimevoPhone
         Assert.Contains("label \"12345\"", screen);
     }
 
-    // A logbook notation is saved, and the vehicle's history lists it.
+    // A logbook notation opens with the event and the official's name, asks before leaving, is saved, and the vehicle's history lists it.
     [Fact]
     public void AnOfficialAddsALogBookEntry()
     {
         var screen = P.Until(Menu(Vehicle(), "Logbook Notation"), "label \"Issue *\"");
+        Assert.Matches("label \"Event\"\n.*entry \\[\\] \"601\"", screen.ReplaceLineEndings("\n"));
+        Assert.Matches("label \"Official Name\"\n.*entry \\[\\] \"Owen Official\"", screen.ReplaceLineEndings("\n"));
+        Assert.Contains("Are you sure you want to exit?", P.Run("tap 1"));
+        screen = P.Run("answer Cancel");
         screen = P.Run($"type {No(screen, "label \"Issue *\"") + 1} Loose wheel nut");
         screen = Saved(P.Run($"tap {No(screen, "button \"SAVE\"")}"), "VehiclePage");
         screen = P.Until(Menu(screen, "Vehicle History"), "label \"Vehicle log book issue\"");
@@ -142,9 +154,14 @@ public class MimevoVehicleTests : MimevoPhone
     {
         var screen = P.Until(Menu(Vehicle(), "View Seals"), "button \"NEW SEAL\"");
         screen = P.Until(P.Run($"tap {No(screen, "button \"NEW SEAL\"")}"), "label \"Seal ID *\"");
-        screen = P.Run($"type {No(screen, "label \"Seal ID *\"") + 1} SEAL-0042", $"tap {No(screen, "label \"Category of Seal *\"") + 1}", "answer Gearbox");
+        screen = P.Run($"type {No(screen, "label \"Seal ID *\"") + 1} SEAL-0042", $"tap {No(screen, "label \"Category of Seal *\"") + 1}", "answer Gearbox",
+            $"type {No(screen, "label \"Component Sealed\"") + 1} Gearbox casing");
         screen = Saved(P.Run($"tap {No(screen, "button \"Save\"")}"), "SealsPage");
-        Assert.Contains("label \"Gearbox\"", P.Until(screen, "label \"Gearbox\""));
+        Assert.Matches("label \"Gearbox\"\n.*\n.*label \"Gearbox casing\"", P.Until(screen, "label \"Gearbox casing\"").ReplaceLineEndings("\n"));
+        // Reopened, the seal shows its stored values.
+        screen = P.Until(P.Run($"tap {No(screen, "label \"Gearbox casing\"") - 5}"), "label \"Removal reason\"");
+        Assert.Matches("label \"Seal ID\"\n.*entry \\[\\] \"SEAL-0042\"", screen.ReplaceLineEndings("\n"));
+        Assert.DoesNotContain("No renderer", screen);
     }
 }
 

@@ -1,4 +1,5 @@
 using GarmeRen.SportyForms;
+using GarmeRen.SportyForms.Enums;
 using Sporty.Shared.Views.DynamicForms.QuestionRenderers;
 using Maui = Microsoft.Maui.Controls;
 
@@ -23,6 +24,7 @@ public class DynamicFormQuestionViewFactory
         new DropDownQuestionRenderer(),
         new SpeedwayTrackQuestionRenderer(),
         new SingleLineTextQuestionRenderer(),
+        new SingleLineTextQuestionRenderer(QuestionType.Text),
         new MultiLineTextQuestionRenderer(),
         new AdditionalPhotosQuestionRenderer(),
         new PassFailQuestionRenderer(),
@@ -41,6 +43,7 @@ public class DynamicFormQuestionViewFactory
         new MotorsportClassQuestionRenderer(),        
         new PhotoQuestionRenderer(),                   
         new MotorsportOfficialQuestionRenderer(),     
+        new MotorsportVehicleQuestionRenderer(),
         new VehicleQuestionRenderer(),                
         new MimevoBreachQuestionRenderer(),              
         new DocumentQuestionRenderer()                 
