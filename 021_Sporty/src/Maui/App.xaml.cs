@@ -199,6 +199,7 @@ public partial class App
         if (_launchNotification != null &&  string.IsNullOrWhiteSpace(AppSettings.SingleOrganisationId))
         {
             orgId = _launchNotification.OrganisationId;
+            _organisationService.SetActiveOrganisation(orgId);
         }
         
         Page mainPage;

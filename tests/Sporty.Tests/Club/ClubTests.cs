@@ -41,7 +41,8 @@ public class ClubTests
         Assert.Contains("hillside.png", home);
     }
 
-    // A notice notification tapped opens its organisation (not the one last open), with the notice on top.
+    // A notice notification tapped opens its organisation (not the one last open), with the notice on top; the organisation is
+    // made active, so its home's News and Contact are its own.
     [Fact]
     public void ANoticeNotificationOpensItsOrganisationAndTheNotice()
     {
@@ -57,6 +58,9 @@ public class ClubTests
         var screen = again.Run("show");
         Assert.Contains("Alerts (WebPageWithAd", screen);
         Assert.Contains("web \"Pitch closed today\"", screen);
-        Assert.Contains("hillside.png", again.Run("back"));
+        Assert.Contains("hillside.png", screen = again.Run("back"));
+        Assert.Contains("Training moves to Tuesday", again.Until(again.Run($"tap {int.Parse(again.No(screen, "label \"News\"")) - 3}"), "Training moves"));
+        screen = again.Run("back");
+        Assert.Contains("9 Hill Street", again.Until(again.Run($"tap {int.Parse(again.No(screen, "label \"Contact\"")) - 3}"), "9 Hill Street"));
     }
 }

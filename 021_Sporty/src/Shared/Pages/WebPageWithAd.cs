@@ -239,7 +239,7 @@ public class WebPageWithAd : AdPage
     public void SetSourceHtmlWrapInHtmlTag(string html)
     {
         var fontFamily = CommonServiceLocator.ServiceLocator.Current.GetService<IOrganisationService>()
-            .GetActiveOrganisation().SiteTextFontFamily;
+            .GetActiveOrganisation()?.SiteTextFontFamily;
 
         // Falls back to the CSS keyword "default" when the organisation has no site font.
         if (fontFamily.IsNullOrWhiteSpace())
