@@ -14,7 +14,7 @@ public enum LoginTarget
     MimevoDriver,
     Pop,
     Chat2Team,
-    ADMIN, AdminMimevo, AdminPriteDex, AdminSpeedway, Default, Games, General, MARSHAL, MENTOR, MIMEVOOfficials, MimevoLiveScore, MimevoPriteDex, MiniKart, None, OFFICIAL_MOBILE, Orientation, SpeedwayOfficials, User, Wall, WebPageLoggedIn, Chat = Chat2Team, MIMEVO = Mimevo, MimevoDriverPortal = MimevoDriver, PriteDexDriverPortal = PriteDexDriver, SpeedwayDriverPortal = SpeedwayDriver,
+    ADMIN, AdminMimevo, AdminPriteDex, AdminSpeedway, Default, Games, General, MARSHAL, MENTOR, MIMEVOOfficials, MimevoLiveScore, MimevoPriteDex, MiniKart, OFFICIAL_MOBILE, Orientation, SpeedwayOfficials, User, Wall, WebPageLoggedIn, Chat = Chat2Team, MIMEVO = Mimevo, MimevoDriverPortal = MimevoDriver, PriteDexDriverPortal = PriteDexDriver, SpeedwayDriverPortal = SpeedwayDriver, None = Default,
     // The Mimevo app's home page names its officials' and drivers' logins so (BaseHomePageModel).
     Motorsport = AdminMimevo, MotorsportDriver = MimevoDriver
 }

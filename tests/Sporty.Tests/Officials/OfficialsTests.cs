@@ -54,6 +54,7 @@ public class OfficialsTests : IDisposable
     }
 
     // A wrong password is answered as the login model answers it; the right one lands on the games list with the coach's fixtures.
+    // Officials opened again from the club's menu takes the signed-in official on to the games list.
     [Fact]
     public void LoginWithAWrongThenTheRightPasswordShowsTheOfficialsGames()
     {
@@ -67,7 +68,9 @@ public class OfficialsTests : IDisposable
         Assert.Contains("(GamesPage", screen);
         Assert.Contains("label \"Hillside Firsts\"", screen);
         Assert.Contains("label \"Riverside Rovers Seniors\"", screen);
-        P.Run("answer OK");
+        screen = P.Run("answer OK", "back");
+        screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Officials\"")) - 3}");
+        Assert.Contains("(GamesPage", P.Until(P.Run($"tap {P.No(screen, "button \"Log in\"")}"), "(GamesPage"));
     }
 
     // The forgot-password prompt answered with its Cancel button is cancelled: no username is sent, so no answer comes back.
