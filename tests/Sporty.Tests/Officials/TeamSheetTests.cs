@@ -15,6 +15,7 @@ public class TeamSheetTests : SportsTestsBase
 
     // Fixture 9041: pick both players, then on the sheet's rows set Alex's number (#7) from the swipe, mark him starting,
     // remove Ben from the swipe, open Alex's player view; the submitted sheet on the server holds Alex alone, #7, starting.
+    // Its PDF unlocks the phone's rotation while it shows; back on the sheet, portrait is locked again.
     [Fact]
     public void EditTheTeamSheetRowsThenSubmitIt()
     {
@@ -38,11 +39,13 @@ public class TeamSheetTests : SportsTestsBase
         Assert.Matches("label \"Number:\"\n.*label \"7\"\n.*label \"Starting\"\n.*switch on", screen);
 
         screen = P.Run("back");
-        P.Until(P.Run($"tap {P.No(screen, "button \"Submit Team\"")}"), "Submitted By");
+        screen = P.Until(P.Run($"tap {P.No(screen, "button \"Submit Team\"")}"), "Submitted By");
         var sheet = Get("api/v1/officials/fixtures/9041/teamsheet?side=Away");
         Assert.Contains("\"Id\":8001", sheet);
         Assert.Contains("\"Position\":\"7\",\"Tags\":2", sheet);
         Assert.DoesNotContain("8002", sheet);
+        Assert.Contains("[android] Unspecified", P.Run($"tap {P.No(screen, "button \"View Team\"")}"));
+        Assert.Contains("[android] Portrait", P.Run("back"));
     }
 
     // Fixture 9043, whose sheet the server holds: once the game's final score is in, the team is read only; its rows show the

@@ -93,7 +93,7 @@ public partial class TeamSheetPdfPage : ContentPage, Sporty.Shared.Interfaces.IR
 
         // Paired with the "preventLandScape" message in OnDisappearing, so rotation is only
         // unlocked while this page is shown.
-        CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send(this, "allowLandScapePortrait");
+        CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send<object>(this, "allowLandScapePortrait");
 
         if (await _connectivityService.IsOfflineOrHasPoorConnectionAsync())
         {
@@ -148,7 +148,7 @@ public partial class TeamSheetPdfPage : ContentPage, Sporty.Shared.Interfaces.IR
     protected override void OnDisappearing()
     {
         base.OnDisappearing();
-        CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send(this, "preventLandScape");
+        CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send<object>(this, "preventLandScape");
     }
 
     public bool AllowLandscape
