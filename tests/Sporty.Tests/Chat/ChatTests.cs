@@ -33,7 +33,7 @@ public class ChatTests : IDisposable
     {
         var screen = TeamChatItem();
         screen = JoinChat(P.Run($"tap {P.No(screen, "button \"Enter Chat Pin\"")}"), "alex@riverside.example", "222222");
-        Assert.Contains("You have joined the chat for this team", screen);
+        Assert.Contains("[dialog] Success: You have joined the chat for this team", screen);
         return P.Until(P.Run("answer OK"), "Welcome to the U12 chat!");
     }
 
@@ -73,7 +73,7 @@ public class ChatTests : IDisposable
     {
         var screen = TeamChatItem();
         screen = JoinChat(P.Run($"tap {P.No(screen, "button \"Enter Chat Pin\"")}"), "alex@riverside.example", "222221");
-        Assert.Contains("That Chat PIN and email combination are invalid", screen);
+        Assert.Contains("[dialog] Sorry: That Chat PIN and email combination are invalid", screen);
         Assert.Contains("(ChatPinPage", P.Run("answer OK"));
     }
 

@@ -72,7 +72,7 @@ public class CustomAppTests
         Assert.Contains("label \"Français\"", screen);
     }
 
-    // ZenraRo's app shows the card found in its own layout.
+    // ZenraRo's app shows the card found in its own layout; its offers link shows the address that it opens.
     [Fact]
     public void ZenraRoShowsItsOwnPhotoCard()
     {
@@ -83,5 +83,6 @@ public class CustomAppTests
         Assert.Contains("(ZenraRoPhotoCardPage", screen);
         Assert.Contains("label \"Remy Keeper\"", screen);
         Assert.Contains("label \"Eastvale FC\"", screen);
+        Assert.Contains("[opened] browser https://www.club-offers.example/offers", p.Run($"tap {p.No(screen, "label \"www.club-offers.example/offers\"")}"));
     }
 }

@@ -6,7 +6,8 @@ namespace Sporty.Tests.Officials;
 // Hockey's other events (fixture 9011, its own).
 public class HockeyEventsTests : SportsTestsBase
 {
-    // Add Event opens the point page; a Green 1 card for #7 is saved and shows in the quarter's points.
+    // Add Event opens the point page; a Green 1 card for #7 is saved and shows in the quarter's points. Deleting the score,
+    // confirmed under its title "Delete Score", takes the game back to its start.
     [Fact]
     public void AddACardThroughAddEvent()
     {
@@ -17,6 +18,9 @@ public class HockeyEventsTests : SportsTestsBase
         screen = P.Run($"pick {P.No(screen, "picker \"Points or Cards\"")} Green 1", $"pick {P.No(screen, "picker \"Choose a Player\"")} #7");
         screen = P.Run($"tap {P.No(screen, "button \"Save\"")}");
         Assert.Matches("label \"Green 1\"\n.*label \"#7\"", P.Until(screen, "Green 1"));
+        screen = P.Run($"tap {P.No(screen, "button \"PAUSE\"")}", "answer Delete");
+        Assert.Contains("[dialog] Delete Score: Are you sure, this can not be undone.", screen);
+        Assert.DoesNotContain("Green 1", P.Run("answer Delete"));
     }
 }
 

@@ -153,7 +153,7 @@ public class ChatPinPageViewModel : BaseViewModel
             var teamChat = _chatService.GetLocalTeamChat(registrationResult.TeamId!.Value);
             if (teamChat != null)
             {
-                await _dialogService.DisplayAlert("You have joined the chat for this team. Tap OK to view the chat.", "Success", "OK");
+                await _dialogService.DisplayAlert("Success", "You have joined the chat for this team. Tap OK to view the chat.", "OK");
                 // The PIN page is replaced with the joined chat. ChatHome is then inserted under
                 // it only when the user has more than one chat, so Back goes to the list.
                 _navigationService.InsertBeforeCurrent(new ChatDetails(teamChat));
@@ -175,8 +175,8 @@ public class ChatPinPageViewModel : BaseViewModel
         }
 
         IsLoading = false;
-        await _dialogService.DisplayAlert("That Chat PIN and email combination are invalid. Please check and try again, or ask a team admin to send a new Chat PIN.",
-          "Sorry", "OK");
+        await _dialogService.DisplayAlert("Sorry", "That Chat PIN and email combination are invalid. Please check and try again, or ask a team admin to send a new Chat PIN.",
+          "OK");
     }
 
     public bool Validate()

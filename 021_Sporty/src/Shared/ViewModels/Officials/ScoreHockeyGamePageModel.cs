@@ -297,7 +297,7 @@ public class ScoreHockeyGamePageModel : BaseScoreGamePageModel
 
         if (result == "Delete")
         {
-            if (!await DialogService.ConfirmAsync("Are you sure, this can not be undone.", "Delete Score", "Delete", "Cancel"))
+            if (!await DialogService.ConfirmAsync("Delete Score", "Are you sure, this can not be undone.", "Delete", "Cancel"))
                 return;
             Fixture = _officialsService.ClearGameTimers(Fixture.Id);
             _officialsService.DeletePoints(Fixture.Id);
