@@ -1,7 +1,9 @@
-// Stand-ins for the phone's MAUI Essentials (Preferences, SecureStorage, FileSystem, device/app info, launchers, camera) that throw on plain net10.0.
+// Stand-ins for the phone's MAUI Essentials (Preferences, SecureStorage, FileSystem, device/app info, launchers, camera,
+// permissions) that throw on plain net10.0.
 using System.Globalization;
 using System.Reflection;
 using System.Text.Json;
+using HarmonyLib;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.ApplicationModel.Communication;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
@@ -38,6 +40,7 @@ public static class Essentials
         Set(typeof(PhoneDialer), new Opener());
         Set(typeof(Share), new Opener());
         Set(typeof(Microsoft.Maui.Media.MediaPicker), new CameraStandIn(dataDir));
+        PermissionsStandIn.Install();
         DependencyService.RegisterSingleton<Microsoft.Maui.Controls.Internals.IFontNamedSizeService>(new NamedFontSizes());
         // MAUI's own version tracking, over the preferences above.
         var vt = typeof(VersionTracking).Assembly.GetType("Microsoft.Maui.ApplicationModel.VersionTrackingImplementation")!;
@@ -134,7 +137,8 @@ sealed class DeviceInfoStandIn : IDeviceInfo
     public Version Version => new(14, 0);
     public DevicePlatform Platform => DevicePlatform.Android;
     public DeviceIdiom Idiom => DeviceIdiom.Phone;
-    public DeviceType DeviceType => DeviceType.Virtual;
+    // A user's phone, not a developer's emulator.
+    public DeviceType DeviceType => DeviceType.Physical;
 }
 
 sealed class DeviceDisplayStandIn : IDeviceDisplay
@@ -156,6 +160,51 @@ sealed class ConnectivityStandIn : IConnectivity
         NetworkAccess = access;
         ConnectivityChanged?.Invoke(this, new ConnectivityChangedEventArgs(access, ConnectionProfiles));
         return access == NetworkAccess.Internet ? "online" : "offline";
+    }
+}
+
+// Android's runtime permissions under Essentials' Permissions, which throw on plain net10.0 and have no default to set, so
+// their platform part is patched in: a permission's status is what Android has granted the app; a request goes to the
+// activity in front, where Android asks the phone's user, and the prompt and its answer show.
+static class PermissionsStandIn
+{
+    static readonly Dictionary<Type, string> Manifest = new() { [typeof(Permissions.Camera)] = "android.permission.CAMERA" };
+
+    public static void Install()
+    {
+        var harmony = new Harmony("Sporty.Device");
+        foreach (var (name, patch) in new[] { ("CheckStatusAsync", nameof(Check)), ("RequestAsync", nameof(Request)), ("ShouldShowRationale", nameof(Rationale)) })
+            harmony.Patch(typeof(Permissions.BasePlatformPermission).GetMethod(name), new HarmonyMethod(typeof(PermissionsStandIn).GetMethod(patch, BindingFlags.Static | BindingFlags.NonPublic)));
+    }
+
+    static PermissionStatus Status(string permission) =>
+        Android.App.Application.Context.CheckSelfPermission(permission) == Android.Content.PM.Permission.Granted ? PermissionStatus.Granted : PermissionStatus.Denied;
+
+    static bool Check(Permissions.BasePlatformPermission __instance, ref Task<PermissionStatus> __result)
+    {
+        if (!Manifest.TryGetValue(__instance.GetType(), out var permission)) return true;
+        __result = Task.FromResult(Status(permission));
+        return false;
+    }
+
+    static bool Request(Permissions.BasePlatformPermission __instance, ref Task<PermissionStatus> __result)
+    {
+        if (!Manifest.TryGetValue(__instance.GetType(), out var permission)) return true;
+        if (Status(permission) != PermissionStatus.Granted)
+        {
+            Platform.CurrentActivity!.RequestPermissions([permission], 0);
+            Essentials.Opened.Add($"permission {permission}: {(Status(permission) == PermissionStatus.Granted ? "allowed" : "denied")}");
+        }
+        __result = Task.FromResult(Status(permission));
+        return false;
+    }
+
+    // Android shows a rationale only for a permission that its user has denied.
+    static bool Rationale(Permissions.BasePlatformPermission __instance, ref bool __result)
+    {
+        if (!Manifest.TryGetValue(__instance.GetType(), out _)) return true;
+        __result = false;
+        return false;
     }
 }
 

@@ -137,12 +137,25 @@ public class PriteDexTests : PriteDexPhone
             $"type {P.No(screen, "[Incident Description]")} Spun at turn 3", $"type {P.No(screen, "[Injury Description]")} Sore wrist",
             $"type {P.No(screen, "[Competitor Fitness Comments]")} Fit to race");
         Assert.Contains("button \"Submit Report\" (disabled)", screen);
-        screen = P.Run($"tap {P.No(screen, "button \"Take Photo\"")}", "answer Camera");
+        screen = P.Run($"tap {P.No(screen, "button \"Take Photo\"")}");
+        Assert.Contains("[opened] permission android.permission.CAMERA: allowed", screen);
+        screen = P.Run("answer Camera");
         Assert.Contains("image ", screen.Split("label \"Photos\"")[1]);
         screen = P.Run($"tap {P.No(screen, "button \"Submit Report\"")}", "answer OK");
         Assert.Contains("Accident report submitted", screen);
         P.Until(screen, "(DriversLicencePage");
         Assert.Contains("\"FormName\":\"Injury report\"", Get("pritedex/licences/5001/injuries"));
+    }
+
+    // The official's Log Out drops the push topic that the login subscribed the phone to.
+    [Fact]
+    public void OfficialLogsOut()
+    {
+        var screen = KimsLicence();
+        Assert.Contains("topics UserId_u-pofficial", screen);
+        screen = P.Run($"tap {P.No(screen, "button \"Menu\"")}");
+        screen = P.Until(P.Run($"tap {P.No(screen, "button \"Log Out\"")}"), "(HomePage");
+        Assert.DoesNotContain("UserId_u-pofficial", screen);
     }
 
     // An infringement: the rule is first checked against the licence's earlier ones, then chosen; the server keeps it, and the next check shows it.
