@@ -1,6 +1,7 @@
 // Stand-ins for the phone's MAUI Essentials (Preferences, SecureStorage, FileSystem, device/app info, launchers, camera,
-// permissions) that throw on plain net10.0.
+// permissions, network) that throw on plain net10.0.
 using System.Globalization;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text.Json;
 using HarmonyLib;
@@ -160,6 +161,15 @@ sealed class ConnectivityStandIn : IConnectivity
         NetworkAccess = access;
         ConnectivityChanged?.Invoke(this, new ConnectivityChangedEventArgs(access, ConnectionProfiles));
         return access == NetworkAccess.Internet ? "online" : "offline";
+    }
+
+    // An HTTP request of the app's (any HttpClient's) on its way out: with no network its connection fails before it
+    // leaves the phone, as SocketsHttpHandler fails a connect that meets no network.
+    public void Connect(HttpRequestMessage? request)
+    {
+        if (NetworkAccess == NetworkAccess.Internet) return;
+        var error = new SocketException((int)SocketError.NetworkUnreachable);
+        throw new HttpRequestException(HttpRequestError.ConnectionError, $"{error.Message} ({request?.RequestUri?.Host}:{request?.RequestUri?.Port})", error);
     }
 }
 

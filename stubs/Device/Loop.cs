@@ -76,7 +76,7 @@ public sealed class LoopTimer(Loop loop) : IDispatcherTimer
     public void Stop() { _timer?.Dispose(); _timer = null; }
 }
 
-// Counts the app's HTTP requests in flight, so a pump waits for their answers.
+// Counts the app's HTTP requests in flight, so a pump waits for their answers; while the phone is offline a request fails here.
 public sealed class HttpWatch : IObserver<System.Diagnostics.DiagnosticListener>, IObserver<KeyValuePair<string, object?>>
 {
     public static int InFlight;
@@ -84,7 +84,11 @@ public sealed class HttpWatch : IObserver<System.Diagnostics.DiagnosticListener>
     public void OnNext(System.Diagnostics.DiagnosticListener l) { if (l.Name == "HttpHandlerDiagnosticListener") l.Subscribe(this); }
     public void OnNext(KeyValuePair<string, object?> e)
     {
-        if (e.Key == "System.Net.Http.HttpRequestOut.Start") Interlocked.Increment(ref InFlight);
+        if (e.Key == "System.Net.Http.HttpRequestOut.Start")
+        {
+            Essentials.Network.Connect(e.Value?.GetType().GetProperty("Request")?.GetValue(e.Value) as HttpRequestMessage);
+            Interlocked.Increment(ref InFlight);
+        }
         else if (e.Key == "System.Net.Http.HttpRequestOut.Stop") Interlocked.Decrement(ref InFlight);
     }
     public void OnCompleted() { }

@@ -105,11 +105,19 @@ public class ClubJobsTests
         Assert.Contains("label \"Registration\"", s);
     }
 
+    // On a phone of its own (offline takes its process's network): offline, the search fails as a request with no network
+    // does and the app answers with its error; back online it finds the card.
     [Fact]
     public void PhotoIdFindsTheCard()
     {
-        var s = Open(Home(), "Photo ID");
-        s = P.Run($"type {P.No(s, "entry [First")} Alex", $"type {P.No(s, "entry [Last")} Player", $"type {P.No(s, "entry [Date")} 04/05/2012", $"tap {P.No(s, "button \"Search\"")}");
+        using var own = new Sporty.Tests.Start.OwnPhone();
+        var s = own.Run("show");
+        s = own.Run($"type {P.No(s, "entry")} riv", $"tap {P.No(s, "button \">\"")}");
+        s = own.Run($"tap {Tile(own.Until(own.Run($"tap {int.Parse(P.No(s, "Riverside Rovers FC")) - 2}"), "label \"Share\""), "Photo ID")}");
+        s = own.Run($"type {P.No(s, "entry [First")} Alex", $"type {P.No(s, "entry [Last")} Player", $"type {P.No(s, "entry [Date")} 04/05/2012", "offline");
+        var search = $"tap {P.No(s, "button \"Search\"")}";
+        Assert.Contains("[dialog] Error: Network is unreachable", own.Run(search));
+        s = own.Run("answer OK", "online", search);
         Assert.Contains("(PhotoCardPage", s);
         Assert.Contains("Date of Birth: 04 May 2012", s);
         Assert.Contains("SP5001", s);
