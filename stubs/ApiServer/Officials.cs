@@ -138,6 +138,16 @@ static class Officials
         v1.MapGet("/fixtures/{id:int}/teams/{teamId:int}/teamsheetpdf", (HttpRequest r, int id, int teamId) =>
             Fixture(d, id) == null ? Results.NotFound() : Results.Json($"{r.Scheme}://{r.Host}/teamsheets/{id}/{teamId}.pdf"));
 
+        // The address that teamsheetpdf names: that team's stored sheet for the game, as a one-page PDF.
+        app.MapGet("/teamsheets/{id:int}/{teamId:int}.pdf", (int id, int teamId) =>
+        {
+            if (Fixture(d, id) is not { } f || Sheet(d, id, TeamId(f, "Home") == teamId ? "Home" : TeamId(f, "Away") == teamId ? "Away" : "") is not { } sheet)
+                return Results.NotFound();
+            var lines = new List<string> { $"{f["HomeTeamName"]} v {f["AwayTeamName"]}, game {id}", $"Team sheet: {d.Find("teams", "Id", teamId)?["Name"]}" };
+            lines.AddRange((sheet["Players"] as JsonArray ?? new()).Select(s => $"{s?["Position"]}  {d.Find("players", "Id", (int?)s?["PlayerId"] ?? 0)?["Name"]}"));
+            return Results.File(Pdf(lines), "application/pdf");
+        });
+
         v1.MapGet("/fixtures/{id:int}/disputed", (int id) =>
             Fixture(d, id) is { } f ? Results.Json(f["Disputed"]?.DeepClone() ?? new JsonArray()) : Results.NotFound());
 
@@ -236,6 +246,24 @@ static class Officials
             lock (d) { if (old != null) d.List("fixtureReports").Remove(old); d.Add("fixtureReports", row); }
             return Results.Json(new { FixtureReportResponseId = (int)row["Id"]! });
         });
+    }
+
+    // A plain one-page PDF: each line of text in Helvetica, top down.
+    static byte[] Pdf(List<string> lines)
+    {
+        var text = string.Join("\n", lines.Select((l, i) => $"BT /F1 12 Tf 50 {790 - 18 * i} Td ({l.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")}) Tj ET"));
+        string[] objects =
+        [
+            "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+            "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
+            "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>", $"<< /Length {text.Length} >>\nstream\n{text}\nendstream"
+        ];
+        var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
+        var offsets = objects.Select((o, i) => { var at = pdf.Length; pdf.Append($"{i + 1} 0 obj\n{o}\nendobj\n"); return at; }).ToList();
+        var xref = pdf.Length;
+        pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n").AppendJoin("", offsets.Select(at => $"{at:D10} 00000 n \n"));
+        pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
+        return System.Text.Encoding.Latin1.GetBytes(pdf.ToString());
     }
 
     // Signed in, and for a fixture path, one of the user's teams plays in it.

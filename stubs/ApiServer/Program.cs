@@ -29,6 +29,8 @@ Officials.Map(app, data);
 Mimevo.Map(app, data);
 Speedway.Map(app, data);
 PriteDex.Map(app, data);
+// The data set's images (logos, photos, adverts): one blank placeholder PNG for every name.
+app.MapGet("/img/{name}", (string name) => Results.File(Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAAC0lEQVR4nGNgAAIAAAUAAXpeqz8AAAAASUVORK5CYII="), "image/png"));
 app.MapFallback((HttpContext ctx) => Results.NotFound(new { Message = $"{ctx.Request.Method} {ctx.Request.Path} is not served by the stand-in" }));
 app.Run();
 return 0;

@@ -14,6 +14,7 @@ public class ClubAccountTests
     }
 
     // "Register Here" on the login page: a taken user name is answered as the field is left; a new one registers and signs in.
+    // A custom app offers it only when it supports scorer codes: MyFootball does, Mimevo does not.
     [Fact]
     public void RegisterHereSignsUpANewUser()
     {
@@ -30,6 +31,16 @@ public class ClubAccountTests
         s = p.Run($"type {p.No(s, "entry [Password]")} secret12", $"type {p.No(s, "entry [Confirm Password]")} secret12", $"tap {p.No(s, "button \"Register\"")}");
         Assert.Contains("[toast] Your registration was successful. You will now be signed in.", s);
         Assert.DoesNotContain("(RegisterUserPage", s);
+
+        using (var football = new OwnPhone(options: "--single-org 14878"))
+        {
+            s = football.Run($"tap {football.No(football.Run("show"), "button \"SIGN IN\"")}");
+            Assert.Contains("(RegisterUserPage", football.Run($"tap {football.No(s, "span \"Register Here\"")}"));
+        }
+        using var mimevo = new OwnPhone(options: "--single-org 23082");
+        s = mimevo.Run($"tap {int.Parse(mimevo.No(mimevo.Run("show"), "label \"Officials\"")) - 2}");
+        Assert.Contains("(LoginPage", s);
+        Assert.DoesNotContain("Register Here", s);
     }
 
     // The notices item shows how many are unread (on the next start, once they have been fetched); "Mark all as read" clears it.

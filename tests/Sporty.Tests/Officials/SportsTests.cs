@@ -161,7 +161,8 @@ public class MoreSportsTests : SportsTestsBase
 
 public class SetsAndTouchTests : SportsTestsBase
 {
-    // Volleyball, a sport scored in sets (fixture 9009): start, a point for the away side, end the game: the score view shows 0 V 1.
+    // Volleyball, a sport scored in sets (fixture 9009): start, a point for the away side, end the game: the score view shows 0 V 1,
+    // and back from it leads to the games list, past the finished game's scoring page.
     [Fact]
     public void LiveScoreAVolleyballGameToItsFinalResult()
     {
@@ -175,6 +176,7 @@ public class SetsAndTouchTests : SportsTestsBase
         screen = SubmitFinal(screen);
         Assert.Matches("label \"0\"\n.*label \"V\"\n.*label \"1\"", P.Until(screen, "label \"V\""));
         Assert.Contains("\"Final\":true", Get("api/v2/scoring/fixture/9009/side/Away/result"));
+        Assert.Contains("(GamesPage", P.Run("back"));
     }
 
     // Touch (fixture 9010, sport "Touch"): start, a try for the away side's #7, full time: the touch score view shows 0 V 1.

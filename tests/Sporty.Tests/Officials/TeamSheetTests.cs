@@ -15,7 +15,7 @@ public class TeamSheetTests : SportsTestsBase
 
     // Fixture 9041: pick both players, then on the sheet's rows set Alex's number (#7) from the swipe, mark him starting,
     // remove Ben from the swipe, open Alex's player view; the submitted sheet on the server holds Alex alone, #7, starting.
-    // Its PDF unlocks the phone's rotation while it shows; back on the sheet, portrait is locked again.
+    // Its PDF, which lists Alex alone with his number, unlocks the phone's rotation while it shows; back on the sheet, portrait is locked again.
     [Fact]
     public void EditTheTeamSheetRowsThenSubmitIt()
     {
@@ -44,7 +44,13 @@ public class TeamSheetTests : SportsTestsBase
         Assert.Contains("\"Id\":8001", sheet);
         Assert.Contains("\"Position\":\"7\",\"Tags\":2", sheet);
         Assert.DoesNotContain("8002", sheet);
-        Assert.Contains("[android] Unspecified", P.Run($"tap {P.No(screen, "button \"View Team\"")}"));
+        screen = P.Run($"tap {P.No(screen, "button \"View Team\"")}");
+        Assert.Contains("[android] Unspecified", screen);
+        using var http = new HttpClient();
+        var pdf = http.GetStringAsync(Regex.Match(screen, @"web (\S+\.pdf)").Groups[1].Value).Result;
+        Assert.StartsWith("%PDF", pdf);
+        Assert.Contains("(7  Alex Player)", pdf);
+        Assert.DoesNotContain("Ben Back", pdf);
         Assert.Contains("[android] Portrait", P.Run("back"));
     }
 

@@ -164,7 +164,7 @@ public class NavigationService : INavigationService
         return Navigation.NavigationStack[underCurrentIndex] is T;
     }
 
-    public Task PushAsync(object page, bool isPresented = false, bool isAnimated = true)
+    public async Task PushAsync(object page, bool isPresented = false, bool isAnimated = true, bool removePreviousPages = false)
     {
         var appCurrent = Microsoft.Maui.Controls.Application.Current.MainPage;
         
@@ -178,7 +178,12 @@ public class NavigationService : INavigationService
             });
         }
         
-        return Navigation.PushAsync(page as Microsoft.Maui.Controls.Page, isAnimated);
+        await Navigation.PushAsync(page as Microsoft.Maui.Controls.Page, isAnimated);
+        if (removePreviousPages)
+        {
+            // The page under the pushed one goes, so back leads past it.
+            RemovePageUnderCurrent();
+        }
     }
 
     public Task PopAsync(bool animated = true)

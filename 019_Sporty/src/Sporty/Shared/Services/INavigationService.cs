@@ -2,7 +2,7 @@ namespace Sporty.Shared.Services;
 
 public interface INavigationService
 {
-    Task PushAsync(object page, bool isPresented = false, bool isAnimated = true);
+    Task PushAsync(object page, bool isPresented = false, bool isAnimated = true, bool removePreviousPages = false);
 
     Task PopAsync(bool animated = true);
 

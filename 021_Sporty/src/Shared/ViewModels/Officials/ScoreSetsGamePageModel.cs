@@ -722,14 +722,14 @@ namespace Sporty.Shared.ViewModels.Officials
                 popupAdvert.Closed += async (object? sender, EventArgs args) =>
                 {
                     await _navigationService.PopAsync(animated: false);
-                    await _navigationService.PushAsync(PageFactory.GetViewScorePage(Fixture), isAnimated: false);
+                    await _navigationService.PushAsync(PageFactory.GetViewScorePage(Fixture), isAnimated: false, removePreviousPages: false);
                 };
                 await _navigationService.PushModalAsync(popupAdvert);
                 popupAdvert.StartAutoClose();
             }
             else
             {
-                await _navigationService.PushAsync(PageFactory.GetViewScorePage(Fixture), isAnimated: false);
+                await _navigationService.PushAsync(PageFactory.GetViewScorePage(Fixture), isAnimated: false, removePreviousPages: true);
             }
         }
 
