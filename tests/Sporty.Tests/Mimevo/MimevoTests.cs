@@ -21,11 +21,13 @@ public abstract class MimevoPhone : IDisposable
         return P.Until(screen, "(LoginPage", false);
     }
 
-    // The official's licence lookup with the event chosen (the club day unless named).
+    // The official's licence lookup with the event chosen (the club day unless named) in its event field, the one under the
+    // title. The field's events load as the page is built: should they be back before the page is bound (a busy machine, a
+    // local server), the binding clears its "No Event", and the field is tapped all the same.
     protected string Official(string meet = "Riverside Raceway")
     {
-        var screen = P.Until(LogIn("Officials", "mofficial"), "(LocateLicencePage");
-        screen = P.Run($"tap {No(screen, "label \"No Event\"") - 1}");
+        var screen = P.Until(P.Until(LogIn("Officials", "mofficial"), "(LocateLicencePage"), "label \"No Event\"");
+        screen = P.Run($"tap {No(screen, "label \"OFFICIALS\"") + 3}");
         return P.Run($"tap {No(screen, meet)}");
     }
 
