@@ -46,8 +46,7 @@ public class TeamSheetTests : SportsTestsBase
         Assert.DoesNotContain("8002", sheet);
         screen = P.Run($"tap {P.No(screen, "button \"View Team\"")}");
         Assert.Contains("[android] Unspecified", screen);
-        using var http = new HttpClient();
-        var pdf = http.GetStringAsync(Regex.Match(screen, @"web (\S+\.pdf)").Groups[1].Value).Result;
+        var pdf = Get(new Uri(Regex.Match(screen, @"web (\S+\.pdf)").Groups[1].Value).AbsolutePath.TrimStart('/'));
         Assert.StartsWith("%PDF", pdf);
         Assert.Contains("(7  Alex Player)", pdf);
         Assert.DoesNotContain("Ben Back", pdf);
