@@ -96,7 +96,7 @@ namespace DevExpress.Android.Navigation.Navigationdrawer {
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.devexpress.navigation.navigationdrawer']/class[@name='YViewCache']/method[@name='add' and count(parameter)=1 and parameter[1][@type='android.view.View']]"
-		[global::Android.Runtime.Register ("Add", "(Landroid/view/View;)Z", "GetAdd_Landroid_view_View_Handler")]
+		[global::Android.Runtime.Register ("add", "(Landroid/view/View;)Z", "GetAdd_Landroid_view_View_Handler")]
 		public virtual unsafe bool Add (global::Android.Views.View? view)
 		{
 			try {
@@ -106,7 +106,7 @@ namespace DevExpress.Android.Navigation.Navigationdrawer {
 				// When called on a managed subclass, this dispatches non-virtually, so a subclass
 				// override calling the base method reaches the Java code instead of looping back
 				// into itself.
-				return _members.InstanceMethods.InvokeVirtualBooleanMethod ("Add.(Landroid/view/View;)Z", this, __args);
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod ("add.(Landroid/view/View;)Z", this, __args);
 			} finally {
 				// Keeps the view's wrapper reachable until the Java call returns, so its handle
 				// cannot be released mid-call.
@@ -131,11 +131,11 @@ namespace DevExpress.Android.Navigation.Navigationdrawer {
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.devexpress.navigation.navigationdrawer']/class[@name='YViewCache']/method[@name='clear' and count(parameter)=0]"
-		[global::Android.Runtime.Register ("Clear", "()V", "GetClearHandler")]
+		[global::Android.Runtime.Register ("clear", "()V", "GetClearHandler")]
 		public virtual unsafe void Clear ()
 		{
 			try {
-				_members.InstanceMethods.InvokeVirtualVoidMethod ("Clear.()V", this, null);
+				_members.InstanceMethods.InvokeVirtualVoidMethod ("clear.()V", this, null);
 			} finally {
 			}
 		}
@@ -157,11 +157,11 @@ namespace DevExpress.Android.Navigation.Navigationdrawer {
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.devexpress.navigation.navigationdrawer']/class[@name='YViewCache']/method[@name='empty' and count(parameter)=0]"
-		[global::Android.Runtime.Register ("Empty", "()Z", "GetEmptyHandler")]
+		[global::Android.Runtime.Register ("empty", "()Z", "GetEmptyHandler")]
 		public virtual unsafe bool Empty ()
 		{
 			try {
-				return _members.InstanceMethods.InvokeVirtualBooleanMethod ("Empty.()Z", this, null);
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod ("empty.()Z", this, null);
 			} finally {
 			}
 		}
