@@ -101,13 +101,15 @@ namespace DevExpress.Maui.Controls {
 			var source = newItemsSource as IEnumerable;
 			if(source != null) {
 				IsReadOnly = true;
-				// Tabs are built in a side list and added in one step. They are not attached here,
-				// unlike Add and Insert.
+				// Tabs are built in a side list and added in one step, then attached like Add and
+				// Insert do.
 				var tabs = new List<TabViewItem>();
 				foreach(var item in source) {
 					tabs.Add(new TabViewItem() { BindingContext = item });
 				}
 				tabItems.AddRange(tabs);
+				foreach(var tab in tabs)
+					UpdateItemSettings(tab);
 				// Subscribe only after tabItems holds the initial tabs, so later change indices
 				// line up with the tab positions.
 				itemsSourceWrapper.UpdateDataSource(source);
@@ -242,12 +244,12 @@ namespace DevExpress.Maui.Controls {
 				case NotifyCollectionChangedAction.Move: {
 					if(e.OldStartingIndex == e.NewStartingIndex)
 						break;
-					// Moving forward processes items in source order, with index running 0..n-1.
-					// Each removal shifts later tabs left, which the target index already accounts
-					// for.
+					// Moving forward processes items from last to first, with index running n-1..0.
+					// Each removal shifts only later tabs left, so earlier block items stay at
+					// old + index.
 					if(e.OldStartingIndex < e.NewStartingIndex) {
 						for(int i = e.NewItems.Count - 1; i >= 0;  i--) {
-							int index = e.NewItems.Count - 1 - i;
+							int index = i;
 							var item = tabItems[e.OldStartingIndex + index];
 							RemoveAt(e.OldStartingIndex + index);
 							Insert(e.NewStartingIndex + index, item);
