@@ -45,7 +45,7 @@ namespace DevExpress.Maui.Core.Android.Internal {
 			// Offset of this view's top from the root view's top, in screen pixels.
 			int mainViewTop = viewPosition[1] - position[1];
 			var windowInsets = AndroidX.Core.View.ViewCompat.GetRootWindowInsets(RootView)?.GetInsets(AndroidX.Core.View.WindowInsetsCompat.Type.SystemBars());
-			return RootView.Height - (windowInsets.Bottom) - mainViewTop;
+			return RootView.Height - (windowInsets?.Bottom ?? 0) - mainViewTop;
 		}
 		/// <summary>
 		/// The keyboard controller follows visibility: it attaches only while this view is visible
