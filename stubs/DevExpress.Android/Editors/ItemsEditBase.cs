@@ -13,6 +13,7 @@ namespace DevExpress.Android.Editors {
 		public override global::Android.Widget.TextView InternalEditor => null;
 		public override void SetClearIconClickedListener (OnClickHandledListener value) { }
 		protected override void UpdateClearImageVisibility () { }
+		public virtual global::Android.Content.Res.ColorStateList ItemTextTint { get; set; }
 
 		[Register ("dismissDropDown", "()V", "GetDismissDropDownHandler")]
 		public virtual void DismissDropDown () { }

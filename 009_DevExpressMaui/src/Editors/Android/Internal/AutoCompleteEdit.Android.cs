@@ -300,7 +300,7 @@ namespace DevExpress.Maui.Editors.Android.Internal {
             ColorStateList tintCollection = new ColorStateList(new int[][] { Constants.ActivatedState, Constants.DefaultState }, new int[] {
                   ActualAppearance.DropDownSelectedItemTextColor.ToAndroid(),
                   ActualAppearance.DropDownItemTextColor.ToAndroid() });
-            Control.NoResultsFoundTextTint = tintCollection;
+            Control.ItemTextTint = tintCollection;
         }
         void UpdateSubmitIcon() {
             UpdateIconCore(Element.SubmitIcon, d => {
