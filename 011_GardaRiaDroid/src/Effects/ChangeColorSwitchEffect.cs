@@ -38,11 +38,11 @@ namespace GardaRia.Droid.Effects
                 _trueColorDarker = _trueColor.AddLuminosity(-0.25);
 
                 var nativeSwitch = (Android.Widget.Switch)Control;
-                // Colours follow the Click event only, so setting Checked from code does not
-                // retint the switch.
-                nativeSwitch.Click += OnClick;
+                // Colours follow the Toggled event of the Forms switch, so taps, drags and
+                // changes from code all retint the switch.
+                ((Xamarin.Forms.Switch)Element).Toggled += OnClick;
 
-                // Tint once for the starting state, since no click has happened yet.
+                // Tint once for the starting state, since no toggle has happened yet.
                 if (nativeSwitch.Checked)
                 {
                     // Multiply mode blends the colour with the stock drawable rather than
@@ -62,7 +62,7 @@ namespace GardaRia.Droid.Effects
         void OnClick(object sender, object args)
         {
             var nSwitch = (Android.Widget.Switch)Control;
-            // By the time Click fires the switch has already flipped, so Checked is the new state.
+            // By the time Toggled fires the switch has already flipped, so Checked is the new state.
             var to = nSwitch.Checked;
 
             if (to)
@@ -86,8 +86,7 @@ namespace GardaRia.Droid.Effects
             if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBean)
             {
 
-                var nativeSwitch = (Android.Widget.Switch)Control;
-                nativeSwitch.Click -= OnClick;
+                ((Xamarin.Forms.Switch)Element).Toggled -= OnClick;
 
             }
         }
