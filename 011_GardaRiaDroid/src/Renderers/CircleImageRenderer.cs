@@ -48,7 +48,7 @@ namespace GardaRia.Droid.Renderers
                 var paint = new Paint();
                 paint.AntiAlias = true;
                 paint.StrokeWidth = 5;
-                paint.SetStyle(Paint.Style.FillAndStroke);
+                paint.SetStyle(Paint.Style.Stroke);
                 paint.Color = global::Android.Graphics.Color.White;
 
                 canvas.DrawPath(path, paint);
