@@ -41,11 +41,11 @@ namespace GardaRia.Droid.Renderers
 
         void OnActivityResult(int requestCode, Result resultCode, Intent data)
         {
-            // Only a result with data and a matching request code is passed back. The stored
-            // callback is then cleared.
-            if (data != null && _message != null && requestCode == _fileChooserType)
+            // A result with a matching request code is passed back, or null when there is no data.
+            // The stored callback is then cleared.
+            if (_message != null && requestCode == _fileChooserType)
             {
-                _message.OnReceiveValue(FileChooserParams.ParseResult((int)resultCode, data));
+                _message.OnReceiveValue(data != null ? FileChooserParams.ParseResult((int)resultCode, data) : null);
                 _message = null;
             }
         }
