@@ -15,7 +15,7 @@ public static class Extensions
         var request = new SubmitFormAnswersRequest();
         // Answers are sent for every question in every section, with null answers passed through
         // as they are.
-        request.AddRange(form.SelectMany(x => x.Questions).Select(question => new SubmitFormAnswersRequestAnswer
+        request.AddRange(form.Where(x => x.Questions != null).SelectMany(x => x.Questions).Select(question => new SubmitFormAnswersRequestAnswer
         {
             QuestionId = question.Id,
             Value = question.Answer
