@@ -1312,9 +1312,9 @@ namespace Sporty.Shared.Services
                 if (results.Count == 0) return GarmeRen.Officials.SyncGameResult.FailedToSync;
 
 
-                // Both homeScores and awayScores are dereferenced here, although the guard above
+                // A missing side is passed as an empty event list, since the guard above
                 // only ensures that at least one of them is non-null.
-                var scoreResults = SetScoreHelper.SetWins(homeScores.GameEvents.ToArray(), awayScores.GameEvents.ToArray());
+                var scoreResults = SetScoreHelper.SetWins(homeScores?.GameEvents.ToArray() ?? [], awayScores?.GameEvents.ToArray() ?? []);
 
                 foreach (var result in results)
                 {
