@@ -84,8 +84,8 @@ public class FixtureRepository : BaseRepository<FixtureRepository>, IFixtureRepo
         // back to the single SportType.
         if (AppSettings.CustomAppSettings.SportTypes.Length == 2)
         {
-            var sport1 = AppSettings.CustomAppSettings.SportTypes[0].ToString();
-            var sport2 = AppSettings.CustomAppSettings.SportTypes[1].ToString();
+            var sport1 = AppSettings.CustomAppSettings.SportTypes[0].GetEnumDescriptionOrName();
+            var sport2 = AppSettings.CustomAppSettings.SportTypes[1].GetEnumDescriptionOrName();
 
             query = query.Where(x => x.Sport == sport1
                 || x.Sport == sport2);
