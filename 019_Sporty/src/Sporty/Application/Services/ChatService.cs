@@ -373,13 +373,14 @@ public class ChatService : IChatService
                     tu => tu.TeamId == localDeviceChatUser.TeamId && tu.UserId == localDeviceChatUser.Id))
             {
                 localDeviceChatUser.IsDeviceUser = false;
+                localDeviceChatUser.SubscribedToNotifications = false;
                 _teamChatMemberStore.Update(localDeviceChatUser);
 
-                //If this was the last device user for the given team, we
+                //If this was the last device row for the given user, we
                 //need to unsubscribe from notifications
-                var remainingLocalDeviceChatUsers = _teamChatMemberStore.Query(m => m.IsDeviceUser && m.TeamId == localDeviceChatUser.TeamId).FirstOrDefault();
-                // The unsubscribe happens only when no device user is left for the team. It uses
-                // the user id of the member just cleared.
+                var remainingLocalDeviceChatUsers = _teamChatMemberStore.Query(m => m.IsDeviceUser && m.Id == localDeviceChatUser.Id).FirstOrDefault();
+                // The unsubscribe happens only when no device row is left for this user in any
+                // team. It uses the user id of the member just cleared.
                 if (remainingLocalDeviceChatUsers is null)
                 {
                     await _pushService.UnsubscribeAsync($"ChatMember-{localDeviceChatUser.Id}");
@@ -494,7 +495,7 @@ public class ChatService : IChatService
         }
 
         //Remove any local teams not on the server
-        _teamChatStore.Delete(localTeams);
+        _teamChatStore.Delete(localTeams.Where(t => !syncedAvailableTeams.Any(a => a.TeamId == t.TeamId)).ToList());
         return _teamChatStore.All().ToList();
     }
 
