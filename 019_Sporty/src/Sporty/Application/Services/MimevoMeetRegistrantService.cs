@@ -84,8 +84,9 @@ namespace Sporty.Application.Services
                 if (localItems.Length == 0 || DateTime.Now - _lastUpdate > TimeSpan.FromMinutes(5))
                 {
                     // If offline is detected or an error occurs inside this call, it returns
-                    // empty, and that empty result replaces the local items.
-                    localItems = await CacheMeetRegistrantsAsync(eventId);
+                    // empty and leaves the store untouched, so the items are re-read from the store.
+                    var fetchedItems = await CacheMeetRegistrantsAsync(eventId);
+                    localItems = fetchedItems.Length > 0 ? fetchedItems : _meetRegistrantStore.ListForEvent(eventId);
                     _lastUpdate = DateTime.Now;
                 }
             }
