@@ -19,8 +19,8 @@ public class SetScoreHelper
         l.AddRange(homeScores);
         l.AddRange(awayScores);
 
-        // Max throws when both arrays are empty.
-        var maxSet = l.Max(x => x.Period);
+        // Both arrays empty gives period 0, which counts no set.
+        var maxSet = l.Count == 0 ? 0 : l.Max(x => x.Period);
 
         // Runs from period 0 to the highest period inclusive.
         for (var i = 0; i <= maxSet; i++)
@@ -43,7 +43,7 @@ public class SetScoreHelper
         l.AddRange(homeScores);
         l.AddRange(awayScores);
 
-        var maxSet = l.Max(x => x.Period);
+        var maxSet = l.Count == 0 ? 0 : l.Max(x => x.Period);
 
         for (var i = 0; i <= maxSet; i++)
             if (homeScores.Count(x => x.Period == i) > awayScores.Count(x => x.Period == i))
