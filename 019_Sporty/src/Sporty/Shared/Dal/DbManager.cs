@@ -475,11 +475,11 @@ public class DbManager
 
     public void ReadAllNewsArticles(int organisationId)
     {
-        _connection.Execute($"UPDATE News SET IsRead=1");
+        _connection.Execute($"UPDATE News SET IsRead=1 WHERE OrganisationId=?", organisationId);
     }
 
     public void ReadAllAlerts(int organisationId)
     {
-        _connection.Execute("UPDATE NoticeHistory SET IsRead=1");
+        _connection.Execute("UPDATE NoticeHistory SET IsRead=1 WHERE OrganisationId=?", organisationId);
     }
 }
