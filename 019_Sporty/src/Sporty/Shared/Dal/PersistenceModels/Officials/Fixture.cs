@@ -974,6 +974,7 @@ public class Fixture : BindableModel, IId, IFixture, IFixtureModifiedTime
         {
             if (string.Equals(_gamePeriodSettingsJson, value, StringComparison.Ordinal)) return;
             _gamePeriodSettingsJson = value;
+            _gamePeriodSettings = null;
             OnPropertyChanged(nameof(GamePeriodSettings));
             OnPropertyChanged();
         }
@@ -987,7 +988,7 @@ public class Fixture : BindableModel, IId, IFixture, IFixtureModifiedTime
         get
         {
             // The first deserialized object is kept in _gamePeriodSettings and returned on later
-            // reads.
+            // reads until the JSON text changes.
             if (_gamePeriodSettings != null) return _gamePeriodSettings;
 
             if (GamePeriodSettingsJson.IsNullOrWhiteSpace()) return null;
@@ -999,7 +1000,7 @@ public class Fixture : BindableModel, IId, IFixture, IFixtureModifiedTime
             // Touch games always get two periods, whatever the stored JSON says. The change is
             // made on the stored object, so it is written back the next time
             // GamePeriodSettingsToJsonBacking runs.
-            if (SportType.IsTouch())
+            if (SportType.IsTouch() && _gamePeriodSettings != null)
             {
                 _gamePeriodSettings.NumberOfPeriods = 2;
             }
