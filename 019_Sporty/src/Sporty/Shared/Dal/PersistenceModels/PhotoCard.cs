@@ -64,7 +64,7 @@ namespace Sporty.Shared.Dal.PersistenceModels
 		{
 			get
 			{
-				return JsonConvert.DeserializeObject<List<AdditionalInfoItem>>(_AdditionalInfoJson);
+				return _AdditionalInfoJson == null ? null : JsonConvert.DeserializeObject<List<AdditionalInfoItem>>(_AdditionalInfoJson);
 			}
 			set
 			{
