@@ -676,9 +676,9 @@ public class OfficialsRepository : BaseRepository<OfficialsRepository>
         // A null position clears the member's position to an empty string and its order to 0.
         var teamSheetMemberPositionOrder = newPosition?.Order ?? 0;
         var teamSheetMemberPosition = newPosition?.Value ?? "";
-        // Looked up before the member check; when no fixture exists, fixture stays null and is
-        // used below.
-        var fixture = Connection.Table<Fixture>().FirstOrDefault(x => x.Id == fixtureId);
+        // Looked up before the member check; when no fixture exists, an empty Fixture is used
+        // below, so no automatic flags are set.
+        var fixture = Connection.Table<Fixture>().FirstOrDefault(x => x.Id == fixtureId) ?? new Fixture();
 
         var teamSheetMember = Connection.Table<TeamSheetMember>()
             .FirstOrDefault(x => x.MemberId == memberId && x.FixtureId == fixtureId);
