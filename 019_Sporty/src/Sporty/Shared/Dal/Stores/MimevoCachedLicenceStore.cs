@@ -22,8 +22,8 @@ public class MimevoCachedLicenceStore : GenericStore<MimevoCachedLicenceStore, M
     /// </summary>
     public ICollection<MimevoCachedLicence> Search(string[] values, int eventId)
     {
-        // An empty array would leave a dangling AND in the SQL, so only null is guarded here.
-        if (values == null)
+        // An empty array would leave a dangling AND in the SQL, so it is guarded along with null.
+        if (values == null || values.Length == 0)
         {
             return [];
         }
