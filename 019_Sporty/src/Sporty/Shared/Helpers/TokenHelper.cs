@@ -1,5 +1,6 @@
 using System;
 using System.Security;
+using System.Threading;
 using System.Threading.Tasks;
 using CommonServiceLocator;
 using Microsoft.Extensions.Logging;
@@ -24,6 +25,8 @@ namespace Sporty.Shared.Helpers
     public class TokenHelper
     {
         private const string AccountKey = "Sporty";
+
+        private static readonly AsyncLocal<bool> RefreshRetrying = new AsyncLocal<bool>();
 
         public static async Task<RefreshTokenOutcome> RefreshTokenAsync()
         {
@@ -86,12 +89,13 @@ namespace Sporty.Shared.Helpers
 
                 return new RefreshTokenOutcome();
             }
-            catch (SecurityException)
+            catch (SecurityException) when (!RefreshRetrying.Value)
             {
                 logger.LogInformation("RefreshTokenAsync - Token has expired, attempting to fetch a new token");
                 InMemSettings.Token = null;
-                // Retries by calling itself again with no limit. If the login keeps throwing
-                // SecurityException, this never ends.
+                // Retries once by calling itself again. If the login throws SecurityException
+                // again, that is handled as any other failure.
+                RefreshRetrying.Value = true;
                 var result = await RefreshTokenAsync();
 
                 logger.LogInformation("RefreshTokenAsync - New token generated");
