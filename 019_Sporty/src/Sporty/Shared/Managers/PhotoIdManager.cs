@@ -70,7 +70,7 @@ public class PhotoIdManager : IPhotoIdManager
                 {
                     // This replaces the stored copy, since SearchAndSaveAsync deletes the entry
                     // with the same response id. If the search finds nothing it returns null, and
-                    // that null is added to the result.
+                    // the stored card is kept in the result.
                     var newPhotoCard = await SearchAndSaveAsync(new SearchRequest
                     {
                         FirstName = photoCard.FirstName,
@@ -79,7 +79,7 @@ public class PhotoIdManager : IPhotoIdManager
                         OrgId = photoCard.OrganisationId,
                     });
 
-                    refreshedPhotoCards.Add(newPhotoCard);
+                    refreshedPhotoCards.Add(newPhotoCard ?? photoCard);
                 }
                 catch (Exception)
                 {
