@@ -127,7 +127,15 @@ public class SingleAppSettingsPageModel : BasePageModel
         // "DELETE".
         if(confirm.Item2.EqualsAny("DELETE"))
         {
-            await _userManager.HardDeleteProfile(CurrentUser);
+            try
+            {
+                await _userManager.HardDeleteProfile(CurrentUser);
+            }
+            catch (System.Exception)
+            {
+                await DialogService.AlertAsync("Error", "Unable to delete your account, please try again");
+                return;
+            }
             await DialogService.AlertAsync("User deleted", "Your account was deleted, you are being logged out.");
             await NavigationService.PopAsync();
         }

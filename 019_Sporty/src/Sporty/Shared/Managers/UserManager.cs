@@ -377,12 +377,14 @@ namespace Sporty.Shared.Managers
         {
             try
             {
-                // The server delete is tried once and any error is ignored; the local tombstone
-                // and logout happen regardless.
+                // The server delete is tried once; an error is logged and passed to the caller, and
+                // the local tombstone and logout only happen after the server delete succeeds.
                 await _apiClient.HardDeleteProfileAsync(currentUser.UserId);
             }
-            catch
+            catch (Exception ex)
             {
+                _logger.LogError(ex, "Error deleting user profile");
+                throw;
             }
 
             _deletedUserStore.Add(new DeletedUser()
