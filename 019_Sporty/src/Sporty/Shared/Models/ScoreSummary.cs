@@ -114,12 +114,11 @@ public class ScoreSummary : BindableModel
                 }
             }
 
-            // The seed is the sum of points recorded in the immediately preceding period only, not
-            // all earlier periods. For example, period 3 is seeded with period 2's points whatever
-            // period 1 held. Period 1 looks up period 0, which is normally empty, unless period-0
-            // points exist.
-            var previousHomeScore = homePoints.Where(x => x.Period == period - 1).Sum(x => x.PointValue);
-            var previousAwayScore = awayPoints.Where(x => x.Period == period - 1).Sum(x => x.PointValue);
+            // The seed is the sum of points recorded in all earlier periods. For example, period 3
+            // is seeded with the points of periods 1 and 2. Period 1 looks up period 0, which is
+            // normally empty, unless period-0 points exist.
+            var previousHomeScore = homePoints.Where(x => x.Period < period).Sum(x => x.PointValue);
+            var previousAwayScore = awayPoints.Where(x => x.Period < period).Sum(x => x.PointValue);
 
             var scoringPeriod = new ScoringPeriod(homePoints.Where(pointFilter).ToArray(), awayPoints.Where(pointFilter).ToArray(), scoreOrder)
             {
@@ -458,7 +457,7 @@ public class ScoreSummary : BindableModel
         {
             // Final-score sports prefer the locally entered score, then the fixture's score, and
             // only fall back to summing periods when both are null.
-            if (_fixture.SportType.IsFinalScoreSport())
+            if (_fixture?.SportType.IsFinalScoreSport() == true)
             {
                 if (_fixture.LocalHomeScore is not null)
                 {
@@ -496,7 +495,7 @@ public class ScoreSummary : BindableModel
     {
         get
         {
-            if (_fixture.SportType.IsFinalScoreSport())
+            if (_fixture?.SportType.IsFinalScoreSport() == true)
             {
                 if (_fixture.LocalAwayScore is not null)
                 {
@@ -519,9 +518,9 @@ public class ScoreSummary : BindableModel
     {
         get
         {
-            var period = Periods.LastOrDefault();
-            // Only the last entry of Periods is searched. With ScoreOrder.Backwards that is round
-            // 1. Rows with a zero or negative value are ignored. (TeamSide)99 is returned when
+            var period = Periods.OrderBy(x => x.Round).LastOrDefault();
+            // Only the highest round is searched, whatever the display order. Rows with a zero or
+            // negative value are ignored. (TeamSide)99 is returned when
             // there are no periods or no positive scoring row.
             return period?.Scores.LastOrDefault(x => x.Point.PointValue > 0)?.ScoringSide ?? (TeamSide)99;
         }
