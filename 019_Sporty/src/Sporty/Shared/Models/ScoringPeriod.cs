@@ -303,10 +303,11 @@ public class ScoringPeriod : BindableModel
             Scores.Add(newRow);
         }
 
-        // Period totals are not raised here, so bindings to PeriodHomeScore or PeriodAwayScore do
-        // not refresh after a point is added.
+        // Running and period totals are raised so bindings refresh after a point is added.
         OnPropertyChanged(nameof(HomeScore));
         OnPropertyChanged(nameof(AwayScore));
+        OnPropertyChanged(nameof(PeriodHomeScore));
+        OnPropertyChanged(nameof(PeriodAwayScore));
         OnPropertyChanged(nameof(Scores));
     }
 }
