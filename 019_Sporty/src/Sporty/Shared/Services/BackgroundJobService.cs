@@ -20,7 +20,7 @@ namespace Sporty.Shared.Services
         private readonly IConnectivityService _connectivityService;
         /// <summary>
         /// A static flag shared by every instance that stops overlapping runs; it is not
-        /// thread-safe, and a throw before it is reset leaves it set.
+        /// thread-safe, and it is reset even when a run throws.
         /// </summary>
         public static bool IsRunning = false;
 
@@ -54,32 +54,37 @@ namespace Sporty.Shared.Services
 
             IsRunning = true;
 
-            // Only jobs flagged as needing internet are taken; they run one at a time in stored
-            // order.
-            var queuedMethods = _methodStore.Query(x => x.RequiresInternet).ToArray();
-            var successfulMethods = new List<QueuedMethod>();
-
-            foreach (var queuedMethod in queuedMethods)
+            try
             {
-                try
+                // Only jobs flagged as needing internet are taken; they run one at a time in stored
+                // order.
+                var queuedMethods = _methodStore.Query(x => x.RequiresInternet).ToArray();
+                var successfulMethods = new List<QueuedMethod>();
+
+                foreach (var queuedMethod in queuedMethods)
                 {
-                    await RunJobAsync(queuedMethod);
-                    successfulMethods.Add(queuedMethod);
+                    try
+                    {
+                        await RunJobAsync(queuedMethod);
+                        successfulMethods.Add(queuedMethod);
+                    }
+                    catch
+                    {
+                        // A failed job stays queued with its failure count increased; nothing here
+                        // removes it after repeated failures.
+                        queuedMethod.Failures++;
+                        _methodStore.Update(queuedMethod);
+                    }
                 }
-                catch
-                {
-                    // A failed job stays queued with its failure count increased; nothing here
-                    // removes it after repeated failures.
-                    queuedMethod.Failures++;
-                    _methodStore.Update(queuedMethod);
-                }
+
+                // Successful jobs are deleted in one batch after the loop, so a crash part-way through
+                // makes them run again.
+                _methodStore.Delete(successfulMethods);
             }
-
-            // Successful jobs are deleted in one batch after the loop, so a crash part-way through
-            // makes them run again.
-            _methodStore.Delete(successfulMethods);
-
-            IsRunning = false;
+            finally
+            {
+                IsRunning = false;
+            }
         }
 
         private async Task RunJobAsync(QueuedMethod queuedMethod)
