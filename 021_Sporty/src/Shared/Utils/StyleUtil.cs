@@ -25,15 +25,15 @@ public static class StyleUtil
     }
 
     /// <summary>
-    /// Takes the organisation's nav bar and game day colours; a blank one keeps the default.
+    /// Takes the organisation's nav bar and game day colours; a blank one, or no setting, keeps the default.
     /// </summary>
     public static void SetOrganisationStyles(OrganisationSetting setting)
     {
-        Resources["CustomNavBarColour"] = ToColour(setting.NavigationBarColour, "DefaultNavBarColour");
-        Resources["CustomNavBarTextColour"] = ToColour(setting.NavigationBarTextColour, "DefaultNavBarTextColour");
+        Resources["CustomNavBarColour"] = ToColour(setting?.NavigationBarColour, "DefaultNavBarColour");
+        Resources["CustomNavBarTextColour"] = ToColour(setting?.NavigationBarTextColour, "DefaultNavBarTextColour");
         Resources["CustomHomeBackgroundColor"] = Resources["CustomNavBarColour"];
         Resources["CustomHomeTextColour"] = Resources["CustomNavBarTextColour"];
-        Resources["GameDayIconColour"] = ToColour(setting.GameDayIconColour, "GameDayIconColour");
+        Resources["GameDayIconColour"] = ToColour(setting?.GameDayIconColour, "GameDayIconColour");
         SetCustomNavStyle();
     }
 

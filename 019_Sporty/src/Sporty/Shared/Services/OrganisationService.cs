@@ -167,12 +167,12 @@ namespace Sporty.Shared.Services
                 }
                 catch (Exception ex)
                 {
-                    // With no cached setting to fall back on, the whole load is retried by
-                    // recursion, and nothing bounds the number of retries.
+                    // With no cached setting to fall back on, the failure is logged and whatever
+                    // was loaded is returned without a setting.
                     if (data?.OrganisationSetting == null)
                     {
-                        // try again...
-                        return await GetOrganisationHomepageAsync(organisationId, loadFromApi);
+                        _logger?.LogError(ex, $"Failed to load org homepage settings");
+                        return data;
                     }
                 }
             }
