@@ -43,12 +43,11 @@ public class StaggeredPointCollection : ObservableCollection<StaggeredPoint>
         // Calculate maximum period across all points, at least 1
         var maxPeriod = Math.Max(
             1,
-            allPoints.Max(x => x.Period)
+            allPoints.Select(x => x.Period).DefaultIfEmpty(1).Max()
         );
 
-        // Starts at the lowest period present. Min and Max throw on an empty list, so at least one
-        // point is required.
-        for (var period = allPoints.Min(x => x.Period); period <= maxPeriod; period++)
+        // Starts at the lowest period present, or at 1 when there are no points.
+        for (var period = allPoints.Select(x => x.Period).DefaultIfEmpty(1).Min(); period <= maxPeriod; period++)
             ProcessPeriod(period, distinctHomePeriods, distinctAwayPeriods);
     }
 
