@@ -53,14 +53,14 @@ public static class EnumExtensions
     }
 
     /// <summary>
-    /// Throws if the value is not a single named member, because GetField then returns null.
+    /// Returns null if the value is not a single named member, because GetField then returns null.
     /// </summary>
     private static string GetEnumDescription(this Enum value)
     {
         if (value == null) return null;
         var attribute = (DescriptionAttribute[])value.GetType().GetField(value.ToString())
-            .GetCustomAttributes(typeof(DescriptionAttribute), false);
-        return attribute.Length > 0 ? attribute[0].Description : null;
+            ?.GetCustomAttributes(typeof(DescriptionAttribute), false);
+        return attribute != null && attribute.Length > 0 ? attribute[0].Description : null;
     }
 
     #endregion
