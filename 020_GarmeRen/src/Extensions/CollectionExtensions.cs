@@ -50,6 +50,7 @@ namespace GarmeRen.Extensions
         {
             if (index >= list.Count)
             {
+                list.Remove(item);
                 list.Add(item);
                 return;
             }
