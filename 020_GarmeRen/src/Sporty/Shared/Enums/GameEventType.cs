@@ -121,12 +121,12 @@ namespace Sporty.Shared.Enums
         public static readonly GameEventType MaoriRugbyLeagueSinBin = new GameEventType("MaoriRugbyLeagueSinBin", 76, SportType.MaoriRugbyLeague, 0, "Sin Bin");
         public static readonly GameEventType MaoriRugbyLeagueSendOff = new GameEventType("MaoriRugbyLeagueSendOff", 75, SportType.MaoriRugbyLeague, 0, "Send Off");
         /// <summary>
-        /// These two members are tagged with the RugbyLeague sport rather than MaoriRugbyLeague, so
-        /// filtering by sport lists them under rugby league alongside RugbyLeagueSubOff and
+        /// These two members are tagged with the MaoriRugbyLeague sport, so filtering by sport
+        /// lists them under Maori rugby league, apart from RugbyLeagueSubOff and
         /// RugbyLeagueSubOn.
         /// </summary>
-        public static readonly GameEventType MaoriRugbyLeagueSubOff = new GameEventType("MaoriRugbyLeagueSubOff", 77, SportType.RugbyLeague, 0, "Sub Off");
-        public static readonly GameEventType MaoriRugbyLeagueSubOn = new GameEventType("MaoriRugbyLeagueSubOn", 78, SportType.RugbyLeague, 0, "Sub On");
+        public static readonly GameEventType MaoriRugbyLeagueSubOff = new GameEventType("MaoriRugbyLeagueSubOff", 77, SportType.MaoriRugbyLeague, 0, "Sub Off");
+        public static readonly GameEventType MaoriRugbyLeagueSubOn = new GameEventType("MaoriRugbyLeagueSubOn", 78, SportType.MaoriRugbyLeague, 0, "Sub On");
 
 
         /// <summary>
