@@ -223,7 +223,7 @@ namespace GarmeRen.SportyForms
                     }
                 }
 
-                // SetQuestions does not wire or unwire PropertyChanged handlers.
+                // SetQuestions unwires the old questions' PropertyChanged handlers and wires the kept ones.
                 section.SetQuestions(questions);
             }
         }

@@ -105,12 +105,19 @@ namespace GarmeRen.SportyForms
         }
 
         /// <summary>
-        /// Replaces the list with a copy but neither subscribes the new questions nor unsubscribes
-        /// the old ones.
+        /// Replaces the list with a copy, unsubscribing the old questions and subscribing the new ones.
         /// </summary>
         public void SetQuestions(System.Collections.Generic.ICollection<SportyFormQuestion> questions)
         {
+            foreach (var old in _questions)
+            {
+                old.PropertyChanged -= QuestionOnPropertyChanged;
+            }
             _questions = questions.ToList();
+            foreach (var question in _questions)
+            {
+                question.PropertyChanged += QuestionOnPropertyChanged;
+            }
         }
 
         public void AddQuestionAtIndex(int index, SportyFormQuestion question)
@@ -143,8 +150,8 @@ namespace GarmeRen.SportyForms
         }
 
         /// <summary>
-        /// Only unsubscribes from questions still in the list; questions replaced through
-        /// SetQuestions are not reached.
+        /// Unsubscribes from questions still in the list; questions replaced through
+        /// SetQuestions were unsubscribed when replaced.
         /// </summary>
         public void Dispose()
         {
