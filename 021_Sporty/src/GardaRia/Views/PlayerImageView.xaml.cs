@@ -4,16 +4,20 @@ public partial class PlayerImageView
 {
 	public static readonly BindableProperty PlayerImageProperty = BindableProperty.Create(nameof(PlayerImage), typeof(string), typeof(PlayerImageView), "", BindingMode.OneWay, propertyChanged: ImageChanged);
 
-    public class PlayerImageViewModel
+    public class PlayerImageViewModel : BindableObject
     {
-        public string PlayerImage { get; set; }
-        public bool IsSelected { get; set; }
-        public string Name { get; set; }
+        private string _playerImage;
+        private bool _isSelected;
+        private string _name;
+
+        public string PlayerImage { get => _playerImage; set { _playerImage = value; OnPropertyChanged(); } }
+        public bool IsSelected { get => _isSelected; set { _isSelected = value; OnPropertyChanged(); } }
+        public string Name { get => _name; set { _name = value; OnPropertyChanged(); } }
     }
 
     public static readonly BindableProperty NameProperty = BindableProperty.Create(nameof(Name), typeof(string), typeof(PlayerImageView), "", BindingMode.OneWay, propertyChanged: NameChanged);
 
-    public static readonly BindableProperty IsSelectedProperty = BindableProperty.Create(nameof(IsSelected), typeof(bool), typeof(PlayerImageView), "", BindingMode.OneWay, propertyChanged: IsSelectedChanged);
+    public static readonly BindableProperty IsSelectedProperty = BindableProperty.Create(nameof(IsSelected), typeof(bool), typeof(PlayerImageView), false, BindingMode.OneWay, propertyChanged: IsSelectedChanged);
 
     private readonly PlayerImageViewModel _vm;
 
@@ -27,7 +31,7 @@ public partial class PlayerImageView
 	    InitializeComponent();
 
 	    _vm = new PlayerImageViewModel();
-        BindingContext = _vm;
+        Content.BindingContext = _vm;
     }
 
     public string PlayerImage
@@ -82,12 +86,12 @@ public partial class PlayerImageView
     /// </summary>
     private static void ImageChanged(BindableObject bindable, object oldValue, object newValue)
     {
-        ((PlayerImageView)bindable)._vm.PlayerImage = newValue.ToString();
+        ((PlayerImageView)bindable)._vm.PlayerImage = newValue?.ToString();
     }
 
     private static void NameChanged(BindableObject bindable, object oldValue, object newValue)
     {
-        ((PlayerImageView)bindable)._vm.Name = newValue.ToString();
+        ((PlayerImageView)bindable)._vm.Name = newValue?.ToString();
     }
 
     private static void IsSelectedChanged(BindableObject bindable, object oldValue, object newValue)
