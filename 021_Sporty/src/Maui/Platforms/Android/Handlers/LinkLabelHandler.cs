@@ -21,6 +21,7 @@ public class LinkLabelHandler : LabelHandler
         platformView.AutoLinkMask = MatchOptions.WebUrls;
         platformView.LinksClickable = true;
         platformView.MovementMethod = global::Android.Text.Method.LinkMovementMethod.Instance;
+        Label.MapText((ILabelHandler)handler, view);
     }
 
     public static IPropertyMapper<Label, LabelHandler> LinkLabelMapper = new PropertyMapper<Label, LabelHandler>(Mapper)
