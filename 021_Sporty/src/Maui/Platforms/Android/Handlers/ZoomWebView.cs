@@ -23,7 +23,7 @@ public class ZoomWebViewHandler : WebViewHandler
         result.Settings.AllowFileAccess = true;
         result.Settings.JavaScriptEnabled = true;
         result.Settings.AllowFileAccessFromFileURLs = true;
-        result.Settings.AllowUniversalAccessFromFileURLs = true;
+        result.Settings.AllowUniversalAccessFromFileURLs = false;
         result.Settings.MediaPlaybackRequiresUserGesture = false;
         result.Settings.SetSupportMultipleWindows(false);
 
@@ -93,7 +93,10 @@ public class CustomDownloadListener : JObject, AndroidWebkit.IDownloadListener
         if (mimetype == "application/pdf")
         {
             var pdfUrl = LocalPfdGenerator.Url(url!);
-            _webView.LoadUrl(pdfUrl);
+            if (pdfUrl == url)
+                await Browser.OpenAsync(url!);
+            else
+                _webView.LoadUrl(pdfUrl);
         }
         else
             await Browser.OpenAsync(url!);
@@ -169,8 +172,9 @@ public static class LocalPfdGenerator
             var value = System.Net.WebUtility.UrlEncode(fileName);
             return "file:///android_asset/pdfjs/web/viewer.html?file=file:///" + value;
         }
-        catch (System.Exception)
+        catch (System.Exception ex)
         {
+            System.Diagnostics.Debug.WriteLine(ex);
             return url;
         }
     }
