@@ -193,7 +193,7 @@ namespace Sporty.Maui.Services
                                 HandleStatusModified(updateDocument);
                                 break;
                             case DocumentChangeType.Removed:
-                                var deleteDocument = snapshotUpdate.Documents.ElementAt(change.OldIndex);
+                                var deleteDocument = change.DocumentSnapshot;
                                 HandleStatusRemoved(deleteDocument);
                                 break;
                         }
