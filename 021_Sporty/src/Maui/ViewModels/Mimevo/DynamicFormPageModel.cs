@@ -2,6 +2,7 @@ using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Flurl.Http;
 using Microsoft.Extensions.Logging;
+using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Dispatching;
 using Sporty.Api.Mimevo;
 using Sporty.Api.Mimevo.Response;
@@ -237,7 +238,7 @@ public class DynamicFormPageModel : MimevoBasePageModel
                 if (fhex.StatusCode == 400) // form not found
                 {
                     await DialogService.AlertAsync(null, NoFormErrorMessage ?? "No form found", "OK");
-                    BackCommand.Execute(null);
+                    await MainThread.InvokeOnMainThreadAsync(() => BackCommand.Execute(null));
                    
                 }
                 else
