@@ -75,13 +75,16 @@ public class EventRegistrationPageModel : MimevoBasePageModel
     }
 
     /// <summary>
-    /// True only when every required question in a visible section has an answer; DisplayForm must
-    /// be loaded first.
+    /// True only when every required question in a visible section has an answer; false while
+    /// DisplayForm is not loaded.
     /// </summary>
     public bool CanSave
     {
         get
         {
+            if (DisplayForm == null)
+                return false;
+
             var questions = DisplayForm.Sections.Where(x => x.IsVisible)
                 .SelectMany(x => x.Questions)
                 .Where(x => x.IsRequired)
