@@ -265,8 +265,8 @@ public partial class FixtureReportList : ContentView
         async fixtureReport => await GoToAnswerPage(fixtureReport));
     
     /// <summary>
-    /// Also sets report.ForTeamId as a side effect, so split copies get their team id overwritten
-    /// here. HomeSide goes to the viewer's own side and AwaySide to the opponent. When TeamSide is
+    /// Also sets report.ForTeamId as a side effect, except on split copies, which keep the team id
+    /// set when they were split. HomeSide goes to the viewer's own side and AwaySide to the opponent. When TeamSide is
     /// Away, the columns swap so the viewer's side stays on the left.
     /// </summary>
     private int GetColumn(FixtureReport report)
@@ -291,10 +291,10 @@ public partial class FixtureReportList : ContentView
             case SuperFormFixtureReportReportFor.Inline:
                 return leftColumn;
             case SuperFormFixtureReportReportFor.HomeSide:
-                report.ForTeamId = forTeamId;
+                report.ForTeamId = report.ParentFixtureReport != null ? report.ForTeamId : forTeamId;
                 return leftColumn;
             case SuperFormFixtureReportReportFor.AwaySide:
-                report.ForTeamId = againstTeamId;
+                report.ForTeamId = report.ParentFixtureReport != null ? report.ForTeamId : againstTeamId;
                 return rightColumn;
             case SuperFormFixtureReportReportFor.Universal:
                 report.ForTeamId = forTeamId;
