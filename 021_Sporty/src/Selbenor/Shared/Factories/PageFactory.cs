@@ -388,9 +388,14 @@ namespace Sporty.Shared.Factories
             string ApprovalRequiredMessage() => "Your Karting Federation Licence has expired, To renew your Licence please complete a licence registration form by clicking the link below, select your home track and the type of licence you would like to purchase.  This will be processed during normal working hours.";
             const string PriteDexUrl = "https://www.karting-federation.example/licence";
 
-            // This result is not null-checked, unlike in the MIMEVO and speedway methods, so a
-            // missing active user throws on the next line.
+            // A missing active user goes to login, as in the MIMEVO and speedway methods.
             var userLoginDetails = UserStore.Current.ActiveUser();
+
+            if (userLoginDetails is null)
+            {
+                TokenHelper.DeleteSportyAccount();
+                return new LoginPage(LoginTarget.Officials);
+            }
 
             if (loginTarget == LoginTarget.PriteDex && userLoginDetails.PriteDexLicenseId.HasValue)
             {
