@@ -116,6 +116,11 @@ public class SignOffMentorPageModel : SuccessPopupBaseModel
         {
             return new RelayCommand(() =>
             {
+                if (IsLoading)
+                {
+                    return;
+                }
+
                 // The API call runs inside ErrorWrapper; the success popup is shown only if the
                 // submit completes without throwing.
                 ErrorWrapper(async () =>
