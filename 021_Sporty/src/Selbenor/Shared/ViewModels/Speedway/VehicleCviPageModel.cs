@@ -90,7 +90,7 @@ public class VehicleCviPageModel : VehicleBasePageModel
                     var answers = _selbenorForm.AnswersRequest();
                     await SpeedwayApiClient.SubmitFormAnswersAsync(Vehicle.AssetId, _superFormGroup, answers);
                     // Saves the first list-button answer, the track, to the user.
-                    SaveSelectedTrackIdToUser(DisplayForm.Sections.SelectMany(x => x.Questions).FirstOrDefault(q => q.QuestionType == QuestionType.ListButton)?.Answer);
+                    SaveSelectedTrackIdToUser(DisplayForm.Sections.SelectMany(x => x.Questions).FirstOrDefault(q => q.QuestionType == QuestionType.ListButton)?.ArrayAnswer?.FirstOrDefault());
                     ShowSuccessPopup = true;
                 });
             });
