@@ -20,7 +20,7 @@ public class TouchPointLine1Converter : IValueConverter
         if (value is Point v)
         {
             var textColour = Colors.DarkGray;
-            var text = v.ScoreType.ToUpper() ?? "";
+            var text = v.ScoreType?.ToUpper() ?? "";
 
             return TouchFormat(value, text, textColour);
         }
