@@ -90,22 +90,23 @@ namespace Sporty.Shared.Models
             }
 
 
-            // The check matches any key containing the text, but the lookup needs that exact key
-            // (case aside), so a key such as "Club Logo URL" alone would throw
-            // KeyNotFoundException.
+            // The check matches any key containing the text; the exact key (case aside) is used
+            // when present, otherwise the first key containing the text.
             if (additionalInfoItems.Keys.Any(x => x.ContainsAny("Club Logo")))
             {
-                ClubLogoUrl = additionalInfoItems["Club Logo"].ToAzureUrl();
+                var clubLogoKey = additionalInfoItems.ContainsKey("Club Logo") ? "Club Logo" : additionalInfoItems.Keys.First(x => x.ContainsAny("Club Logo"));
+                ClubLogoUrl = additionalInfoItems[clubLogoKey].ToAzureUrl();
             }
 
             // The club name from the answers is used only when the card has no club of its own.
             if (Club.IsNullOrWhiteSpace())
             {
-                // Same as for the logo: a partial key match passes this check, but the lookup
-                // below needs the exact label.
+                // Same as for the logo: the exact label is used when present, otherwise the
+                // first key containing the text.
                 if (additionalInfoItems.Keys.Any(x => x.ContainsAny("Club Name")))
                 {
-                    Club = additionalInfoItems["Club Name"];
+                    var clubNameKey = additionalInfoItems.ContainsKey("Club Name") ? "Club Name" : additionalInfoItems.Keys.First(x => x.ContainsAny("Club Name"));
+                    Club = additionalInfoItems[clubNameKey];
                 }
             }
 
