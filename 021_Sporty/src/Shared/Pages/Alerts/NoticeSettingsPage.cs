@@ -121,7 +121,11 @@ namespace Sporty.Shared.Pages.Alerts
         private async void OnSwitched(object sender, ToggledEventArgs toggledEventArgs)
         {
             var switchCell = sender as ColourSwitchCell;
-            var subscriber = switchCell.CommandParameter as NoticeSubscription;
+            var subscriber = switchCell?.CommandParameter as NoticeSubscription;
+            if (subscriber == null)
+            {
+                return;
+            }
             // The model is updated before the service call so the stored subscription matches the
             // switch position.
             subscriber.IsSubscribed = toggledEventArgs.Value;
@@ -148,6 +152,7 @@ namespace Sporty.Shared.Pages.Alerts
             }
             catch (Exception)
             {
+                await DisplayAlert("Notifications", "Unable to update your notification settings. Please try again.", "OK");
             }
         }
     }
