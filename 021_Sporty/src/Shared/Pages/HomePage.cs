@@ -647,23 +647,34 @@ namespace Sporty.Shared.Pages
                     break;
 
                 case "officials":
+                    try
+                    {
 
                     IsLoading = true;
                     
                     var loGp = await _pageFactory.GetLoginOrGamePageAsync(LoginTarget.General);
                     
                     await Navigation.PushAsync(loGp);
-                    IsLoading = false;
+                    }
+                    finally
+                    {
+                        IsLoading = false;
+                    }
 
                     break;
                 
                 case "chat2team":
+                    try
+                    {
 
                     IsLoading = true;
 
                     await Navigation.PushAsync(_pageFactory.GetLoginOrChatPage(LoginTarget.Chat));
-
-                    IsLoading = false;
+                    }
+                    finally
+                    {
+                        IsLoading = false;
+                    }
 
                     break;
 
