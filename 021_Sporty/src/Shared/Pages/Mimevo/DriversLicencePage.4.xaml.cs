@@ -182,7 +182,7 @@ public partial class DriversLicencePage : ContentPage
 		{
 			await this.messageBox.ShowAsync("No invalid data to reload.", "MIMEVO");
 		}
-		else if (this.viewModel.Errors.Count == 1)
+		else
 		{
 			await this.LaunchReinspectionPopup(this.viewModel.Errors.First());
 		}
