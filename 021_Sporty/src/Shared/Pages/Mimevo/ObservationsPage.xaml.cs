@@ -21,7 +21,7 @@ public partial class ObservationsPage : ContentPage
     {
         if (e.CurrentSelection is List<object> context)
         {
-            ViewModel.SelectObservation(context[0] as Observation);
+            ViewModel.SelectObservation(context.Count > 0 ? context[0] as Observation : null);
         }
         else
         {
