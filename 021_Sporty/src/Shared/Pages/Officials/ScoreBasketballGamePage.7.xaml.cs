@@ -8,7 +8,6 @@ using Sporty.Shared.ViewModels.Officials;
 
 namespace Sporty.Shared.Pages.Officials;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ScoreBasketballGamePage : ContentPage
 {
 	#region Constructors
