@@ -15,7 +15,7 @@ public partial class ScoreHockeyGamePage : ContentPage
 	#region "binding properties"
 	public static readonly BindableProperty GameProperty =
 		BindableProperty.Create(nameof(Game), typeof(Game), typeof(ScoreHockeyGamePage), null, BindingMode.OneWay,
-			propertyChanged: (b, _, n) => ((ScoreHockeyGamePage)b).Handle_GameChanged(n));
+			propertyChanged: (b, _, n) => ((ScoreHockeyGamePage)b).Handle_GameChanged((Game)n));
 
 	public static readonly BindableProperty GameInfoProperty =
 		BindableProperty.Create(nameof(GameInfo), typeof(GameInfo), typeof(ScoreHockeyGamePage), null, BindingMode.OneWay);
@@ -49,9 +49,8 @@ public partial class ScoreHockeyGamePage : ContentPage
 
 	private void ProcessGameInfo()
 	{
-		// Assumes the main page is a NavigationPage; any other root makes this cast throw.
-		NavigationPage navPage = (NavigationPage)Application.Current.MainPage;
-		navPage.Title = (string)(GameInfo.Game.HomeTeam + Constants.VS + GameInfo.Game.VisitingTeam);
+		// Sets this page's own title, which the hosting shell or navigation bar displays.
+		Title = (string)(GameInfo.Game.HomeTeam + Constants.VS + GameInfo.Game.VisitingTeam);
 
 		// Create the home team logo
 		if (GameInfo.Teams[0].Logo != null)
