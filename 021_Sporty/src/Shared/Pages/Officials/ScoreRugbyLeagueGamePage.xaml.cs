@@ -101,6 +101,8 @@ public partial class ScoreRugbyLeagueGamePage
             }
             catch (Exception)
             {
+                _appeared = false;
+                await DisplayAlert("Error", "Could not load the game. Please try again.", "OK");
             }
         });
 
