@@ -445,6 +445,7 @@ public partial class ScoreSetsGamePage : ContentPage
     /// </summary>
     private async void ViewModel_ScoreSummaryUpdated(object? sender, EventArgs e)
     {
+        var cleared = false;
         // With no periods, nothing runs and the list keeps whatever it showed before.
         foreach (var period in ViewModel.ScoreSummary.Periods)
         {
@@ -562,7 +563,11 @@ public partial class ScoreSetsGamePage : ContentPage
 					// Looked up through the name scope registered in InitializeComponent; renaming
 					// "PointsList" there breaks this cast.
 					var pointsList = this.FindByName("PointsList");
-					((VerticalStackLayout)pointsList).Clear();
+					if (!cleared)
+					{
+						((VerticalStackLayout)pointsList).Clear();
+						cleared = true;
+					}
 
 					((VerticalStackLayout)pointsList).Children.Add(
                         new PancakeView
@@ -577,8 +582,8 @@ public partial class ScoreSetsGamePage : ContentPage
                                 {
 									new Grid
 									{
-										// Four row definitions but no Grid.Row is set on the
-										// children, so all three share row 0.
+										// Four row definitions; the label, header and table
+										// take rows 0, 1 and 2.
 										RowDefinitions = new RowDefinitionCollection
 										{
 											new RowDefinition{Height = GridLength.Auto },
@@ -588,7 +593,7 @@ public partial class ScoreSetsGamePage : ContentPage
 										},
 										Children =
 										{
-											{ periodLabel }, { header }, { table }
+											{ periodLabel.Row(0) }, { header.Row(1) }, { table.Row(2) }
                                         }
 									}
                                 }
@@ -620,10 +625,8 @@ public partial class ScoreSetsGamePage : ContentPage
 
                 await MainThread.InvokeOnMainThreadAsync(async () =>
                 {
-					// Clears the same list again, so the period card added just above is replaced
-					// by this row of point buttons on every pass.
+					// Appends this row of point buttons after the period card added just above.
 					var recEvent = this.FindByName("PointsList");
-					((VerticalStackLayout)recEvent).Clear();
 					((VerticalStackLayout)recEvent).Children.Add(new Grid
 					{
 						ColumnSpacing = 0,
