@@ -8,5 +8,6 @@ public partial class TeamBuilderPage : ContentPage
 	{
 		// Loads the XAML layout; named elements stay null until this runs.
 		InitializeComponent();
+		BindingContext = viewModel;
 	}
 }
