@@ -80,7 +80,8 @@ namespace Sporty.Shared.Pages.Officials
 
         private void SwipeItemSetPosition_OnInvoked(object sender, EventArgs e)
         {
-            var member = ((TappedEventArgs)e).Parameter as TeamSheetMemberDto;
+            var item = sender as SwipeItem;
+            var member = (item?.CommandParameter ?? item?.BindingContext) as TeamSheetMemberDto;
             Vm.SettingPositionFor(member);
             PositionPicker.FocusFix();
         }
