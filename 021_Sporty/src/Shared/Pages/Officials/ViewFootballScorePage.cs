@@ -14,6 +14,8 @@ public partial class ViewFootballScorePage : ContentPage
     /// </summary>
     private readonly bool _removeLastPage;
 
+    private bool _hasRemovedPage;
+
     public ViewFootballScorePage(int fixtureId, bool removeLastPage)
     {
         this.InitializeComponent();
@@ -26,10 +28,11 @@ public partial class ViewFootballScorePage : ContentPage
     {
         base.OnAppearing();
 
-        if (_removeLastPage)
+        if (_removeLastPage && !_hasRemovedPage)
         {
+            _hasRemovedPage = true;
             // Waits one second after appearing before removing the page beneath, so back
-            // navigation skips it; this runs on every appearance, not just the first.
+            // navigation skips it; this runs on the first appearance only.
             await Task.Delay(1000);
             PageHelper.RemovePageUnderCurrent();
         }
