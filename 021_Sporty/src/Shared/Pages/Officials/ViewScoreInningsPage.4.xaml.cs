@@ -182,7 +182,7 @@ public partial class ViewScoreInningsPage : ContentPage
 		awayLine2.SetBinding(Label.FormattedTextProperty, new Binding(
 			nameof(SoftballScoreItem.AwayPoint),
 			converter: (IValueConverter)this.FindResource("Line2Converter"),
-			converterParameter: this.IsHomeActive));
+			converterParameter: this.IsAwayActive));
 		awayText.Children.Add(awayLine2);
 		awayGrid.Children.Add(awayText);
 		scoreGrid.Children.Add(awayGrid);
