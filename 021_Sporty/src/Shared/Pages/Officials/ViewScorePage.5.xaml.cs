@@ -108,5 +108,6 @@ public partial class ViewScorePage : ContentPage
 
         // Periods is reassigned rather than filled in place.
         Periods = await PriteDexScoretrackerHelper.LoadNatsPriteDexScoresAsync(competition, game.Date.Value, SportyAppServices.MobileApplication);
+        OnPropertyChanged(nameof(Periods));
     }
 }
