@@ -20,6 +20,15 @@ public partial class ProtestOutcomePage : ContentPage
 
         }
     }
+    protected override void OnDisappearing()
+    {
+        base.OnDisappearing();
+        if (BindingContext is ProtestOutcomePageModel pm)
+        {
+            pm.PaymentRefundedTapped -= PmOnPaymentRefundedTapped;
+            pm.ProtestOutcomeTapped -= PmOnProtestOutcomeTapped;
+        }
+    }
 
     private void PmOnPaymentRefundedTapped(object sender, EventArgs e)
     {
