@@ -20,14 +20,25 @@ public class RegisterPage
 
     private async void Load(bool refresh = false)
     {
-        var registatrionForms = (await _organisationService.GetRegistrationFormsAsync(GetActiveOrganisationId(), refresh)).Adapt<GardaRia.Dal.PersistenceModels.RegistrationFormUi[]>();
+        GardaRia.Dal.PersistenceModels.RegistrationFormUi[] registatrionForms;
+        var fetched = true;
+        try
+        {
+            registatrionForms = (await _organisationService.GetRegistrationFormsAsync(GetActiveOrganisationId(), refresh)).Adapt<GardaRia.Dal.PersistenceModels.RegistrationFormUi[]>();
+        }
+        catch (Exception)
+        {
+            // Show an empty list so that pull to refresh can try again.
+            registatrionForms = Array.Empty<GardaRia.Dal.PersistenceModels.RegistrationFormUi>();
+            fetched = false;
+        }
         // The cell binds to the Title and SubTitle properties of RegistrationFormUi.
         DataTemplate template = new(() => new GardaRia.Controls.TextDetailDateCell("Title", "SubTitle", ""));
         var listView = new ListView { IsPullToRefreshEnabled = true, ItemTemplate = template, ItemsSource = registatrionForms, HasUnevenRows = true };
         listView.ItemSelected += List_ItemSelected;
         listView.Refreshing += List_Refreshing;
         Content = listView;
-        _loaded = true;
+        if (fetched) _loaded = true;
     }
 
     private void List_Refreshing(object sender, EventArgs e)
@@ -39,7 +50,7 @@ public class RegisterPage
 
     protected override async void OnAppearing()
     {
-        // The first appearance passes refresh true, so the forms are fetched fresh; later
+        // Until a load has fetched the forms, refresh is true, so they are fetched fresh; later
         // appearances pass false and reuse what the service already holds.
         Load(!_loaded);
         base.OnAppearing();
