@@ -137,15 +137,23 @@ public class OrganisationResultsPage : SportyPage
         // The spinner replaces the list while loading, so no other row can be picked meanwhile.
         this.Content = NewActivityIndicator();
 
-        // The homepage is awaited before the organisation is made active and its home page is
-        // built.
-        await _organisationService.GetOrganisationHomepageAsync(org.Id, true);
-        _organisationService.SetActiveOrganisation(org.Id);
+        try
+        {
+            // The homepage is awaited before the organisation is made active and its home page is
+            // built.
+            await _organisationService.GetOrganisationHomepageAsync(org.Id, true);
+            _organisationService.SetActiveOrganisation(org.Id);
 
-        _organisationSeedingService.SeedOrganisationFromApi(org.Id, false);
-        var homePage = new HomePage(org.Id, false);
-        // Setting a new MainPage starts a fresh navigation stack, so back cannot return to the
-        // search results.
-        Microsoft.Maui.Controls.Application.Current.MainPage = new NavigationPage(homePage);
+            _organisationSeedingService.SeedOrganisationFromApi(org.Id, false);
+            var homePage = new HomePage(org.Id, false);
+            // Setting a new MainPage starts a fresh navigation stack, so back cannot return to the
+            // search results.
+            Microsoft.Maui.Controls.Application.Current.MainPage = new NavigationPage(homePage);
+        }
+        catch (Exception)
+        {
+            await DisplayAlert("Error", "There was a connection issue, Please try again.", "OK");
+            this.Content = (ListView)sender;
+        }
     }
 }
