@@ -53,7 +53,14 @@ public class DeviceHelpers : IDeviceHelpers
             // Stopping first keeps the timer from ticking again while the callback is still
             // awaited.
             timer.Stop();
-            await callBackAsync();
+            try
+            {
+                await callBackAsync();
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Debug.WriteLine(ex);
+            }
         };
         timer.Start();
     }
