@@ -28,7 +28,7 @@ public class DialogService : IDialogService
         var snackbarOptions = new CommunityToolkit.Maui.Core.SnackbarOptions
         {
             BackgroundColor = isError ? Colors.Red : Colors.ForestGreen,
-            TextColor = Colors.Green,
+            TextColor = Colors.White,
             ActionButtonTextColor = Colors.Yellow,
             CornerRadius = new CornerRadius(10),
             Font = Microsoft.Maui.Font.SystemFontOfSize(14),
@@ -51,19 +51,19 @@ public class DialogService : IDialogService
     {
         get
         {
-            // Uses the flyout's detail stack when the main page is a FlyoutPage. FirstOrDefault
-            // gives the bottom of the stack, not the top page.
+            // Uses the flyout's detail stack when the main page is a FlyoutPage; the top page of
+            // the stack, or null if empty.
             if (Microsoft.Maui.Controls.Application.Current.MainPage is FlyoutPage flyoutPage)
             {
                 if (flyoutPage.Detail is NavigationPage navigationPage)
                 {
-                    return navigationPage.CurrentPage.Navigation.NavigationStack.FirstOrDefault();
+                    return navigationPage.CurrentPage.Navigation.NavigationStack.LastOrDefault();
                 }
                 
-                return flyoutPage.Detail.Navigation.NavigationStack.FirstOrDefault();
+                return flyoutPage.Detail.Navigation.NavigationStack.LastOrDefault();
             }
             
-            return Microsoft.Maui.Controls.Application.Current.MainPage.Navigation.NavigationStack.FirstOrDefault();
+            return Microsoft.Maui.Controls.Application.Current.MainPage.Navigation.NavigationStack.LastOrDefault();
         }
     }
     
