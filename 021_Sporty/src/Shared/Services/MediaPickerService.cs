@@ -41,7 +41,7 @@ public class MediaPickerService : IMediaPickerService
     {
         using (var stream = File.OpenRead(path))
         {
-            var bitmap = SKBitmap.Decode(stream);
+            using var bitmap = SKBitmap.Decode(stream);
 
             if (bitmap == null)
             {
@@ -62,7 +62,7 @@ public class MediaPickerService : IMediaPickerService
             }
 
             var imageInfo = new SKImageInfo(width, height);
-            var resizedBitmap = bitmap.Resize(imageInfo, SKFilterQuality.Medium);
+            using var resizedBitmap = bitmap.Resize(imageInfo, SKFilterQuality.Medium);
 
             if (resizedBitmap == null)
             {
