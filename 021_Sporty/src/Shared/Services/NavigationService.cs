@@ -90,8 +90,8 @@ public class NavigationService : INavigationService
 
     public object CurrentPage()
     {
-        // Returns the bottom page of the stack, not the visible one; null if empty.
-        return Navigation.NavigationStack.FirstOrDefault();
+        // Returns the top (visible) page of the stack; null if empty.
+        return Navigation.NavigationStack.LastOrDefault();
     }
 
     /// <summary>
