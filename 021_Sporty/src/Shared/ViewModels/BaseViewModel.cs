@@ -218,13 +218,15 @@ namespace Sporty.Shared.ViewModels
 
         public virtual ICommand ForceConnectionCheckCommand => new AsyncRelayCommand(async () =>
         {
-            // Guards against overlapping checks from repeated taps; the flag is never reset if the
-            // check throws.
+            // Guards against overlapping checks from repeated taps; the flag is always reset when
+            // the check ends.
             if (ForceConnectionCheckInProgress)
                 return;
 
             ForceConnectionCheckInProgress = true;
 
+            try
+            {
             var status = await AmIConnected(true);
 
             if (status == ConnectionStatus.Connected)
@@ -236,8 +238,11 @@ namespace Sporty.Shared.ViewModels
                 // Uses the status just stored by AmIConnected as the alert title.
                 await DialogService.AlertAsync(ConnectionStatus.Humanize(), "Unable to connect. Please try again later.", "OK");
             }
-
+            }
+            finally
+            {
             ForceConnectionCheckInProgress = false;
+            }
         });
 
         private bool _forceConnectionCheckInProgress;
