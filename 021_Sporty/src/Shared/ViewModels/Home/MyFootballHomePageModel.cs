@@ -94,8 +94,7 @@ public class MyFootballHomePageModel:
 		}
 	}
 	/// <summary>
-	/// Async void, so an exception thrown after the first await is not returned to the caller, and
-	/// ShowSplash stays as it was.
+	/// Async void; if any await throws, a toast is shown and ShowSplash is still cleared.
 	/// </summary>
 	public override async void OnAppearing()
 	{
@@ -111,6 +110,8 @@ public class MyFootballHomePageModel:
 			PrimaryBtnText = "SIGN IN";
 		}
 
+		try
+		{
 		// Org.Value is read here, so Org must already be set when the page appears.
 		_organisationService.SetActiveOrganisation(Org.Value);
 		var homepage = await _organisationService.GetOrganisationHomepageAsync(Org.Value);
@@ -133,8 +134,15 @@ public class MyFootballHomePageModel:
 
 			await OpenOfficialsIfLoggedIn();
 		}
-
+		}
+		catch (Exception ex)
+		{
+			_dialogService.Toast(ex.Message, true);
+		}
+		finally
+		{
 		ShowSplash = false;
+		}
 	}
 
 	public string SplashImage => App.SplashImage();
@@ -149,11 +157,21 @@ public class MyFootballHomePageModel:
 		if (hasUser)
 		{
 			IsLoading = true;
-			var getPageTask = _pageFactory.GetLoginOrGamePageAsync(LoginTarget.Officials);
-			var page = await getPageTask;
-			// IsLoading is cleared only when the push succeeds; if it throws, the flag stays true.
-			await _navigationService.PushAsync(page, false, true);
-			IsLoading = false;
+			try
+			{
+				var getPageTask = _pageFactory.GetLoginOrGamePageAsync(LoginTarget.Officials);
+				var page = await getPageTask;
+				// IsLoading is cleared whether or not the push succeeds.
+				await _navigationService.PushAsync(page, false, true);
+			}
+			catch (Exception ex)
+			{
+				_dialogService.Toast(ex.Message, true);
+			}
+			finally
+			{
+				IsLoading = false;
+			}
 		}
     }
 
@@ -169,12 +187,22 @@ public class MyFootballHomePageModel:
 		    case "login":
 			    
 			    IsLoading = true;
-			    // Short delay after IsLoading is set before the page factory call.
-			    await Task.Delay(200);
-			    var getPageTask = _pageFactory.GetLoginOrGamePageAsync(LoginTarget.Officials);
-                var page = await getPageTask;
-                await _navigationService.PushAsync(page, false, true);
-			    IsLoading = false;
+			    try
+			    {
+				    // Short delay after IsLoading is set before the page factory call.
+				    await Task.Delay(200);
+				    var getPageTask = _pageFactory.GetLoginOrGamePageAsync(LoginTarget.Officials);
+				    var page = await getPageTask;
+				    await _navigationService.PushAsync(page, false, true);
+			    }
+			    catch (Exception ex)
+			    {
+				    _dialogService.Toast(ex.Message, true);
+			    }
+			    finally
+			    {
+				    IsLoading = false;
+			    }
 			    break;
 		    case "settings":
 			    var p = _pageFactory.GetSettingsPage(Org);
