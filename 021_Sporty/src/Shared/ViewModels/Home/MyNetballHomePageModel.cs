@@ -62,8 +62,7 @@ public class MyNetballHomePageModel :
 	}
 
 	/// <summary>
-	/// Async void, so failures after the first await are not returned to the caller; only
-	/// OpenOfficialsIfLoggedIn catches its own errors.
+	/// Async void; if any await throws, the error is logged and shown in a toast.
 	/// </summary>
 	public override async void OnAppearing()
 	{
@@ -79,6 +78,8 @@ public class MyNetballHomePageModel :
 	        PrimaryBtnText = "Sign in";
         }
 
+        try
+        {
         _organisationService.SetActiveOrganisation(CustomAppSettings.OrgId);
 		// Here the second argument asks for a cache update straight away, unlike the other home
 		// pages, which only refresh when the result did not come from the API.
@@ -97,6 +98,12 @@ public class MyNetballHomePageModel :
 
 			await OpenOfficialsIfLoggedIn();
 		}
+        }
+        catch (Exception ex)
+        {
+	        Logger.LogError(ex, "Error OnAppearing");
+	        _dialogService.Toast(ex.Message, true);
+        }
 	}
 
 	public event EventHandler SettingsLoaded;
@@ -121,6 +128,7 @@ public class MyNetballHomePageModel :
         }
         catch (Exception ex)
         {
+	        IsLoading = false;
 	        Logger.LogError(ex, "Error OpenOfficialsIfLoggedIn");
 	        _dialogService.Toast(ex.Message, true);
         }
