@@ -122,7 +122,7 @@ public class MyRugbyHomePageModel:
 	public bool IsNotProd => CurrentEnv != AvailableEnv.Production;
 
 	/// <summary>
-	/// Async void; if any await throws, ShowSplash is never cleared and the splash stays visible.
+	/// Async void; if any await throws, a toast is shown and ShowSplash is still cleared.
 	/// </summary>
 	public override async void OnAppearing()
 	{
@@ -138,6 +138,8 @@ public class MyRugbyHomePageModel:
 	        PrimaryBtnText = "SIGN IN";
         }
 
+        try
+        {
         _organisationService.SetActiveOrganisation(OrgId);
 		var homepage = await _organisationService.GetOrganisationHomepageAsync(OrgId);
 		StyleUtil.SetOrganisationStyles(homepage.OrganisationSetting);
@@ -159,8 +161,16 @@ public class MyRugbyHomePageModel:
 
 			await OpenOfficialsIfLoggedIn();
 		}
+        }
+        catch (Exception ex)
+        {
+	        _dialogService.Toast(ex.Message, true);
+        }
+        finally
+        {
 		// The splash is hidden only after any auto-navigation has finished.
 		ShowSplash = false;
+        }
 	}
 
 	public string SplashImage => App.SplashImage();
@@ -174,10 +184,16 @@ public class MyRugbyHomePageModel:
 		if (hasUser)
 		{
 			IsLoading = true;
+			try
+			{
 			var getPageTask = _pageFactory.GetLoginOrGamePageAsync(LoginTarget.Officials);
 			var page = await getPageTask;
 			await _navigationService.PushAsync(page, false, true);
+			}
+			finally
+			{
 			IsLoading = false;
+			}
 		}
     }
 
@@ -192,11 +208,21 @@ public class MyRugbyHomePageModel:
 		    case "login":
 			    
 			    IsLoading = true;
-			    await Task.Delay(200);
-			    var getPageTask = _pageFactory.GetLoginOrGamePageAsync(LoginTarget.Officials);
-                var page = await getPageTask;
-                await _navigationService.PushAsync(page, false, true);
-			    IsLoading = false;
+			    try
+			    {
+				    await Task.Delay(200);
+				    var getPageTask = _pageFactory.GetLoginOrGamePageAsync(LoginTarget.Officials);
+				    var page = await getPageTask;
+				    await _navigationService.PushAsync(page, false, true);
+			    }
+			    catch (Exception ex)
+			    {
+				    _dialogService.Toast(ex.Message, true);
+			    }
+			    finally
+			    {
+				    IsLoading = false;
+			    }
 			    break;
 		    case "settings":
 			    // The settings page is always opened for MyRugbyManager, whatever OrgId holds.
