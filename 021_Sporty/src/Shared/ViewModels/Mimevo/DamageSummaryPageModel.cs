@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
@@ -44,7 +45,14 @@ public class DamageSummaryPageModel : VehicleBasePageModel
     public override async void OnAppearing()
     {
         base.OnAppearing();
-        await ReloadItemsAsync();
+        try
+        {
+            await ReloadItemsAsync();
+        }
+        catch (Exception)
+        {
+            // Keep the current list when the reload fails.
+        }
     }
 
     private async Task ReloadItemsAsync()
