@@ -442,6 +442,7 @@ public class DriversLicencePageModel : MimevoBasePageModel
         }
         catch (Flurl.Http.FlurlParsingException)
         {
+            return false;
         }
         catch (Exception e)
         {
