@@ -62,9 +62,9 @@ public class VehicleAuthorityCardPageModel : VehicleOnlyBasePageModel
   
   /// <summary>
   /// Throws until DisplayForm is loaded. Only required questions in visible sections count, and
-  /// array answers are not considered, unlike ValidateSectionAnswered.
+  /// array answers are considered, as in ValidateSectionAnswered.
   /// </summary>
-  public new bool CanSave => DisplayForm.Sections.Where(x => x.IsVisible).SelectMany(x => x.Questions).Where(x => x.IsRequired).All(x => x.Answer.HasValue());
+  public new bool CanSave => DisplayForm.Sections.Where(x => x.IsVisible).SelectMany(x => x.Questions).Where(x => x.IsRequired).All(x => x.Answer.HasValue() || (x.IsArray && x.ArrayAnswer.AnySafe()));
   
   public ICommand SaveCommand => new AsyncRelayCommand(async () => await ErrorWrapperAsync(async () =>
   {
