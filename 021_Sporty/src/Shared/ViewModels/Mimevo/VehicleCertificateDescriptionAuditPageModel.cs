@@ -50,12 +50,12 @@ public class VehicleCertificateDescriptionAuditPageModel(IMimevoFormService form
     }
 
     /// <summary>
-    /// Only visible sections count here. An array question needs a plain Answer to pass, unlike
+    /// Only visible sections count here. An array question also passes with array answers, as in
     /// ValidateSectionAnswered.
     /// </summary>
     public bool CanSave =>
         DisplayForm.Sections.Where(x => x.IsVisible).SelectMany(x => x.Questions).Where(x => x.IsRequired)
-            .All(x => x.Answer.HasValue());
+            .All(x => x.Answer.HasValue() || (x.IsArray && x.ArrayAnswer.AnySafe()));
 
     public ICommand SaveCommand =>
         new AsyncRelayCommand(async () =>
