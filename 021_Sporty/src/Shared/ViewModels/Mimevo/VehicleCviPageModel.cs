@@ -69,7 +69,7 @@ public class VehicleCviPageModel(IMimevoFormService formService) : VehicleBasePa
 
     public bool CanSave =>
         DisplayForm.Sections.Where(x => x.IsVisible).SelectMany(x => x.Questions).Where(x => x.IsRequired)
-            .All(x => x.Answer.HasValue());
+            .All(x => x.Answer.HasValue() || (x.IsArray && x.ArrayAnswer.AnySafe()));
 
     public ICommand SaveCommand =>
         new AsyncRelayCommand(async () =>
@@ -101,8 +101,8 @@ public class VehicleCviPageModel(IMimevoFormService formService) : VehicleBasePa
 
     private bool ValidateSectionAnswered(SportyFormSection section)
     {
-        // A required array question passes on any array item, but CanSave still demands a plain
-        // Answer.
+        // A required array question passes on any array item, and CanSave applies the same
+        // rule.
         var passed = section.Questions.Where(q => q.IsRequired).All(q => (q.Answer.HasValue() || (q.IsArray && q.ArrayAnswer.AnySafe())));
 
         return passed;
