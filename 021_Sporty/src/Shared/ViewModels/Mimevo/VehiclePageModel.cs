@@ -157,7 +157,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
             get
             {
                 // A vehicle alert takes priority over the reinspection marker when both apply.
-                if (Vehicle.HasAmberAlert) return Vehicle.AmberAlertIcon;
+                if (Vehicle?.HasAmberAlert == true) return Vehicle.AmberAlertIcon;
                 if (HasReinspection) return "!";
                 return null;
             }
