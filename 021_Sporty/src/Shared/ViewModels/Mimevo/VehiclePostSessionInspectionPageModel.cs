@@ -62,9 +62,12 @@ public class VehiclePostSessionInspectionPageModel : VehicleBasePageModel
 	{
 		get
 		{
+      if( DisplayForm is null )
+        return false;
+
       // Only required questions in visible sections gate saving, so a required question in a
       // hidden section never blocks it.
-      var requiredQuestions = DisplayForm!.Sections
+      var requiredQuestions = DisplayForm.Sections
 				.Where( x => x.IsVisible )
         .SelectMany( x => x.Questions )
         .Where( x => x.IsRequired )
