@@ -59,14 +59,14 @@ public class VehicleSafetyAuditPageModel : VehicleBasePageModel
 	}
 
 	/// <summary>
-	/// Required questions in hidden sections are ignored. Array answers are not counted here,
-	/// although ValidateSectionAnswered counts them.
+	/// Required questions in hidden sections are ignored. Array answers are counted here, as
+	/// ValidateSectionAnswered counts them.
 	/// </summary>
 	public bool CanSave => DisplayForm!.Sections
 			.Where( x => x.IsVisible )
 			.SelectMany( x => x.Questions )
 			.Where( x => x.IsRequired )
-			.All( x => x.Answer.HasValue( ) );
+			.All( x => x.Answer.HasValue( ) || x.IsArray && x.ArrayAnswer.AnySafe( ) );
 
 	public ICommand SaveCommand => new AsyncRelayCommand( async ( ) =>
 	{
