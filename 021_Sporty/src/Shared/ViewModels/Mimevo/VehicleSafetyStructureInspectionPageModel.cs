@@ -74,7 +74,7 @@ public class VehicleSafetyStructureInspectionPageModel : VehicleBasePageModel
     /// Only required questions in visible sections count; a form with no required questions can
     /// always be saved.
     /// </summary>
-    public bool CanSave => DisplayForm.Sections.Where(x => x.IsVisible).SelectMany(x => x.Questions).Where(x => x.IsRequired).All(x => x.Answer.HasValue());
+    public bool CanSave => DisplayForm.Sections.Where(x => x.IsVisible).SelectMany(x => x.Questions).Where(x => x.IsRequired).All(x => x.Answer.HasValue() || (x.IsArray && x.ArrayAnswer.AnySafe()));
 
     public ICommand SaveCommand => new AsyncRelayCommand(async () =>
     {
@@ -85,7 +85,7 @@ public class VehicleSafetyStructureInspectionPageModel : VehicleBasePageModel
             {
                 // Unlike CanSave, this list is not filtered by section visibility, so it may name
                 // questions from hidden sections.
-                var missingFields = DisplayForm.Sections.SelectMany(x => x.Questions).Where(x => x.IsRequired && !x.Answer.HasValue()).Select(x => $"- {x.QuestionText}");
+                var missingFields = DisplayForm.Sections.SelectMany(x => x.Questions).Where(x => x.IsRequired && !(x.Answer.HasValue() || (x.IsArray && x.ArrayAnswer.AnySafe()))).Select(x => $"- {x.QuestionText}");
 
                 await DialogService.AlertAsync("Required fields", $"Please complete all the required fields first\r\n\r\n{string.Join("\r\n", missingFields)}", "OK");
                 return;
