@@ -68,6 +68,9 @@ public class VehicleTechnicalInspectionPageModel : VehicleBasePageModel
     {
         get
         {
+            if (DisplayForm == null)
+                return false;
+
             // Only required questions in visible sections are checked.
             var enabled = DisplayForm.Sections.Where(x => x.IsVisible).SelectMany(x => x.Questions)
                 .Where(x => x.IsRequired).ToArray();
