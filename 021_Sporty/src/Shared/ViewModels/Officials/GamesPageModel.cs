@@ -286,9 +286,7 @@ namespace Sporty.Shared.ViewModels.Officials
                                 try
                                 {
                                     // Stops a second results submit while one is running. If the
-                                    // submit throws, the flag is not reset here, so later syncs
-                                    // skip the results submit and IssueText keeps showing the
-                                    // syncing text.
+                                    // submit throws, the flag is reset in the catch below.
                                     if (IsSendingMatchResults) return;
 
                                     IsSendingMatchResults = true;
@@ -308,6 +306,7 @@ namespace Sporty.Shared.ViewModels.Officials
                                 }
                                 catch (Exception ex)
                                 {
+                                    IsSendingMatchResults = false;
                                     _logger.LogError(ex,
                                         "Sync Error - submitting pending match results");
                                 }
