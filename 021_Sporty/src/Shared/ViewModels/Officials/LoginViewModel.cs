@@ -187,21 +187,35 @@ public class LoginViewModel : BasePageModel
 	}
 
 	/// <summary>
-	/// Async void because it overrides a lifecycle hook; an exception thrown by GoToMyGames is not
-	/// observed by the caller.
+	/// Async void because it overrides a lifecycle hook, so an exception thrown by GoToMyGames is
+	/// caught and logged here.
 	/// </summary>
 	public override async void OnAppearing()
 	{
 		base.OnAppearing();
 
-		await GoToMyGames();
+		try
+		{
+			await GoToMyGames();
+		}
+		catch (Exception ex)
+		{
+			_logger.LogError(ex, ex.Message);
+		}
 	}
 
 	public override async void OnResume()
 	{
 		base.OnResume();
 
-		await GoToMyGames();
+		try
+		{
+			await GoToMyGames();
+		}
+		catch (Exception ex)
+		{
+			_logger.LogError(ex, ex.Message);
+		}
 	}
 
 	/// <summary>
