@@ -87,7 +87,7 @@ public class RugbyLeagueLineupSubsPageModel : BasePageModel
 
             // The pick only goes to a row once one has been tapped; it is written to NewMemberId
             // and duplicates are checked again at once.
-            if (_selectedLineUp is not null)
+            if (_selectedLineUp is not null && value is not null)
             {
                 _selectedLineUp.NewMemberId = value.MemberId;
                 _selectedLineUp.NewPlayerDisplayText = value.DisplayText;
