@@ -907,10 +907,10 @@ public class ScoreBasketballGamePageModel
 
         var syncResult = await _officialsService.SyncGameResult(Fixture.Id, true);
         // When the server reports the game has started, the page is popped only if the current
-        // page is ScoreNetballGamePage.
+        // page is ScoreBasketballGamePage.
         if (syncResult == GarmeRen.Officials.SyncGameResult.GameStarted)
         {
-            if (PageHelper.CurrentIsType<ScoreNetballGamePage>())
+            if (PageHelper.CurrentIsType<ScoreBasketballGamePage>())
             {
                 try
                 {
@@ -979,14 +979,18 @@ public class ScoreBasketballGamePageModel
         catch (ApiException apiException)
         {
             await _dialogService.AlertAsync("Error", apiException.Message);
+            return;
         }
         catch (ApiUnauthorizedException unauthException)
         {
             await _dialogService.AlertAsync("Security Error", unauthException.Message);
+            return;
         }
         catch (Exception ex)
         {
-            // There was an error storing the result locally.
+            // A failed send (e.g. offline) keeps the result stored locally for a later sync, so
+            // the results page still opens.
+            _logger.LogError(ex, ex.Message);
         }
         finally
         {
