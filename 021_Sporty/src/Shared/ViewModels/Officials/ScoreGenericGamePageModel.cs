@@ -163,6 +163,11 @@ public class ScoreGenericGamePageModel : BasePageModel
     
     private async Task LoadGameEvents()
     {
+        if (HomeAwayPoints.Count > 0)
+        {
+            return;
+        }
+
         // Only events worth at least one point become rows, so non-scoring events never appear and
         // never affect the totals.
         var events = _officialsService.GameEvents(Fixture.Sport)?.Where(x => x.Points >= 1).ToArray();
@@ -174,7 +179,7 @@ public class ScoreGenericGamePageModel : BasePageModel
             return;
         }
         
-        // Rows are appended without clearing, so appearing more than once adds duplicate rows.
+        // Rows are only appended when none are loaded yet, so appearing again keeps the entered counts.
         for (var i = 0; i < events.Length; i++)
         {
             var homeAwayPointEvent = new HomeAwayPointEvent { GameEvent = events[i] };
@@ -202,10 +207,6 @@ public class ScoreGenericGamePageModel : BasePageModel
     {
         try
         {
-            // Existing points for the fixture are deleted before recreating them from the rows, so
-            // resubmitting replaces rather than adds to earlier counts.
-            _officialsService.DeletePoints(Fixture.Id);
-            
             // This check uses the unfiltered event list, so it passes even if no event is worth a
             // point; with no rows loaded, no points are created.
             var gameEvent = _officialsService.GameEvents(Fixture.Sport).FirstOrDefault();
@@ -216,6 +217,10 @@ public class ScoreGenericGamePageModel : BasePageModel
 
                 return;
             }
+            
+            // Existing points for the fixture are deleted before recreating them from the rows, so
+            // resubmitting replaces rather than adds to earlier counts.
+            _officialsService.DeletePoints(Fixture.Id);
             
             // Each row writes one record set per team, using that row's count for the team.
             foreach (var i in HomeAwayPoints)
