@@ -575,6 +575,7 @@ namespace Sporty.Shared.ViewModels.Officials
                 // in either case.
                 IsSubmittingScore = false;
                 ShowConfirmScoreSubmission = false;
+                IsLoading = false;
             }
 
             if (NavigationService.UnderCurrentIsType<ViewScorePage>())
