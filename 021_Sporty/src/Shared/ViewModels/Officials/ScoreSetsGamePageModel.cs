@@ -702,8 +702,10 @@ namespace Sporty.Shared.ViewModels.Officials
             {
                 await _dialogService.AlertAsync("Security Error", unauthorizedException.Message, "OK");
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                _logger.LogError(exception, exception.Message);
+                await _dialogService.AlertAsync("Error", exception.Message, "OK");
             }
             finally
             {
