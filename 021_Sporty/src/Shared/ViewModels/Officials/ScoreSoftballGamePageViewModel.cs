@@ -743,14 +743,17 @@ public class ScoreSoftballGamePageViewModel : BaseScoreGamePageModel
 
 		if (Setting.Balls == 0)
 		{
+			SaveSettings();
 			return;
 		}
 
-		// Undoing past zero is clamped back to 0, but this path does not call SaveSettings.
+		// Undoing past zero is clamped back to 0 before the count is saved.
 		if (Setting.Balls < 0)
 		{
 			Setting.Balls = 0;
 		}
+
+		SaveSettings();
 	}
 
 	/// <summary>
@@ -1086,6 +1089,7 @@ public class ScoreSoftballGamePageViewModel : BaseScoreGamePageModel
 
 		if (Setting.Strikes == 0)
 		{
+			SaveSettings();
 			return;
 		}
 
@@ -1093,6 +1097,8 @@ public class ScoreSoftballGamePageViewModel : BaseScoreGamePageModel
 		{
 			Setting.Strikes = 0;
 		}
+
+		SaveSettings();
 	}
 
 	public bool IsTieBreaker
