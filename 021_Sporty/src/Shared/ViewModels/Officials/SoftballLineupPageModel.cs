@@ -66,12 +66,17 @@ public class SoftballLineupPageModel : BasePageModel
     public ICommand PlayerTappedCommand => new Command<SoftballLineupDto>(e =>
     {
         _selectedLineUp = e;
+        // The picker's last pick is cleared, so picking the same entry for this row is a change.
+        _selectedPlayer = null;
+        OnPropertyChanged(nameof(SelectedPlayer));
         PlayerTapped?.Invoke(this, new EventArgs<SoftballLineupDto>(e));
     });
 
     public ICommand FieldingPositionTappedCommand => new Command<SoftballLineupDto>(e =>
     {
         _selectedLineUp = e;
+        _selectedPosition = null;
+        OnPropertyChanged(nameof(SelectedFieldingPosition));
         PositionTapped?.Invoke(this, new EventArgs<SoftballLineupDto>(e));
     });
 
@@ -86,7 +91,7 @@ public class SoftballLineupPageModel : BasePageModel
             OnPropertyChanged();
             // Choosing the "None" entry (MemberId 0) clears the row's player and also its fielding
             // position, so a slot with no player never keeps a position.
-            if (_selectedLineUp != null)
+            if (_selectedLineUp != null && value != null)
             {
                 if (value.MemberId == 0)
                 {
