@@ -410,6 +410,8 @@ public class TeamBuilderPageViewModel : BaseViewModel
         {
             return;
         }
+
+        _autoSelectGameDayPlyers = false;
         
         foreach (var teamMember in Members)
         {
