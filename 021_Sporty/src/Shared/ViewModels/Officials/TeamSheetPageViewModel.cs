@@ -152,7 +152,7 @@ public class TeamSheetPageViewModel : BasePageModel
             catch (Exception e)
             {
                 _logger.LogError(e, e.Message);
-                DialogService.AlertAsync("Oops", e.Message, "OK").GetAwaiter().GetResult();
+                DialogService.AlertAsync("Oops", e.Message, "OK");
             }
         }
     }
