@@ -65,14 +65,14 @@ public class TeamSheetReviewPageModel : BasePageModel
             try
             {
                 // A failure while saving is logged and shown without rethrowing, so a bad position
-                // never escapes a binding update. The alert is waited on synchronously because a
+                // never escapes a binding update. The alert is shown without waiting because a
                 // property setter cannot await.
                 SetPosition();
             }
             catch (Exception e)
             {
                 _logger.LogError(e, e.Message);
-                DialogService.AlertAsync("Oops", e.Message, "OK").GetAwaiter().GetResult();
+                _ = DialogService.AlertAsync("Oops", e.Message, "OK");
             }
         }
     }
@@ -1072,12 +1072,18 @@ public class TeamSheetReviewPageModel : BasePageModel
             }
 
             IsLoading = true;
-            await _officialsService.SubmitTeamSheetAsync(FixtureId, TeamId);
+            try
+            {
+                await _officialsService.SubmitTeamSheetAsync(FixtureId, TeamId);
 
-            // The sheet is reloaded after submitting, so the completed state and the "Submitted
-            // By" summary come from storage.
-            await Load();
-            IsLoading = false;
+                // The sheet is reloaded after submitting, so the completed state and the "Submitted
+                // By" summary come from storage.
+                await Load();
+            }
+            finally
+            {
+                IsLoading = false;
+            }
 
             // Other screens listening for "RefreshGames" update once the submission is done.
             CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send(this, "RefreshGames");
