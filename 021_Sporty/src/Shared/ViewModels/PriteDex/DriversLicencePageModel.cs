@@ -413,12 +413,9 @@ public class DriversLicencePageModel : BasePageModel
                 // show up when the user returns.
                 Licence = await _priteDexApiClient.LicenceAsync(_licenceId);
 
-                // Returning here skips the remaining one-time steps in the try block; the menu
-                // below is still rebuilt on every appearance.
-                if(_appearingHasRun)
-                    return;
-
-                if(_priteDexUserRole == PriteDexRole.Driver)
+                // The remaining one-time steps in the try block are skipped after the first
+                // appearance; the menu below is still rebuilt on every appearance.
+                if(!_appearingHasRun && _priteDexUserRole == PriteDexRole.Driver)
                 {
                     if(Licence.Issues.Any() && Licence.Issues.All(x => !x.IsVisible))
                         await DialogService.AlertAsync(null, "Licence pending approval by PriteDex New Zealand", "OK");
