@@ -114,20 +114,29 @@ public class MeetDetailPageModel : SuccessPopupBaseModel
             // IsLoading is set before the dialog opens and cleared after it on both Submit and
             // Cancel.
             IsLoading = true;
-            if (await DialogService.ConfirmAsync(
-                    "Confirm protest was successful",
-                    "This will remove all penalties applied to this infringement",
-                    "Submit",
-                    "Cancel"))
+            try
             {
-                // Penalties are removed only after the user confirms, and the success popup
-                // appears only after the call returns.
-                await _apiClient.ProtestRemovePenaltiesAsync(infringement.Id);
-                SuccessMessage = "Penalties Removed";
-                ShowSuccessPopup = true;
+                if (await DialogService.ConfirmAsync(
+                        "Confirm protest was successful",
+                        "This will remove all penalties applied to this infringement",
+                        "Submit",
+                        "Cancel"))
+                {
+                    // Penalties are removed only after the user confirms, and the success popup
+                    // appears only after the call returns.
+                    await _apiClient.ProtestRemovePenaltiesAsync(infringement.Id);
+                    SuccessMessage = "Penalties Removed";
+                    ShowSuccessPopup = true;
+                }
             }
-
-            IsLoading = false;
+            catch (Exception e)
+            {
+                DialogService.Toast(e.Message, true);
+            }
+            finally
+            {
+                IsLoading = false;
+            }
         });
 
     public ICommand GoToFormUrlCommand =>
