@@ -56,7 +56,14 @@ public class DamageSummaryPageModel : VehicleBasePageModel
     public override async void OnAppearing()
     {
         base.OnAppearing();
-        await ReloadItemsAsync();
+        try
+        {
+            await ReloadItemsAsync();
+        }
+        catch (System.Exception)
+        {
+            // Keep the current list when the reload fails.
+        }
     }
 
     private async Task ReloadItemsAsync()
@@ -82,25 +89,34 @@ public class DamageSummaryPageModel : VehicleBasePageModel
     public ICommand GoToCommand => new AsyncRelayCommand<Item>(async item =>
     {
         IsLoading = true;
-        // Set before leaving so the list is refreshed when this page appears again after the
-        // reinspection.
-        _reloadItemsOnAppearing = true;
+        try
+        {
+            // Set before leaving so the list is refreshed when this page appears again after the
+            // reinspection.
+            _reloadItemsOnAppearing = true;
 
-        var tracksRes = await SpeedwayApiClient.TracksAsync();
-        
-        var tracks = tracksRes;
-        
-        var page = PageFactory.ResolvePageForModel<VehicleReinspectIssuePageModel>(
-            pm =>
-            {
-                pm.Tracks = tracks.Tracks;
-                pm.Vehicle = Vehicle;
-                pm.LastDamageInspection = item;
-            }
-        );
+            var tracksRes = await SpeedwayApiClient.TracksAsync();
+            
+            var tracks = tracksRes;
+            
+            var page = PageFactory.ResolvePageForModel<VehicleReinspectIssuePageModel>(
+                pm =>
+                {
+                    pm.Tracks = tracks.Tracks;
+                    pm.Vehicle = Vehicle;
+                    pm.LastDamageInspection = item;
+                }
+            );
 
-        await NavigationService.PushAsync(page);
-        
-        IsLoading = false;
+            await NavigationService.PushAsync(page);
+        }
+        catch (System.Exception e)
+        {
+            DialogService.Toast(e.Message, true);
+        }
+        finally
+        {
+            IsLoading = false;
+        }
     });
 }
