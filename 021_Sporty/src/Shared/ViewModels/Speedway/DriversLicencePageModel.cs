@@ -20,7 +20,6 @@ namespace Sporty.Shared.ViewModels.Speedway
         private readonly ISpeedwayApiClient _speedwayApiClient;
         private readonly IUserManager _userManager;
         private LicenceResponse? _licence;
-        private bool _onAppearingRan;
         public Dal.PersistenceModels.Officials.UserLoginDetails CurrentUser { get; }
 
         public DriversLicencePageModel(ISpeedwayApiClient speedwayApiClient, IUserManager userManager)
@@ -263,7 +262,7 @@ namespace Sporty.Shared.ViewModels.Speedway
                 try
                 {
                     // A failed load shows the error and leaves the page. The menu is then never
-                    // built, and IsLoading stays set.
+                    // built; ErrorWrapper clears IsLoading.
                     Licence = await _speedwayApiClient.LicenceAsync(LicenceId);
                 }
                 catch (Exception e)
@@ -273,12 +272,8 @@ namespace Sporty.Shared.ViewModels.Speedway
                     return;
                 }
 
-                // The licence is reloaded on every appearance, but the menu is built only once.
-                // Later appearances, including the one after a licence change, keep the first
-                // menu.
-                if (_onAppearingRan) return;
-                _onAppearingRan = true;
-
+                // The menu is rebuilt with the licence on every appearance, so a licence change
+                // gets the menu of the new licence.
                 if (SpeedwayUserRole == SpeedwayRole.Steward)
                 {
                     menuOptions.AddRange(new List<string>
