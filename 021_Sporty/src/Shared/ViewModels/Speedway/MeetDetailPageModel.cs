@@ -154,17 +154,26 @@ namespace Sporty.Shared.ViewModels.Speedway
                     "Confirm protest was successful",
                     "This will remove all penalties applied to this infringement", "Submit", "Cancel");
 
-                if (confirm)
+                try
                 {
-                    // If this call throws, IsLoading is never reset and no success popup is shown.
-                    await _apiClient.ProtestRemovePenaltiesAsync(infringement.Id);
-                    // The message is set before the popup flag so the popup reads the new text
-                    // when it opens.
-                    SuccessMessage = "Penalties Removed";
-                    ShowSuccessPopup = true;
+                    if (confirm)
+                    {
+                        // If this call throws, no success popup is shown.
+                        await _apiClient.ProtestRemovePenaltiesAsync(infringement.Id);
+                        // The message is set before the popup flag so the popup reads the new text
+                        // when it opens.
+                        SuccessMessage = "Penalties Removed";
+                        ShowSuccessPopup = true;
+                    }
                 }
-
-                IsLoading = false;
+                catch (Exception e)
+                {
+                    DialogService.Toast(e.Message, true);
+                }
+                finally
+                {
+                    IsLoading = false;
+                }
             });
 
         public System.Windows.Input.ICommand GoToFormUrlCommand => new CommunityToolkit.Mvvm.Input.RelayCommand(
