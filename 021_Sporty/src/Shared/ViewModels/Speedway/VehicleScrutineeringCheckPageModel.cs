@@ -77,7 +77,7 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
         DisplayForm.Sections
             .Where(x => x.IsVisible).SelectMany(x => x.Questions)
             .Where(x => x.IsRequired)
-            .All(x => x.Answer.HasValue());
+            .All(x => x.Answer.HasValue() || (x.IsArray && x.ArrayAnswer.AnySafe()));
 
 
     public ICommand SaveCommand =>
@@ -200,18 +200,18 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
             if (!await DialogService.ConfirmAsync(null, $"Are you sure you want to {text} this vehicle?", "OK", "Cancel"))
                 return;
 
-            // ErrorWrapper is not awaited, so ApprovalStatusChanged fires before the API call
-            // finishes and whether or not it succeeds.
+            // ErrorWrapper is not awaited; ApprovalStatusChanged fires only once the API call
+            // has succeeded.
             ErrorWrapper(async () =>
             {
                 IsLoading = true;
 
                 await SpeedwayApiClient.ChangeScrutineeringStatus(Vehicle.AssetId, VehicleToRace.ScrutineeringId, checkBool);
 
+                ApprovalStatusChanged?.Invoke(this, checkBool);
+
                 await NavigationService.PopAsync(true);
             });
-
-            ApprovalStatusChanged?.Invoke(this, checkBool);
         }));
 
     public VehicleToRace VehicleToRace
