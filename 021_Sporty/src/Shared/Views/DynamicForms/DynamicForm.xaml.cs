@@ -144,12 +144,12 @@ public partial class DynamicForm : ContentView
 
         // A static flag is shared by every DynamicForm instance. After a summary item opens a
         // section, the next SectionIndex change lands on the summary instead, so Next returns
-        // there. The reset re-enters this handler once with the flag cleared, and that pass
-        // performs the navigation.
+        // there. The flag is cleared before the reset, and the summary is then shown.
         if (_sendToSummary)
         {
-            form.SectionIndex = form._sections.Count - 1;
             _sendToSummary = false;
+            form.SectionIndex = form._sections.Count - 1;
+            form.GoToSectionInternal(form.SectionIndex);
             return;
         }
         
@@ -297,8 +297,11 @@ public partial class DynamicForm : ContentView
             return;
         }
 
-        // _sections is never cleared here. Assigning a second Form appends its sections after the
-        // old ones, and index 0 still shows the first form.
+        // Sections and summary items from a previously assigned Form are discarded before
+        // rendering.
+        _sections.Clear();
+        PassFailSummary.Clear();
+
         for (var i = 0; i < Form.Sections.Count; i++)
         {
             var section = Form.Sections[i];
@@ -588,11 +591,11 @@ public partial class DynamicForm : ContentView
             var sectionInstance = _sections.First(x => x.Item1 == sendingSection.Id);
             var button = sectionInstance.Item3;
 
-            // This branch catches every Normal and Last section, and every section whenever
-            // HasSummary is true. The SaveCommand checks below are therefore reached only by
-            // summary entries, or by Last sections when HasSummary is false. NextCommand must be
-            // non-null whenever a section's properties change.
-            if (sectionInstance.Item4 == SectionDisplayType.NormalSection || sectionInstance.Item4 == SectionDisplayType.LastSection || HasSummary)
+            // This branch catches every Normal section, and Last sections when HasSummary is
+            // true. The SaveCommand checks below are therefore reached only by summary entries,
+            // or by Last sections when HasSummary is false. NextCommand must be non-null whenever
+            // a Normal section's properties change.
+            if (sectionInstance.Item4 == SectionDisplayType.NormalSection || (sectionInstance.Item4 == SectionDisplayType.LastSection && HasSummary))
             {
                 // Rebinding the command after setting IsEnabled makes CanExecute drive the enabled
                 // state from then on.
@@ -613,7 +616,7 @@ public partial class DynamicForm : ContentView
 
     private void CalculateSummary()
     {
-        // The list is built once, on the first visit. Later visits update the existing items in
+        // The list is built on the first visit after a form is rendered. Later visits update the existing items in
         // place, so the list must raise changes for each item's PassFail. Sections added afterward
         // never appear.
         if (PassFailSummary.Count == 0)
