@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using CommonServiceLocator;
+using Microsoft.Maui.ApplicationModel;
 using GarmeRen.SportyForms;
 using GarmeRen.SportyForms.Enums;
 using Sporty.Shared.Services;
@@ -51,8 +52,11 @@ public class AdditionalPhotosQuestionRenderer() : QuestionRenderBase(QuestionTyp
             foreach (var imageUrl in imagesLinks)
             {
                 var localPath = await service.SaveUrlToLocalAsync(imageUrl);
-                photos.Add(localPath);
-                newPhotos.Add(localPath);
+                await MainThread.InvokeOnMainThreadAsync(() =>
+                {
+                    photos.Add(localPath);
+                    newPhotos.Add(localPath);
+                });
             }
             // The answer is cleared once the downloads finish; the continuation below raises the
             // change event, which rebuilds it from the local copies.
@@ -61,11 +65,15 @@ public class AdditionalPhotosQuestionRenderer() : QuestionRenderBase(QuestionTyp
 
         t.ContinueWith((task) =>
         {
-            // IsCompleted is also true for faulted tasks, so the change event fires even if a
-            // download threw part way through.
-            if (task.IsCompleted)
+            // The change event fires only when every download succeeded, so a partial set never
+            // replaces the stored answer.
+            if (task.IsCompletedSuccessfully)
             {
                 field.OnImageCollectionChanged();
+            }
+            else
+            {
+                _ = task.Exception;
             }
 
         });
