@@ -7,7 +7,7 @@ namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers;
 
 public class EmailQuestionRenderer() : QuestionRenderBase(QuestionType.Email)
 {
-    private readonly Regex _emailRegex = new(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+    private readonly Regex _emailRegex = new(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
 
     public override View CreateView(SportyFormQuestion question, SportyFormSection[] allSections, bool isEnabled,
         Action sectionChanged = null)
