@@ -21,7 +21,7 @@ public class MimevoBreachQuestionRenderer()
         var field = new MimevoBreachField
         {
             Title = question.QuestionText,
-            IsEnabled = isEnabled,
+            IsEnabled = isEnabled && !question.IsReadOnly,
             IsRequired = question.IsRequired
         };
         if (question.Options is { Count: > 0 })
