@@ -108,11 +108,11 @@ public abstract class QuestionRenderBase : IQuestionRender
     {
         foreach (ConditionSetupDto conditionSetup in conditionSetupCollection)
         {
+            // Visibility is reset once per section, before any of its conditions are evaluated.
+            conditionSetup.ConditionalSection.IsVisible = !conditionSetup.Conditions.Any(x => x.Action == ConditionAction.Show);
+
             foreach (SportyFormCondition condition in conditionSetup.Conditions)
             {
-                // Each condition first resets visibility, so with several conditions on one
-                // section only the last one's result survives.
-                conditionSetup.ConditionalSection.IsVisible = condition.Action != ConditionAction.Show;
 
                 // Only the Is comparer is evaluated; other comparers leave the reset value in
                 // place.
