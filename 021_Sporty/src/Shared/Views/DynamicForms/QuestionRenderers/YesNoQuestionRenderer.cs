@@ -30,11 +30,13 @@ public class YesNoQuestionRenderer : QuestionRenderBase
             IsRequired = question.IsRequired
         };
 
-        // An existing answer sets the value but does not run the conditions, so its dependent
-        // sections stay hidden until the value changes.
+        // An existing answer sets the value and runs the conditions for its dependent
+        // sections.
         if (!string.IsNullOrWhiteSpace(question.Answer))
         {
-            field.Value = question.Answer.ToBool();
+            var answer = question.Answer.ToBool();
+            field.Value = answer;
+            ProcessConditions(conditionSetup, f => f.ToBool() == answer);
         }
 
         field.ValueChanged += (_, args) =>
