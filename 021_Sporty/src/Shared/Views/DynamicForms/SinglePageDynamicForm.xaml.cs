@@ -160,6 +160,7 @@ public partial class SinglePageDynamicForm : ContentView
     {
         // With no form or no sections, nothing is built and the current Content stays as it was.
         if (Form is null || Form.Sections.Count == 0) return;
+        _sections.Clear();
         var mainSectionStack = new VerticalStackLayout
         {
             Spacing = SectionSpacing,
