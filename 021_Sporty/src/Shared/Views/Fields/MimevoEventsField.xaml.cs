@@ -135,9 +135,9 @@ namespace Sporty.Shared.Views.Fields
                     // Items setter raises one change notification and the hidden Picker rebinds
                     // once to the full list.
                     Items = new ObservableCollection<MimevoEvent>(results);
-                    // Preselects the first event so the placeholder label hides at once; an empty
-                    // result leaves SelectedItem null and the placeholder stays visible.
-                    SelectedItem = results.FirstOrDefault();
+                    // When nothing is chosen yet, preselects the first event so the placeholder label
+                    // hides at once; an empty result leaves SelectedItem null and the placeholder stays visible.
+                    SelectedItem ??= results.FirstOrDefault();
 
                 });
             }
