@@ -156,7 +156,7 @@ public partial class SpDateField : ContentView
                     return;
                     var date = (DateTime)newValue;
 
-                if (control.Date != date)
+                if (control.AppDatePicker.Date != date)
                 {
                     control.AppDatePicker.Date = date;
                 }
