@@ -22,7 +22,7 @@ public partial class SpPassFailButtonField : ContentView
     }
 
     public static BindableProperty PassFailProperty =
-        BindableProperty.Create(nameof(PassFail), typeof(PassFail), typeof(SpPassFailButtonField), PassFail.None, BindingMode.TwoWay);
+        BindableProperty.Create(nameof(PassFail), typeof(PassFail), typeof(SpPassFailButtonField), PassFail.None, BindingMode.TwoWay, propertyChanged: OnPassFailChanged);
 
     public event EventHandler<PassFail>? StatusChanged;
 
@@ -40,18 +40,23 @@ public partial class SpPassFailButtonField : ContentView
         set
         {
             // Bindings and styles write through SetValue and skip this setter, so StatusChanged
-            // and the IsPassed/IsFailed notifications fire only when the value is assigned through
-            // this property.
+            // and the IsPassed/IsFailed notifications are raised from the property-changed callback.
             if (PassFail == value) return;
             SetValue(PassFailProperty, value);
-            // The value is already stored, so handlers reading PassFail see the new result.
-            StatusChanged?.Invoke(this, value);
-            // IsPassed and IsFailed are derived, so the button triggers refresh only through these
-            // notifications.
-            OnPropertyChanged(nameof(IsPassed));
-            OnPropertyChanged(nameof(IsFailed));
-            OnPropertyChanged(nameof(PassFail));
         }
+    }
+
+    private static void OnPassFailChanged(BindableObject bindable, object oldValue, object newValue)
+    {
+        var field = (SpPassFailButtonField)bindable;
+        var value = (PassFail)newValue;
+        // The value is already stored, so handlers reading PassFail see the new result.
+        field.StatusChanged?.Invoke(field, value);
+        // IsPassed and IsFailed are derived, so the button triggers refresh only through these
+        // notifications.
+        field.OnPropertyChanged(nameof(IsPassed));
+        field.OnPropertyChanged(nameof(IsFailed));
+        field.OnPropertyChanged(nameof(PassFail));
     }
 
     public ICommand FailCommand => new CommunityToolkit.Mvvm.Input.RelayCommand(() => { PassFail = PassFail.Failed; });
