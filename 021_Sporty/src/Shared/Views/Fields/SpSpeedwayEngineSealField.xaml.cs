@@ -261,8 +261,8 @@ public partial class SpSpeedwayEngineSealField
                 }
 
                 // ToDictionary throws on a repeated key, so two results with equal seals, make and
-                // capacity fall into the empty catch: no outcome event is raised and only IsBusy
-                // is cleared.
+                // capacity fall into the catch: an error message is shown, no outcome event is
+                // raised and IsBusy is cleared.
                 var keyValues = searchResults.ToDictionary(x => $"{x.Seal1} | {x.Seal2} | {x.Make} | {x.Capacity}CC", x => x);
                 
                 var answer = await _dialogService.ActionSheetAsync(
@@ -290,6 +290,7 @@ public partial class SpSpeedwayEngineSealField
             }
             catch
             {
+                await _dialogService.AlertAsync("Search failed", "The engine seal search could not be completed.", "OK");
             }
             finally
             {
