@@ -10,7 +10,8 @@ public partial class SpTimeField
         propertyName: nameof(Time),
         returnType: typeof(TimeSpan?), 
         declaringType: typeof(SpDateField),
-        defaultBindingMode: BindingMode.TwoWay
+        defaultBindingMode: BindingMode.TwoWay,
+        propertyChanged: (bindable, _, _) => ((SpTimeField) bindable).OnPropertyChanged(nameof(TimeString))
     );
 
     public static BindableProperty TitleProperty = BindableProperty.Create(
@@ -55,8 +56,8 @@ public partial class SpTimeField
             }
 
             SetValue(TimeProperty, value);
-            // TimeString is derived from Time, so its change must be raised here or the displayed
-            // text stays stale.
+            // TimeString is derived from Time, so its change is raised here and from the property's
+            // changed callback, which also covers binding writes, or the displayed text stays stale.
             OnPropertyChanged(nameof(TimeString));
             OnPropertyChanged(nameof(Time));
         }
