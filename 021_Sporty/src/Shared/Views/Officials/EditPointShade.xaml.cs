@@ -427,8 +427,7 @@ public partial class EditPointShade  {
         if (Fixture.IsNetball()) {
             ShowPositionPicker = true;
 
-            Positions.Add("GS");
-            Positions.Add("GA");
+            Positions = ["GS", "GA"];
             
             Players = [];
             ShowPlayerPicker = false;
