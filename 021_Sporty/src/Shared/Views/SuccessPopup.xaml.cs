@@ -163,7 +163,6 @@ public partial class SuccessPopup : ContentView
                 return;
             }
             SetValue(ShowProperty, value);
-            OnPropertyChanged(nameof(Show));
         }
     }
 
@@ -214,9 +213,10 @@ public partial class SuccessPopup : ContentView
             return;
         }
 
+        SuccessView.TranslationY = 0;
         await SuccessView.FadeTo(1, 500);
         await Task.Delay(ExitDelay);
-        await SuccessView.TranslateTo(SuccessView.X, DeviceDisplay.MainDisplayInfo.Height, 500);
+        await SuccessView.TranslateTo(SuccessView.TranslationX, DeviceDisplay.MainDisplayInfo.Height, 500);
         // Runs with a null parameter, and is skipped when no command is bound.
         ShowCompleteCommand?.Execute(null);
     }
