@@ -60,9 +60,9 @@ namespace GardaRia.Dal.Repository
             }
             catch
             {
-                // A failed commit is rolled back and the exception is swallowed, so callers never
-                // learn the commit failed.
+                // A failed commit is rolled back and the exception is passed on to the caller.
                 Connection.Rollback();
+                throw;
             }
 
         }
