@@ -51,12 +51,24 @@ namespace GardaRia.Pages
         }
 
         /// <summary>
-        /// async void: exceptions from the data call are not observed by callers and can end the
-        /// app.
+        /// async void: exceptions from the data call are caught here so a later load can try again.
         /// </summary>
         private async void Load(bool refresh = false)
         {
-            var folders = await DataService.Instance.GetGalleryFoldersAsync(GetActiveOrganisationId(), refresh);
+            var foldersTask = DataService.Instance.GetGalleryFoldersAsync(GetActiveOrganisationId(), refresh);
+            try
+            {
+                await foldersTask;
+            }
+            catch (Exception)
+            {
+                if (Content is ListView current)
+                {
+                    current.IsRefreshing = false;
+                }
+                return;
+            }
+            var folders = foldersTask.Result;
             // Folders without a thumbnail are dropped before grouping, so a main folder whose
             // folders all lack one gets no header.
             var data = folders.Where(x => !string.IsNullOrWhiteSpace(x.ThumbNailUrl)).ToArray().GroupBy(x => x.MainFolder).ToArray();
