@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 namespace GardaRia.Pages.Officials
 
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ViewScorePage : ContentPage, IPage
     {
         /// <summary>
