@@ -14,6 +14,7 @@ namespace GardaRia.Pages.Officials
         private ViewScorePageViewModel _vm;
         private readonly int _fixtureId;
         private readonly bool _removeLastPage;
+        private bool _lastPageRemoved;
 
         public ViewScorePage(int fixtureId, bool removeLastPage)
         {
@@ -29,11 +30,12 @@ namespace GardaRia.Pages.Officials
         {
             base.OnAppearing();
 
-            if (_removeLastPage)
+            if (_removeLastPage && !_lastPageRemoved)
             {
                 // The removal runs only after the delay, so the new page is already on top when
-                // the page beneath it is dropped. It runs on every appearance, including returns
-                // to this page.
+                // the page beneath it is dropped. It runs only on the first appearance, not on
+                // returns to this page.
+                _lastPageRemoved = true;
                 await Task.Delay(1000);
                 PageHelper.RemovePageUnderCurrent();
             }
