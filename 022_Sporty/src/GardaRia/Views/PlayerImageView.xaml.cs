@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -16,7 +17,7 @@ namespace GardaRia.Views
         {
             InitializeComponent();
             _vm = new PlayerImageViewModel();
-            this.BindingContext = _vm;
+            this.Content.BindingContext = _vm;
         }
 
         public string PlayerImage
@@ -103,13 +104,13 @@ namespace GardaRia.Views
             propertyChanged: IsSelectedChanged);
 
         /// <summary>
-        /// newValue must be non-null because ToString is called on it.
+        /// newValue may be null when a binding supplies no value.
         /// </summary>
         private static void ImageChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var widget = (PlayerImageView)bindable;
 
-            widget._vm.PlayerImage = newValue.ToString();
+            widget._vm.PlayerImage = newValue?.ToString();
 
         }
 
@@ -117,7 +118,7 @@ namespace GardaRia.Views
         {
             var widget = (PlayerImageView)bindable;
 
-            widget._vm.Name = newValue.ToString();
+            widget._vm.Name = newValue?.ToString();
         }
 
         private static void IsSelectedChanged(BindableObject bindable, object oldValue, object newValue)
@@ -129,11 +130,22 @@ namespace GardaRia.Views
             widget._vm.IsSelected = bool.Parse(newValue.ToString());
         }
 
-        public class PlayerImageViewModel
+        public class PlayerImageViewModel : INotifyPropertyChanged
         {
-            public string PlayerImage { get; set; }
-            public bool IsSelected { get; set; }
-            public string Name { get; set; }
+            string _playerImage;
+            bool _isSelected;
+            string _name;
+
+            public event PropertyChangedEventHandler PropertyChanged;
+
+            public string PlayerImage { get { return _playerImage; } set { _playerImage = value; RaiseChanged(nameof(PlayerImage)); } }
+            public bool IsSelected { get { return _isSelected; } set { _isSelected = value; RaiseChanged(nameof(IsSelected)); } }
+            public string Name { get { return _name; } set { _name = value; RaiseChanged(nameof(Name)); } }
+
+            private void RaiseChanged(string propertyName)
+            {
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            }
         }
     }
 }
