@@ -46,7 +46,7 @@ namespace Sporty.Shared.Dal.PersistenceModels
                 EventId = mimevoEvent.Id,
                 EventEndDate = mimevoEvent.EndDate,
                 EventStartDate = mimevoEvent.StartDate,
-                FormGroup = formGroup,
+                FormGroup = (int)formGroup,
                 FormResponse = formResponse
             };
         }
