@@ -29,6 +29,22 @@ namespace Sporty.Shared.Pages.PriteDex
             }
         }
 
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+
+            if (BindingContext is ProtestOutcomePageModel protestOutcomePM)
+            {
+                protestOutcomePM.PaymentRefundedTapped -= PmOnPaymentRefundedTapped;
+                protestOutcomePM.ProtestOutcomeTapped -= PmOnProtestOutcomeTapped;
+            }
+
+            if (BindingContext is SuccessPopupBaseModel protestPopupPM)
+            {
+                protestPopupPM.SuccessPopup -= PmOnSuccessPopup;
+            }
+        }
+
         private async void PmOnSuccessPopup(object sender, EventArgs e)
         {
             // The circle starts at opacity 0 in XAML, so it fades in, holds for two seconds,
