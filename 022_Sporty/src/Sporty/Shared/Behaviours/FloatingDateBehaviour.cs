@@ -125,13 +125,13 @@ namespace Sporty.Shared.Behaviours
                         entry.Text = text.Substring(0, text.Length - 1);
                         return;
                     }
-                    // Index 3 assumes a two-character day and slash already exist: "12/5" becomes
+                    // The zero goes right after the day and its slash: "12/5" becomes
                     // "12/05/".
                     if (month > 1 && dateSegments[1].Length == 1)
                     {
-                        text = text.Insert(3, "0");
+                        text = text.Insert(dateSegments[0].Length + 1, "0");
                     }
-                    if (text.Length > 4)
+                    if (text.Length > dateSegments[0].Length + 2)
                         text += "/";
                 }
                 // Assigning Text re-raises TextChanged, so an equal value is left alone.
