@@ -938,7 +938,7 @@ namespace Sporty.Shared.Dal.Repository
             var positionOrder = newPosition?.Order ?? 0;
             var position = newPosition?.Value ?? "";
 
-            var fixture = GetFixture(fixtureId);
+            var fixture = GetFixture(fixtureId) ?? new Fixture();
             var member = Connection
                 .Table<TeamSheetMember>()
                 .FirstOrDefault(x => x.MemberId == memberId && x.FixtureId == fixtureId);
