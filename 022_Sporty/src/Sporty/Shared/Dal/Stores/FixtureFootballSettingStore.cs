@@ -17,7 +17,7 @@ namespace Sporty.Shared.Dal.Stores
                 {
                     FixtureId = fixture.Id,
                     MaxPeriods = 2,
-                    CurrentPeriodNumber = isDisputed ? fixture.GamePeriodSettings.NumberOfPeriods : 1,
+                    CurrentPeriodNumber = isDisputed ? fixture.GamePeriodSettings?.NumberOfPeriods ?? 2 : 1,
                     PeriodDurationMinutes = fixture.GamePeriodSettings?.PeriodDuration ?? 20
                 });
                 return newRecord;
