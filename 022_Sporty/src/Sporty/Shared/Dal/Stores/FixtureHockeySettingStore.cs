@@ -17,7 +17,7 @@ namespace Sporty.Shared.Dal.Stores
                 existingRecord = AddDefault(new HockeyFixtureSettings
                 {
                     FixtureId = fixture.Id,
-                    MaxPeriods = fixture.GamePeriodSettings.NumberOfPeriods,
+                    MaxPeriods = fixture.GamePeriodSettings?.NumberOfPeriods ?? 1,
                     CurrentPeriodNumber = 1,
                     PeriodDurationMinutes = fixture.GamePeriodSettings?.PeriodDuration ?? 17
                 });
