@@ -93,8 +93,7 @@ namespace Sporty.Shared.Dal.Stores
 
 
         /// <summary>
-        /// No team sheet row is passed, so team sheet fields take their defaults. Team id 0 is
-        /// passed for the additional-position lookup.
+        /// No team sheet row is passed, so team sheet fields take their defaults.
         /// </summary>
         public TeamSheetMemberDto GetTeamMemberAsTeamSheetMemberDto(int fixtureId, int teamId, int memberId)
         {
@@ -104,7 +103,7 @@ namespace Sporty.Shared.Dal.Stores
                 return null;
             }
 
-            return AsTeamSheetMemberDto(fixtureId, null, member, AdditionalPositions(fixtureId, 0));
+            return AsTeamSheetMemberDto(fixtureId, null, member, AdditionalPositions(fixtureId, teamId));
         }
 
         /// <summary>
@@ -124,7 +123,7 @@ namespace Sporty.Shared.Dal.Stores
             {
                 return null;
             }
-            return AsTeamSheetMemberDto(fixtureId, tm, member, AdditionalPositions(fixtureId, 0));
+            return AsTeamSheetMemberDto(fixtureId, tm, member, AdditionalPositions(fixtureId, tm.GameTeamId));
         }
 
 
@@ -141,7 +140,7 @@ namespace Sporty.Shared.Dal.Stores
             }
 
             var member = GetTeamMember(memberId);
-            return AsTeamSheetMemberDto(fixtureId, tm, member, AdditionalPositions(fixtureId, 0));
+            return AsTeamSheetMemberDto(fixtureId, tm, member, AdditionalPositions(fixtureId, tm.GameTeamId));
         }
 
         public TeamMember GetTeamMember(int memberId)
@@ -171,7 +170,7 @@ namespace Sporty.Shared.Dal.Stores
             }
 
             var original = GetTeamMember(mem.MemberId);
-            return AsTeamSheetMemberDto(fixtureId, mem, original, AdditionalPositions(fixtureId, 0));
+            return AsTeamSheetMemberDto(fixtureId, mem, original, AdditionalPositions(fixtureId, teamId));
         }
 
         public ICollection<string> GetUsedPlayerNumbers(int fixtureId, int teamId)
