@@ -53,23 +53,21 @@ namespace Sporty.Shared.Models
             if (_photoCard.AdditionalInfo2Label.HasValue())
                 dic.Add(_photoCard.AdditionalInfo2Label, _photoCard.AdditionalInfo2);
 
-            // The test uses ContainsAny but the lookup needs the exact key "Club Logo" (case
-            // aside); a label that only contains the phrase passes the test and then the indexer
-            // throws KeyNotFoundException.
+            // A label that contains the phrase "Club Logo" matches; the exact label (case aside) is
+            // used when present, otherwise the first such label.
             if (dic.Keys.Any(x => x.ContainsAny("Club Logo")))
             {
-                ClubLogoUrl = HtmlUtil.ToAzureUrl(dic["Club Logo"]);
+                ClubLogoUrl = HtmlUtil.ToAzureUrl(dic.ContainsKey("Club Logo") ? dic["Club Logo"] : dic.First(x => x.Key.ContainsAny("Club Logo")).Value);
             }
             
             // A club name from the additional info is used only when the card's own Club is blank,
             // so it never overrides it.
             if (Club.IsNullOrWhiteSpace())
             {
-                // Same rule as the logo lookup: the label must equal "Club Name" apart from case,
-                // or the indexer throws.
+                // Same rule as the logo lookup, for the phrase "Club Name".
                 if (dic.Keys.Any(x => x.ContainsAny("Club Name")))
                 {
-                    Club = dic["Club Name"];
+                    Club = dic.ContainsKey("Club Name") ? dic["Club Name"] : dic.First(x => x.Key.ContainsAny("Club Name")).Value;
                 }
             }
             
