@@ -99,10 +99,10 @@ namespace Sporty.Shared.Models
                         func = new System.Func<Point, bool>((point) => point.Period == round || point.Period == 0);
                 }
 
-                // The seed is the point total from the previous round only, e.g. round 3 sums
-                // points with Period 2. It is used only when scores stack.
-                var homePoint = homePoints.Where(x => x.Period == round - 1).Sum(x => x.PointValue);
-                var awayPoint = awayPoints.Where(x => x.Period == round - 1).Sum(x => x.PointValue);
+                // The seed is the point total from all earlier rounds, e.g. round 3 sums
+                // points with Period 1 and 2. It is used only when scores stack.
+                var homePoint = homePoints.Where(x => x.Period < round).Sum(x => x.PointValue);
+                var awayPoint = awayPoints.Where(x => x.Period < round).Sum(x => x.PointValue);
                 var period = new ScoringPeriod(homePoints.Where(func).ToArray(),
                     awayPoints.Where(func).ToArray(), scoreOrder)
                 {
