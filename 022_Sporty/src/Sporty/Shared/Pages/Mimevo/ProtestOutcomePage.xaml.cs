@@ -22,12 +22,15 @@ namespace Sporty.Shared.Pages.Mimevo
             // Each check is independent, so a context of both types gets all three handlers.
             if(BindingContext is ProtestOutcomePageModel pageModel)
             {
+                pageModel.PaymentRefundedTapped -= PmOnPaymentRefundedTapped;
                 pageModel.PaymentRefundedTapped += PmOnPaymentRefundedTapped;
+                pageModel.ProtestOutcomeTapped -= PmOnProtestOutcomeTapped;
                 pageModel.ProtestOutcomeTapped += PmOnProtestOutcomeTapped;
             }
             
             if(BindingContext is SuccessPopupBaseModel pageModel2)
             {
+                pageModel2.SuccessPopup -= PmOnSuccessPopup;
                 pageModel2.SuccessPopup += PmOnSuccessPopup;
             }
         }
