@@ -11,9 +11,9 @@ namespace Sporty.Shared.Pages.News
     public class NewsItemPage : AdPage
     {
         WebView _web;
-        News _newsItem;
+        Sporty.Shared.Dal.PersistenceModels.News _newsItem;
         INewsService _newsService;
-        public NewsItemPage(News newsItem)
+        public NewsItemPage(Sporty.Shared.Dal.PersistenceModels.News newsItem)
         {
             _newsItem = newsItem;
             this.Title = "News";
@@ -50,6 +50,7 @@ namespace Sporty.Shared.Pages.News
             catch
             {
                 await Navigation.PopToRootAsync();
+                return;
             }
 
 
