@@ -135,7 +135,7 @@ namespace Sporty.Shared.Pages.Officials
 			}
 			catch (Exception)
 			{
-				await Navigation.PopAsync();
+				await DisplayAlert("Error", "The game score could not be finalized. Please try again.", "OK");
 				return;
 			}
 			NavigationPage.SetBackButtonTitle(this, "");
