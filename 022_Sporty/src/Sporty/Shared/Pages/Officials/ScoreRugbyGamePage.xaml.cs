@@ -113,7 +113,11 @@ namespace Sporty.Shared.Pages.Officials
         {
             var sel = (sender as Xamarin.Forms.Picker).SelectedItem;
             // A null selection is ignored, so clearing the picker adds no point.
-            if (sel!=null) _vm.AddPoint(_scoreTeam, _scoreType, sel.ToString());
+            if (sel!=null)
+            {
+                _vm.AddPoint(_scoreTeam, _scoreType, sel.ToString());
+                PlayerPicker.SelectedIndex = -1;
+            }
         }
 
         private async void ManageScoreView_OnExistingScoreClicked(object sender, ExistingScoreEventArgs e)
