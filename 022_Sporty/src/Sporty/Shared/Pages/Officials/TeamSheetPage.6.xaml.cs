@@ -13,9 +13,9 @@ namespace Sporty.Shared.Pages.Officials
     public partial class TeamSheetPage : ContentPage, IPage
     {
         /// <summary>
-        /// Looks up the CollectionView named MembersSource on every read; null if its ItemsSource
+        /// Looks up the CollectionView named MemberList on every read; null if its ItemsSource
         /// is unset or not a List&lt;TeamSheetMemberDto&gt;.
         /// </summary>
-        private List<TeamSheetMemberDto> MembersSource => this.FindByName<CollectionView>(nameof(MembersSource)).ItemsSource as List<TeamSheetMemberDto>;
+        private List<TeamSheetMemberDto> MembersSource => this.FindByName<CollectionView>("MemberList").ItemsSource as List<TeamSheetMemberDto>;
     }
 }
