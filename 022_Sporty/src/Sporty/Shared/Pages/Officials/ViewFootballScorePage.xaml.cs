@@ -12,7 +12,7 @@ namespace Sporty.Shared.Pages.Officials
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ViewFootballScorePage : ContentPage, IPage
     {
-        private readonly bool _removeLastPage;
+        private bool _removeLastPage;
 
         public ViewFootballScorePage(int fixtureId, bool removeLastPage)
         {
@@ -24,14 +24,14 @@ namespace Sporty.Shared.Pages.Officials
 
         /// <summary>
         /// async void override: exceptions after the await are not returned to a caller. The
-        /// removal runs on every appearance, so returning to this page removes another page each
-        /// time.
+        /// removal runs only on the first appearance of this page.
         /// </summary>
         protected override async void OnAppearing()
         {
             base.OnAppearing();
             if (_removeLastPage)
             {
+                _removeLastPage = false;
                 // Waits a second after appearing before removing the page beneath.
                 await Task.Delay(1000);
                 Helpers.PageHelper.RemovePageUnderCurrent();
