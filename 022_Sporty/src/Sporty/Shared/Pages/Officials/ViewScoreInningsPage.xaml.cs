@@ -12,7 +12,7 @@ namespace Sporty.Shared.Pages.Officials
     {
         private ViewScorePageViewModel _vm;
         private int _fixtureId;
-        private readonly bool _removeLastPage;
+        private bool _removeLastPage;
 
         public ViewScoreInningsPage(int fixtureId, bool removeLastPage)
         {
@@ -32,6 +32,7 @@ namespace Sporty.Shared.Pages.Officials
                 // The page underneath is removed only after a one-second pause, so this page is
                 // already shown when the stack changes; removing it at once on appearing would
                 // alter the stack mid-transition.
+                _removeLastPage = false;
                 await Task.Delay(1000);
                 PageHelper.RemovePageUnderCurrent();
             }
