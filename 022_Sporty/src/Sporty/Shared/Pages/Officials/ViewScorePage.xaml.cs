@@ -10,6 +10,7 @@ namespace Sporty.Shared.Pages.Officials
     public partial class ViewScorePage : ContentPage, IPage
     {
         private readonly bool _removeLastPage;
+        private bool _lastPageRemoved;
 
         /// <summary>
         /// removeLastPage is fixed for the page's lifetime.
@@ -24,14 +25,15 @@ namespace Sporty.Shared.Pages.Officials
     
         /// <summary>
         /// OnAppearing runs on every appearance, so with the flag set the page beneath is removed
-        /// again each time this page reappears, not only after the first push.
+        /// only on the first appearance after the push, not each time this page reappears.
         /// </summary>
         protected override async void OnAppearing()
         {
             base.OnAppearing();
 
-            if (_removeLastPage)
+            if (_removeLastPage && !_lastPageRemoved)
             {
+                _lastPageRemoved = true;
                 // short delay to ensure transition is completed
                 await Task.Delay(1000);
                 Helpers.PageHelper.RemovePageUnderCurrent();
