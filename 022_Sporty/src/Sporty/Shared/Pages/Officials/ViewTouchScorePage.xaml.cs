@@ -17,6 +17,8 @@ namespace Sporty.Shared.Pages.Officials
         /// </summary>
         private readonly bool _removeLastPage;
 
+        private bool _lastPageRemoved;
+
         public ViewTouchScorePage(int fixtureId, bool removeLastPage)
         {
             InitializeComponent();
@@ -30,10 +32,12 @@ namespace Sporty.Shared.Pages.Officials
         {
             base.OnAppearing();
 
-            if (_removeLastPage)
+            if (_removeLastPage && !_lastPageRemoved)
             {
-                // Runs on every appearance while the flag is set, so returning to this page again
-                // also removes the page beneath it after the same one-second wait.
+                _lastPageRemoved = true;
+
+                // Runs on the first appearance only, removing the page beneath it
+                // after a one-second wait.
                 await Task.Delay(1000);
 
                 PageHelper.RemovePageUnderCurrent();
