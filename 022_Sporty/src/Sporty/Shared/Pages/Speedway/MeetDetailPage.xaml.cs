@@ -20,6 +20,7 @@ namespace Sporty.Shared.Pages.Speedway
             base.OnAppearing();
             if (BindingContext is SuccessPopupBaseModel pm)
             {
+                pm.SuccessPopup -= PmOnSuccessPopup;
                 pm.SuccessPopup += PmOnSuccessPopup;
             }
         }
