@@ -10,8 +10,8 @@ namespace Sporty.Shared.Pages.Speedway {
         }
         
         /// <summary>
-        /// Handlers are added each time the page appears and never removed, so a reappearing page
-        /// subscribes again.
+        /// Handlers are added each time the page appears and removed when it disappears, so a
+        /// reappearing page subscribes once.
         /// </summary>
         protected override void OnAppearing() {
             base.OnAppearing();
@@ -22,6 +22,18 @@ namespace Sporty.Shared.Pages.Speedway {
 
             if (this.BindingContext is Shared.ViewModels.Speedway.SuccessPopupBaseModel spm) {
                 spm.SuccessPopup += this.PmOnSuccessPopup;
+            }
+        }
+
+        protected override void OnDisappearing() {
+            base.OnDisappearing();
+            if (this.BindingContext is Shared.ViewModels.Speedway.ProtestOutcomePageModel pm) {
+                pm.PaymentRefundedTapped -= this.PmOnPaymentRefundedTapped;
+                pm.ProtestOutcomeTapped -= this.PmOnProtestOutcomeTapped;
+            }
+
+            if (this.BindingContext is Shared.ViewModels.Speedway.SuccessPopupBaseModel spm) {
+                spm.SuccessPopup -= this.PmOnSuccessPopup;
             }
         }
 
