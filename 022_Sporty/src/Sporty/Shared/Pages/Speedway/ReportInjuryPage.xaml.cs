@@ -27,8 +27,8 @@ namespace Sporty.Shared.Pages.Speedway
             {
                 vm.PatientStatusCodeTapped += PmOnPatientStatusCodeTapped;
                 vm.ClassTapped += PmOnClassTapped;
-                vm.VehiclesInvolvedTapped += ((sender, args) => VehiclesInvolvedPicker.Focus());
-                vm.ContactTapped += ((sender, args) => ContactPicker.Focus());
+                vm.VehiclesInvolvedTapped += PmOnVehiclesInvolvedTapped;
+                vm.ContactTapped += PmOnContactTapped;
                 vm.TrackTapped += PmOnTrackTapped;
             }
 
@@ -51,6 +51,16 @@ namespace Sporty.Shared.Pages.Speedway
             ClassPicker.Focus();
         }
 
+        private void PmOnVehiclesInvolvedTapped(object sender, EventArgs e)
+        {
+            VehiclesInvolvedPicker.Focus();
+        }
+
+        private void PmOnContactTapped(object sender, EventArgs e)
+        {
+            ContactPicker.Focus();
+        }
+
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
@@ -59,6 +69,8 @@ namespace Sporty.Shared.Pages.Speedway
             {
                 vm.PatientStatusCodeTapped -= PmOnPatientStatusCodeTapped;
                 vm.ClassTapped -= PmOnClassTapped;
+                vm.VehiclesInvolvedTapped -= PmOnVehiclesInvolvedTapped;
+                vm.ContactTapped -= PmOnContactTapped;
                 vm.TrackTapped -= PmOnTrackTapped;
                 vm.SuccessPopup -= PmOnSuccessPopup;
             }
