@@ -39,6 +39,10 @@ namespace Sporty.Shared.Pages
 
         private int _loadingTimeout = 5;
 
+        private Func<bool> _loadingTimerTick;
+        private bool _loadingTimerRunning;
+        private bool _isShown;
+
         #endregion
 
         #region constructors
@@ -112,9 +116,15 @@ namespace Sporty.Shared.Pages
 
             // Fallback for pages whose Navigated event never arrives: after about 5 ticks of 1
             // second while navigating, the spinner is cleared and the post-load script runs
-            // anyway. Returning true keeps the timer running for as long as the app runs.
-            Device.StartTimer(TimeSpan.FromSeconds(1), () =>
+            // anyway. The timer stops while the page is not shown and restarts in OnAppearing.
+            _loadingTimerTick = () =>
             {
+                if (!_isShown)
+                {
+                    _loadingTimerRunning = false;
+                    return false;
+                }
+
                 if (IsNavigating)
                 {
                     _loadingTimeout--;
@@ -126,7 +136,9 @@ namespace Sporty.Shared.Pages
                 }
 
                 return true;
-            });
+            };
+            _loadingTimerRunning = true;
+            Device.StartTimer(TimeSpan.FromSeconds(1), _loadingTimerTick);
         }
 
         /// <summary>
@@ -255,6 +267,12 @@ namespace Sporty.Shared.Pages
             // Exposes the visible web view app-wide, and clears it in OnDisappearing so no hidden
             // page stays reachable.
             App.WebView = _web;
+            _isShown = true;
+            if (!_loadingTimerRunning)
+            {
+                _loadingTimerRunning = true;
+                Device.StartTimer(TimeSpan.FromSeconds(1), _loadingTimerTick);
+            }
             MessagingCenter.Send(this, "allowLandScapePortrait");
         }
 
@@ -262,6 +280,7 @@ namespace Sporty.Shared.Pages
         {
             base.OnDisappearing();
             App.WebView = null;
+            _isShown = false;
             MessagingCenter.Send(this, "preventLandScape");
         }
 
@@ -315,10 +334,10 @@ namespace Sporty.Shared.Pages
 
         private void WebOnNavigating(object sender, WebNavigatingEventArgs e)
         {
-            // A null URL stays null, and IsSportyDomain then throws.
-            var url = e.Url?.ToLower();
+            // A null URL becomes empty and is not checked against the club-site hosts.
+            var url = e.Url?.ToLower() ?? string.Empty;
             
-            if (IsSportyDomain(url))
+            if (!string.IsNullOrEmpty(url) && IsSportyDomain(url))
             {
                 // Resets the countdown, so each new club-site navigation gets a full 5 seconds.
                 _loadingTimeout = 5;
