@@ -330,12 +330,11 @@ namespace Sporty.Shared.Services
 				}
 				catch (Exception ex)
 				{
-					if (data.OrganisationSetting == null)
+					if (data?.OrganisationSetting == null)
 					{
-						// Retries the whole load, API call included, while no setting is stored
-						// for this organisation. This call returns only once a load succeeds or a
-						// stored setting appears.
-						return await GetOrganisationSettingAsync(organisationId, loadFromApi);
+						// No setting is stored for this organisation, so there is nothing to fall
+						// back on and the failure is passed to the caller.
+						throw;
 					}
 				}
 
