@@ -32,9 +32,9 @@ namespace Sporty.Shared.Services
 
         public Task SnackAsync(string message, bool isError)
         {
-            // The snack bar is shown on the root page of the current navigation stack, not on the
-            // top page.
-            var page = CurrentPage;
+            // The snack bar is shown on the top page of the current navigation stack, or on the main
+            // page when the stack is empty.
+            var page = CurrentPage ?? Application.Current.MainPage;
 
             var snackBarConfig = new SnackBarOptions
             {
@@ -62,14 +62,14 @@ namespace Sporty.Shared.Services
                     {
                         // Goes through the navigation page's current page, whose Navigation
                         // reaches the same stack as the navigation page itself.
-                        return nav.CurrentPage.Navigation.NavigationStack.FirstOrDefault();
+                        return nav.CurrentPage.Navigation.NavigationStack.LastOrDefault();
                     }
 
-                    return mp.Detail.Navigation.NavigationStack.FirstOrDefault();
+                    return mp.Detail.Navigation.NavigationStack.LastOrDefault();
                 }
                 else
                 {
-                    return Application.Current.MainPage.Navigation.NavigationStack.FirstOrDefault();
+                    return Application.Current.MainPage.Navigation.NavigationStack.LastOrDefault();
                 }
             }
         }
