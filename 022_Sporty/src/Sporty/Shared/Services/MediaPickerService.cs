@@ -48,16 +48,21 @@ namespace Sporty.Shared.Services
         /// </summary>
         public Stream ResizeImage(string path)
         {
-            var imgToResize = SKImage.FromEncodedData(path);
-            var width = imgToResize.Width / 5;
-            var height = imgToResize.Height / 5;
+            using (var imgToResize = SKImage.FromEncodedData(path))
+            using (var bitmapFull = SKBitmap.FromImage(imgToResize))
+            {
+                var width = imgToResize.Width / 5;
+                var height = imgToResize.Height / 5;
 
-            var imageInfo = new SKImageInfo(width, height);
+                var imageInfo = new SKImageInfo(width, height);
 
-            var bitmapMain = SKBitmap.FromImage(imgToResize).Resize(imageInfo, SKFilterQuality.Medium);
-            var encoded = bitmapMain.Encode(SKEncodedImageFormat.Jpeg, 70);
-            var memoryStream = encoded.AsStream();
-            return memoryStream;
+                using (var bitmapMain = bitmapFull.Resize(imageInfo, SKFilterQuality.Medium))
+                {
+                    var encoded = bitmapMain.Encode(SKEncodedImageFormat.Jpeg, 70);
+                    var memoryStream = encoded.AsStream();
+                    return memoryStream;
+                }
+            }
         }
 
         private async Task<FileResult> TakePhotoAsync()
