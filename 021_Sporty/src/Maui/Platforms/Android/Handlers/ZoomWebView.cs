@@ -126,13 +126,13 @@ public class ExtendedClient : AndroidWebkit.WebChromeClient
         intent.AddCategory(global::Android.Content.Intent.CategoryOpenable);
         intent.SetType("image/*");
         var newFileIntent = global::Android.Content.Intent.CreateChooser(intent, "File Chooser");
-        _activity.StartActivityForResult(newFileIntent, _fileChooserType);
+        _activity.StartActivity(newFileIntent, _fileChooserType, OnActivityResult);
         return true;
     }
 
     private void OnActivityResult(int requestCode, [global::Android.Runtime.GeneratedEnum] global::Android.App.Result resultCode, global::Android.Content.Intent? data)
     {
-        if (data is not null && _message is not null && requestCode == _fileChooserType)
+        if (_message is not null && requestCode == _fileChooserType)
         {
             _message.OnReceiveValue(AndroidWebkit.WebChromeClient.FileChooserParams.ParseResult((int)resultCode, data));
             _message = null;
