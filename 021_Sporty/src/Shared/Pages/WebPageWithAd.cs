@@ -43,6 +43,7 @@ public class WebPageWithAd : AdPage
     private int _loadingTimeout = 5;
 
     private ToolbarItem _backButton;
+    private readonly IDispatcherTimer _loadingTimer;
 
     public class Config
     {
@@ -155,10 +156,12 @@ public class WebPageWithAd : AdPage
             }
         }, ToolbarItemOrder.Default);
 
-        // The timer returns true, so it runs for the page's whole lifetime. It stops the spinner
-        // when a load gives no Navigated event within about five seconds and still runs the
-        // post-load script.
-        Device.StartTimer(TimeSpan.FromSeconds(1), () =>
+        // The timer runs while the page is shown (OnAppearing starts it, OnDisappearing stops it).
+        // It stops the spinner when a load gives no Navigated event within about five seconds and
+        // still runs the post-load script.
+        _loadingTimer = Microsoft.Maui.Controls.Application.Current!.Dispatcher.CreateTimer();
+        _loadingTimer.Interval = TimeSpan.FromSeconds(1);
+        _loadingTimer.Tick += (s, e) =>
         {
             if (IsNavigating)
             {
@@ -169,9 +172,7 @@ public class WebPageWithAd : AdPage
                     PostWebPageLoadTasks();
                 }
             }
-
-            return true;
-        });
+        };
     }
 
     private void PostWebPageLoadTasks()
@@ -284,6 +285,7 @@ public class WebPageWithAd : AdPage
         // Exposes the current web view globally while shown; cleared on disappearing so no stale
         // view is kept.
         App.WebView = _web;
+        _loadingTimer.Start();
         CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send<object>(this, "allowLandScapePortrait");
     }
 
@@ -292,6 +294,7 @@ public class WebPageWithAd : AdPage
         base.OnDisappearing();
             
         App.WebView = null;
+        _loadingTimer.Stop();
             
         CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send<object>(this, "preventLandScape");
     }
