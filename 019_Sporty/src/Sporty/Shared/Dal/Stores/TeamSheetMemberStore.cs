@@ -128,7 +128,7 @@ namespace Sporty.Shared.Dal.Stores
             }
             // Passes a null team-sheet row, so the DTO carries member details and extra positions
             // but no position, side or team flags.
-            return AsTeamSheetMemberDto(fixtureId, null, member, AdditionalPositions(fixtureId, 0));
+            return AsTeamSheetMemberDto(fixtureId, null, member, AdditionalPositions(fixtureId, teamId));
 
         }
 
@@ -149,7 +149,7 @@ namespace Sporty.Shared.Dal.Stores
             {
                 return null;
             }
-            return AsTeamSheetMemberDto(fixtureId, tsm, member, AdditionalPositions(fixtureId, 0));
+            return AsTeamSheetMemberDto(fixtureId, tsm, member, AdditionalPositions(fixtureId, tsm.GameTeamId));
         }
 
         public TeamSheetMemberDto GetTeamSheetMemberDto(int fixtureId, int memberId)
@@ -163,7 +163,7 @@ namespace Sporty.Shared.Dal.Stores
 
             var member = GetTeamMember(memberId);
             // member may be null here, giving a DTO with only team-sheet fields filled.
-            return AsTeamSheetMemberDto(fixtureId, tsm, member, AdditionalPositions(fixtureId, 0));
+            return AsTeamSheetMemberDto(fixtureId, tsm, member, AdditionalPositions(fixtureId, tsm.GameTeamId));
         }
 
         public TeamMember? GetTeamMember(int memberId)
@@ -195,7 +195,7 @@ namespace Sporty.Shared.Dal.Stores
             }
 
             var member = GetTeamMember(tms.MemberId);
-            return AsTeamSheetMemberDto(fixtureId, tms, member, AdditionalPositions(fixtureId, 0));
+            return AsTeamSheetMemberDto(fixtureId, tms, member, AdditionalPositions(fixtureId, teamId));
         }
 
         /// <summary>
