@@ -15,7 +15,7 @@ public class FixtureHockeySettingStore : GenericStore<FixtureHockeySettingStore,
             setting = AddDefault(new HockeyFixtureSettings
             {
                 FixtureId = fixture.Id,
-                MaxPeriods = fixture.GamePeriodSettings.NumberOfPeriods,
+                MaxPeriods = fixture.GamePeriodSettings?.NumberOfPeriods ?? 1,
                 CurrentPeriodNumber = 1,
                 PeriodDurationMinutes = fixture.GamePeriodSettings?.PeriodDuration ?? 17,
             });
