@@ -18,7 +18,7 @@ public class FixtureFootballSettingStore : GenericStore<FixtureFootballSettingSt
             {
                 FixtureId = fixture.Id,
                 MaxPeriods = 2,
-                CurrentPeriodNumber = isDisputed ? fixture.GamePeriodSettings.NumberOfPeriods : 1,
+                CurrentPeriodNumber = isDisputed ? fixture.GamePeriodSettings?.NumberOfPeriods ?? 2 : 1,
                 PeriodDurationMinutes = fixture.GamePeriodSettings?.PeriodDuration ?? 20,
             });
             return setting;
