@@ -18,8 +18,8 @@ public class FixtureTouchSettingStore : GenericStore<FixtureTouchSettingStore, T
             {
                 FixtureId = fixture.Id,
                 FirstSideToTapOff = GarmeRen.Officials.TeamSide.NotSelected,
-                MaxPeriods = fixture.GamePeriodSettings.NumberOfPeriods,
-                CurrentPeriodNumber = isDisputed ? fixture.GamePeriodSettings.NumberOfPeriods : 1,
+                MaxPeriods = fixture.GamePeriodSettings?.NumberOfPeriods ?? 2,
+                CurrentPeriodNumber = isDisputed ? fixture.GamePeriodSettings?.NumberOfPeriods ?? 2 : 1,
                 PeriodDurationMinutes = fixture.GamePeriodSettings?.PeriodDuration ?? 20,
             });
             return setting;
