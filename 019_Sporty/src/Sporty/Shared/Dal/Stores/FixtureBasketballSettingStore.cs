@@ -14,7 +14,7 @@ public class FixtureBasketballSettingStore : GenericStore<FixtureBasketballSetti
         var setting = Table.FirstOrDefault(x => x.FixtureId == fixture.Id);
         if (setting == null)
         {
-            var periodNumber = fixture.GamePeriodSettings.NumberOfPeriods;
+            var periodNumber = fixture.GamePeriodSettings?.NumberOfPeriods ?? 0;
             // A configured period count of one or fewer is treated as unset and replaced by four
             // periods.
             if (periodNumber <= 1)
@@ -26,7 +26,7 @@ public class FixtureBasketballSettingStore : GenericStore<FixtureBasketballSetti
             {
                 FixtureId = fixture.Id,
                 MaxPeriods = periodNumber,
-                CurrentPeriodNumber = isDisputed ? fixture.GamePeriodSettings.NumberOfPeriods : 1,
+                CurrentPeriodNumber = isDisputed ? fixture.GamePeriodSettings?.NumberOfPeriods ?? periodNumber : 1,
                 PeriodDurationMinutes = fixture.GamePeriodSettings?.PeriodDuration ?? 10
             });
             return setting;
