@@ -19,8 +19,8 @@ public class FixtureStateStore: GenericStore<FixtureStateStore, FixtureState>, I
                 FixtureId = fixture.Id,
                 FirstCpSide = TeamSide.NotSelected,
                 StartingCpSide = TeamSide.NotSelected,
-                MaxPeriods = fixture.GamePeriodSettings.NumberOfPeriods,
-                CurrentPeriodNumber = isDisputed ? fixture.GamePeriodSettings.NumberOfPeriods : 1,
+                MaxPeriods = fixture.GamePeriodSettings?.NumberOfPeriods ?? fixture.NumberOfPeriods(),
+                CurrentPeriodNumber = isDisputed ? fixture.GamePeriodSettings?.NumberOfPeriods ?? fixture.NumberOfPeriods() : 1,
                 PeriodDurationMinutes = fixture.GamePeriodSettings?.PeriodDuration ?? 10,
             });
             return setting;
