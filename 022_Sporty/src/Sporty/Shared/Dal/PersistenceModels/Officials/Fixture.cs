@@ -378,12 +378,21 @@ namespace Sporty.Shared.Dal.PersistenceModels.Officials
         }
 
 
-        public string GamePeriodSettingsJson { get; set; }
+        private string _gamePeriodSettingsJson;
+
+        public string GamePeriodSettingsJson
+        {
+            get => _gamePeriodSettingsJson;
+            set
+            {
+                _gamePeriodSettingsJson = value;
+                _gamePeriodSettings = null;
+            }
+        }
 
         /// <summary>
-        /// Deserialised lazily from GamePeriodSettingsJson and cached. Once cached, later edits to
-        /// the JSON string are not re-read. A blank or whitespace string gives null and nothing is
-        /// cached.
+        /// Deserialised lazily from GamePeriodSettingsJson and cached until the JSON string is set
+        /// again. A blank or whitespace string gives null and nothing is cached.
         /// </summary>
         public GamePeriodSettings GamePeriodSettings
         {
