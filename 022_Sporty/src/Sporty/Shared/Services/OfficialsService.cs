@@ -358,7 +358,7 @@ namespace Sporty.Shared.Services
                     _unitOfWork.OfficialsStore.SetTeamSheetMemberPositionOrJersey(null, fixtureId,
                         tsmemberWithPosition.MemberId,isStartingValue);
             }
-            else if (fixture.SportType == SportType.Rugby_League && positionOrJersey != null)
+            else if (fixture?.SportType == SportType.Rugby_League && positionOrJersey != null)
             {
                 // In rugby league the Value is a position number. ToInt decides what happens with
                 // an empty or non-numeric value.
