@@ -450,14 +450,12 @@ namespace Sporty.Shared.Dal
 
         public void ReadAllNewsArticles(int organisationId)
         {
-            // Marks news for every organisation as read; organisationId is not used.
-            _connection.Execute("UPDATE News SET IsRead=1");
+            _connection.Execute("UPDATE News SET IsRead=1 WHERE OrganisationId=?", organisationId);
         }
 
         public void ReadAllAlerts(int organisationId)
         {
-            // Marks alerts for every organisation as read; organisationId is not used.
-            _connection.Execute("UPDATE NoticeHistory SET IsRead=1");
+            _connection.Execute("UPDATE NoticeHistory SET IsRead=1 WHERE OrganisationId=?", organisationId);
         }
 
     }
