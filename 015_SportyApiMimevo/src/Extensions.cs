@@ -15,6 +15,7 @@ public static class Extensions
     public static SubmitFormAnswersRequest AnswersRequest(this FormResponse form)
     {
         var answers = form
+            .Where(section => section.Questions != null)
             .SelectMany(section => section.Questions)
             .Select(question => new SubmitFormAnswersRequestAnswer()
             {
