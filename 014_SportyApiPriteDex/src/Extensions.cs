@@ -17,6 +17,7 @@ namespace Sporty.Api.PriteDex
         {
             var request = new SubmitFormAnswersRequest();
             var res = from section in form
+                      where section.Questions != null
                       from q in section.Questions
                       select new SubmitFormAnswersRequestAnswer { QuestionId = q.Id, Value = q.Answer };
             request.AddRange(res);
