@@ -45,22 +45,25 @@ namespace Sporty.Shared.Services {
             }
 
             IsRunning = true;
-            // Jobs are copied to an array first, so the store is changed only after the loop.
-            var jobs = _methodStore.Query(x => x.RequiresInternet).ToArray();
-            var successfulMethods = new List<QueuedMethod>();
-            foreach (var queuedMethod in jobs) {
-                try {
-                    await RunJobAsync(queuedMethod);
-                    successfulMethods.Add(queuedMethod);
-                } catch {
-                    queuedMethod.Failures++;
-                    _methodStore.Update(queuedMethod);
+            try {
+                // Jobs are copied to an array first, so the store is changed only after the loop.
+                var jobs = _methodStore.Query(x => x.RequiresInternet).ToArray();
+                var successfulMethods = new List<QueuedMethod>();
+                foreach (var queuedMethod in jobs) {
+                    try {
+                        await RunJobAsync(queuedMethod);
+                        successfulMethods.Add(queuedMethod);
+                    } catch {
+                        queuedMethod.Failures++;
+                        _methodStore.Update(queuedMethod);
+                    }
                 }
-            }
 
-            // Only jobs that finished without throwing are removed, all at once after the loop.
-            _methodStore.Delete(successfulMethods);
-            IsRunning = false;
+                // Only jobs that finished without throwing are removed, all at once after the loop.
+                _methodStore.Delete(successfulMethods);
+            } finally {
+                IsRunning = false;
+            }
         }
 
         /// <summary>
