@@ -186,11 +186,7 @@ namespace Sporty.Shared.Services
                 catch (Exception)
                 {
                     //Silent catch to stop exceptions
-                    //if there is no organisation, try again - the catch is here because initial request failed (probably not connected)
-                    if (data?.OrganisationSetting == null)
-                    {
-                        return await GetOrganisationHomepageAsync(organisationId, loadFromApi);
-                    }
+                    //if there is no organisation, whatever was loaded is returned without one (probably not connected)
                 }
             }
 
