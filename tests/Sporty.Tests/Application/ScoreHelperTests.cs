@@ -2,6 +2,7 @@ using Xunit;
 using Sporty.Application.Utils;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 using Sporty.Shared.Enums;
+using Sporty.Shared.Models;
 using Point = Sporty.Shared.Dal.PersistenceModels.Officials.Point;
 
 namespace Sporty.Tests.Application;
@@ -15,6 +16,19 @@ public class ScoreHelperTests
     {
         var (home, away) = SetScoreHelper.SetWins(Points(1, 1, 1, 2, 3), Points(1, 2, 2, 3));
         Assert.Equal((1, 1), (home, away));
+    }
+
+    [Fact]
+    public void SetWins_with_no_points_gives_no_sets() => Assert.Equal((0, 0), SetScoreHelper.SetWins(Points(), Points()));
+
+    // Rugby in quarters, scores stacking: the third quarter's running score carries both earlier quarters.
+    [Fact]
+    public void Stacked_period_scores_carry_every_earlier_period()
+    {
+        var fixture = new Fixture { Sport = "Rugby", GamePeriodSettingsJson = "{\"NumberOfPeriods\":4,\"PeriodDuration\":20}" };
+        Point Scored(int period, int value) => new() { Period = period, PointValue = value };
+        var summary = new ScoreSummary(fixture, [Scored(1, 5), Scored(2, 3), Scored(3, 2)], [Scored(1, 7)], 3, true);
+        Assert.Equal((10, 7), (summary.Periods[2].HomeScore, summary.Periods[2].AwayScore));
     }
 
     [Fact]

@@ -81,6 +81,17 @@ public class MimevoLicenceTests : MimevoPhone
         Assert.Contains("Please ensure your registration is approved to proceed", screen);
     }
 
+    // A delete of the account that fails (no network) says so and leaves the user signed in.
+    [Fact]
+    public void AnAccountDeleteThatFailsLeavesTheUserSignedIn()
+    {
+        LogIn("Officials", "mnew");
+        var screen = P.Run($"tap {No(P.Run("back"), "tappable")}");
+        screen = P.Run("offline", $"tap {No(screen, "label \"Delete Account\"") - 1}", "answer DELETE");
+        Assert.Contains("[dialog] Error: Unable to delete your account", screen);
+        Assert.Contains("label \"Delete Account\"", P.Run("answer OK"));
+    }
+
     [Fact]
     public void AnOfficialFindsALicenceByName()
     {
