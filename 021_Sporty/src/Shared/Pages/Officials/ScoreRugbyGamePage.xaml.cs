@@ -59,6 +59,7 @@ public partial class ScoreRugbyGamePage : ContentPage
         {
             // Show the player picker window so they can specify the player
             PlayerPicker.ItemsSource = _vm.LoadPlayersForTeamSheet(e.TeamId);
+            PlayerPicker.SelectedIndex = -1; // reset the picker, so picking the same player again adds the point
             PlayerPicker.FocusFix();
         }
         else
