@@ -73,6 +73,7 @@ namespace Sporty.Shared.Pages.Officials
 			if (selected != null)
 			{
 				_vm.AddPoint(_scoreTeam,_scoreType, selected.ToString(), true,_vm.CurrentMinute);
+				(sender as Picker).SelectedIndex = -1; // reset, so picking the same player again adds the point
 			}
 		}
 		
