@@ -109,6 +109,7 @@ namespace Sporty.Shared.Pages.Officials
 				return;
 
 			_vm.AddPoint(_scoringTeamId, _scoreType, selectedItem.ToString(), _innings);
+			((Picker)sender).SelectedIndex = -1; // reset, so picking the same player again adds the point
 
 			if (_playerScoredCallBack != null)
 				Task.Run(async () =>
