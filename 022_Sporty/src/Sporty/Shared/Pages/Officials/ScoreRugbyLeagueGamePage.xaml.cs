@@ -124,6 +124,7 @@ namespace Sporty.Shared.Pages.Officials
             if (selectedItem != null)
             {
                 _vm.AddPoint(_scoreTeam, _scoreType, selectedItem.ToString());    
+                PlayerPicker.SelectedIndex = -1;
             }
         }
 
