@@ -65,6 +65,7 @@ namespace Sporty.Shared.Pages.Officials
             if (item != null)
             {
                 _vm.AddPoint(_scoreTeam, _scoreType, item.ToString(), true);
+                PlayerPicker.SelectedIndex = -1;
             }
         }
 
