@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GardaRia.Pages.Officials
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ViewScorePage : ContentPage, Sporty.Shared.Interfaces.IPage
     {
         private ViewScorePage Page;
