@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Sporty.Shared.Pages.Officials
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ViewScorePage : ContentPage, IPage
     {
 		public ViewScorePage()
