@@ -47,7 +47,7 @@ public class HockeyNoSheetTests : SportsTestsBase
 // Rugby's periods on the score page (fixture 9013, its own): a try's row opens it for editing.
 public class RugbyPeriodsTests : SportsTestsBase
 {
-    // A try for #7, then its row tapped: the point page edits it, and deleting it takes the half back to 0 - 0.
+    // A try for #7, then its row tapped: the point page edits it, and deleting it takes the half back to 0 - 0; #7 picked again scores again.
     [Fact]
     public void EditATryFromItsRow()
     {
@@ -60,7 +60,10 @@ public class RugbyPeriodsTests : SportsTestsBase
         screen = P.Run($"tap {row}");
         Assert.Contains("(PointPage", screen);
         screen = P.Run($"tap {P.No(screen, "button \"Delete\"")}", "answer Delete");
-        Assert.Contains("label \"1st HALF 0 - 0\"", P.Until(screen, "(ScoreRugbyGamePage"));
+        screen = P.Until(screen, "(ScoreRugbyGamePage");
+        Assert.Contains("label \"1st HALF 0 - 0\"", screen);
+        P.Run($"tap {Buttons(screen, "TRY")[0]}");
+        Assert.Contains("label \"1st HALF 5 - 0\"", P.Run("answer #7"));
     }
 }
 
