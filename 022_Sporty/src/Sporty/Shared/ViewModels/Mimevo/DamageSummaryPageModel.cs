@@ -44,14 +44,21 @@ namespace Sporty.Shared.ViewModels.Mimevo
         public bool CanReinspect => AccessingAs == MimevoRole.Inspector && !ReferenceEquals(SelectedEvent, MimevoEvent.NonEvent);
 
         /// <summary>
-        /// async void: an exception from the reload is not observed by any caller.
+        /// async void, so a failed reload is caught here, as no caller observes it.
         /// </summary>
         public override async void OnAppearing()
         {
             base.OnAppearing();
 
-            await ReloadItemsAsync()
-                .ConfigureAwait(false);
+            try
+            {
+                await ReloadItemsAsync()
+                    .ConfigureAwait(false);
+            }
+            catch (Exception)
+            {
+                // Keep the current list when the reload fails.
+            }
         }
 
         private async Task ReloadItemsAsync()
