@@ -425,7 +425,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
                 MenuOptions = new HashSet<string>();
                 IsLoading = true;
 
-                // Stops building the menu when loading fails, as the page is already being popped.
+                // Stops building the menu when loading fails; the page stays unloaded.
                 if (!await LoadLicence()
                 .ConfigureAwait(false)) return;
 
@@ -463,8 +463,8 @@ namespace Sporty.Shared.ViewModels.Mimevo
         }
 
         /// <summary>
-        /// Returns false only when the page was closed after an error; a parse failure is ignored
-        /// and still counts as loaded.
+        /// Returns false when loading failed: the page is closed after an error, and a parse
+        /// failure leaves it unloaded.
         /// </summary>
         private async Task<bool> LoadLicence()
         {
@@ -493,7 +493,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
             }
             catch (Flurl.Http.FlurlParsingException)
             {
-                // ignore
+                return false;
             }
             catch (Exception ex)
             {
