@@ -76,7 +76,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
         public bool CanSave =>
             DisplayForm.Sections.SelectMany(x => x.Questions)
                 .Where(x => x.IsRequired)
-                .All(x => x.Answer.HasValue());
+                .All(x => x.Answer.HasValue() || (x.IsArray && x.ArrayAnswer.AnySafe()));
 
 
         public ICommand SaveCommand => new AsyncCommand(async () =>
@@ -137,7 +137,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
 
         /// <summary>
         /// A required question counts as answered when it has a plain answer, or, for array
-        /// questions, at least one array answer. CanSave only checks the plain answer.
+        /// questions, at least one array answer. CanSave applies the same rule.
         /// </summary>
         private bool ValidateSectionAnswered(SportyFormSection section)
         {
