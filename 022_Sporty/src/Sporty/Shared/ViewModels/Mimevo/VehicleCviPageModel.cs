@@ -94,12 +94,12 @@ namespace Sporty.Shared.ViewModels.Mimevo
         }
 
         /// <summary>
-        /// True when there are no required questions. Unlike ValidateSectionAnswered, an array
-        /// answer does not count here; only Answer is checked.
+        /// True when there are no required questions. As in ValidateSectionAnswered, an array
+        /// answer counts for an array question.
         /// </summary>
         public bool CanSave =>
             DisplayForm.Sections.SelectMany(x => x.Questions)
-            .Where(x => x.IsRequired).All(x => x.Answer.HasValue());
+            .Where(x => x.IsRequired).All(x => x.Answer.HasValue() || (x.IsArray && x.ArrayAnswer.AnySafe()));
 
         public ICommand SaveCommand => new AsyncCommand(async () =>
         {
