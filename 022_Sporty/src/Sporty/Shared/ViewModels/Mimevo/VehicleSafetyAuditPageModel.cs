@@ -84,7 +84,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
 				var requiredQuestions = DisplayForm.Sections.SelectMany(x => x.Questions).Where(x => x.IsRequired)
 					.ToArray();
 
-				return requiredQuestions.All(x => x.Answer.HasValue());
+				return requiredQuestions.All(x => x.Answer.HasValue() || (x.IsArray && x.ArrayAnswer.AnySafe()));
 			}
 		}
 
