@@ -72,7 +72,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
         public bool CanSave => DisplayForm.Sections
             .SelectMany(x => x.Questions)
             .Where(x => x.IsRequired)
-            .All(x => x.Answer.HasValue());
+            .All(x => x.Answer.HasValue() || (x.IsArray && x.ArrayAnswer.AnySafe()));
 
         public ICommand SaveCommand => new AsyncCommand(
             async () =>
@@ -88,7 +88,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
                         {
                             var requiredFieldsNeverFilledIn = DisplayForm.Sections
                                 .SelectMany(x => x.Questions)
-                                .Where(x => x.IsRequired && !x.Answer.HasValue())
+                                .Where(x => x.IsRequired && !(x.Answer.HasValue() || (x.IsArray && x.ArrayAnswer.AnySafe())))
                                 .Select(x => $"- {x.QuestionText}");
 
                             await DialogService.AlertAsync("Required fields",
@@ -149,8 +149,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
         private bool ValidateSectionAnswered(SportyFormSection section)
         {
             // A required array question also counts as answered when ArrayAnswer has any items,
-            // even if Answer itself is empty. CanSave has no such exception, so a section can pass
-            // here and still block saving.
+            // even if Answer itself is empty. CanSave applies the same rule.
             var summaryArraysAnswered = section.Questions
                 .Where(q => q.IsRequired)
                 .All(q => q.Answer.HasValue() || (q.IsArray && q.ArrayAnswer.AnySafe()));
