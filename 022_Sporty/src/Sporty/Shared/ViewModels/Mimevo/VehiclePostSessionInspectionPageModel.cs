@@ -77,13 +77,16 @@ namespace Sporty.Shared.ViewModels.Mimevo
         }
 
         /// <summary>
-        /// Throws if DisplayForm is still null, so it must not be read before LoadAsync has set a
-        /// form. A form with no required questions always returns true.
+        /// False while DisplayForm is still null, before LoadAsync has set a form. A form with no
+        /// required questions always returns true.
         /// </summary>
         public bool CanSave
 		{
 			get
 			{
+				if (DisplayForm == null)
+					return false;
+
 				var requiredQuestions = DisplayForm.Sections.SelectMany(x => x.Questions).Where(x => x.IsRequired)
 					.ToArray();
 				return requiredQuestions.All(x => x.Answer.HasValue());
