@@ -60,13 +60,16 @@ namespace Sporty.Shared.ViewModels.Mimevo
         }
 
         /// <summary>
-        /// Throws while DisplayForm is null, which is the case until the asynchronous load
+        /// False while DisplayForm is null, which is the case until the asynchronous load
         /// finishes.
         /// </summary>
         public bool CanSave
         {
             get
             {
+                if (DisplayForm == null)
+                    return false;
+
                 var questions = DisplayForm.Sections.SelectMany(x => x.Questions)
                     .Where(x => x.IsRequired)
                     .ToArray();
