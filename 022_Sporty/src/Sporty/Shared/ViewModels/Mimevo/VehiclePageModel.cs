@@ -157,7 +157,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
         {
             get
             {
-                if (Vehicle.HasAmberAlert) return Vehicle.AmberAlertIcon;
+                if (Vehicle?.HasAmberAlert == true) return Vehicle.AmberAlertIcon;
                 // Damage alone still needs an icon, so the info glyph is used when the vehicle
                 // carries no amber alert icon of its own.
                 if (HasReinspection) return "\uF12A"; //FontAwesome info icon
