@@ -17,6 +17,12 @@ public class MimevoReinspectTests : MimevoPhone
         Assert.Contains("label \"Front bumper cracked\"", screen);
         screen = P.Until(P.Run($"tap {No(screen, "button \"Reinspect\"")}"), "label \"Outcome\"");
         Assert.DoesNotContain("label \"Issue *\"", screen);
+        // Back offline, the summary's reload fails: it keeps its list and the app goes on; online, the reinspection opens again.
+        screen = P.Run("offline", "back") + P.Run("show");
+        Assert.DoesNotContain("[error]", screen);
+        Assert.Contains("label \"Front bumper cracked\"", screen);
+        screen = P.Run("online");
+        screen = P.Until(P.Run($"tap {No(screen, "button \"Reinspect\"")}"), "label \"Outcome\"");
         P.Run($"tap {No(screen, "label \"Outcome\"") + 1}", "answer Resolved");
         screen = Saved(P.Run($"tap {No(screen, "button \"SAVE\"")}"), "VehiclePage");
         screen = P.Run($"tap {No(screen, "button \"Amber\"")}");
