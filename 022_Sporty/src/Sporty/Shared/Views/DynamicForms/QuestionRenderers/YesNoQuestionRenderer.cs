@@ -58,12 +58,13 @@ namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers {
                 // Answers are stored as the strings "True" and "False" so the same ToBool parsing
                 // reads them back on the next render.
                 question.Answer = args == true ? "True" : "False";
+                // The section is reset once, hidden when any condition shows it, then each matching
+                // condition applies its action. For example, Show when true: answering false hides,
+                // answering true shows.
+                if (conditionalSection != null)
+                    conditionalSection.IsVisible = !conditions.Any(x => x.Action == ConditionAction.Show);
                 foreach (var condition in conditions) {
                     var conditionValue = condition.Value.ToBool();
-                    // Each condition first sets the section to the opposite of its action, then to
-                    // its action on a match, so with several conditions the last one decides. For
-                    // example, Show when true: answering false hides, answering true shows.
-                    conditionalSection.IsVisible = condition.Action != ConditionAction.Show;
                     // Only EqualTo is evaluated; other comparers leave the default set above.
                     if (condition.Comparer == ConditionComparer.EqualTo) {
                         if (conditionValue == args) {
