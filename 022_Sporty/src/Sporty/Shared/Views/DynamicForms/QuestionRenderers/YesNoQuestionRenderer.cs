@@ -35,8 +35,8 @@ namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers {
             // that section holds for it.
             var conditionalSection = GetSectionThatHasConditionOnThisQuestion(question, allSections);
             var conditions = conditionalSection?.ConditionsForQuestion(question.Id) ?? new SportyFormCondition[] { };
-            // The dependent section starts hidden whatever the stored answer is; it only changes
-            // once the field's value changes.
+            // The dependent section starts hidden; a stored answer or a change of the field's value
+            // then applies the conditions.
             if (conditionalSection != null)
                 conditionalSection.IsVisible = false;
             // A read-only question is always rendered disabled, even when the caller asks for
@@ -52,12 +52,17 @@ namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers {
             // A blank answer leaves the field with no value instead of forcing "False".
             if (!question.Answer.IsNullOrWhiteSpace()) {
                 yesNoField.Value = question.Answer.ToBool();
+                ApplyConditions(yesNoField.Value);
             }
 
             yesNoField.ValueChanged += (_, args) => {
                 // Answers are stored as the strings "True" and "False" so the same ToBool parsing
                 // reads them back on the next render.
                 question.Answer = args == true ? "True" : "False";
+                ApplyConditions(args);
+            };
+
+            void ApplyConditions(bool? args) {
                 // The section is reset once, hidden when any condition shows it, then each matching
                 // condition applies its action. For example, Show when true: answering false hides,
                 // answering true shows.
@@ -78,7 +83,7 @@ namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers {
                         }
                     }
                 }
-            };
+            }
 
             return yesNoField;
         }
