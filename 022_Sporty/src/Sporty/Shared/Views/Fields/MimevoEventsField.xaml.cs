@@ -151,9 +151,9 @@ namespace Sporty.Shared.Views.Fields
                 await Device.InvokeOnMainThreadAsync(() =>
                 {
                     Items = new ObservableCollection<MimevoEvent>(results);
-                    // An empty list leaves SelectedItem null, which shows the placeholder label
-                    // instead of an event name.
-                    SelectedItem = results.FirstOrDefault();
+                    // The first event is chosen only when none is bound yet; an empty list leaves
+                    // SelectedItem null, which shows the placeholder label instead of an event name.
+                    SelectedItem = SelectedItem ?? results.FirstOrDefault();
                 });
             }
             catch (Exception)
