@@ -22,7 +22,7 @@ namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers
             var field = new MimevoBreachField
             {
                 Title = question.QuestionText,
-                IsEnabled = isEnabled
+                IsEnabled = isEnabled && !question.IsReadOnly
             };
 
             field.ValueChanged += (_, args) =>
