@@ -30,7 +30,6 @@ namespace Sporty.Shared.Views
                 }
 
                 SetValue(ShowProperty, value);
-                OnPropertyChanged();
             }
         }
 
@@ -106,11 +105,12 @@ namespace Sporty.Shared.Views
                 return;
             }
 
+            SuccessCircleObject.TranslationY = 0;
             await SuccessCircleObject.FadeTo(1, 500);
 
             await Task.Delay(ExitDelay);
 
-            await SuccessCircleObject.TranslateTo(SuccessCircleObject.X, DeviceDisplay.MainDisplayInfo.Height, 500);
+            await SuccessCircleObject.TranslateTo(SuccessCircleObject.TranslationX, DeviceDisplay.MainDisplayInfo.Height, 500);
 
             // Raised only after the slide-out ends; with no command bound, nothing is told.
             ShowCompleteCommand?.Execute(null);
