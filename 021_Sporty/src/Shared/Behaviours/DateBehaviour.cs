@@ -131,7 +131,7 @@ public class DateBehaviour : Behavior<Entry>
         }
         else if (split.Length == 2) // MM
         {
-            // A month digit above 1 is padded at index 3, just after "dd/", so "12/4" becomes
+            // A month digit above 1 is padded just after the day and its slash, so "12/4" becomes
             // "12/04/".
             var month = split[1].ToInt();
             if (month > 12)
@@ -143,10 +143,10 @@ public class DateBehaviour : Behavior<Entry>
             else if (month > 1 && split[1].Length == 1)
             {
                 //month must be 2 digit format
-                text = text.Insert(3, "0");
+                text = text.Insert(split[0].Length + 1, "0");
             }
 
-            if (text.Length > 4)
+            if (text.Length > split[0].Length + 2)
             {
                 text += "/";
             }
