@@ -144,10 +144,10 @@ public class FloatingDateBehaviour : Behavior<FloatingLabelInput>
             else if (month > 1 && split[1].Length == 1)
             {
                 // Month must be in 2-digit format
-                UpdateTextAndCursor(formEntry, formEntry.Text.Insert(3, "0"));
+                UpdateTextAndCursor(formEntry, formEntry.Text.Insert(split[0].Length + 1, "0"));
             }
 
-            if (formEntry.Text.Length > 4)
+            if (formEntry.Text.Length > split[0].Length + 2)
             {
                 UpdateTextAndCursor(formEntry, formEntry.Text + "/");
             }
