@@ -66,6 +66,9 @@ public class MimevoInspectionTests : MimevoPhone
     {
         var screen = P.Until(Menu(Vehicle(), "Safety Structure Inspection"), "label \"Result *\"");
         screen = P.Run($"tap {No(screen, "button \"Pass\"")}", $"tap {No(screen, "button \"Next to summary\"")}");
+        // A section opened from the summary goes back to the summary on its next step.
+        screen = P.Run($"tap {No(screen, "label \"Technical inspection\"") - 1}");
+        screen = P.Run($"tap {No(screen, "button \"Next to summary\"")}");
         Saved(P.Run($"tap {No(screen, "button \"Submit\"")}"), "VehiclePage");
     }
 
