@@ -109,6 +109,9 @@ namespace Sporty.Shared.ViewModels.PriteDex
     public ICommand SignOffCommand => new RelayCommand(
       execute: () =>
       {
+        if (IsLoading)
+          return;
+
         ErrorWrapper(async () =>
         {
           IsLoading = true;
