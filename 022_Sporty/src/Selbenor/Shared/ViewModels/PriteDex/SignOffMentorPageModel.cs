@@ -161,6 +161,11 @@ namespace Sporty.Shared.ViewModels.PriteDex
             {
                 return new Command(() =>
                 {
+                    if (IsLoading)
+                    {
+                        return;
+                    }
+
                     ErrorWrapper(async () =>
                     {
                         IsLoading = true;
