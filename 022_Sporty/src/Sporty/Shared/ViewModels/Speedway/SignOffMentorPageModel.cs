@@ -94,6 +94,8 @@ namespace Sporty.Shared.ViewModels.Speedway
         public ICommand SignOffCommand => new Command(
             () =>
             {
+                if (IsLoading) return;
+
                 // Failures in the submission are handled by ErrorWrapper. IsLoading is not reset
                 // in the success path.
                 ErrorWrapper(async () =>
