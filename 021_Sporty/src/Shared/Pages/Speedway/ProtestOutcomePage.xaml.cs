@@ -22,6 +22,17 @@ public partial class ProtestOutcomePage
         }
     }
 
+    protected override void OnDisappearing()
+    {
+        base.OnDisappearing();
+
+        if (BindingContext is ProtestOutcomePageModel pm)
+        {
+            pm.PaymentRefundedTapped -= PmOnPaymentRefundedTapped;
+            pm.ProtestOutcomeTapped -= PmOnProtestOutcomeTapped;
+        }
+    }
+
     private void PmOnPaymentRefundedTapped(object sender, EventArgs e)
     {
         PaymentRefundedPicker.FocusFix();
