@@ -142,23 +142,32 @@ namespace Sporty.Shared.ViewModels.Speedway
         {
             get
             {
-                // IsLoading is cleared whether or not the user confirms. If the API call throws,
-                // it stays set.
+                // IsLoading is cleared whether or not the user confirms, and when the API call
+                // throws.
                 return new Command<InfringementBasic>(async (InfringementBasic infringement) =>
                 {
                     IsLoading = true;
 
-                    if (await DialogService.ConfirmAsync("Confirm protest was successful", "This will remove all penalties applied to this infringement", "Submit", "Cancel"))
+                    try
                     {
-                        // The success popup is shown only after the penalties have been removed
-                        // without an exception.
-                        await _apiClient.ProtestRemovePenaltiesAsync(infringement.Id);
-                        SuccessMessage = "Penalties Removed";
-                        ShowSuccessPopup = true;
-                        OnSuccessPopup();
+                        if (await DialogService.ConfirmAsync("Confirm protest was successful", "This will remove all penalties applied to this infringement", "Submit", "Cancel"))
+                        {
+                            // The success popup is shown only after the penalties have been removed
+                            // without an exception.
+                            await _apiClient.ProtestRemovePenaltiesAsync(infringement.Id);
+                            SuccessMessage = "Penalties Removed";
+                            ShowSuccessPopup = true;
+                            OnSuccessPopup();
+                        }
                     }
-
-                    IsLoading = false;
+                    catch (Exception e)
+                    {
+                        DialogService.Toast(e.Message, true);
+                    }
+                    finally
+                    {
+                        IsLoading = false;
+                    }
                 });
             }
         }
