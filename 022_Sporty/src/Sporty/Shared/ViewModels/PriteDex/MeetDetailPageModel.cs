@@ -170,19 +170,28 @@ namespace Sporty.Shared.ViewModels.PriteDex
                     // still deciding.
                     IsLoading = true;
 
-                    if (await DialogService.ConfirmAsync("Confirm protest was successful", "This will remove all penalties applied to this infringement", "Submit", "Cancel"))
+                    try
                     {
-                        // An exception here skips resetting IsLoading, leaving it true.
-                        await _apiClient.ProtestRemovePenaltiesAsync(infringement.Id);
+                        if (await DialogService.ConfirmAsync("Confirm protest was successful", "This will remove all penalties applied to this infringement", "Submit", "Cancel"))
+                        {
+                            // An exception here is shown as a toast and IsLoading is reset.
+                            await _apiClient.ProtestRemovePenaltiesAsync(infringement.Id);
 
-                        // Set before ShowSuccessPopup so the popup shows this message rather than
-                        // an earlier one.
-                        SuccessMessage = "Penalties Removed";
-                        ShowSuccessPopup = true;
-                        OnSuccessPopup();
+                            // Set before ShowSuccessPopup so the popup shows this message rather than
+                            // an earlier one.
+                            SuccessMessage = "Penalties Removed";
+                            ShowSuccessPopup = true;
+                            OnSuccessPopup();
+                        }
                     }
-
-                    IsLoading = false;
+                    catch (Exception e)
+                    {
+                        DialogService.Toast(e.Message, true);
+                    }
+                    finally
+                    {
+                        IsLoading = false;
+                    }
                 });
             }
         }
