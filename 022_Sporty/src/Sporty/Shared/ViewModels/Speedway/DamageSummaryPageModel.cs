@@ -49,7 +49,14 @@ namespace Sporty.Shared.ViewModels.Speedway
 		{
 			base.OnAppearing();
 
-			await ReloadItemsAsync();
+			try
+			{
+				await ReloadItemsAsync();
+			}
+			catch (Exception)
+			{
+				// Keep the current list when the reload fails.
+			}
 		}
 
 		/// <summary>
@@ -81,22 +88,32 @@ namespace Sporty.Shared.ViewModels.Speedway
 		public ICommand GoToCommand => new AsyncCommand<VehicleDamageResponse.Item>(async (item) =>
 		{
 			IsLoading = true;
-			// Set before navigating so the list is refetched when this page reappears after the
-			// reinspection form.
-			this._reloadItemsOnAppearing = true;
+			try
+			{
+				// Set before navigating so the list is refetched when this page reappears after the
+				// reinspection form.
+				this._reloadItemsOnAppearing = true;
 
-			// The track list is fetched for every reinspection so the form is always given one.
-			var tracks = await SpeedwayApiClient.TracksAsync();
+				// The track list is fetched for every reinspection so the form is always given one.
+				var tracks = await SpeedwayApiClient.TracksAsync();
 			
-			var page = PageFactory.ResolvePageForModel<VehicleReinspectIssuePageModel>(pm => {
-				pm.Tracks = tracks.Tracks;
-				pm.Vehicle = Vehicle;
-				pm.LastDamageInspection = item;
-			});
+				var page = PageFactory.ResolvePageForModel<VehicleReinspectIssuePageModel>(pm => {
+					pm.Tracks = tracks.Tracks;
+					pm.Vehicle = Vehicle;
+					pm.LastDamageInspection = item;
+				});
 
 
-			await NavigationService.PushAsync(page, false, true);
-			IsLoading = false;
+				await NavigationService.PushAsync(page, false, true);
+			}
+			catch (Exception e)
+			{
+				DialogService.Toast(e.Message, true);
+			}
+			finally
+			{
+				IsLoading = false;
+			}
 		});
 	}
 }
