@@ -61,9 +61,9 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
     }
 
     /// <summary>
-    /// DisplayForm must be loaded first. Only Answer counts here; ArrayAnswer is not considered.
+    /// DisplayForm must be loaded first. An array question counts as answered by its ArrayAnswer too.
     /// </summary>
-    public bool CanSave => DisplayForm.Sections.SelectMany(x => x.Questions).Where(x => x.IsRequired).All(x => x.Answer.HasValue());
+    public bool CanSave => DisplayForm.Sections.SelectMany(x => x.Questions).Where(x => x.IsRequired).All(x => x.Answer.HasValue() || (x.IsArray && x.ArrayAnswer.AnySafe()));
 
     public System.Windows.Input.ICommand SaveCommand
         => new AsyncCommand(async () =>
