@@ -80,7 +80,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
         /// Throws if DisplayForm is still null, i.e. before loading has finished.
         /// </summary>
         public bool CanSave => DisplayForm.Sections.SelectMany(x => x.Questions).Where(x => x.IsRequired)
-            .All(x => x.Answer.HasValue());
+            .All(x => x.Answer.HasValue() || (x.IsArray && x.ArrayAnswer.AnySafe()));
 
         public ICommand SaveCommand => new AsyncCommand(async () =>
         {
