@@ -21,8 +21,8 @@ namespace Sporty.Shared.Pages.PriteDex
 
             if (this.BindingContext is ReportInjuryPageModel model)
             {
-                model.VehiclesInvolvedTapped += (sender, args) => { VehiclesInvolvedPicker.Focus(); };
-                model.ContactTapped += (sender, args) => { ContactPicker.Focus(); };
+                model.VehiclesInvolvedTapped += PmOnVehiclesInvolvedTapped;
+                model.ContactTapped += PmOnContactTapped;
                 model.TrackTapped += PmOnTrackTapped;
             }
 
@@ -37,6 +37,13 @@ namespace Sporty.Shared.Pages.PriteDex
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
+
+            if (this.BindingContext is ReportInjuryPageModel injuryModel)
+            {
+                injuryModel.VehiclesInvolvedTapped -= PmOnVehiclesInvolvedTapped;
+                injuryModel.ContactTapped -= PmOnContactTapped;
+                injuryModel.TrackTapped -= PmOnTrackTapped;
+            }
 
             if (this.BindingContext is SuccessPopupBaseModel model)
             {
@@ -62,6 +69,16 @@ namespace Sporty.Shared.Pages.PriteDex
         private void PmOnTrackTapped(object sender, EventArgs e)
         {
             TrackPicker.Focus();
+        }
+
+        private void PmOnVehiclesInvolvedTapped(object sender, EventArgs e)
+        {
+            VehiclesInvolvedPicker.Focus();
+        }
+
+        private void PmOnContactTapped(object sender, EventArgs e)
+        {
+            ContactPicker.Focus();
         }
     }
 }
