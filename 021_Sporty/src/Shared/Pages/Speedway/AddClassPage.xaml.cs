@@ -25,8 +25,9 @@ public partial class AddClassPage : ContentPage
 
         if (BindingContext is AddClassPageModel pm)
         {
-            // Each tap resets the choice to the first class; null when Classes is null or empty.
-            pm.SelectedClass = pm.Classes?.FirstOrDefault() ?? null;
+            // Preselects the first class when none is chosen yet; stays null when Classes is null or empty.
+            if (pm.SelectedClass == null)
+                pm.SelectedClass = pm.Classes?.FirstOrDefault();
         }
     }
 }
