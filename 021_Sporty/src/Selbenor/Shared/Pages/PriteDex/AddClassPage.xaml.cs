@@ -30,8 +30,9 @@ public partial class AddClassPage : ContentPage
         ClassPicker.FocusFix();
         if (BindingContext is AddClassPageModel pm)
         {
-            // Preselects the first class; null when Classes is empty.
-            pm.SelectedClass = pm.Classes.FirstOrDefault();
+            // Preselects the first class when none is chosen yet; stays null when Classes is empty.
+            if (pm.SelectedClass == null)
+                pm.SelectedClass = pm.Classes.FirstOrDefault();
         }
     }
 }
