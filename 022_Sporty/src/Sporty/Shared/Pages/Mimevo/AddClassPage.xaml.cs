@@ -37,8 +37,9 @@ namespace Sporty.Shared.Pages.Mimevo {
             ClassPicker.Focus();
             
             if(BindingContext is AddClassPageModel pm) {
-                // Preselects the first class on every tap; null when Classes is null or empty.
-                pm.SelectedClass = pm.Classes?.FirstOrDefault();
+                // Preselects the first class when none is chosen yet; stays null when Classes is null or empty.
+                if(pm.SelectedClass == null)
+                    pm.SelectedClass = pm.Classes?.FirstOrDefault();
             }
         }
         
