@@ -41,9 +41,10 @@ namespace Sporty.Shared.Pages.PriteDex
             ClassPicker.Focus();
             if (BindingContext is AddClassPageModel pm)
             {
-                // Picks the first class on every tap. With an empty list this is null, leaving the
-                // label blank.
-                pm.SelectedClass = pm.Classes.FirstOrDefault();
+                // Picks the first class when none is chosen yet. With an empty list this is null,
+                // leaving the label blank.
+                if (pm.SelectedClass == null)
+                    pm.SelectedClass = pm.Classes.FirstOrDefault();
             }
         }
     }
