@@ -81,6 +81,20 @@ public class SpeedwayDamageTests : SpeedwayScrutineerPhone
         Assert.Contains("label \"Replace rear wing\"", screen);
     }
 
+    // Offline, Reinspect's track request fails, and so does the reload on coming back from the reinspection: each leaves the summary up.
+    [Fact]
+    public void OfflineReinspectLeavesTheSummaryUp()
+    {
+        var screen = P.Until(P.Run($"tap {int.Parse(P.No(Car5(), "image yellow_light.png")) - 1}"), "Rear wing damaged");
+        screen = P.Run("offline", $"tap {P.No(screen, "button \"Reinspect\"")}");
+        Assert.Contains("(DamageSummaryPage", screen);
+        Assert.DoesNotContain("[error]", screen);
+        screen = P.Until(P.Run("online", $"tap {P.No(screen, "button \"Reinspect\"")}"), "(VehicleReinspectIssuePage");
+        screen = P.Run("offline", "back");
+        Assert.Contains("(DamageSummaryPage", screen);
+        Assert.DoesNotContain("[error]", screen);
+    }
+
     // A new VIN tag is kept: the vehicle page reads it back.
     [Fact]
     public void ScrutineerUpdatesAVinTag()
