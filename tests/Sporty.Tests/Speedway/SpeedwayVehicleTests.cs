@@ -123,6 +123,10 @@ public class SpeedwayDriverTests : IDisposable
         screen = P.Until(screen, "SW-4001");
         screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Licence\"")) + 2}", "answer Add Extra Class to Licence");
         screen = P.Until(screen, "(AddClassPage");
+        // The class row (over the hidden picker) tapped again and cancelled keeps the class chosen before.
+        var row = int.Parse(P.No(screen, "picker \"Class Selection\"")) - 3;
+        screen = P.Run($"tap {row}", "answer Youth Ministocks", $"tap {row}", "back");
+        Assert.Contains("picker \"Class Selection\" = \"Youth Ministocks\"", screen);
         screen = P.Run($"pick {P.No(screen, "picker \"Class Selection\"")} Saloons", $"tap {P.No(screen, "button \"Add Class\"")}");
         Assert.Contains("Your new class has been added", P.Until(screen, "Class Added"));
     }
