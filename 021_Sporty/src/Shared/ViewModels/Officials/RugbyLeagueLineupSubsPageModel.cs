@@ -66,6 +66,9 @@ public class RugbyLeagueLineupSubsPageModel : BasePageModel
     public ICommand PlayerTappedCommand => new Command<RugbyLeagueLineupSubDto>((e) =>
     {
         _selectedLineUp = e;
+        // The picker's last pick is cleared, so picking the same entry for this row is a change.
+        _selectedPlayer = null;
+        OnPropertyChanged(nameof(SelectedPlayer));
         PlayerTapped?.Invoke(this, new EventArgs<RugbyLeagueLineupSubDto>(e));
     });
 
