@@ -81,6 +81,9 @@ namespace Sporty.Shared.ViewModels.Officials
             e =>
             {
                 _selectedLineUp = e;
+                // The picker's last pick is cleared, so picking the same entry for this row is a change.
+                _selectedPlayer = null;
+                OnPropertyChanged(nameof(SelectedPlayer));
                 PlayerTapped?.Invoke(this, new EventArgs<SoftballLineupDto>(e));
             });
 
@@ -88,6 +91,8 @@ namespace Sporty.Shared.ViewModels.Officials
             e =>
             {
                 _selectedLineUp = e;
+                _selectedPosition = null;
+                OnPropertyChanged(nameof(SelectedFieldingPosition));
                 PositionTapped?.Invoke(this, new EventArgs<SoftballLineupDto>(e));
             });
 
@@ -104,7 +109,7 @@ namespace Sporty.Shared.ViewModels.Officials
 
                 // The tap commands set _selectedLineUp. Until a slot has been tapped, a picked
                 // player only updates SelectedPlayer and changes no slot.
-                if (_selectedLineUp != null)
+                if (_selectedLineUp != null && value != null)
                 {
                     // MemberId 0 is the "None" entry that OnAppearing inserts at the top of
                     // Players. It maps to a null MemberId on the slot and is never stored as 0.
