@@ -791,6 +791,7 @@ namespace Sporty.Shared.ViewModels.Officials
 
             if (Setting.Balls == 0)
             {
+                SaveSettings();
                 return;
             }
 
@@ -799,6 +800,8 @@ namespace Sporty.Shared.ViewModels.Officials
             {
                 Setting.Balls = 0;
             }
+
+            SaveSettings();
         }
 
         /// <summary>
@@ -1146,13 +1149,19 @@ namespace Sporty.Shared.ViewModels.Officials
                 return;
             }
 
-            if (Setting.Strikes == 0) return;
+            if (Setting.Strikes == 0)
+            {
+                SaveSettings();
+                return;
+            }
 
 
             if (Setting.Strikes < 0)
             {
                 Setting.Strikes = 0;
             }
+
+            SaveSettings();
         }
 
         public bool IsTieBreaker
