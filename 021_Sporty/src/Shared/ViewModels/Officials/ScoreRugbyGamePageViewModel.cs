@@ -444,6 +444,7 @@ public class ScoreRugbyGamePageViewModel : BaseScoreGamePageModel
         {
             IsSubmittingScore = false;
             ShowConfirmScoreSubmission = false;
+            IsLoading = false;
         }
 
         // Avoids stacking a second score view under the new one when the official came from that
