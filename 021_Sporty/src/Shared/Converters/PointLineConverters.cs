@@ -42,13 +42,12 @@ public class PointLine1Converter : IValueConverter
     private object GetGenericPointLineFormattedString(Sporty.Shared.Dal.PersistenceModels.Officials.Point point)
     {
         Color color;
-        // ScoreType must not be null. ToUpper would throw before the null fallback is ever
-        // reached, and the switch below calls ToLower on it too.
-        string scoreType = point.ScoreType.ToUpper() ?? "";
+        // A null ScoreType shows as an empty string in dark grey.
+        string scoreType = point.ScoreType?.ToUpper() ?? "";
 
         // The match is case-insensitive. Both substitution kinds show as "SUB" and differ only by
         // colour (red off, green on). Any unknown type, and "miss", is shown in dark grey.
-        switch (point.ScoreType.ToLower())
+        switch (point.ScoreType?.ToLower())
         {
             case "touchdown":
             case "goal":
