@@ -123,4 +123,16 @@ public class SoftballCountTests : SportsTestsBase
         Assert.Matches("label \"Alex Player\"\n(.*\n)*?.*label \"1\"\n.*label \"1\\(P\\)\"", screen);
         Assert.Matches("label \"Ben Back\"\n(.*\n)*?.*label \"2\"\n.*label \"2\\(C\\)\"", screen);
     }
+
+    // "None" picked for a second batting slot right after the first clears that slot too.
+    [Fact]
+    public void ClearTwoLineupSlotsWithNone()
+    {
+        var screen = P.Until(P.Run($"tap {P.No(Game("Hillside Pitchers"), "button \"Select Team For Game\"")}"), "Ben Back");
+        screen = P.Run($"tap {P.No(screen, "label \"Number\"")}");
+        screen = P.Run($"tap {P.No(screen, "button \"DONE\"")}");
+        foreach (var (slot, player) in new[] { ("1", "Alex Player"), ("2", "Ben Back"), ("1", "None"), ("2", "None") })
+            screen = P.Run($"tap {int.Parse(P.No(screen, $"label \"{slot}\"")) + 1}", $"answer {player}");
+        Assert.DoesNotContain("label \"Ben Back\"", screen);
+    }
 }
