@@ -386,10 +386,7 @@ namespace Sporty.Shared.Views.Officials
             if (Fixture.IsNetball())
             {
                 ShowPositionPicker = true;
-                // These are appended to the existing list. If Setup runs again on the same view
-                // with a netball fixture, GS and GA appear twice.
-                Positions.Add("GS");
-                Positions.Add("GA");
+                Positions = new List<string> { "GS", "GA" };
                 Players = new List<string>();
                 ShowPlayerPicker = false;
             }
