@@ -70,6 +70,9 @@ namespace Sporty.Shared.ViewModels.Officials
             // The tapped row is remembered here so that the next SelectedPlayer assignment knows
             // which row to update.
             _selectedLineUp = e;
+            // The picker's last pick is cleared, so picking the same entry for this row is a change.
+            _selectedPlayer = null;
+            OnPropertyChanged(nameof(SelectedPlayer));
             PlayerTapped?.Invoke(this, new EventArgs<RugbyLeagueLineupSubDto>(e));
         });
 
@@ -89,7 +92,7 @@ namespace Sporty.Shared.ViewModels.Officials
                 OnPropertyChanged();
                 // A picked player is applied only to the row tapped last. Without a tapped row the
                 // selection is stored but changes nothing in the lineup.
-                if (_selectedLineUp != null)
+                if (_selectedLineUp != null && value != null)
                 {
                     _selectedLineUp.NewMemberId = value.MemberId;
                     _selectedLineUp.NewPlayerDisplayText = value.DisplayText;
