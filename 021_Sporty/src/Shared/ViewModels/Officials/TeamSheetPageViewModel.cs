@@ -944,9 +944,15 @@ public class TeamSheetPageViewModel : BasePageModel
         if (res)
         {
             IsLoading = true;
-            await _officialsService.SubmitTeamSheetAsync(_fixtureId, _teamId, false);
-            await Load();
-            IsLoading = false;
+            try
+            {
+                await _officialsService.SubmitTeamSheetAsync(_fixtureId, _teamId, false);
+                await Load();
+            }
+            finally
+            {
+                IsLoading = false;
+            }
             CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send(this, "RefreshGames");
         }
         else
@@ -976,9 +982,15 @@ public class TeamSheetPageViewModel : BasePageModel
                 }
             }
             IsLoading = true;
-            await _officialsService.SubmitTeamSheetAsync(_fixtureId, _teamId, false);
-            await Load();
-            IsLoading = false;
+            try
+            {
+                await _officialsService.SubmitTeamSheetAsync(_fixtureId, _teamId, false);
+                await Load();
+            }
+            finally
+            {
+                IsLoading = false;
+            }
             CommonServiceLocator.ServiceLocator.Current.GetInstance<Sporty.Shared.Services.IMessageHub>().Send(this, "RefreshGames");
         }
         else
