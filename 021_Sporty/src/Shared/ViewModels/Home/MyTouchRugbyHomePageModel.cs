@@ -96,8 +96,7 @@ public class MyTouchRugbyHomePageModel:
 	}
 
 	/// <summary>
-	/// Async void; an exception after the first await skips the ShowSplash reset and is not
-	/// returned to the caller.
+	/// Async void; if any await throws, a toast is shown and ShowSplash is still cleared.
 	/// </summary>
 	public override async void OnAppearing()
 	{
@@ -113,6 +112,8 @@ public class MyTouchRugbyHomePageModel:
 			PrimaryBtnText = "SIGN IN";
 		}
 
+		try
+		{
         _organisationService.SetActiveOrganisation(Org.Value);
 		var homepage = await _organisationService.GetOrganisationHomepageAsync(Org.Value);
 		StyleUtil.SetOrganisationStyles(homepage.OrganisationSetting);
@@ -134,8 +135,15 @@ public class MyTouchRugbyHomePageModel:
 
 			await OpenOfficialsIfLoggedIn();
 		}
-
+		}
+		catch (Exception ex)
+		{
+			_dialogService.Toast(ex.Message, true);
+		}
+		finally
+		{
 		ShowSplash = false;
+		}
 	}
 
 	public string SplashImage => App.SplashImage();
@@ -146,17 +154,23 @@ public class MyTouchRugbyHomePageModel:
 	public bool IsNotProd => CurrentEnv != AvailableEnv.Production;
 
 	/// <summary>
-	/// Signed-in users go straight to the officials page; IsLoading stays true if the push throws.
+	/// Signed-in users go straight to the officials page; IsLoading is cleared even if the push throws.
 	/// </summary>
 	private async Task OpenOfficialsIfLoggedIn()
 	{
         if (_userStore.HasActiveUser())
         {
             IsLoading = true;
+            try
+            {
             var getPageTask = _pageFactory.GetLoginOrGamePageAsync(LoginTarget.Officials);
             var page = await getPageTask;
             await _navigationService.PushAsync(page, false, true);
+            }
+            finally
+            {
             IsLoading = false;
+            }
         }
     }
 
@@ -171,11 +185,21 @@ public class MyTouchRugbyHomePageModel:
             case "login":
 
                 IsLoading = true;
-                await Task.Delay(200);
-                var getPageTask = _pageFactory.GetLoginOrGamePageAsync(LoginTarget.Officials);
-                var page = await getPageTask;
-                await _navigationService.PushAsync(page, false, true);
-                IsLoading = false;
+                try
+                {
+                    await Task.Delay(200);
+                    var getPageTask = _pageFactory.GetLoginOrGamePageAsync(LoginTarget.Officials);
+                    var page = await getPageTask;
+                    await _navigationService.PushAsync(page, false, true);
+                }
+                catch (Exception ex)
+                {
+                    _dialogService.Toast(ex.Message, true);
+                }
+                finally
+                {
+                    IsLoading = false;
+                }
                 break;
             case "settings":
 				// Opens settings for the current Org, so Org has to be set before this command
