@@ -56,10 +56,11 @@ public class NewsItemPage : AdPage {
             _newsItem = news1.Adapt<NewsUi>();
         } catch (Exception ex) {
             await Navigation.PopToRootAsync();
+            return;
         }
 
-        // Content stays null when the fetch failed, even after the catch popped to root, so the
-        // offline check still runs.
+        // Content is null when the article could not be fetched offline; the page then closes if
+        // there is no connection.
         if (_newsItem.Content == null) {
             var noConnection = await NoConnectionAsync();
             if (noConnection) {
