@@ -137,6 +137,8 @@ namespace Sporty.Shared.Pages.Search
             IsBusy = true;
             Content = LoadingIndicator;
             
+            try
+            {
             // The homepage is awaited before the organisation is made active and seeded, so the
             // home screen opens with its data already fetched.
             await _organisationService.GetOrganisationHomepageAsync(item.Id, true);
@@ -150,6 +152,13 @@ namespace Sporty.Shared.Pages.Search
             // Replacing MainPage, rather than pushing, drops the search pages from the stack, so
             // back cannot return to them.
             Application.Current.MainPage = App.NavPage;
+            }
+            catch (Exception)
+            {
+                await DisplayAlert("Error", "There was a connection issue, Please try again.", "OK");
+                IsBusy = false;
+                Content = (ListView)sender;
+            }
         }
     }
 }
