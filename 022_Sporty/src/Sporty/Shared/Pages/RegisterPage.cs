@@ -23,7 +23,18 @@ namespace Sporty.Shared.Pages
 
 		async void Load(bool refresh = false)
 		{
-			var items = await _organisationService.GetRegistrationFormsAsync(GetActiveOrganisationId(), refresh);
+			GardaRia.Dal.PersistenceModels.RegistrationForm[] items;
+			var fetched = true;
+			try
+			{
+				items = await _organisationService.GetRegistrationFormsAsync(GetActiveOrganisationId(), refresh);
+			}
+			catch (Exception)
+			{
+				// Show an empty list so that pull to refresh can try again.
+				items = new GardaRia.Dal.PersistenceModels.RegistrationForm[0];
+				fetched = false;
+			}
 
 			IsBusy = false;
 
@@ -44,7 +55,7 @@ namespace Sporty.Shared.Pages
 			list.HasUnevenRows = true;
 
 			Content = list;
-			_loaded = true;
+			if (fetched) _loaded = true;
 		}
 
 		void List_Refreshing (object sender, EventArgs e)
@@ -56,8 +67,8 @@ namespace Sporty.Shared.Pages
 
 		protected override async void OnAppearing ()
 		{
-			// Forces a refresh on the first appearance only, since _loaded is false until a Load
-			// has finished; later appearances reuse the cached forms.
+			// Forces a refresh until a Load has fetched the forms, since _loaded is false until
+			// then; later appearances reuse the cached forms.
 			Load(!_loaded);
 			base.OnAppearing();
 		}
