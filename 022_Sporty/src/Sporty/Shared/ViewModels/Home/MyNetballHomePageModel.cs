@@ -85,8 +85,8 @@ namespace Sporty.Shared.ViewModels.Home
         public bool IsNotProd => CurrentEnv != AvailableEnv.PROD;
 
         /// <summary>
-        /// Runs on every appearance. Being async void, an exception here is not seen by the caller
-        /// and leaves the splash showing.
+        /// Runs on every appearance. Being async void, it catches its own errors: a toast shows
+        /// them and ShowSplash is still cleared.
         /// </summary>
         public override async void OnAppearing()
         {
@@ -101,6 +101,8 @@ namespace Sporty.Shared.ViewModels.Home
                 PrimaryBtnText = $"Sign in";
             }
             
+            try
+            {
             _organisationService.SetActiveOrganisation(CustomAppSettings.OrgId);
             // Always asks for fresh settings, so styling waits on the network on each appearance,
             // with no cached first pass.
@@ -118,9 +120,15 @@ namespace Sporty.Shared.ViewModels.Home
 
                 await OpenOfficialsIfLoggedIn();
             }
-
-
+            }
+            catch (System.Exception ex)
+            {
+                _dialogService.Toast(ex.Message, true);
+            }
+            finally
+            {
             ShowSplash = false;
+            }
         }
 
         public string SplashImage => App.SplashImage();
@@ -130,9 +138,15 @@ namespace Sporty.Shared.ViewModels.Home
             if (_userStore.HasActiveUser())
             {
                 IsLoading = true;
+                try
+                {
                 var targetPage = await _pageFactory.GetLoginPageAsync(LoginTarget.OFFICIALS_GAMES, Page);
                 await _navigationService.PushAsync(targetPage);
+                }
+                finally
+                {
                 IsLoading = false;
+                }
             }
         }
 
@@ -147,11 +161,21 @@ namespace Sporty.Shared.ViewModels.Home
                 case "login":
                     //Open login page
                     IsLoading = true;
-                    // Keeps IsLoading true for at least 200 ms before the login page is built.
-                    await Task.Delay(200);
-                    var targetPage = await _pageFactory.GetLoginPageAsync(LoginTarget.OFFICIALS_GAMES, Page);
-                    await _navigationService.PushAsync(targetPage);
-                    IsLoading = false;
+                    try
+                    {
+                        // Keeps IsLoading true for at least 200 ms before the login page is built.
+                        await Task.Delay(200);
+                        var targetPage = await _pageFactory.GetLoginPageAsync(LoginTarget.OFFICIALS_GAMES, Page);
+                        await _navigationService.PushAsync(targetPage);
+                    }
+                    catch (System.Exception ex)
+                    {
+                        _dialogService.Toast(ex.Message, true);
+                    }
+                    finally
+                    {
+                        IsLoading = false;
+                    }
 
                     break;
                 case "settings":
