@@ -99,8 +99,8 @@ namespace Sporty.Shared.ViewModels.Home
         }
 
         /// <summary>
-        /// Runs on every appearance. Being async void, an exception here is not seen by the caller,
-        /// and ShowSplash is then left unchanged.
+        /// Runs on every appearance. Being async void, it catches its own errors: a toast shows
+        /// them and ShowSplash is still cleared.
         /// </summary>
         public override async void OnAppearing()
         {
@@ -115,6 +115,8 @@ namespace Sporty.Shared.ViewModels.Home
                 PrimaryBtnText = $"SIGN IN";
             }
 
+            try
+            {
             _organisationService.SetActiveOrganisation(Org.Value);
             // Passing false lets the service return cached settings, so styles apply without
             // waiting on the network.
@@ -144,9 +146,15 @@ namespace Sporty.Shared.ViewModels.Home
                 // open the games page from here.
                 await OpenOfficialsIfLoggedIn();
             }
-
-
+            }
+            catch (System.Exception ex)
+            {
+                _dialogService.Toast(ex.Message, true);
+            }
+            finally
+            {
             ShowSplash = false;
+            }
         }
 
         public string SplashImage => App.SplashImage();
@@ -160,9 +168,15 @@ namespace Sporty.Shared.ViewModels.Home
             if (_userStore.HasActiveUser())
             {
                 IsLoading = true;
+                try
+                {
                 Page targetPage = await _pageFactory.GetLoginPageAsync(LoginTarget.OFFICIALS_GAMES, Page);
                 await _navigationService.PushAsync(targetPage);
+                }
+                finally
+                {
                 IsLoading = false;
+                }
             }
         }
 
@@ -177,11 +191,21 @@ namespace Sporty.Shared.ViewModels.Home
                 case "login":
                     //Open login page
                     IsLoading = true;
-                    // Keeps IsLoading true for at least 200 ms before the login page is built.
-                    await Task.Delay(200);
-                    Page targetPage = await _pageFactory.GetLoginPageAsync(LoginTarget.OFFICIALS_GAMES, Page);
-                    await _navigationService.PushAsync(targetPage);
-                    IsLoading = false;
+                    try
+                    {
+                        // Keeps IsLoading true for at least 200 ms before the login page is built.
+                        await Task.Delay(200);
+                        Page targetPage = await _pageFactory.GetLoginPageAsync(LoginTarget.OFFICIALS_GAMES, Page);
+                        await _navigationService.PushAsync(targetPage);
+                    }
+                    catch (System.Exception ex)
+                    {
+                        _dialogService.Toast(ex.Message, true);
+                    }
+                    finally
+                    {
+                        IsLoading = false;
+                    }
 
                     break;
                 case "settings":
