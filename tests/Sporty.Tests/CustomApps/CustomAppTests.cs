@@ -85,4 +85,16 @@ public class CustomAppTests
         Assert.Contains("label \"Eastvale FC\"", screen);
         Assert.Contains("[opened] browser https://www.club-offers.example/offers", p.Run($"tap {p.No(screen, "label \"www.club-offers.example/offers\"")}"));
     }
+
+    // A card whose club logo and club name come from answers with longer labels ("Club Logo URL") is still built.
+    [Fact]
+    public void ZenraRoCardTakesItsClubFromLongerAnswerLabels()
+    {
+        using var p = new OwnPhone(options: "--single-org 7415");
+        var screen = p.Until(p.Run("show"), "label \"Photo ID\"");
+        screen = p.Run($"tap {int.Parse(p.No(screen, "label \"Photo ID\"")) - 3}");
+        screen = p.Run($"type {p.No(screen, "entry [First")} Sam", $"type {p.No(screen, "entry [Last")} Winger", $"type {p.No(screen, "entry [Date")} 02/03/2010", $"tap {p.No(screen, "button \"Search\"")}");
+        Assert.Contains("label \"Northgate FC\"", screen);
+        Assert.Contains("image http://127.0.0.1:5080/img/northgate.png", screen);
+    }
 }
