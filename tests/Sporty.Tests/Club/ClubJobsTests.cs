@@ -59,6 +59,21 @@ public class ClubJobsTests
         Assert.Contains("U12 training cancelled", s);
     }
 
+    // A club whose notice sites have no main site: the top switch, with no site under it, does nothing and the app runs on.
+    [Fact]
+    public void NoticeSettingsWithNoMainSiteKeepRunning()
+    {
+        using var own = new Sporty.Tests.Start.OwnPhone();
+        var s = own.Run("show");
+        s = own.Run($"type {P.No(s, "entry")} swim", $"tap {P.No(s, "button \">\"")}");
+        s = own.Run($"tap {int.Parse(P.No(s, "Riverside Swimming Club")) - 2}");
+        s = own.Run($"tap {int.Parse(own.No(s, "label \"Notices\"")) - 3}");
+        s = own.Run($"tap {P.No(s, "toolbar \"Settings\"")}");
+        s = own.Run($"tap {own.No(s, "switch off")}");
+        Assert.Contains("(NoticeSettingsPage", s);
+        Assert.DoesNotContain("[error]", s);
+    }
+
     [Fact]
     public void GalleryOpensAFolderAndAnImage()
     {
