@@ -473,9 +473,9 @@ namespace Sporty.Shared.Services
                     _unitOfWork.OfficialsStore.SetTeamSheetMemberPositionOrJersey(null, fixtureId, existingTsm.MemberId,
                         startingToSet);
             }
-            else if (fixture.SportType == SportType.LeagueNines ||
-                     fixture.SportType == SportType.NswCaltexRugbyLeague ||
-                     fixture.SportType == SportType.RugbyLeague9s)
+            else if (fixture?.SportType == SportType.LeagueNines ||
+                     fixture?.SportType == SportType.NswCaltexRugbyLeague ||
+                     fixture?.SportType == SportType.RugbyLeague9s)
             {
                 if (positionOrJersey != null)
                     SetRugbyLeagueTeamSheetMemberPosition(positionOrJersey.Value.ToInt(), fixtureId, memberId);
