@@ -106,7 +106,7 @@ namespace Sporty.Shared.ViewModels.Speedway
                 // This throws while DisplayForm is still null, before the load finishes.
                 return DisplayForm.Sections
                     .SelectMany(x => x.Questions)
-                    .Where(x => x.IsRequired).All(x => x.Answer.HasValue());
+                    .Where(x => x.IsRequired).All(x => x.Answer.HasValue() || (x.IsArray && x.ArrayAnswer.AnySafe()));
             }
         }
 
