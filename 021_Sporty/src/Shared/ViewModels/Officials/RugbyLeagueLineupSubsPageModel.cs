@@ -66,6 +66,9 @@ public class RugbyLeagueLineupSubsPageModel : BasePageModel
     public ICommand PlayerTappedCommand => new Command<RugbyLeagueLineupSubDto>((e) =>
     {
         _selectedLineUp = e;
+        // The picker's last pick is cleared, so picking the same entry for this row is a change.
+        _selectedPlayer = null;
+        OnPropertyChanged(nameof(SelectedPlayer));
         PlayerTapped?.Invoke(this, new EventArgs<RugbyLeagueLineupSubDto>(e));
     });
 
@@ -87,7 +90,7 @@ public class RugbyLeagueLineupSubsPageModel : BasePageModel
 
             // The pick only goes to a row once one has been tapped; it is written to NewMemberId
             // and duplicates are checked again at once.
-            if (_selectedLineUp is not null)
+            if (_selectedLineUp is not null && value is not null)
             {
                 _selectedLineUp.NewMemberId = value.MemberId;
                 _selectedLineUp.NewPlayerDisplayText = value.DisplayText;

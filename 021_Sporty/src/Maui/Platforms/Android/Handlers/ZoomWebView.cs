@@ -23,7 +23,7 @@ public class ZoomWebViewHandler : WebViewHandler
         result.Settings.AllowFileAccess = true;
         result.Settings.JavaScriptEnabled = true;
         result.Settings.AllowFileAccessFromFileURLs = true;
-        result.Settings.AllowUniversalAccessFromFileURLs = true;
+        result.Settings.AllowUniversalAccessFromFileURLs = false;
         result.Settings.MediaPlaybackRequiresUserGesture = false;
         result.Settings.SetSupportMultipleWindows(false);
 
@@ -93,7 +93,10 @@ public class CustomDownloadListener : JObject, AndroidWebkit.IDownloadListener
         if (mimetype == "application/pdf")
         {
             var pdfUrl = LocalPfdGenerator.Url(url!);
-            _webView.LoadUrl(pdfUrl);
+            if (pdfUrl == url)
+                await Browser.OpenAsync(url!);
+            else
+                _webView.LoadUrl(pdfUrl);
         }
         else
             await Browser.OpenAsync(url!);
@@ -123,13 +126,13 @@ public class ExtendedClient : AndroidWebkit.WebChromeClient
         intent.AddCategory(global::Android.Content.Intent.CategoryOpenable);
         intent.SetType("image/*");
         var newFileIntent = global::Android.Content.Intent.CreateChooser(intent, "File Chooser");
-        _activity.StartActivityForResult(newFileIntent, _fileChooserType);
+        _activity.StartActivity(newFileIntent, _fileChooserType, OnActivityResult);
         return true;
     }
 
     private void OnActivityResult(int requestCode, [global::Android.Runtime.GeneratedEnum] global::Android.App.Result resultCode, global::Android.Content.Intent? data)
     {
-        if (data is not null && _message is not null && requestCode == _fileChooserType)
+        if (_message is not null && requestCode == _fileChooserType)
         {
             _message.OnReceiveValue(AndroidWebkit.WebChromeClient.FileChooserParams.ParseResult((int)resultCode, data));
             _message = null;
@@ -169,8 +172,9 @@ public static class LocalPfdGenerator
             var value = System.Net.WebUtility.UrlEncode(fileName);
             return "file:///android_asset/pdfjs/web/viewer.html?file=file:///" + value;
         }
-        catch (System.Exception)
+        catch (System.Exception ex)
         {
+            System.Diagnostics.Debug.WriteLine(ex);
             return url;
         }
     }
