@@ -12,7 +12,9 @@ namespace Sporty.Shared.Services
         public void ReadNewsArticle(int organisationId, int newsId)
         {
             var article = DbManager.Instance.GetNewsArticle(organisationId, newsId);
-            // Throws if the article is not stored locally.
+            // Nothing to mark if the article is not stored locally.
+            if (article == null)
+                return;
             article.IsRead = true;
             DbManager.Instance.SaveNewsArticle(article);
         }
