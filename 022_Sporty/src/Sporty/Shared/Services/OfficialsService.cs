@@ -1152,6 +1152,7 @@ namespace Sporty.Shared.Services
         {
             var fixture = _unitOfWork.OfficialsStore.GetFixture(fixtureId);
             await Task.FromResult<int>(0);
+            Point[] deletedPoints = null;
             try
             {
                 var homeScores = await _apiClient.GetResultAsync(fixtureId, TeamSide.Home);
@@ -1164,7 +1165,9 @@ namespace Sporty.Shared.Services
                 var scoreSummaries = new[] { homeScores, awayScores };
 
                 // Local points are replaced by the server's events for both teams.
+                var existingPoints = _unitOfWork.OfficialsStore.GetFixturePoints(fixtureId).ToArray();
                 _unitOfWork.OfficialsStore.DeletePoints(fixtureId);
+                deletedPoints = existingPoints;
 
                 foreach (var scores in scoreSummaries)
                 {
@@ -1288,6 +1291,13 @@ namespace Sporty.Shared.Services
             catch (Exception )
             {
                 
+            }
+
+            if (deletedPoints != null)
+            {
+                _unitOfWork.OfficialsStore.DeletePoints(fixtureId);
+                foreach (var point in deletedPoints)
+                    _unitOfWork.OfficialsStore.Add(point);
             }
 
             return GarmeRen.Officials.SyncGameResult.No;
