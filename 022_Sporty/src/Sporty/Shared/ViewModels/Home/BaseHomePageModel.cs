@@ -108,10 +108,17 @@ namespace Sporty.Shared.ViewModels.Home
         {
             base.OnAppearing();
 
-            Task.Run(async () =>
+            Device.BeginInvokeOnMainThread(async () =>
             {
-                await Task.Delay(200);
-                await Load();
+                try
+                {
+                    await Task.Delay(200);
+                    await Load();
+                }
+                catch (Exception ex)
+                {
+                    _dialogService.Toast(ex.Message, true);
+                }
             });
 
             StyleUtil.SetCustomNavStyle();
@@ -174,12 +181,12 @@ namespace Sporty.Shared.ViewModels.Home
 
         private async Task ProcessAction(string action)
         {
-            var actionAndParams = action.Split(new[] { '?' }, StringSplitOptions.RemoveEmptyEntries);
+            var actionAndParams = action.Split(new[] { '?' }, 2, StringSplitOptions.RemoveEmptyEntries);
             var actionType = actionAndParams[0];
             var parameters = new Dictionary<string, string>();
             if (actionAndParams.Length > 1 && !string.IsNullOrWhiteSpace(actionAndParams[1]))
             {
-                foreach (var param in actionAndParams[1].Split('&').Select(x => x.Split('=')).Select(x => new { Key = x[0], Value = x.Length > 1 ? x[1] : "" }))
+                foreach (var param in actionAndParams[1].Split('&').Select(x => x.Split(new[] { '=' }, 2)).Select(x => new { Key = x[0], Value = x.Length > 1 ? x[1] : "" }))
                 {
                     parameters.Add(param.Key.ToLower(), param.Value);
                 }
@@ -352,7 +359,8 @@ namespace Sporty.Shared.ViewModels.Home
                     return;
 
                 _isMenuLoading = true;
-
+                try
+                {
                 if (!string.IsNullOrWhiteSpace(menuItem.Url))
                 {
                     if (menuItem.Url.StartsWith("http://action:"))
@@ -462,7 +470,11 @@ namespace Sporty.Shared.ViewModels.Home
                     }
                 }
 
-                _isMenuLoading = false;
+                }
+                finally
+                {
+                    _isMenuLoading = false;
+                }
             });
 
         public bool RequiresSeed
