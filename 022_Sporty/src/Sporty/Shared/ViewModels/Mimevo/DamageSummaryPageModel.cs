@@ -68,7 +68,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
             if (!_reloadItemsOnAppearing) return;
 
             var damageInspections = await MimevoApiClient.VehicleDamageAsync(Vehicle.AssetId)
-                .ConfigureAwait(false);
+                .ConfigureAwait(true);
             DamageInspections = damageInspections.ToArray();
 
             // With no inspections left there is nothing to show, so the page closes itself.
