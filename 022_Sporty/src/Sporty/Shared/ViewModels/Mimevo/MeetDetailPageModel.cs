@@ -155,9 +155,9 @@ namespace Sporty.Shared.ViewModels.Mimevo
 
         public ICommand GoToFormUrlCommand => new AsyncCommand(async () =>
         {
-            // FullMeet is null until the load in OnAppearing finishes, and reading FormUrl before
-            // then throws.
-            if (FullMeet.FormUrl.IsNullOrWhiteSpace())
+            // FullMeet is null until the load in OnAppearing finishes, so the command does nothing
+            // before then.
+            if (FullMeet == null || FullMeet.FormUrl.IsNullOrWhiteSpace())
             {
                 return;
             }
