@@ -95,7 +95,9 @@ namespace Sporty.Shared.ViewModels.Mimevo
                 sportyForm.AnswerQuestionByTitle("First Name", Licence.FirstName);
                 sportyForm.AnswerQuestionByTitle("Last Name", Licence.LastName);
                 // The form is assigned only after every answer is filled, so the setter's CanSave
-                // notification sees the completed form.
+                // notification sees the completed form, and after IsLoading is cleared, so the save
+                // button built with the form can execute.
+                IsLoading = false;
                 SportyForm = sportyForm;
 
             }
