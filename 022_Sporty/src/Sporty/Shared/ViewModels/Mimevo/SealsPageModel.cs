@@ -66,6 +66,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
         public override void OnAppearing()
         {
             base.OnAppearing();
+            SelectedItem = null;
             // Loading is skipped when offline, which leaves the previous Seals collection in
             // place.
             ErrorWrapper(async () =>
@@ -94,8 +95,8 @@ namespace Sporty.Shared.ViewModels.Mimevo
                 _selectedItem = value;
                 OnPropertyChanged(nameof(SelectedItem));
 
-                // Selecting a seal opens it for update. The selection is never cleared, so tapping
-                // the same seal again does not navigate because the setter returns early.
+                // Selecting a seal opens it for update. The selection is cleared when the page
+                // appears again, so tapping the same seal again navigates.
                 if (_selectedItem != null)
                 {
                     // Get access to the page needed.
