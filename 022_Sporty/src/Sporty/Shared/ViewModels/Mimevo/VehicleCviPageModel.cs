@@ -208,6 +208,9 @@ namespace Sporty.Shared.ViewModels.Mimevo
                 OnPropertyChanged(nameof(SelectedPassFailSummaryItem));
 
 
+                if (value is null)
+                    return;
+
                 // Sections are matched by name, so with duplicate names the first one is opened.
                 var section = DisplayForm.Sections.FirstOrDefault(x => x.Name == value.Name);
                 if (section is null)
@@ -384,7 +387,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
                 // fields 0 and 1 and clear field 2; surplus entries are dropped.
                 for (var i = 0; i < timeFields.Length; i++)
                 {
-                    if (i < sourceTimeQuestion.ArrayAnswer.Count)
+                    if (sourceTimeQuestion.ArrayAnswer is not null && i < sourceTimeQuestion.ArrayAnswer.Count)
                         timeFields[i].Answer = sourceTimeQuestion.ArrayAnswer[i];
                     else
                         timeFields[i].Answer = null;
