@@ -47,7 +47,8 @@ namespace Sporty.Shared.ViewModels.Mimevo
         }
 
         /// <summary>
-        /// Requires the acknowledgement, driver and witness names, and both yes/no picks. Booking
+        /// Requires the acknowledgement, driver and witness names, both yes/no picks and the
+        /// impounded item. Booking
         /// also needs date, time and location, and an attached tag needs its number. The
         /// non-short-circuit &amp; evaluates every operand but gives the same result as &amp;&amp;.
         /// </summary>
@@ -57,6 +58,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
             WitnessName.HasValue() &
             BookedInspection is not null &
             SecurityTagAttached is not null &
+            ItemImpounded is not null &
             (!IsInspectionBooked || (InspectionDate.HasValue && InspectionTime.HasValue &&
                 InspectionLocation.HasValue())) &
             (!IsSecurityTagAttached || SecurityTag.HasValue());
@@ -197,7 +199,8 @@ namespace Sporty.Shared.ViewModels.Mimevo
                     return;
 
                 _itemImpounded = value;
-                // Not part of CanSave, so there is nothing else to refresh.
+                OnPropertyChanged(nameof(CanSave));
+                OnPropertyChanged(nameof(SaveCommand));
                 OnPropertyChanged(nameof(ItemImpounded));
             }
         }
