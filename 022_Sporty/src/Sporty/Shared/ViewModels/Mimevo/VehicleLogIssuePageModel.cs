@@ -65,6 +65,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
             {
                 // Only required questions in visible sections count. A hidden section never blocks
                 // saving, and a form with no required questions can always be saved.
+                if (DisplayForm == null) return false;
                 var requiredquestions = DisplayForm.Sections
                     .Where(x => x.IsVisible)
                     .SelectMany(x => x.Questions)
