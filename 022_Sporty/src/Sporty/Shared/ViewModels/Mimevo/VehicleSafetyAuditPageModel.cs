@@ -199,6 +199,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
 				OnPropertyChanged();
 
 				// Make sure we scroll back to the relevant section
+				if (value is null) return;
 				var selectedSection = DisplayForm.Sections.FirstOrDefault(x => x.Name == value.Name);
 				if (selectedSection is object)
 				{
