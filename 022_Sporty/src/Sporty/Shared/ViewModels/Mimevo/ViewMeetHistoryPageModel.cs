@@ -114,8 +114,7 @@ namespace Sporty.Shared.ViewModels.Mimevo
             this.ErrorWrapper(
                 async () =>
                 {
-                    // When offline this returns without resetting IsLoading, so the loading state
-                    // stays on.
+                    // When offline this returns; ErrorWrapper then clears IsLoading.
                     if (await IsOfflineOrHasPoorConnectionAsync(false))
                     {
                         return;
@@ -150,9 +149,9 @@ namespace Sporty.Shared.ViewModels.Mimevo
             }
 
             this.IsLoading = true;
-            // Runs in the background without being awaited; on failure a toast is shown and the
+            // Runs on the main thread without being awaited; on failure a toast is shown and the
             // page is popped, and the flags below are set all the same.
-            Task.Run(async () =>
+            Microsoft.Maui.Controls.Application.Current.Dispatcher.Dispatch(async () =>
             {
                 try
                 {
