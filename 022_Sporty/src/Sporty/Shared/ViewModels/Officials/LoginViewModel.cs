@@ -255,6 +255,7 @@ namespace Sporty.Shared.ViewModels.Officials
             else if (LoginTarget == LoginTarget.SettingsPage)
             {
                 await Page.Navigation.PopAsync();
+                return;
             }
             else
             {
