@@ -609,13 +609,17 @@ namespace Sporty.Shared.ViewModels.Officials
             catch (ApiException e)
             {
                 await DialogService.AlertAsync("Error", e.Message, "OK");
+                return;
             }
             catch (ApiUnauthorizedException e)
             {
                 await DialogService.AlertAsync("Security Error", e.Message, "OK");
+                return;
             }
             catch (Exception e)
             {
+                // Any other failure (e.g. the connection dropped) leaves the result stored for a
+                // later sync, so the score view still opens.
                 await DialogService.AlertAsync("Error", e.Message, "OK");
             }
             finally
@@ -630,8 +634,7 @@ namespace Sporty.Shared.ViewModels.Officials
             if (NavigationService.UnderCurrentIsType<ViewFootballScorePage>())
                 NavigationService.RemovePageUnderCurrent();
 
-            // Navigation runs even after a failed submission, since errors are only shown in an
-            // alert and not rethrown.
+            // A server or authorisation error keeps the page open (the catch blocks above return).
             await NavigationService.PushAsync(new PageFactory().GetViewScorePage(Fixture, true));
         }
 
