@@ -547,13 +547,17 @@ namespace Sporty.Shared.ViewModels.Officials
                 // ApiException and ApiUnauthorizedException are caught before the general
                 // Exception. An unauthorized error gets its own title.
                 await DialogService.AlertAsync("Error", error.Message, "OK");
+                return;
             }
             catch (ApiUnauthorizedException error)
             {
                 await DialogService.AlertAsync("Security Error", error.Message, "OK");
+                return;
             }
             catch (System.Exception error)
             {
+                // Any other failure (e.g. the connection dropped) leaves the result stored for a
+                // later sync, so the score view still opens.
                 await DialogService.AlertAsync("Error", error.Message, "OK");
             }
             finally
@@ -570,8 +574,7 @@ namespace Sporty.Shared.ViewModels.Officials
                 NavigationService.RemovePageUnderCurrent();
             }
 
-            // Runs even when submission failed, because the catch blocks only show an alert. The
-            // score page is still pushed afterwards.
+            // Not reached after a server or authorisation error: those catch blocks return.
             var page = new PageFactory().GetViewScorePage(Fixture, true);
             await NavigationService.PushAsync(page);
         }
