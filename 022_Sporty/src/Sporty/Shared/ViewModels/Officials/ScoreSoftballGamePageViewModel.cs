@@ -881,6 +881,7 @@ namespace Sporty.Shared.ViewModels.Officials
             {
                 Setting.IsHomeActive = !Setting.IsHomeActive;
                 SaveSettings();
+                LoadPoints();
             }
             else
             {
@@ -1189,8 +1190,15 @@ namespace Sporty.Shared.ViewModels.Officials
                 if (IsTieBreaker)
                 {
                     // Each team gets one TieBreaker point in the current inning.
-                    AddPoint(Fixture.HomeTeamId, "TieBreaker", "#", Setting.Innings);
-                    AddPoint(Fixture.AwayTeamId, "TieBreaker", "#", Setting.Innings);
+                    var tieBreakerEvent = _unitOfWork.OfficialsStore.GetGameEvent(Fixture.Sport, "TieBreaker");
+                    if (tieBreakerEvent == null || !_unitOfWork.OfficialsStore
+                            .GetTeamFixturePoints(Fixture.Id, Fixture.HomeTeamId)
+                            .Any(x => x.EventId == tieBreakerEvent.EventId))
+                        AddPoint(Fixture.HomeTeamId, "TieBreaker", "#", Setting.Innings);
+                    if (tieBreakerEvent == null || !_unitOfWork.OfficialsStore
+                            .GetTeamFixturePoints(Fixture.Id, Fixture.AwayTeamId)
+                            .Any(x => x.EventId == tieBreakerEvent.EventId))
+                        AddPoint(Fixture.AwayTeamId, "TieBreaker", "#", Setting.Innings);
 
                     // An empty comment becomes "Tiebreaker". Otherwise a full stop is added if
                     // needed, so "Late start" becomes "Late start. Tiebreaker." and "Rain."
