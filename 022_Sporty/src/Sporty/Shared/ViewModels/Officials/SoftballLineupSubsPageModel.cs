@@ -157,8 +157,9 @@ namespace Sporty.Shared.ViewModels.Officials
 				OnPropertyChanged();
 
 				// A row must be tapped before a player is chosen; the choice is written into that
-				// row. If a null value is set while a row is selected, this throws.
-				if (_selectedLineUp != null)
+				// row. A null value (the picker reset, e.g. when Players is reloaded) picks no one
+				// and leaves the row as it is.
+				if (_selectedLineUp != null && value != null)
 				{
 					_selectedLineUp.NewMemberId = value.MemberId;
 					_selectedLineUp.NewPlayerDisplayText = value.DisplayText;
