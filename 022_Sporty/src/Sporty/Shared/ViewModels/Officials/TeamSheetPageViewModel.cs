@@ -834,10 +834,18 @@ namespace Sporty.Shared.ViewModels.Officials
         IsLoading = true;
         // Load runs after submitting so the completed state and the submitter come back from the
         // store. The "RefreshGames" message is sent only after that.
-        await _officialsService.SubmitTeamSheetAsync(_fixtureId, _teamId);
-        await Load();
-        IsLoading = false;
-        MessagingCenter.Send(this, "RefreshGames");
+        try {
+          await _officialsService.SubmitTeamSheetAsync(_fixtureId, _teamId);
+          await Load();
+          IsLoading = false;
+          MessagingCenter.Send(this, "RefreshGames");
+        }
+        catch (Exception e) {
+          _dialogService.Toast(e.Message, true);
+        }
+        finally {
+          IsLoading = false;
+        }
 
       }
       else {
