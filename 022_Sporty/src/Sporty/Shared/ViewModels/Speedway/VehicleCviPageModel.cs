@@ -240,7 +240,7 @@ namespace Sporty.Shared.ViewModels.Speedway
                 // Sections are matched by name, so if two sections share a name, the first one
                 // wins.
                 var matchingSection =
-                    DisplayForm.Sections.FirstOrDefault(x => x.Name == value.Name);
+                    value == null ? null : DisplayForm.Sections.FirstOrDefault(x => x.Name == value.Name);
                 
                 if (matchingSection != null)
                 {
@@ -435,7 +435,7 @@ namespace Sporty.Shared.ViewModels.Speedway
                 // slot 2 is cleared. Extra photos beyond the slot count are dropped.
                 for (int i = 0; i < requestLeadPhotoQuestions.Length; i++)
                 {
-                    if (i < displayLeadPhotoQuestion.ArrayAnswer.Count)
+                    if (i < (displayLeadPhotoQuestion.ArrayAnswer?.Count ?? 0))
                     {
                         requestLeadPhotoQuestions[i].Answer = displayLeadPhotoQuestion.ArrayAnswer[i];
                     }
