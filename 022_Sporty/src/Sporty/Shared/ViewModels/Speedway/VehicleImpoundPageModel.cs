@@ -53,7 +53,8 @@ namespace Sporty.Shared.ViewModels.Speedway
                 var basicEntriesAnswered = DriverName.HasValue()
                        && WitnessName.HasValue()
                        && BookedInspection != null
-                       && SecurityTagAttached != null;
+                       && SecurityTagAttached != null
+                       && ItemImpounded != null;
 
                 var inspectionEntriesAnswered = true;
                 // The date, time and location are required only when the inspection answer parses
@@ -236,7 +237,9 @@ namespace Sporty.Shared.ViewModels.Speedway
                 }
 
                 _itemImpounded = value;
-                // The impounded item does not take part in CanSave, yet SaveAsync dereferences it.
+                // The impounded item is required by CanSave because SaveAsync dereferences it.
+                OnPropertyChanged(nameof(CanSave));
+                OnPropertyChanged(nameof(SaveCommand));
                 OnPropertyChanged(nameof(ItemImpounded));
             }
         }
