@@ -63,10 +63,14 @@ namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers
         question.Answer = activeTrackString;
       }
 
-      // Only Answer follows the selection; ArrayAnswer keeps whatever it held before.
+      // Answer follows the selection; for array questions ArrayAnswer follows it too.
       spSelectedField.ItemSelected += (sender, args) =>
       {
         question.Answer = args.Value;
+        if (question.IsArray)
+        {
+          question.ArrayAnswer = new List<string> {args.Value};
+        }
       };
 
       return spSelectedField;
