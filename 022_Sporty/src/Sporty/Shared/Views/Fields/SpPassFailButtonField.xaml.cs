@@ -13,7 +13,18 @@ namespace Sporty.Shared.Views.Fields
         /// <summary>
         /// NotSet leaves both buttons grey; neither button can set it back.
         /// </summary>
-        public static BindableProperty PassFailProperty = BindableProperty.Create("PassFail", typeof(PassFail), typeof(SpPassFailButtonField), PassFail.NotSet, BindingMode.TwoWay);
+        public static BindableProperty PassFailProperty = BindableProperty.Create("PassFail", typeof(PassFail), typeof(SpPassFailButtonField), PassFail.NotSet, BindingMode.TwoWay, propertyChanged: OnPassFailChanged);
+
+        private static void OnPassFailChanged(BindableObject bindable, object oldValue, object newValue)
+        {
+            var field = (SpPassFailButtonField)bindable;
+            // Raised after the value is stored, so handlers reading PassFail see the new value.
+            field.StatusChanged?.Invoke(field, (PassFail)newValue);
+            // IsPassed and IsFailed are computed, so only these notifications refresh the
+            // buttons' DataTriggers.
+            field.OnPropertyChanged(nameof(IsPassed));
+            field.OnPropertyChanged(nameof(IsFailed));
+        }
 
         public string Title
         {
@@ -48,12 +59,6 @@ namespace Sporty.Shared.Views.Fields
                     return;
 
                 SetValue(PassFailProperty, value);
-                // Raised after SetValue, so handlers reading PassFail see the new value.
-                StatusChanged?.Invoke(this, value);
-                // IsPassed and IsFailed are computed, so only these notifications refresh the
-                // buttons' DataTriggers.
-                OnPropertyChanged(nameof(IsPassed));
-                OnPropertyChanged(nameof(IsFailed));
                 OnPropertyChanged(nameof(PassFail));
             }
         }
