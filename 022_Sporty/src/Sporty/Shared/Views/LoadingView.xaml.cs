@@ -24,12 +24,12 @@ namespace Sporty.Shared.Views
         /// </summary>
         private static void MessageChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            ((LoadingView)bindable).LblMessage.Text = newValue.ToString();
+            ((LoadingView)bindable).LblMessage.Text = newValue?.ToString();
         }
 
         public String Message
         {
-            get => GetValue(MessageProperty).ToString();
+            get => GetValue(MessageProperty)?.ToString();
             set
             {
                 if (string.Equals(Message, value)) return;
