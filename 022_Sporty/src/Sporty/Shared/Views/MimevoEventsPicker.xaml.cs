@@ -184,9 +184,9 @@ namespace Sporty.Shared.Views
                 _items = events;
 
                 // NonEvent sits at index 0, so the list is never empty here and the default
-                // selection is that entry, not null. The placeholder label therefore stays hidden
-                // once loading succeeds.
-                SelectedItem = _items.FirstOrDefault();
+                // selection, when none is already set, is that entry, not null. The placeholder
+                // label therefore stays hidden once loading succeeds.
+                SelectedItem = SelectedItem ?? _items.FirstOrDefault();
                 OnPropertyChanged(nameof(SelectedItem));
             }
             catch (Exception)
