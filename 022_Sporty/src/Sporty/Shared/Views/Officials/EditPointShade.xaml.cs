@@ -394,8 +394,8 @@ namespace Sporty.Shared.Views.Officials
             {
                 var list = _officialsService.GetPlayersOrPositionsListForScoring(_fixtureId, _teamId, _side);
                 // "N/A" is placed at index 0 so that an event can be saved without naming a
-                // player. An existing point with no player name is matched to no entry and keeps
-                // the earlier index.
+                // player. An existing point with no player name is matched to no entry and falls
+                // back to index 0.
                 list.Insert(0,"N/A");
                 Players = list;
             }
@@ -411,17 +411,29 @@ namespace Sporty.Shared.Views.Officials
             {
                 SelectedPointIndex = PointTypes.FindIndex(x => x.Equals(gameEvent.Name, StringComparison.OrdinalIgnoreCase));
             }
+            else
+            {
+                SelectedPointIndex = -1;
+            }
 
             if (Players.IndexOf(playerSelection) > -1)
             {
                 SelectedPlayerIndex = Players.IndexOf(playerSelection);
             }
+            else
+            {
+                SelectedPlayerIndex = 0;
+            }
 
             if (Positions.IndexOf(positionSelection) > -1)
                 SelectedPositionIndex = Positions.IndexOf(positionSelection);
+            else
+                SelectedPositionIndex = 0;
 
             if (PeriodValues.IndexOf(period) > -1)
                 SelectedPeriodIndex = PeriodValues.IndexOf(period);
+            else
+                SelectedPeriodIndex = -1;
             
             // The picker controls are set directly, after the bindable indexes, so each picker
             // shows the chosen item even when the index value itself did not change and no change
