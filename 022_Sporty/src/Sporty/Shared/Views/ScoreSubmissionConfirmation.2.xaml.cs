@@ -46,7 +46,7 @@ namespace Sporty.Shared.Views
                    BindingMode.TwoWay);
 
         public static BindableProperty TeamAOrgNameProperty =
-            BindableProperty.Create("TeamAOrgName", typeof(ICommand), typeof(ScoreSubmissionConfirmation), null);
+            BindableProperty.Create("TeamAOrgName", typeof(string), typeof(ScoreSubmissionConfirmation), null);
 
         public static BindableProperty TeamAScoreProperty =
             BindableProperty.Create("TeamAScore", typeof(int), typeof(ScoreSubmissionConfirmation), null,
@@ -62,7 +62,7 @@ namespace Sporty.Shared.Views
                    BindingMode.TwoWay);
 
         public static BindableProperty TeamBOrgNameProperty =
-            BindableProperty.Create("TeamBOrgName", typeof(ICommand), typeof(ScoreSubmissionConfirmation), null);
+            BindableProperty.Create("TeamBOrgName", typeof(string), typeof(ScoreSubmissionConfirmation), null);
 
         public static BindableProperty TeamBScoreProperty =
             BindableProperty.Create("TeamBScore", typeof(int), typeof(ScoreSubmissionConfirmation), null,
