@@ -9,9 +9,9 @@ public class NewsService : ServiceBase, INewsService
 {
     public void ReadNewsArticle(int organisationId, int newsId)
     {
-        // Assumes the article is already stored locally; the null-forgiving operator hides a
-        // missing row.
-        var article = DbManager.Instance.GetNewsArticle(organisationId, newsId)!;
+        var article = DbManager.Instance.GetNewsArticle(organisationId, newsId);
+        // Nothing to mark if the article is not stored locally.
+        if (article == null) return;
         article.IsRead = true;
         DbManager.Instance.SaveNewsArticle(article);
     }
