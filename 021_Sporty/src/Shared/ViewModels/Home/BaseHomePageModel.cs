@@ -194,13 +194,13 @@ namespace Sporty.Shared.ViewModels.Home
 
         private async Task ProcessAction(string action)
         {
-            var parts = action.Split(new[] { '?' }, StringSplitOptions.RemoveEmptyEntries);
+            var parts = action.Split(new[] { '?' }, 2, StringSplitOptions.RemoveEmptyEntries);
             var actionToProcess = parts[0];
 
             var parameters = new Dictionary<string, string>();
             if (parts.Length > 1 && !string.IsNullOrWhiteSpace(parts[1]))
             {
-                parameters = parts[1].Split(new[] { '&' })?.Select(x => x.Split(new[] { '=' }))
+                parameters = parts[1].Split(new[] { '&' })?.Select(x => x.Split(new[] { '=' }, 2))
                     ?.Select(x => new { Key = x[0], Value = x.Length > 1 ? x[1] : "" })
                     ?.ToDictionary(x => x.Key.ToLower(), x => x.Value);
             }
