@@ -222,6 +222,8 @@ namespace Sporty.Shared.Pages
             if (e is TappedEventArgs args && !_isMenuLoading)
             {
                 _isMenuLoading = true;
+                try
+                {
                 var menuItem = args.Parameter as HomepageMenuItem;
                 
                 if (!string.IsNullOrWhiteSpace(menuItem!.Url))
@@ -331,8 +333,11 @@ namespace Sporty.Shared.Pages
                             break;
                     }
                 }
-                
-                _isMenuLoading = false;
+                }
+                finally
+                {
+                    _isMenuLoading = false;
+                }
             }
         }
         
@@ -536,13 +541,13 @@ namespace Sporty.Shared.Pages
         
         private async Task ProcessAction(string action)
         {
-            var split = action.Split(['?'], StringSplitOptions.RemoveEmptyEntries);
+            var split = action.Split(['?'], 2, StringSplitOptions.RemoveEmptyEntries);
             var key = split[0];
             var parameters = new Dictionary<string, string>();
 
             if (split.Length > 1 && !string.IsNullOrWhiteSpace(split[1]))
             {
-                foreach (var (Key, Value) in split[1].Split('&').Select(x => x.Split('=')).Select(x => (x[0], x.Length > 1 ? x[1] : "")))
+                foreach (var (Key, Value) in split[1].Split('&').Select(x => x.Split('=', 2)).Select(x => (x[0], x.Length > 1 ? x[1] : "")))
                 {
                     parameters.Add(Key.ToLower(), Value);
                 }
