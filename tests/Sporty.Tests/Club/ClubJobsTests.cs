@@ -157,6 +157,13 @@ public class ClubJobsTests
         Assert.Contains("web https://hillside.example/absentee", Open(home, "Absentee"));
     }
 
+    // An action link whose url holds a query string of its own opens that whole address.
+    [Fact]
+    public void AnActionLinksUrlKeepsItsQueryString()
+    {
+        Assert.Contains("[opened] launch https://hillside.example/fixtures?team=u12", Open(Hillside(), "Fixtures"));
+    }
+
     [Fact]
     public void SwitchServerSetsTheApiDomain()
     {
