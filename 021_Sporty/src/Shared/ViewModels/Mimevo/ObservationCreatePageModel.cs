@@ -98,6 +98,9 @@ public class ObservationCreatePageModel : MimevoBasePageModel
             sportyForm.AnswerQuestionByTitle("First Name", Licence.FirstName);
             sportyForm.AnswerQuestionByTitle("Last Name", Licence.LastName);
 
+            // IsLoading is cleared before the form is set, so the save button built with the form
+            // can execute.
+            IsLoading = false;
             SportyForm = sportyForm;
         }
         catch (FlurlHttpException e)
