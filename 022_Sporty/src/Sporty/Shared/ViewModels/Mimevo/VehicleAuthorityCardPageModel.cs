@@ -202,8 +202,10 @@ namespace Sporty.Shared.ViewModels.Mimevo
                 OnPropertyChanged(nameof(SelectedPassFailSummaryItem));
 
 
-                // Sections are matched by name, so with duplicate names the first one wins; a null
-                // value would throw here.
+                if (value is null)
+                    return;
+
+                // Sections are matched by name, so with duplicate names the first one wins.
                 var item = DisplayForm.Sections.FirstOrDefault(x => x.Name == value.Name);
                 if (item != null)
                 {
