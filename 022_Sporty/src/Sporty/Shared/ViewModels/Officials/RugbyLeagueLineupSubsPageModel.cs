@@ -165,7 +165,7 @@ namespace Sporty.Shared.ViewModels.Officials
             DialogService.Toast("Subs saved", false);
             SubsLineupSaved?.Invoke(this, EventArgs.Empty);
             await NavigationService.PopAsync(true);
-        }, () => !HasPlayerErrors, allowsMultipleExecutions: true);
+        }, () => !HasPlayerErrors, allowsMultipleExecutions: false);
 
         private int? AddPoint(GameEventType gameEventType, int memberId, string additionalPosition1, string additionalPosition2, string forPlayer = null, int? relatedPoint = null)
         {
