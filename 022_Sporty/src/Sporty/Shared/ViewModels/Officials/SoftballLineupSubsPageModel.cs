@@ -405,7 +405,7 @@ namespace Sporty.Shared.ViewModels.Officials
 				await NavigationService.PopAsync();
 			}
 		},
-		() => !HasFieldingErrors && !HasPlayerErrors);
+		() => !HasFieldingErrors && !HasPlayerErrors, allowsMultipleExecutions: false);
 
 		/// <summary>
 		/// Logs one game event for a player and returns the new point's id, or null when memberId
