@@ -122,9 +122,9 @@ public class SoftballLineupSubsPageModel : BasePageModel
             }
             _selectedPlayer = value;
             OnPropertyChanged();
-            // The picked player goes to the row last tapped; with no row tapped the selection is
-            // only stored.
-            if (_selectedLineUp != null)
+            // The picked player goes to the row last tapped; with no row tapped, or a null pick (the
+            // picker reset), the selection is only stored.
+            if (_selectedLineUp != null && value != null)
             {
                 _selectedLineUp.NewMemberId = value.MemberId;
                 _selectedLineUp.NewPlayerDisplayText = value.DisplayText;
