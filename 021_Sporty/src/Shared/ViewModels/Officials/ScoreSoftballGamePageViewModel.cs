@@ -828,6 +828,7 @@ public class ScoreSoftballGamePageViewModel : BaseScoreGamePageModel
 		{
 			Setting.IsHomeActive = !Setting.IsHomeActive;
 			SaveSettings();
+			LoadPoints();
 			return;
 		}
 
