@@ -1129,11 +1129,19 @@ public class ScoreSoftballGamePageViewModel : BaseScoreGamePageModel
 			{
 				IsSubmittingScore = true;
 				// Tiebreaker points are stored before the submit call, so they remain saved even
-				// if the submission then throws.
+				// if the submission then throws; a side that already has one gets no second on a retry.
 				if (IsTieBreaker)
 				{
-					AddPoint(Fixture.HomeTeamId, "TieBreaker", "#", Setting.Innings);
-					AddPoint(Fixture.AwayTeamId, "TieBreaker", "#", Setting.Innings);
+					var tieBreakerEvent = _unitOfWork.OfficialsStore.GetGameEvent(Fixture.Sport, "TieBreaker");
+					foreach (var teamId in new[] { Fixture.HomeTeamId, Fixture.AwayTeamId })
+					{
+						if (tieBreakerEvent == null || !_unitOfWork.OfficialsStore.GetTeamFixturePoints(Fixture.Id, teamId)
+							    .Any(x => x.EventId == tieBreakerEvent.EventId))
+						{
+							AddPoint(teamId, "TieBreaker", "#", Setting.Innings);
+						}
+					}
+
 					if (SubmissionComment.IsNullOrWhiteSpace())
 					{
 						SubmissionComment = "Tiebreaker";
