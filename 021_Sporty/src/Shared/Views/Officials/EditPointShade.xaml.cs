@@ -440,21 +440,34 @@ public partial class EditPointShade  {
         }
 
         // The point index is set only when the event name matches one of the sport's point types,
-        // compared case-insensitively. Otherwise the previous index is kept.
+        // compared case-insensitively. Otherwise no point is selected, and a player, position or
+        // period that is not in its list falls back to the first entry ("N/A" for players).
         if (PointTypes.FindIndex(x => x.Equals(gameEvent?.Name, StringComparison.OrdinalIgnoreCase)) > -1) {
             SelectedPointIndex = PointTypes.FindIndex(x => x.Equals(gameEvent.Name, StringComparison.OrdinalIgnoreCase));
+        }
+        else {
+            SelectedPointIndex = -1;
         }
 
         if (Players.IndexOf(playerSelection) > -1) {
             SelectedPlayerIndex = Players.IndexOf(playerSelection);
         }
+        else {
+            SelectedPlayerIndex = 0;
+        }
 
         if (Positions.IndexOf(positionSelection) > -1) {
             SelectedPositionIndex = Positions.IndexOf(positionSelection);
         }
+        else {
+            SelectedPositionIndex = 0;
+        }
 
         if (PeriodValues.FindIndex(x => x.Period == period) > -1) {
             SelectedPeriodIndex = PeriodValues.FindIndex(x => x.Period == period);
+        }
+        else {
+            SelectedPeriodIndex = 0;
         }
 
         // Pushes the resolved indexes straight into the pickers as well as the bound properties.
