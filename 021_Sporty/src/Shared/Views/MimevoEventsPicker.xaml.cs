@@ -203,9 +203,9 @@ public partial class MimevoEventsPicker : ContentView
             events.Insert(0, MimevoEvent.NonEvent);
             _items = events;
             
-            // With NonEvent at index 0, the default selection is always the "no event" choice,
-            // never a real event.
-            SelectedItem = _items.FirstOrDefault();
+            // With NonEvent at index 0, the default selection, when the source holds none, is
+            // the "no event" choice, never a real event.
+            SelectedItem ??= _items.FirstOrDefault();
             // SelectedItem's setter already raises this when the value changes; this extra call
             // also raises it when the value was unchanged.
             OnPropertyChanged(nameof(SelectedItem));
