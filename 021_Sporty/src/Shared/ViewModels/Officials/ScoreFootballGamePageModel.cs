@@ -862,13 +862,17 @@ public class ScoreFootballGamePageModel : BaseScoreGamePageModel
         catch (ApiException ex)
         {
             await DialogService.AlertAsync("Error", ex.Message);
+            return;
         }
         catch (ApiUnauthorizedException ex)
         {
             await DialogService.AlertAsync("Security Error", ex.Message);
+            return;
         }
         catch (Exception ex)
         {
+            // Any other failure (e.g. the connection dropped) leaves the result stored for a
+            // later sync, so the score view still opens.
             await DialogService.AlertAsync("Error", ex.Message);
         }
         finally
@@ -878,7 +882,7 @@ public class ScoreFootballGamePageModel : BaseScoreGamePageModel
             ShowConfirmScoreSubmission = false;
         }
 
-        // Navigation runs whether or not submission succeeded. An existing ViewScorePage under
+        // Not reached after a server or authorisation error. An existing ViewScorePage under
         // this page is removed first so only one stays in the stack once the new one is pushed.
         if (NavigationService.UnderCurrentIsType<ViewScorePage>())
         {
