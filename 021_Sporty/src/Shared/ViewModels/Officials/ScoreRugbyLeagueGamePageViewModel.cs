@@ -558,10 +558,12 @@ namespace Sporty.Shared.ViewModels.Officials
                 catch (ApiException aex)
                 {
                     await DialogService.AlertAsync("Error", aex.Message, "OK");
+                    return;
                 }
                 catch (ApiUnauthorizedException auex)
                 {
                     await DialogService.AlertAsync("Security Error", auex.Message, "OK");
+                    return;
                 }
                 catch (Exception e)
                 {
@@ -572,7 +574,7 @@ namespace Sporty.Shared.ViewModels.Officials
             finally
             {
                 // Runs whether submission succeeded or failed. The view score page is pushed below
-                // in either case.
+                // unless the server or authorisation refused it (those catch blocks return).
                 IsSubmittingScore = false;
                 ShowConfirmScoreSubmission = false;
                 IsLoading = false;
