@@ -949,6 +949,10 @@ public class TeamSheetPageViewModel : BasePageModel
                 await _officialsService.SubmitTeamSheetAsync(_fixtureId, _teamId, false);
                 await Load();
             }
+            catch (Exception exception)
+            {
+                DialogService.Toast(exception.Message, true);
+            }
             finally
             {
                 IsLoading = false;
@@ -986,6 +990,10 @@ public class TeamSheetPageViewModel : BasePageModel
             {
                 await _officialsService.SubmitTeamSheetAsync(_fixtureId, _teamId, false);
                 await Load();
+            }
+            catch (Exception exception)
+            {
+                DialogService.Toast(exception.Message, true);
             }
             finally
             {
