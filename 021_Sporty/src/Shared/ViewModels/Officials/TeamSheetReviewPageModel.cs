@@ -1080,6 +1080,10 @@ public class TeamSheetReviewPageModel : BasePageModel
                 // By" summary come from storage.
                 await Load();
             }
+            catch (Exception exception)
+            {
+                DialogService.Toast(exception.Message, true);
+            }
             finally
             {
                 IsLoading = false;
