@@ -11,15 +11,15 @@ public abstract class SportsTestsBase : IDisposable
     protected readonly OwnPhone P = new();
     public void Dispose() => P.Dispose();
 
-    // Riverside's menu item "Officials", logged in as the coach: the games list.
-    string Games()
+    // Riverside's menu item "Officials", logged in as the coach (or another user, whose password is the name and 1): the games list.
+    protected string Games(string user = "coach")
     {
         var screen = P.Run("show");
         screen = P.Run($"type {P.No(screen, "entry")} riv", $"tap {P.No(screen, "button \">\"")}");
         screen = P.Run($"tap {P.No(screen, "row")}");
         screen = P.Run($"tap {int.Parse(P.No(screen, "label \"Officials\"")) - 3}");
         screen = P.Run($"tap {P.No(screen, "button \"Log in\"")}");
-        screen = P.Run($"type {P.No(screen, "[Username]")} coach", $"type {P.No(screen, "[Password]")} coach1", $"tap {P.No(screen, "button \"Log in\"")}");
+        screen = P.Run($"type {P.No(screen, "[Username]")} {user}", $"type {P.No(screen, "[Password]")} {user}1", $"tap {P.No(screen, "button \"Log in\"")}");
         return screen.Contains("[dialog] : No upcoming games") ? P.Run("answer OK") : screen;
     }
 
@@ -194,5 +194,29 @@ public class SetsAndTouchTests : SportsTestsBase
         Assert.Contains("(ViewTouchScorePage", screen);
         Assert.Matches("label \"0\"\n.*label \"V\"\n.*label \"1\"", P.Until(screen, "label \"V\""));
         Assert.Contains("\"Final\":true", Get("api/v2/scoring/fixture/9010/side/Away/result"));
+    }
+}
+
+public class RefusedScoreTests : SportsTestsBase
+{
+    // Football (fixture 9044), scored by its own user, whose account is deleted on the portal while the game runs: the final score
+    // is refused (Security Error) and the scoring page stays open, not the score view as if the score had been submitted.
+    [Fact]
+    public void AFinalScoreThatTheServerRefusesKeepsTheScorePageOpen()
+    {
+        var screen = ScoreLive("Hillside Movers", Games("leaver"));
+        Assert.Contains("(ScoreFootballGamePage", screen);
+        screen = P.Run($"tap {P.No(screen, "button \"Start\"")}");
+        using (var http = new HttpClient { BaseAddress = new Uri(Server.Api) })
+        {
+            var token = http.PostAsync("api/v1/token", new FormUrlEncodedContent(new Dictionary<string, string> { ["grant_type"] = "password", ["username"] = "leaver", ["password"] = "leaver1" }))
+                .Result.Content.ReadAsStringAsync().Result.Split('"')[3];
+            http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
+            Assert.True(http.DeleteAsync("api/v1/account/profile/u-leaver").Result.IsSuccessStatusCode);
+        }
+        screen = P.Run($"tap {P.No(screen, "button \"Stop / Pause\"")}", "answer Full Time (submit score)");
+        screen = P.Until(P.Run($"tap {P.No(screen, "button \"SUBMIT FINAL SCORE\"")}"), "[dialog] Security Error");
+        Assert.Contains("[dialog] Security Error", screen);
+        Assert.Contains("(ScoreFootballGamePage", P.Run("answer OK", "show"));
     }
 }
