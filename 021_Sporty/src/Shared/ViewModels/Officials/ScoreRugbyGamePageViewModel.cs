@@ -431,13 +431,17 @@ public class ScoreRugbyGamePageViewModel : BaseScoreGamePageModel
         catch (ApiException apiException)
         {
             await _dialogService.AlertAsync("Error", apiException.Message, "OK");
+            return;
         }
         catch (ApiUnauthorizedException apiUnauthorizedException)
         {
             await _dialogService.AlertAsync("Security Error", apiUnauthorizedException.Message, "OK");
+            return;
         }
         catch (Exception exception)
         {
+            // Any other failure (e.g. the connection dropped) leaves the result stored for a
+            // later sync, so the score view still opens.
             await _dialogService.AlertAsync("Error", exception.Message, "OK");
         }
         finally
@@ -454,7 +458,7 @@ public class ScoreRugbyGamePageViewModel : BaseScoreGamePageModel
             NavigationService.RemovePageUnderCurrent();
         }
 
-        // Navigation to the score view happens even when submission failed and an alert was shown.
+        // Not reached after a server or authorisation error: those catch blocks return.
         await NavigationService.PushAsync(PageFactory.GetViewScorePage(Fixture));
     }
 
