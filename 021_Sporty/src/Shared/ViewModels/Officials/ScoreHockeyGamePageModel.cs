@@ -341,10 +341,12 @@ public class ScoreHockeyGamePageModel : BaseScoreGamePageModel
         catch (ApiException ex)
         {
             await DialogService.AlertAsync("Error", ex.Message, "OK");
+            return;
         }
         catch (ApiUnauthorizedException ex)
         {
             await DialogService.AlertAsync("Security Error", ex.Message, "OK");
+            return;
         }
         finally
         {
