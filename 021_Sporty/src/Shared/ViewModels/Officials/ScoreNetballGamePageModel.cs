@@ -1420,8 +1420,8 @@ public class ScoreNetballGamePageModel : BaseScoreGamePageModel
       try
       {
          IsSubmittingScore = true;
-         // If any call fails, the later steps are skipped, but the flags below are still reset and
-         // the score page still opens.
+         // If any call fails, the later steps are skipped, but the flags below are still reset; the
+         // score page still opens unless the server or authorisation refused it (those catches return).
          await _officialsService.SubmitGameScoreAsync(Fixture.Id, SubmissionComment, IsResolvingDisputes, CancellationToken);
          await _officialsService.SyncGameResultIfNeeded(Fixture.Id, CancellationToken);
 
@@ -1435,10 +1435,12 @@ public class ScoreNetballGamePageModel : BaseScoreGamePageModel
       catch (ApiException ex)
       {
          await _dialogService.AlertAsync("Error", ex.Message, "OK");
+         return;
       }
       catch (ApiUnauthorizedException ex)
       {
          await _dialogService.AlertAsync("Security Error", ex.Message, "OK");
+         return;
       }
       catch (Exception)
       {
