@@ -697,13 +697,17 @@ namespace Sporty.Shared.ViewModels.Officials
             catch (ApiException apiException)
             {
                 await _dialogService.AlertAsync("Error", apiException.Message, "OK");
+                return;
             }
             catch (ApiUnauthorizedException unauthorizedException)
             {
                 await _dialogService.AlertAsync("Security Error", unauthorizedException.Message, "OK");
+                return;
             }
             catch (Exception exception)
             {
+                // Any other failure (e.g. the connection dropped) leaves the result stored for a
+                // later sync, so the result page still opens.
                 _logger.LogError(exception, exception.Message);
                 await _dialogService.AlertAsync("Error", exception.Message, "OK");
             }
@@ -715,9 +719,9 @@ namespace Sporty.Shared.ViewModels.Officials
                 ShowConfirmScoreSubmission = false;
             }
 
-            // The result page opens after submission whether or not it succeeded. When an advert
-            // is shown, the scoring page is popped and the result page is pushed only after the
-            // advert closes.
+            // The result page opens after submission unless the server or authorisation refused
+            // it (those catch blocks return). When an advert is shown, the scoring page is popped
+            // and the result page is pushed only after the advert closes.
             var popupAdvert = new AdPopupPage();
             if (popupAdvert.HasValidAd)
             {
