@@ -239,13 +239,17 @@ public class ScoreGenericGamePageModel : BasePageModel
         catch (ApiException e)
         {
             await DialogService.AlertAsync("Error", e.Message, "OK");
+            return;
         }
         catch (ApiUnauthorizedException e)
         {
             await DialogService.AlertAsync("Security Error", e.Message, "OK");
+            return;
         }
         catch (Exception e)
         {
+            // Any other failure (e.g. the connection dropped) leaves the result stored for a
+            // later sync, so the score view still opens.
             await DialogService.AlertAsync("Error", e.Message, "OK");
         }
         finally
@@ -257,8 +261,8 @@ public class ScoreGenericGamePageModel : BasePageModel
             ShowConfirmScoreSubmission = false;
         }
 
-        // Navigation runs after the finally block whether submission succeeded or an error was
-        // shown, so the user always lands on the score view.
+        // Navigation runs after the finally block unless the server or authorisation refused the
+        // submission (those catch blocks return), so the user can try again from this page.
         await NavigationService.PushAsync(PageFactory.GetViewScorePage(Fixture), isAnimated: false);
     }
 
