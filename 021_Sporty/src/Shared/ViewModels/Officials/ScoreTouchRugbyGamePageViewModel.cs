@@ -862,18 +862,20 @@ public class ScoreTouchRugbyGamePageViewModel : BaseScoreGamePageModel
             }
 
             // 1 is an API error, 2 is an authorization error and 3 is any other error. Each shows
-            // its own alert. 0 means success and shows nothing.
+            // its own alert; after 1 or 2 the page stays open. 0 means success and shows nothing.
             switch (errorCode)
             {
                 case 1:
                     var apiError = (ApiException)error!;
                     await DialogService.AlertAsync("Error", apiError.Message, "OK");
-                    break;
+                    return;
                 case 2:
                     var unauthorizedError = (ApiUnauthorizedException)error!;
                     await DialogService.AlertAsync("Security Error", unauthorizedError.Message, "OK");
-                    break;
+                    return;
                 case 3:
+                    // Any other failure (e.g. the connection dropped) leaves the result stored for
+                    // a later sync, so the score view still opens.
                     var e = (Exception)error!;
                     await DialogService.AlertAsync("Error", e.Message, "OK");
                     break;
@@ -886,8 +888,9 @@ public class ScoreTouchRugbyGamePageViewModel : BaseScoreGamePageModel
             ShowConfirmScoreSubmission = false;
         }
 
-        // The code reaches here whether or not the submission failed. Any view-score page under
-        // the current one is removed before the new one is pushed, so the stack does not hold two.
+        // Not reached after a server or authorisation error (those cases return). Any view-score
+        // page under the current one is removed before the new one is pushed, so the stack does
+        // not hold two.
         if (NavigationService.UnderCurrentIsType<ViewTouchScorePage>())
             NavigationService.RemovePageUnderCurrent();
         await NavigationService.PushAsync(PageFactory.GetViewScorePage(Fixture), false, true);
