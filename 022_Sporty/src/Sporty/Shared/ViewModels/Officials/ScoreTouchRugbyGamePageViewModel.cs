@@ -221,15 +221,19 @@ namespace Sporty.Shared.ViewModels.Officials
             catch (ApiException apiEx)
             {
                 // ApiException is caught before the general Exception catch so it shows its own
-                // message. After any failure the code still goes on to the view-score page.
+                // message. A server or authorisation error keeps the page open.
                 await DialogService.AlertAsync("Error", apiEx.Message, "OK");
+                return;
             }
             catch (ApiUnauthorizedException apiExUnAuth)
             {
                 await DialogService.AlertAsync("Security Error", apiExUnAuth.Message, "OK");
+                return;
             }
             catch (Exception ex)
             {
+                // Any other failure (e.g. the connection dropped) leaves the result stored for a
+                // later sync, so the score view still opens.
                 await DialogService.AlertAsync("Error", ex.Message, "OK");
             }
             finally
