@@ -171,8 +171,16 @@ public class TeamEditorBasicPageModel(IUnitOfWork unitOfWork, OfficialsService o
                         RemoveTeamMemberFromTeamSheet(teamMember);
                     }
 
-                    await _officialsService
-                        .SubmitTeamSheetAsync(Fixture!.Id, TeamId, true);
+                    try
+                    {
+                        await _officialsService
+                            .SubmitTeamSheetAsync(Fixture!.Id, TeamId, true);
+                    }
+                    catch (Exception exception)
+                    {
+                        // The sheet is stored before the send, so a failed send goes on a later sync.
+                        DialogService.Toast(exception.Message, true);
+                    }
                 }
 
                 await NavigationService.PopAsync(true);
