@@ -291,7 +291,7 @@ public class VehicleCviPageModel : VehicleBasePageModel
         {
             for (var i = 0; i < trackQuestionsFromResponse.Length; i++)
             {
-                if (i < modelTrackQuestion.ArrayAnswer.Count)
+                if (i < (modelTrackQuestion.ArrayAnswer?.Count ?? 0))
                 {
                     trackQuestionsFromResponse[i].Answer = modelTrackQuestion.ArrayAnswer[i];
                 }
