@@ -264,7 +264,7 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
         {
             for (var i = 0; i < techRequestArray.Length; i++)
             {
-                if (i < techRequestQuestion.ArrayAnswer.Count)
+                if (i < (techRequestQuestion.ArrayAnswer?.Count ?? 0))
                     techRequestArray[i].Answer = techRequestQuestion.ArrayAnswer[i];
                 else
                     techRequestArray[i].Answer = null;
