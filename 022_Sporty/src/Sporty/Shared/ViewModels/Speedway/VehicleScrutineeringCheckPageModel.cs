@@ -303,7 +303,7 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
         {
             for (var i = 0; i < wheelNumberQuestions.Length; i++)
             {
-                if (i < wheelNumberSource.ArrayAnswer.Count)
+                if (i < (wheelNumberSource.ArrayAnswer?.Count ?? 0))
                 {
                     wheelNumberQuestions[i].Answer = wheelNumberSource.ArrayAnswer[i];
                 }
