@@ -80,8 +80,12 @@ namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers
 
             field.ItemSelected += (sender, args) =>
             {
-                // Only Answer is updated on selection, so ArrayAnswer can keep an older value.
+                // For an array question ArrayAnswer follows the selection too, as it wins when the view is built again.
                 question.Answer = args.Value;
+                if (question.IsArray)
+                {
+                    question.ArrayAnswer = [args.Value];
+                }
             };
 
             return field;
