@@ -180,9 +180,9 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
 
             OnPropertyChanged(nameof(SelectedPassFailSummaryItem));
 
-            // The value must not be null. Sections are matched by name, so the first one with that
-            // name wins. With no match the summary stays visible.
-            var jumpToSection = DisplayForm.Sections.FirstOrDefault(x => x.Name == value.Name);
+            // Sections are matched by name, so the first one with that name wins. With no match
+            // (or no value) the summary stays visible.
+            var jumpToSection = value == null ? null : DisplayForm.Sections.FirstOrDefault(x => x.Name == value.Name);
 
             if (jumpToSection is not null)
             {
