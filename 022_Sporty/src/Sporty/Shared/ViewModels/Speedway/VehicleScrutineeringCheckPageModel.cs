@@ -180,9 +180,9 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
 
             OnPropertyChanged(nameof(SelectedPassFailSummaryItem));
 
-            // The value must not be null. Sections are matched by name, so the first one with that
-            // name wins. With no match the summary stays visible.
-            var jumpToSection = DisplayForm.Sections.FirstOrDefault(x => x.Name == value.Name);
+            // Sections are matched by name, so the first one with that name wins. With no match
+            // (or no value) the summary stays visible.
+            var jumpToSection = value == null ? null : DisplayForm.Sections.FirstOrDefault(x => x.Name == value.Name);
 
             if (jumpToSection is not null)
             {
@@ -303,7 +303,7 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
         {
             for (var i = 0; i < wheelNumberQuestions.Length; i++)
             {
-                if (i < wheelNumberSource.ArrayAnswer.Count)
+                if (i < (wheelNumberSource.ArrayAnswer?.Count ?? 0))
                 {
                     wheelNumberQuestions[i].Answer = wheelNumberSource.ArrayAnswer[i];
                 }
