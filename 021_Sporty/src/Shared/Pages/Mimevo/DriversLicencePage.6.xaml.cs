@@ -1,7 +1,0 @@
-using Sporty.Api.Mimevo.Models;
-
-namespace Sporty.Shared.Pages.Mimevo;
-
-public partial class DriversLicencePage
-{
-}
