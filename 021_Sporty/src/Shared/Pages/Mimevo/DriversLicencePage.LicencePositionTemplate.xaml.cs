@@ -3,7 +3,7 @@ namespace Sporty.Shared.Pages.Mimevo {
     using Sporty.Api.Mimevo.Models;
 
     public partial class DriversLicencePage : ContentPage {
-        private sealed partial class atu {
+        private sealed partial class LicencePositionTemplate {
 
             internal object LoadDataTemplate() {
                 var positionLabel = new Label();

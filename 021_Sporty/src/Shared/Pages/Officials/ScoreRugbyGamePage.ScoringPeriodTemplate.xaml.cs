@@ -7,7 +7,7 @@ using Sporty.Controls;
 
 public partial class ScoreRugbyGamePage : ContentPage
 {
-    private sealed partial class ary
+    private sealed partial class ScoringPeriodTemplate
     {
         internal ScoreRugbyGamePage root;
 

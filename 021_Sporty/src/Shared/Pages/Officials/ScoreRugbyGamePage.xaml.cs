@@ -32,7 +32,7 @@ public partial class ScoreRugbyGamePage : ContentPage
         var dialogService = ServiceLocator.Current.GetInstance<IDialogService>();
         
         // Each period: its header (tap to show or hide), and its score rows, each tapped to edit the point.
-        BindableLayout.SetItemTemplate(PointsList, new DataTemplate(new ary { root = this }.LoadDataTemplate));
+        BindableLayout.SetItemTemplate(PointsList, new DataTemplate(new ScoringPeriodTemplate { root = this }.LoadDataTemplate));
         _vm = new ScoreRugbyGamePageViewModel(new PageWrapper(this), dialogService, fixture.Id, resolvingDisputes);
         BindingContext = _vm;
         

@@ -9,9 +9,9 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class ScoreRugbyLeagueGamePage : ContentPage
 {
-    private sealed partial class ase
+    private sealed partial class ScoringPeriodTemplate
     {
-        internal sealed partial class asf
+        internal sealed partial class ScoreRowTemplate
         {
             internal object[] parentValues;
 

@@ -163,7 +163,7 @@ public partial class ScoreRugbyLeagueGamePage : ContentPage
         // The score rows show only while the period is expanded.
         scoresLayout.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(ScoringPeriod.IsExpanded)));
         scoresLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding(nameof(ScoringPeriod.Scores)));
-        BindableLayout.SetItemTemplate(scoresLayout, new DataTemplate(new ase.asf { parentValues = new object[] { this } }.LoadDataTemplate));
+        BindableLayout.SetItemTemplate(scoresLayout, new DataTemplate(new ScoringPeriodTemplate.ScoreRowTemplate { parentValues = new object[] { this } }.LoadDataTemplate));
         periodLayout.Children.Add(scoresLayout);
 
         return periodLayout;

@@ -4,9 +4,9 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class ScoreSetsGamePage : ContentPage
 {
-    private object LoadPeriodTemplate() => new ash { root = this }.LoadDataTemplate();
+    private object LoadPeriodTemplate() => new PeriodTemplate { root = this }.LoadDataTemplate();
 
-    private sealed partial class ash
+    private sealed partial class PeriodTemplate
     {
         internal ScoreSetsGamePage root;
 

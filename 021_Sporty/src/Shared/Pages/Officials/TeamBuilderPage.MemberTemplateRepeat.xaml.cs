@@ -8,7 +8,7 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class TeamBuilderPage : ContentPage
 {
-    private sealed partial class asv
+    private sealed partial class MemberTemplate
     {
         /// <summary>
         /// Builds one team member's card; the item's BindingContext is a TeamMember, while size and

@@ -12,7 +12,7 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class TeamSheetPage
 {
-    private sealed partial class ata
+    private sealed partial class PlayerRowTemplate
     {
         /// <summary>
         /// This builds one row of the team-sheet list. Bindings without a source resolve against

@@ -122,7 +122,7 @@ public partial class TeamSheetPage : ContentPage
       var playersLayout = new StackLayout { Spacing = 0 };
       playersLayout.SetBinding(BindableLayout.ItemsSourceProperty, "Players");
       playersLayout.SetValue(VisualElement.BackgroundColorProperty, AppResource("TextLightMedium"));
-      BindableLayout.SetItemTemplate(playersLayout, new DataTemplate(new ata { root = this }.LoadDataTemplate));
+      BindableLayout.SetItemTemplate(playersLayout, new DataTemplate(new PlayerRowTemplate { root = this }.LoadDataTemplate));
       content.Add(playersLayout);
 
       var officialsHeader = new Label
@@ -207,8 +207,8 @@ public partial class TeamSheetPage : ContentPage
       Content = grid;
   }
 
-  // The players' row (TeamSheetPage.3) reads the page as root: its handlers, resources and view model.
-  private sealed partial class ata
+  // The players' row (TeamSheetPage.PlayerRowTemplate.xaml.cs) reads the page as root: its handlers, resources and view model.
+  private sealed partial class PlayerRowTemplate
   {
       internal TeamSheetPage root;
   }

@@ -11,7 +11,7 @@ namespace Sporty.Shared.Pages.Officials
 {
     public partial class TeamSheetPageReadOnly : Microsoft.Maui.Controls.ContentPage
     {
-        private sealed partial class atf
+        private sealed partial class MemberRowTemplate
         {
             internal object LoadDataTemplate()
             {

@@ -9,7 +9,7 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class TeamSheetPageReadOnly : ContentPage
 {
-    private sealed partial class atg
+    private sealed partial class MemberRowTemplate
     {
         internal object LoadDataTemplate()
         {

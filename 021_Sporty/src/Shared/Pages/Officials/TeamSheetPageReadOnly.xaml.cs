@@ -18,8 +18,8 @@ public partial class TeamSheetPageReadOnly : ContentPage
     {
         InitializeComponent();
 
-        // The rows are the member template (Selbenor's TeamSheetPageReadOnly.xaml.cs): a tap on one picks that member.
-        var rows = new atf { root = this, parentValues = [this] };
+        // The rows are the member template (TeamSheetPageReadOnly.MemberRowTemplate.xaml.cs): a tap on one picks that member.
+        var rows = new MemberRowTemplate { root = this, parentValues = [this] };
         BindableLayout.SetItemTemplate(PlayersList, new DataTemplate(rows.LoadDataTemplate));
         BindableLayout.SetItemTemplate(OfficialsList, new DataTemplate(rows.LoadDataTemplate));
 
@@ -40,7 +40,7 @@ public partial class TeamSheetPageReadOnly : ContentPage
         PlayerSelected = OnPlayerSelected;
     }
 
-    private sealed partial class atf
+    private sealed partial class MemberRowTemplate
     {
         internal TeamSheetPageReadOnly root;
         internal object[] parentValues;

@@ -8,7 +8,7 @@ namespace Sporty.Shared.Pages.Officials;
 public partial class ViewScorePage : ContentPage 
 {
 
-    private sealed partial class atk
+    private sealed partial class PeriodTemplate
     {
         internal ViewScorePage root;
 

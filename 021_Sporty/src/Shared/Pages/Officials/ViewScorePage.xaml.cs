@@ -14,7 +14,7 @@ public partial class ViewScorePage
 	{
 		InitializeComponent();
 		// Each period: its header (tap to show or hide) and its score rows.
-		BindableLayout.SetItemTemplate(PointsList, new DataTemplate(new atk { root = this }.LoadDataTemplate));
+		BindableLayout.SetItemTemplate(PointsList, new DataTemplate(new PeriodTemplate { root = this }.LoadDataTemplate));
 		var viewModel = new ViewScorePageViewModel(fixtureId);
 		// Set before the binding context is assigned, so score-line bindings convert position
 		// names for this match's sport.
