@@ -22,7 +22,7 @@ namespace GarmeRen.Officials
             if (string.IsNullOrWhiteSpace(fixture?.Sport)) { return new PeriodValue[0]; }
 
             // Check if this is softball which starts at 1
-            if (fixture.SportType.IsSoftball()) { return GeneralPeriodRange(1, 24); }
+            if (fixture.SportType.IsSoftball()) { return GeneralPeriodRange(1, AppSettings.MaxSoftballInnings); }
 
             // Check if this is a football type sport
             if (fixture.SportType == SportType.Football || fixture.SportType == SportType.Football7A)

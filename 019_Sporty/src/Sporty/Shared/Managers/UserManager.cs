@@ -174,11 +174,11 @@ namespace Sporty.Shared.Managers
         {
             var profile = await _apiClient.GetUserProfileAsync();
 
-            // Zero stands for the default role when the organisation API is not called or fails.
-            SpeedwayRole speedwayRole = 0;
+            // None stands for the default role when the organisation API is not called or fails.
+            SpeedwayRole speedwayRole = SpeedwayRole.None;
             int? speedwayLicenceId = null;
             var speedwayAdditionalLicences = new List<Sporty.Api.Speedway.Response.SpeedwayAdditionalLicence>();
-            PriteDexRole priteDexRole = 0;
+            PriteDexRole priteDexRole = PriteDexRole.None;
             int? priteDexLicenceId = null;
             var priteDexAdditionalLicences = new List<Sporty.Api.PriteDex.Response.PriteDexAdditionalLicence>();
             string? profileUrl = null;

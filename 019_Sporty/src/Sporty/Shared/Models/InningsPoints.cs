@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using GarmeRen;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
 
 namespace Sporty.Shared.Models;
@@ -40,7 +41,7 @@ public class InningsPoints : ObservableCollection<SoftballScoreItem>
 
         // Innings 1 to 24 are always walked, so points recorded with a Period outside that range
         // never appear in the list.
-        for (var innings = 1; innings <= 24; innings++)
+        for (var innings = 1; innings <= AppSettings.MaxSoftballInnings; innings++)
             ProcessInnings(innings, distinctHomeInnings, distinctAwayInnings);
     }
 

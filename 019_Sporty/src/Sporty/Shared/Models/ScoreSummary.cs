@@ -520,9 +520,9 @@ public class ScoreSummary : BindableModel
         {
             var period = Periods.OrderBy(x => x.Round).LastOrDefault();
             // Only the highest round is searched, whatever the display order. Rows with a zero or
-            // negative value are ignored. (TeamSide)99 is returned when
+            // negative value are ignored. TeamSide.None is returned when
             // there are no periods or no positive scoring row.
-            return period?.Scores.LastOrDefault(x => x.Point.PointValue > 0)?.ScoringSide ?? (TeamSide)99;
+            return period?.Scores.LastOrDefault(x => x.Point.PointValue > 0)?.ScoringSide ?? TeamSide.None;
         }
     }
 

@@ -1,3 +1,4 @@
+using GarmeRen;
 using Sporty.Application.Dal.Repository;
 using Sporty.Shared.Dal.PersistenceModels;
 using Sporty.Shared.Dal.PersistenceModels.Officials;
@@ -18,12 +19,12 @@ public class MigrationService
 	}
 
 	/// <summary>
-	/// Version 4 is the newest schema. Bump this bound together with the one in ApplyMigrations
-	/// when a step is added.
+	/// Version 4, AppSettings.DatabaseVersion, is the newest schema. Bump that constant when a
+	/// step is added.
 	/// </summary>
 	public void Run()
 	{
-		if (_migrationSettings.CurrentVersion < 4)
+		if (_migrationSettings.CurrentVersion < AppSettings.DatabaseVersion)
 		{
 			ApplyMigrations();
 		}
@@ -65,7 +66,7 @@ public class MigrationService
 	{
 		// The version is advanced one step at a time. Versions with no case, such as 2, just
 		// advance, so a store at 1 runs Apply1To2 and then Apply3To4.
-		while (_migrationSettings.CurrentVersion < 4)
+		while (_migrationSettings.CurrentVersion < AppSettings.DatabaseVersion)
 		{
 			try
 			{

@@ -28,7 +28,7 @@ public class RugbyLeagueLineupStore : GenericStore<RugbyLeagueLineupStore, Rugby
         // A missing fixture falls back to sport type 0, so an unknown fixture id returns an empty
         // lineup rather than throwing.
         var fixture = Connection.Table<Fixture>().FirstOrDefault(f => f.Id == fixtureId);
-        var isRugbyLeague = (fixture?.SportType ?? 0).IsRugbyLeague();
+        var isRugbyLeague = (fixture?.SportType ?? GarmeRen.General.SportType.Unknown).IsRugbyLeague();
         if (!isRugbyLeague)
         {
             return [];
@@ -50,7 +50,7 @@ public class RugbyLeagueLineupStore : GenericStore<RugbyLeagueLineupStore, Rugby
         // Non-rugby-league and unknown fixtures return empty before any defaults are written, so
         // this method never inserts rows for other sports.
         var fixture = Connection.Table<Fixture>().FirstOrDefault(f => f.Id == fixtureId);
-        var isRugbyLeague = (fixture?.SportType ?? 0).IsRugbyLeague();
+        var isRugbyLeague = (fixture?.SportType ?? GarmeRen.General.SportType.Unknown).IsRugbyLeague();
         if (!isRugbyLeague)
         {
             return [];
