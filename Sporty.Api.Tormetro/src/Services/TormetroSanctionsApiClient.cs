@@ -36,7 +36,7 @@ namespace Sporty.Api.Tormetro.Services
         /// </summary>
         private static System.Threading.CancellationTokenSource DefaultCancellationToken()
         {
-            return new System.Threading.CancellationTokenSource(TimeSpan.FromSeconds(60));
+            return new System.Threading.CancellationTokenSource(TimeSpan.FromSeconds(GarmeRen.AppSettings.DefaultHttpTimeout));
         }
     }
 }
