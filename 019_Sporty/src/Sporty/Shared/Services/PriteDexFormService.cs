@@ -33,7 +33,7 @@ public class PriteDexFormService : IPriteDexFormService
 
 	public async Task PostGenericFormAsync(Dictionary<string, string> routeValues, FormGroup formGroup, SubmitFormAnswersRequest request)
 	{
-		await PostGenericFormAsync(routeValues, formGroup, (object) request, PostGenericFormAction.Signature);
+		await PostGenericFormAsync(routeValues, formGroup, request, PostGenericFormAction.Signature);
 	}
 
 	/// <summary>
