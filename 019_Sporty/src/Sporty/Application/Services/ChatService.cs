@@ -859,15 +859,12 @@ public class ChatService : IChatService
 
     public List<TeamChatMember2> GetLocalDeviceUsers()
     {
-        var localDeviceUsers = _teamChatMemberStore.Query(m => m.IsDeviceUser).ToList();
-
-        return localDeviceUsers;
+        return _teamChatMemberStore.Query(m => m.IsDeviceUser).ToList();
     }
 
     public List<TeamChatMessage> GetLocalTeamChatMessagesEarlierThan(int teamId, DateTime earlierThanDateUtc, int pageSize)
     {
-        var messages = _teamChatMessageStore.GetEarlierThanDateForTeam(teamId, earlierThanDateUtc, pageSize);
-        return messages;
+        return _teamChatMessageStore.GetEarlierThanDateForTeam(teamId, earlierThanDateUtc, pageSize);
     }
 
     private void EnableLocalTeamMember(int teamId, int userId)

@@ -31,8 +31,7 @@ namespace Sporty.Application.Services
                 return true;
 
             var timeWhenCanViewOpposition = GetTimeWhenCanViewOpposition(fixture);
-            var canView = DateTime.Now >= timeWhenCanViewOpposition;
-            return canView;
+            return DateTime.Now >= timeWhenCanViewOpposition;
         }
 
         public string GetTimeWhenCanViewOppositionString(Fixture fixture)

@@ -102,8 +102,7 @@ namespace Sporty.Application.Services
                 .ToList();
             // Reads back from the repository for every id, so if the update was skipped offline,
             // only fixtures already stored locally are returned.
-            var fixtures = _fixtureRepository.GetFixtures(allFixtureIds);
-            return fixtures;
+            return _fixtureRepository.GetFixtures(allFixtureIds);
         }
 
         public async Task UpdateFixturesAsync(List<int> fixtureIds)

@@ -88,7 +88,6 @@ public class GalleryService : ServiceBase, IGalleryService
 			return Array.Empty<GalleryAsset>();
 		}
 
-		var galleryFolders = await _apiClient.GalleryFolderAssetsAsync(organisationId, containerId);
-		return galleryFolders;
+		return await _apiClient.GalleryFolderAssetsAsync(organisationId, containerId);
 	}
 }

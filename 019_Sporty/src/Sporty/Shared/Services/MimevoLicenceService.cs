@@ -162,8 +162,7 @@ public class MimevoLicenceService : IMimevoLicenceService
             return 0;
         }
         
-        var inquiryResponse = await _apiClient.CurrentInquiryAsync(licenceId, eventId);
-        return inquiryResponse;
+        return await _apiClient.CurrentInquiryAsync(licenceId, eventId);
     }
     
     public async Task<int> CurrentProtestAsync(int licenceId, int eventId)
@@ -178,7 +177,6 @@ public class MimevoLicenceService : IMimevoLicenceService
             return 0;
         }
         
-        var inquiryResponse = await _apiClient.CurrentProtestAsync(licenceId, eventId);
-        return inquiryResponse;
+        return await _apiClient.CurrentProtestAsync(licenceId, eventId);
     }
 }

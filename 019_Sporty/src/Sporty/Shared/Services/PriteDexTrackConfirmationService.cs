@@ -17,8 +17,7 @@ public class PriteDexTrackConfirmationService(IDialogService dialogService, IUse
     string DateRangeTrackHash(string trackName, DateTime startDate, DateTime endDate)
     {
         var hashString = $"{trackName},{startDate.Date.Ticks},{endDate.Date.Ticks}";
-        var hashStringResult = hashString.GetHashString();
-        return hashStringResult;
+        return hashString.GetHashString();
     }
 
     /// <summary>

@@ -294,9 +294,8 @@ public class OfficialsRepository : BaseRepository<OfficialsRepository>
     /// <param name="fixtureId">The fixture identifier.</param>
     public void DeleteTeamsForFixture(int fixtureId)
     {
-        var f = Connection.Table<TeamFixture>();
         // Removes only the team-to-fixture links; Team rows and their members stay.
-        f.Delete(x => x.FixtureId == fixtureId);
+        Connection.Table<TeamFixture>().Delete(x => x.FixtureId == fixtureId);
     }
 
     /// <summary>
@@ -794,8 +793,7 @@ public class OfficialsRepository : BaseRepository<OfficialsRepository>
     /// <returns>TeamMember.</returns>
     public TeamMember GetMember(int memberId)
     {
-        var member = Connection.Table<TeamMember>().FirstOrDefault(t => t.Id == memberId);
-        return member;
+        return Connection.Table<TeamMember>().FirstOrDefault(t => t.Id == memberId);
     }
 
     /// <summary>

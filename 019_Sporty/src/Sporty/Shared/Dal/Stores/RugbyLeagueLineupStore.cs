@@ -36,8 +36,7 @@ public class RugbyLeagueLineupStore : GenericStore<RugbyLeagueLineupStore, Rugby
 
         // Returns stored rows only; no defaults are created here, so the result can be empty for a
         // rugby league fixture with nothing saved yet.
-        var dbData = Table.Where(x => x.FixtureId == fixtureId).ToArray();
-        return dbData;
+        return Table.Where(x => x.FixtureId == fixtureId).ToArray();
     }
 
     /// <summary>
