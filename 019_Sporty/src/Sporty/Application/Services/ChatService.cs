@@ -678,16 +678,16 @@ public class ChatService : IChatService
         // Math.Abs of int.MinValue throws OverflowException, so this line can fail for the one
         // input whose first four hash bytes give that value; any other result is non-negative,
         // which keeps NormalizeHash in range.
-        var hashText = Math.Abs(BitConverter.ToInt32(md5.ComputeHash(Encoding.UTF8.GetBytes(input.ToString()))));
+        var hash = Math.Abs(BitConverter.ToInt32(md5.ComputeHash(Encoding.UTF8.GetBytes(input.ToString()))));
         // All three components are taken from the same hash, so the colour depends only on the
         // user id. The same user always gets the same colour, even across teams and devices.
-        // Example: hashText 1000 gives hue 1000 % 360 = 280, saturation 1000 % 25 + 50 = 50 and
+        // Example: hash 1000 gives hue 1000 % 360 = 280, saturation 1000 % 25 + 50 = 50 and
         // lightness 1000 % 35 + 25 = 45.
-        var hash = NormalizeHash(hashText, min: 0, max: 360);
-        var randomSaturation = NormalizeHash(hashText, min: 50, max: 75);
-        var randomBrightness = NormalizeHash(hashText, min: 25, max: 60);
+        var hue = NormalizeHash(hash, min: 0, max: 360);
+        var saturation = NormalizeHash(hash, min: 50, max: 75);
+        var lightness = NormalizeHash(hash, min: 25, max: 60);
 
-        return Microsoft.Maui.Graphics.Color.FromHsla(hash / 360.0, randomSaturation / 100.0, randomBrightness / 100.0).ToHex();
+        return Microsoft.Maui.Graphics.Color.FromHsla(hue / 360.0, saturation / 100.0, lightness / 100.0).ToHex();
     }
     private int NormalizeHash(int hash, int min, int max)
     {

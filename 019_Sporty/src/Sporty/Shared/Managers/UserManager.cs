@@ -309,9 +309,9 @@ namespace Sporty.Shared.Managers
 
             // One request per form id, awaited in turn; a null licence is skipped, and a thrown
             // error stops the loop and reaches the caller.
-            foreach (var orgId in orgFormIds)
+            foreach (var orgFormId in orgFormIds)
             {
-                var licence = await _mimevoApiClient.LicenceAsync(licenceId.Value, orgId);
+                var licence = await _mimevoApiClient.LicenceAsync(licenceId.Value, orgFormId);
 
                 if (licence != null)
                 {

@@ -280,13 +280,13 @@ public class ScoreSummary : BindableModel
     {
         // A point for a period that was not built, such as a future period, is dropped without
         // notice.
-        var score = Periods.FirstOrDefault(x => x.Round == point.Period);
-        if (score is null)
+        var scoringPeriod = Periods.FirstOrDefault(x => x.Round == point.Period);
+        if (scoringPeriod is null)
         {
             return;
         }
 
-        score.AddPoint(side, point);
+        scoringPeriod.AddPoint(side, point);
         // Only the totals are raised here. Match-score properties are not re-notified when a point
         // is added.
         OnPropertyChanged("HomeScore");

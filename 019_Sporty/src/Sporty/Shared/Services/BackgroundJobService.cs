@@ -121,8 +121,8 @@ namespace Sporty.Shared.Services
             }
 
             // The instance comes from the service locator, so the type has to be registered there.
-            var sr = ServiceLocator.Current.GetInstance(type);
-            var task = method.Invoke(sr, actualArgs.ToArray()) as Task;
+            var service = ServiceLocator.Current.GetInstance(type);
+            var task = method.Invoke(service, actualArgs.ToArray()) as Task;
 
             if (task != null)
             {

@@ -64,10 +64,10 @@ public class MimevoEventsService : IMimevoEventsService
 
 	public void ClearOldEventData()
 	{
-		// Despite its name, this is a week ago. Events that ended before that date lose their
-		// cached vehicles, licences, forms and the event row.
-		var today = DateTime.Now.Date.AddDays(-7);
-		foreach (var mimevoEvent in _mimevoEventStore.Query(x => x.EndDate < today).ToList())
+		// Events that ended before a week ago lose their cached vehicles, licences, forms and the
+		// event row.
+		var aWeekAgo = DateTime.Now.Date.AddDays(-7);
+		foreach (var mimevoEvent in _mimevoEventStore.Query(x => x.EndDate < aWeekAgo).ToList())
 		{
 			_cachedVehicleStore.DeleteAllForEvent(mimevoEvent.Id);
 			_cachedLicenceStore.DeleteAllForEvent(mimevoEvent.Id);

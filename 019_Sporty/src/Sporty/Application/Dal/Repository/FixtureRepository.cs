@@ -190,9 +190,9 @@ public class FixtureRepository : BaseRepository<FixtureRepository>, IFixtureRepo
         Connection.Delete(fixture);
     }
 
-    public void RemoveFixtures(List<int> fixtureId)
+    public void RemoveFixtures(List<int> fixtureIds)
     {
-        foreach (var item in fixtureId)
+        foreach (var item in fixtureIds)
         {
             Connection.Execute("DELETE FROM Fixture WHERE Id = ?", item);
         }

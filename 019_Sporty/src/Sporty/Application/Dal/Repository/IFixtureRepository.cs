@@ -23,7 +23,7 @@ public interface IFixtureRepository
     bool HasFixture(int fixtureId);
     bool HasMatchResultsNotSent();
     void RemoveFixture(int fixtureId);
-    void RemoveFixtures(List<int> fixtureId);
+    void RemoveFixtures(List<int> fixtureIds);
     /// <summary>
     /// Deletes every stored fixture whose id is absent from the list; an empty list leaves none.
     /// </summary>

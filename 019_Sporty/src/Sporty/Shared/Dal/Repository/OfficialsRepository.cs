@@ -200,10 +200,10 @@ public class OfficialsRepository : BaseRepository<OfficialsRepository>
     {
         // The whole TeamFixture table is read into memory before the match on team and fixture;
         // the pair is treated as the key, and the stored row id is copied so Update hits that row.
-        var x = Connection.Table<TeamFixture>()?.ToArray()?.FirstOrDefault(x => x.TeamId == teamFixture.TeamId && x.FixtureId == teamFixture.FixtureId);
-        if (x is not null)
+        var existing = Connection.Table<TeamFixture>()?.ToArray()?.FirstOrDefault(x => x.TeamId == teamFixture.TeamId && x.FixtureId == teamFixture.FixtureId);
+        if (existing is not null)
         {
-            teamFixture.Id = x.Id;
+            teamFixture.Id = existing.Id;
             Connection.Update(teamFixture);
         }
         else

@@ -285,11 +285,11 @@ namespace Sporty.Shared.Dal.Stores
             return tms;
         }
 
-        public TeamSheetMember GetTeamSheetMemberById(int fixtureId, int teamSheetMemberId)
+        public TeamSheetMember GetTeamSheetMemberById(int fixtureId, int memberId)
         {
-            // Despite its parameter name, this matches on MemberId, not the row Id.
+            // This matches on MemberId, not the row Id.
             return Connection.Table<TeamSheetMember>().FirstOrDefault(x =>
-                x.FixtureId == fixtureId && x.MemberId == teamSheetMemberId);
+                x.FixtureId == fixtureId && x.MemberId == memberId);
         }
 
         public bool HasTeamSheetMembers(int fixtureId, int teamId, TeamSide side)
