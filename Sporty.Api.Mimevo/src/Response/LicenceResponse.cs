@@ -50,7 +50,7 @@ public class LicenceResponse : ApiBindableModel
     /// Cache for LicenceNumberWithSuffix. The LicenceNumber and LicenceType setters reset it to
     /// null so it is rebuilt on the next read.
     /// </summary>
-    private string _licenceNumber;
+    private string _licenceNumberWithSuffix;
 
     public string LicenceNumberWithSuffix
     {
@@ -59,15 +59,15 @@ public class LicenceResponse : ApiBindableModel
             // Rebuilt only while null. For example, "1234" gives "1234X" for Driver, "1234Y" for
             // Official and "1234W" for Entrant, and stays "1234" for any other type. A null
             // LicenceNumber gives just the letter, or "" for other types.
-            if (_licenceNumber is null)
+            if (_licenceNumberWithSuffix is null)
                 if (LicenceType == MotorsportLicenceTypeEnum.Driver)
-                    _licenceNumber = LicenceNumber + "X";
+                    _licenceNumberWithSuffix = LicenceNumber + "X";
                 else if (LicenceType == MotorsportLicenceTypeEnum.Official)
-                    _licenceNumber = LicenceNumber + "Y";
+                    _licenceNumberWithSuffix = LicenceNumber + "Y";
                 else if (LicenceType == MotorsportLicenceTypeEnum.Entrant)
-                    _licenceNumber = LicenceNumber + "W";
-                else _licenceNumber = LicenceNumber ?? "";
-            return _licenceNumber;
+                    _licenceNumberWithSuffix = LicenceNumber + "W";
+                else _licenceNumberWithSuffix = LicenceNumber ?? "";
+            return _licenceNumberWithSuffix;
         }
     }
 
@@ -102,22 +102,22 @@ public class LicenceResponse : ApiBindableModel
     }
 
     /// <summary>
-    /// Backing field for LicenceNumber. It is separate from the _licenceNumber cache above.
+    /// Backing field for LicenceNumber. It is separate from the _licenceNumberWithSuffix cache above.
     /// </summary>
-    private string _licenceNumber1;
+    private string _licenceNumber;
 
     public string LicenceNumber
     {
-        get => _licenceNumber1;
+        get => _licenceNumber;
         set
         {
-            if (string.Equals(_licenceNumber1, value, StringComparison.Ordinal))
+            if (string.Equals(_licenceNumber, value, StringComparison.Ordinal))
                 return;
 
-            _licenceNumber1 = value;
+            _licenceNumber = value;
             // The cache is cleared before the events are raised, so a binding that rereads
             // LicenceNumberWithSuffix during the event sees the new number.
-            _licenceNumber = null;
+            _licenceNumberWithSuffix = null;
             OnPropertyChanged(nameof(LicenceNumberWithSuffix));
             OnPropertyChanged(nameof(LicenceNumber));
         }
@@ -250,7 +250,7 @@ public class LicenceResponse : ApiBindableModel
             _licenceType = value;
             // The suffix depends on the type, so the cache is reset here too. Every Is* flag that
             // reads LicenceType is then notified.
-            _licenceNumber = null;
+            _licenceNumberWithSuffix = null;
             OnPropertyChanged(nameof(LicenceNumberWithSuffix));
             OnPropertyChanged(nameof(IsCurrentlyDriver));
             OnPropertyChanged(nameof(IsDriver));
