@@ -119,12 +119,12 @@ public class ChatApiClient : IChatApiClient
     /// Sends only the chat auth header, unlike the other metadata calls.
     /// </summary>
     public async Task<List<RequestedTeamChatMember>>
-        GetSpecificChatTeamMembersAsync(List<ChatTeamAndUserId> playerTeamAndTeamIdPairs)
+        GetSpecificChatTeamMembersAsync(List<ChatTeamAndUserId> chatTeamAndUserIds)
     {
         return await _baseUri
             .AppendPathSegment("mobile/chat/metadata/userteammembers")
             .AddChatAuth()
-            .PostJsonAsync(playerTeamAndTeamIdPairs)
+            .PostJsonAsync(chatTeamAndUserIds)
             .ReceiveJson<List<RequestedTeamChatMember>>();
     }
 
