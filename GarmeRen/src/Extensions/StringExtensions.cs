@@ -204,11 +204,11 @@ public static class StringExtensions
     /// Exact, case-insensitive match against the singular and plural spellings; partial names do
     /// not match.
     /// </summary>
-    public static bool SupportsPriteDexsTeams(this string c)
+    public static bool SupportsPriteDexsTeams(this string className)
     {
-        return c.EqualsAny("Superstock") || c.EqualsAny("Stockcar") || c.EqualsAny("Superstocks") ||
+        return className.EqualsAny("Superstock") || className.EqualsAny("Stockcar") || className.EqualsAny("Superstocks") ||
                // Plural
-               c.EqualsAny("Stockcars")
+               className.EqualsAny("Stockcars")
             ;
     }
 
