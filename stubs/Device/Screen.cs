@@ -14,7 +14,7 @@ public sealed class Screen(Window window)
 
     readonly List<Dialog> _dialogs = new();
     readonly List<(Element El, object? Row, int Index)> _items = new();
-    readonly Dictionary<(object, object), View> _rows = new(ReferenceEqualityComparer2.Instance);
+    readonly Dictionary<(object, object), View> _rows = new(RowKeyComparer.Instance);
     int _seq;
     Page? _shown;
     StringBuilder _out = new();
@@ -572,9 +572,9 @@ public sealed class Screen(Window window)
         o.GetType().GetField(member, Any)?.GetValue(o) ?? o.GetType().GetProperty(member, Any)?.GetValue(o);
 }
 
-sealed class ReferenceEqualityComparer2 : IEqualityComparer<(object, object)>
+sealed class RowKeyComparer : IEqualityComparer<(object, object)>
 {
-    public static readonly ReferenceEqualityComparer2 Instance = new();
+    public static readonly RowKeyComparer Instance = new();
     // Rows are the same row while their list and item are the same objects (items that are values: equal values).
     static bool ByValue(object o) => o is string || o.GetType().IsValueType;
     public bool Equals((object, object) a, (object, object) b) =>
