@@ -15,7 +15,7 @@ public abstract class ItemsEditBase : EditBase
     public static readonly BindableProperty ItemTemplateProperty = BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(ItemsEditBase));
     public DataTemplate ItemTemplate { get => (DataTemplate)GetValue(ItemTemplateProperty); set => SetValue(ItemTemplateProperty, value); }
     public static readonly BindableProperty SelectedItemProperty = BindableProperty.Create(nameof(SelectedItem), typeof(object), typeof(ItemsEditBase), propertyChanged: (b, o, n) => ((ItemsEditBase)b).OnSelectedItemChanged());
-    public object SelectedItem { get => (object)GetValue(SelectedItemProperty); set => SetValue(SelectedItemProperty, value); }
+    public object SelectedItem { get => GetValue(SelectedItemProperty); set => SetValue(SelectedItemProperty, value); }
     public static readonly BindableProperty KeepFocusOnItemSelectionProperty = BindableProperty.Create(nameof(KeepFocusOnItemSelection), typeof(bool), typeof(ItemsEditBase), false);
     public bool KeepFocusOnItemSelection { get => (bool)GetValue(KeepFocusOnItemSelectionProperty); set => SetValue(KeepFocusOnItemSelectionProperty, value); }
 
