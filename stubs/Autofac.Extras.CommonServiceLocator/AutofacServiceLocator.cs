@@ -23,7 +23,6 @@ public class AutofacServiceLocator : ServiceLocatorImplBase
 
     protected override IEnumerable<object> DoGetAllInstances(Type serviceType)
     {
-        var all = (IEnumerable)_container.Resolve(typeof(IEnumerable<>).MakeGenericType(serviceType));
-        return all.Cast<object>();
+        return ((IEnumerable)_container.Resolve(typeof(IEnumerable<>).MakeGenericType(serviceType))).Cast<object>();
     }
 }
