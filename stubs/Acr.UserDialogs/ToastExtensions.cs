@@ -1,4 +1,4 @@
-// Part of the stand-in for Acr.UserDialogs: the toast of a message shown for a given time (011's FileUtil calls it).
+// Part of the stand-in for Acr.UserDialogs: the toast of a message shown for a given time (GardaRia.Droid's FileUtil calls it).
 namespace Acr.UserDialogs;
 
 public static class ToastExtensions

@@ -6,7 +6,7 @@ namespace Sporty.ApiServer;
 
 static class Mimevo
 {
-    // The FormGroup templates of 020 (Enums/FormGroup.cs): form name in mimevoForms, GET, create (POST) and update (PUT) paths.
+    // The FormGroup templates of GarmeRen (Enums/FormGroup.cs): form name in mimevoForms, GET, create (POST) and update (PUT) paths.
     static readonly (string Form, string? Get, string Create, string? Update)[] Forms =
     [
         ("Injury", "license/forms/Injury/{eventId}", "issue/{eventId}/{licenceId}/injury", null),

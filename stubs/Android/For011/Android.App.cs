@@ -1,4 +1,4 @@
-// Part of the Android host stand-in, for 011 (the older version's Android head): Android.App's download manager, the
+// Part of the Android host stand-in, for GardaRia.Droid (the older version's Android head): Android.App's download manager, the
 // manifest's no-history flag, Android.Content's share intents, Android.OS's storage folders and strict mode, Java.IO's
 // file. No JVM: calls that only forward to Java (a download, a policy) do nothing and answer defaults.
 using System;

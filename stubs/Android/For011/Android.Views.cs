@@ -1,4 +1,4 @@
-// Part of the Android host stand-in, for 011 (the older version's Android head): the view, widget, drawing and ad
+// Part of the Android host stand-in, for GardaRia.Droid (the older version's Android head): the view, widget, drawing and ad
 // members that its renderers and effect call. No JVM: views measure and draw nothing, and calls that only forward
 // to Java do nothing and answer defaults.
 using System;

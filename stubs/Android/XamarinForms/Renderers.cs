@@ -1,4 +1,4 @@
-// Part of the stand-in for Xamarin.Forms' Android platform: the renderer bases that 011's renderers derive from.
+// Part of the stand-in for Xamarin.Forms' Android platform: the renderer bases that GardaRia.Droid's renderers derive from.
 // A renderer is the Android view group that shows one Forms element through its native control. No JVM: no control is
 // made here, so Control stays null until a renderer sets one.
 using System;
