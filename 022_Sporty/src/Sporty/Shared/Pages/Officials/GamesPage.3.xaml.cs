@@ -8,7 +8,7 @@ namespace Sporty.Shared.Pages.Officials
 {
 	public partial class GamesPage : ContentPage, IPage
 	{
-		private sealed partial class lo
+		private sealed partial class FixtureCardTemplate
 		{
 			/// <summary>
 			/// Builds one fixture card. The grade is shown first, then the logo grid and the

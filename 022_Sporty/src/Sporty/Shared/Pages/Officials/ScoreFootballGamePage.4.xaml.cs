@@ -7,9 +7,9 @@ namespace Sporty.Shared.Pages.Officials
 {
     public partial class ScoreFootballGamePage : ContentPage, Sporty.Shared.Interfaces.IPage
     {
-        private sealed partial class lu
+        private sealed partial class ScoringPeriodTemplate
         {
-            internal sealed partial class lv
+            internal sealed partial class ScoreRowTemplate
             {
                 /// <summary>
                 /// Builds one score row. Only one of the home and away stacks is shown, chosen by

@@ -7,7 +7,7 @@ namespace Sporty.Shared.Pages.Officials
 {
     public partial class ScoreNetballGamePage
     {
-        private sealed partial class me
+        private sealed partial class ScoringPeriodTemplate
         {
             /// <summary>
             /// Builds one round's card per item; each call makes a fresh view tree, so nothing here

@@ -7,7 +7,7 @@ namespace Sporty.Shared.Pages.Officials
 {
     public partial class ScoreRugbyGamePage : ContentPage, global::Sporty.Shared.Interfaces.IPage
     {
-        private sealed partial class ml
+        private sealed partial class ScoringPeriodTemplate
         {
             internal object LoadDataTemplate()
             {

@@ -7,7 +7,7 @@ namespace Sporty.Shared.Pages.Officials
 {
     public partial class ScoreFootballGamePage : ContentPage, Sporty.Shared.Interfaces.IPage
     {
-        private sealed partial class lu
+        private sealed partial class ScoringPeriodTemplate
         {
             /// <summary>
             /// Builds one period row: a header with name and score, a toggle tap area and two "Add"

@@ -7,9 +7,9 @@ namespace Sporty.Shared.Pages.Officials
 {
     public partial class ViewFootballScorePage
     {
-        private sealed partial class no
+        private sealed partial class ScoringPeriodTemplate
         {
-            internal sealed partial class np
+            internal sealed partial class ScoreRowTemplate
             {
                 internal object LoadDataTemplate()
                 {
