@@ -8,7 +8,7 @@ namespace Sporty.Shared.Pages.Officials
 {
     public partial class ScoreTouchRugbyGamePage : ContentPage, Interfaces.IPage
     {
-        private sealed partial class na
+        private sealed partial class ScoringPeriodTemplate
         {
             /// <summary>
             /// Builds one period block: a header with name, score and Add links, then the period's
