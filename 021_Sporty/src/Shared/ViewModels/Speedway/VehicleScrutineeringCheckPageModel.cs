@@ -28,11 +28,11 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
     /// </summary>
     private FormResponse _sportyForm;
     public EventHandler<bool> ApprovalStatusChanged;
-    private SportyForm dsu;
-    private int dsv;
-    private bool dsw;
-    private bool dsx;
-    private VehicleToRace dsy;
+    private SportyForm _displayForm;
+    private int _sectionIndex;
+    private bool _hasLoaded;
+    private bool _changeScrutineeringStatusMode;
+    private VehicleToRace _vehicleToRace;
 
     public VehicleScrutineeringCheckPageModel()
     {
@@ -57,13 +57,13 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
 
     public SportyForm DisplayForm
     {
-        get => dsu;
+        get => _displayForm;
         private set
         {
             // Setting the same form again raises no change, so CanSave is re-evaluated only when a
             // new form arrives.
-            if (Equals(dsu, value)) return;
-            dsu = value;
+            if (Equals(_displayForm, value)) return;
+            _displayForm = value;
             OnPropertyChanged(nameof(CanSave));
             OnPropertyChanged(nameof(DisplayForm));
         }
@@ -135,11 +135,11 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
 
     public int SectionIndex
     {
-        get => dsv;
+        get => _sectionIndex;
         set
         {
-            if (dsv == value) return;
-            dsv = value;
+            if (_sectionIndex == value) return;
+            _sectionIndex = value;
             OnPropertyChanged(nameof(NextCommand));
             OnPropertyChanged(nameof(SectionIndex));
         }
@@ -163,22 +163,22 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
 
     public bool HasLoaded
     {
-        get => dsw;
+        get => _hasLoaded;
         set
         {
-            if (dsw == value) return;
-            dsw = value;
+            if (_hasLoaded == value) return;
+            _hasLoaded = value;
             OnPropertyChanged(nameof(HasLoaded));
         }
     }
 
     public bool ChangeScrutineeringStatusMode
     {
-        get => dsx;
+        get => _changeScrutineeringStatusMode;
         set
         {
-            if (dsx == value) return;
-            dsx = value;
+            if (_changeScrutineeringStatusMode == value) return;
+            _changeScrutineeringStatusMode = value;
             OnPropertyChanged(nameof(IsEditable));
             OnPropertyChanged(nameof(ChangeScrutineeringStatusMode));
         }
@@ -216,11 +216,11 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
 
     public VehicleToRace VehicleToRace
     {
-        get => dsy;
+        get => _vehicleToRace;
         set
         {
-            if (Equals(dsy, value)) return;
-            dsy = value;
+            if (Equals(_vehicleToRace, value)) return;
+            _vehicleToRace = value;
             OnPropertyChanged(nameof(VehicleToRace));
         }
     }

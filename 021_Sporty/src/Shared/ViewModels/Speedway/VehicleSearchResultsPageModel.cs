@@ -62,26 +62,26 @@ public class VehicleSearchResultsPageModel : BasePageModel
 
     public BasicVehicle[] Results
     {
-        get => dwc;
+        get => _results;
         set
         {
-            if (Equals(dwc, value)) return;
-            dwc = value;
+            if (Equals(_results, value)) return;
+            _results = value;
             OnPropertyChanged(nameof(Results));
         }
     }
 
     private readonly GarmeRen.Speedway.Enums.SpeedwayRole _currentUsersRole;
-    private BasicVehicle[] dwc;
-    private LicenceResponse dwd;
+    private BasicVehicle[] _results;
+    private LicenceResponse _midEventSignInForLicence;
 
     public LicenceResponse MidEventSignInForLicence
     {
-        get => dwd;
+        get => _midEventSignInForLicence;
         set
         {
-            if (Equals(dwd, value)) return;
-            dwd = value;
+            if (Equals(_midEventSignInForLicence, value)) return;
+            _midEventSignInForLicence = value;
             OnPropertyChanged(nameof(MidEventSignInForLicence));
         }
     }

@@ -20,11 +20,11 @@ public class VehicleTechRequestPageModel : VehicleBasePageModel
 {
     public SportyForm SportyForm
     {
-        get => dwl;
+        get => _sportyForm;
         private set
         {
-            if (Equals(dwl, value)) return;
-            dwl = value;
+            if (Equals(_sportyForm, value)) return;
+            _sportyForm = value;
             OnPropertyChanged(nameof(CanSave));
             OnPropertyChanged(nameof(SportyForm));
         }
@@ -33,7 +33,7 @@ public class VehicleTechRequestPageModel : VehicleBasePageModel
     /// <summary>
     /// Starts as an empty form so CanSave can be read before FormResponse is set.
     /// </summary>
-    private SportyForm dwl = new SportyForm();
+    private SportyForm _sportyForm = new SportyForm();
 
     private FormResponse _formResponse;
     private readonly SpeedwayVehicleSingleDriverSectionFormResultToSportyForm _formAdapter;
