@@ -31,7 +31,7 @@ public partial class SpSearchableDropdown : ContentView
     public static BindableProperty KeyboardProperty = BindableProperty.Create(nameof(Keyboard), typeof(Keyboard),
         typeof(SpSearchableDropdown), Keyboard.Default, BindingMode.OneWay);
 
-    private bool sdf;
+    private bool _isRequired;
 
     public SpSearchableDropdown()
     {
@@ -92,11 +92,11 @@ public partial class SpSearchableDropdown : ContentView
     /// </summary>
     public bool IsRequired
     {
-        get => sdf;
+        get => _isRequired;
         set
         {
-            if (sdf == value) return;
-            sdf = value;
+            if (_isRequired == value) return;
+            _isRequired = value;
             OnPropertyChanged(nameof(RequiredValue));
             OnPropertyChanged();
         }
