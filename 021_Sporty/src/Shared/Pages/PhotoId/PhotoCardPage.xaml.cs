@@ -49,14 +49,14 @@ public partial class PhotoCardPage : ContentPage, IRotation
         PhotoCardCarousel.Position = e;
     }
 
-    private bool lta;
+    private bool _allowLandscape;
     public bool AllowLandscape
     {
-        get => lta;
+        get => _allowLandscape;
         set
         {
-            if (lta == value) return;
-            lta = value;
+            if (_allowLandscape == value) return;
+            _allowLandscape = value;
             OnPropertyChanged();
         }
     }

@@ -13,7 +13,7 @@ public partial class ZalvoNexPhotoCardPage : ContentPage, IRotation
     private ZalvoNexPhotoCardPageModel Vm => BindingContext as ZalvoNexPhotoCardPageModel;
 
     
-    private bool lrb;
+    private bool _allowLandscape;
     
     
     public ZalvoNexPhotoCardPage()
@@ -23,11 +23,11 @@ public partial class ZalvoNexPhotoCardPage : ContentPage, IRotation
     
     public bool AllowLandscape
     {
-        get => lrb;
+        get => _allowLandscape;
         set
         {
-            if (lrb == value) return;
-            lrb = value;
+            if (_allowLandscape == value) return;
+            _allowLandscape = value;
            
             OnPropertyChanged(nameof(AllowLandscape));
         }
