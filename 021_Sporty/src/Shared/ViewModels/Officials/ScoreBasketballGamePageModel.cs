@@ -490,7 +490,7 @@ public class ScoreBasketballGamePageModel
     public void AddPoint(TeamSide side, string playerPosition, string scoreType, int period, bool gameMustBeRunning = true)
     {
         // Setup points data
-        var basketballEventId = CurrentMinute;
+        var minute = CurrentMinute;
 
         // Ensure Game is started, if is not started, let the user know they can't add points
         if(!IsGameRunning && gameMustBeRunning)
@@ -521,7 +521,7 @@ public class ScoreBasketballGamePageModel
             PlayerNumberName = (playerPosition.ToUpper() + " " + team?.Name).Trim(),
             PlayerName = team?.Name,
             PlayerPosition = playerPosition.ToUpper(),
-            GameEventMinute = basketballEventId,
+            GameEventMinute = minute,
             MemberId = team?.MemberId,
             Period = period
         };

@@ -387,9 +387,9 @@ public class ScoreRugbyGamePageViewModel : BaseScoreGamePageModel
                     // Half time asks the service for a new start and pause pair based on the
                     // period duration, so the clock is positioned for the second period before it
                     // is restarted.
-                    var sync = _officialsService.StopGameHalfTime(_fixtureId, Fixture.GamePeriodSettings.PeriodDuration);
-                    Fixture.TimerPausedOn = sync.Item2;
-                    Fixture.TimerStartedOn = sync.Item1;
+                    var dates = _officialsService.StopGameHalfTime(_fixtureId, Fixture.GamePeriodSettings.PeriodDuration);
+                    Fixture.TimerPausedOn = dates.Item2;
+                    Fixture.TimerStartedOn = dates.Item1;
                     Fixture.CurrentPeriod = _officialsService.NextPeriod(_fixtureId);
 
                     // Runs one tick while IsTimerRunning is still true so the text reflects the

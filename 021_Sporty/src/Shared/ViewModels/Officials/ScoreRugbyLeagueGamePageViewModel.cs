@@ -511,9 +511,9 @@ namespace Sporty.Shared.ViewModels.Officials
                 case "Half Time":
                     // The service returns the new start and pause times for the next period. Both
                     // must be written to Fixture before the tick below reads TimerStartedOn.
-                    var result2 = _officialsService.StopGameHalfTime(_fixtureId, Fixture.GamePeriodSettings.PeriodDuration);
-                    Fixture.TimerPausedOn = result2.Item2;
-                    Fixture.TimerStartedOn = result2.Item1;
+                    var dates = _officialsService.StopGameHalfTime(_fixtureId, Fixture.GamePeriodSettings.PeriodDuration);
+                    Fixture.TimerPausedOn = dates.Item2;
+                    Fixture.TimerStartedOn = dates.Item1;
                     Fixture.CurrentPeriod = _officialsService.NextPeriod(_fixtureId);
                     // Must run before StopTimer, because the callback returns early without
                     // updating once IsTimerRunning is false.

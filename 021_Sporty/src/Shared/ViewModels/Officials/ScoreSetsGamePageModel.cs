@@ -454,12 +454,12 @@ namespace Sporty.Shared.ViewModels.Officials
 
         public void LoadPoints()
         {
-            var points = _unitOfWork.OfficialsStore.GetTeamFixturePoints(Fixture.Id, Fixture.HomeTeamId);
-            var points1 = _unitOfWork.OfficialsStore.GetTeamFixturePoints(Fixture.Id, Fixture.AwayTeamId);
+            var homePoints = _unitOfWork.OfficialsStore.GetTeamFixturePoints(Fixture.Id, Fixture.HomeTeamId);
+            var awayPoints = _unitOfWork.OfficialsStore.GetTeamFixturePoints(Fixture.Id, Fixture.AwayTeamId);
             // Setting the summary to null first forces a change notification even if the new
             // instance would compare equal to the old one.
             ScoreSummary = null;
-            ScoreSummary = new ScoreSummary(Fixture, points, points1, Fixture.CurrentPeriod, false, ScoreOrder.Backwards);
+            ScoreSummary = new ScoreSummary(Fixture, homePoints, awayPoints, Fixture.CurrentPeriod, false, ScoreOrder.Backwards);
             // Listeners are told again after a two-second delay, presumably so the rebuilt list is
             // laid out before they react.
             _deviceHelpers.DispatchDelayed(TimeSpan.FromSeconds(2), () => PointsChanged?.Invoke(this, EventArgs.Empty));
