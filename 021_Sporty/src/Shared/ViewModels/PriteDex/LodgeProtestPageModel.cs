@@ -199,8 +199,8 @@ public class LodgeProtestPageModel : SuccessPopupBaseModel
         {
             // If Questions is empty, All returns true, so only the reason, track and description
             // checks remain.
-            var cont = Questions.All(x => x.IsChecked);
-            var content = cont
+            var allChecked = Questions.All(x => x.IsChecked);
+            var content = allChecked
                           && SelectedReason != null
                           && SelectedTrack != null
                           && !Description.IsNullOrWhiteSpace();

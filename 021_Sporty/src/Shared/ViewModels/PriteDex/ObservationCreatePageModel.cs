@@ -326,8 +326,8 @@ public class ObservationCreatePageModel(IPriteDexApiClient apiClient, IUserManag
         {
             // The server's response body is preferred as the message; the exception text is used
             // only when stripping quotes yields null.
-            var string1 = await ex.GetResponseStringAsync();
-            var errorMessage = string1.RemoveStringQuotes() ?? ex.Message;
+            var responseBody = await ex.GetResponseStringAsync();
+            var errorMessage = responseBody.RemoveStringQuotes() ?? ex.Message;
             IsLoading = false;
             DialogService.Toast(errorMessage, true);
         }
