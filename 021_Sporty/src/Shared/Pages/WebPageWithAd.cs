@@ -252,7 +252,7 @@ public class WebPageWithAd : AdPage
         // With zoom disabled the viewport also forbids user scaling.
         var v2Meta =
             "<meta name='viewport' content='width=device-width, initial-scale=1.0, maximum-scale=1.0, user-scalable=0'>";
-        var html2 = $@"<!DOCTYPE html>
+        var wrappedHtml = $@"<!DOCTYPE html>
 <html> 
 <head>
 {(_web.DisableZoom ? v2Meta : v1Meta)}
@@ -276,7 +276,7 @@ public class WebPageWithAd : AdPage
 </head> 
 <body>{html}</body>
 </html>";
-        SetSourceHtml(html2);
+        SetSourceHtml(wrappedHtml);
     }
 
     protected override void OnAppearing()

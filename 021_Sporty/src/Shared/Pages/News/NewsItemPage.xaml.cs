@@ -52,8 +52,8 @@ public class NewsItemPage : AdPage {
     /// </summary>
     private async void Load(bool refresh = false) {
         try {
-            var news1 = await _newsService.GetNewsArticleAsync(GetActiveOrganisationId(), _newsItem.Id, true);
-            _newsItem = news1.Adapt<NewsUi>();
+            var article = await _newsService.GetNewsArticleAsync(GetActiveOrganisationId(), _newsItem.Id, true);
+            _newsItem = article.Adapt<NewsUi>();
         } catch (Exception ex) {
             await Navigation.PopToRootAsync();
             return;
