@@ -246,11 +246,11 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
     {
         var questions = DisplayForm.Sections.SelectMany(q => q.Questions);
         // Answers are matched by question Id; a question with no match in the raw form is dropped.
-        var sandboxQuestions = _sportyForm.SelectMany(q => q.Questions).ToArray();
+        var rawQuestions = _sportyForm.SelectMany(q => q.Questions).ToArray();
 
         foreach (var sourceQuestion in questions)
         {
-            var q = sandboxQuestions.FirstOrDefault(q => q.Id == sourceQuestion.Id);
+            var q = rawQuestions.FirstOrDefault(q => q.Id == sourceQuestion.Id);
             if (q != null)
                 q.Answer = sourceQuestion.Answer;
         }
