@@ -71,7 +71,7 @@ public class AddressQuestionRenderer : QuestionRenderBase
 
 
         var cityOrTown = new SpTextField { Placeholder = "Town/City" };
-        cityOrTown.TextUnFocused += (_how, args) =>
+        cityOrTown.TextUnFocused += (_, args) =>
         {
             _cityText = args;
             SetAnswer();
