@@ -104,13 +104,12 @@ public class ScoreFootballGamePageModel : BaseScoreGamePageModel
     public ICommand EditPointCommand =>
         new Command<Point>(point =>
         {
-            var currPoint = point;
-            if (currPoint == null)
+            if (point == null)
             {
                 return;
             }
 
-            EditingPointId = currPoint.Id;
+            EditingPointId = point.Id;
             ShowPointShade = true;
         });
 

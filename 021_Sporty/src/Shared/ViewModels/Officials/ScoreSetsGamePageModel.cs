@@ -149,8 +149,7 @@ namespace Sporty.Shared.ViewModels.Officials
                 // collapses.
                 ShowHidePeriodCommand.Execute(scoringPeriod);
                 var teamId = bits[0].EqualsAny("h") ? Fixture.HomeTeamId : Fixture.AwayTeamId;
-                var currentMinute = CurrentMinute;
-                var page = new PointPage(Fixture.Id, teamId, currentMinute, "GOAL", period, "GS");
+                var page = new PointPage(Fixture.Id, teamId, CurrentMinute, "GOAL", period, "GS");
                 // The handler reloads from the local store and then pushes the live score. Any
                 // failure, including from the upload, is swallowed so that it cannot surface from
                 // the event raised by the page.
