@@ -95,9 +95,7 @@ public class DamageSummaryPageModel : VehicleBasePageModel
             // reinspection.
             _reloadItemsOnAppearing = true;
 
-            var tracksRes = await SpeedwayApiClient.TracksAsync();
-            
-            var tracks = tracksRes;
+            var tracks = await SpeedwayApiClient.TracksAsync();
             
             var page = PageFactory.ResolvePageForModel<VehicleReinspectIssuePageModel>(
                 pm =>

@@ -129,8 +129,7 @@ public class VehicleScrutineeringCheckPageModel : VehicleBasePageModel
     {
         // An array question counts as answered if it has either a single answer or at least one
         // array entry.
-        var allAnswered = section.Questions.Where(q => q.IsRequired).All(q => q.Answer.HasValue() || (q.IsArray && q.ArrayAnswer.AnySafe()));
-        return allAnswered;
+        return section.Questions.Where(q => q.IsRequired).All(q => q.Answer.HasValue() || (q.IsArray && q.ArrayAnswer.AnySafe()));
     }
 
     public int SectionIndex
