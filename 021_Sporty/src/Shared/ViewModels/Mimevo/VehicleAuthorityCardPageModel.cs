@@ -96,9 +96,7 @@ public class VehicleAuthorityCardPageModel : VehicleOnlyBasePageModel
   /// </summary>
   private bool ValidateSectionAnswered(SportyFormSection section)
   {
-    var result = section.Questions.Where(q => q.IsRequired).All(q => q.Answer.HasValue() || (q.IsArray && q.ArrayAnswer.AnySafe()));
-    
-    return result;
+    return section.Questions.Where(q => q.IsRequired).All(q => q.Answer.HasValue() || (q.IsArray && q.ArrayAnswer.AnySafe()));
   }
   
   /// <summary>

@@ -90,10 +90,8 @@ public class VehicleCertificateDescriptionAuditPageModel(IMimevoFormService form
     {
         // A required array question passes when ArrayAnswer has at least one item, even with no
         // Answer.
-        var passed = section.Questions.Where(q => q.IsRequired)
+        return section.Questions.Where(q => q.IsRequired)
             .All(q => q.Answer.HasValue() || (q.IsArray && q.ArrayAnswer.AnySafe()));
-
-        return passed;
     }
 
     public ICommand NextCommand =>

@@ -103,9 +103,7 @@ public class VehicleCviPageModel(IMimevoFormService formService) : VehicleBasePa
     {
         // A required array question passes on any array item, and CanSave applies the same
         // rule.
-        var passed = section.Questions.Where(q => q.IsRequired).All(q => (q.Answer.HasValue() || (q.IsArray && q.ArrayAnswer.AnySafe())));
-
-        return passed;
+        return section.Questions.Where(q => q.IsRequired).All(q => (q.Answer.HasValue() || (q.IsArray && q.ArrayAnswer.AnySafe())));
     }
 
     public ICommand NextCommand =>

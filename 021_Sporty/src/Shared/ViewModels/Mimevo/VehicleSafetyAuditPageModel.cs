@@ -103,10 +103,8 @@ public class VehicleSafetyAuditPageModel : VehicleBasePageModel
 
 	private bool ValidateSectionAnswered( SportyFormSection section )
 	{
-		var allRequiredAnswered = section.Questions
+		return section.Questions
 			.Where( q => q.IsRequired ).All( q => q.Answer.HasValue( ) || q.IsArray && q.ArrayAnswer.AnySafe( ) );
-
-		return allRequiredAnswered;
 	}
 
 	/// <summary>

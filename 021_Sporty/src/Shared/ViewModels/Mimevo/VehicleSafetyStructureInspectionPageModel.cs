@@ -109,9 +109,8 @@ public class VehicleSafetyStructureInspectionPageModel : VehicleBasePageModel
     /// </summary>
     private bool ValidateSectionAnswered(SportyFormSection section)
     {
-        var answeredRequired = section.Questions.Where(q => q.IsRequired)
+        return section.Questions.Where(q => q.IsRequired)
             .All(q => q.Answer.HasValue() || (q.IsArray && q.ArrayAnswer.AnySafe()));
-        return answeredRequired;
     }
 
     /// <summary>
