@@ -306,8 +306,7 @@ public class DriversLicencePageModel : BasePageModel
                 // Only paid licences are offered. The label carries the Id so two licences on the
                 // same track still produce distinct texts, e.g. "Speedway (12)".
                 var options = additionalLicences.Where(x => x.IsPaid).Select(x => new W<int, string>(x.Id, $"{x.Track} ({x.Id})")).ToArray();
-                var additionalLicenceChoice = await DialogService.ActionSheetAsync("Change Licence", "Cancel", null, options.Select(x => x.Text).ToArray());
-                var selectedText = additionalLicenceChoice;
+                var selectedText = await DialogService.ActionSheetAsync("Change Licence", "Cancel", null, options.Select(x => x.Text).ToArray());
                 // Cancel, or any text not among the options, leaves every licence flag unchanged.
                 if(options.Any(x => x.Text == selectedText).Not())
                     break;

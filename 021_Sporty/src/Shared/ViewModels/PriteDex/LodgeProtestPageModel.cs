@@ -200,11 +200,10 @@ public class LodgeProtestPageModel : SuccessPopupBaseModel
             // If Questions is empty, All returns true, so only the reason, track and description
             // checks remain.
             var allChecked = Questions.All(x => x.IsChecked);
-            var content = allChecked
+            return allChecked
                           && SelectedReason != null
                           && SelectedTrack != null
                           && !Description.IsNullOrWhiteSpace();
-            return content;
         }
     }
 
