@@ -37,12 +37,11 @@ public class DialogService : IDialogService
 
         };
 
-        var text = message;
         const string actionButtonText = "Close";
         var duration = TimeSpan.FromSeconds(4);
 
         // A null action means the Close button only dismisses the snackbar.
-        var snackbar = Snackbar.Make(text, null, actionButtonText, duration, snackbarOptions);
+        var snackbar = Snackbar.Make(message, null, actionButtonText, duration, snackbarOptions);
 
         await snackbar.Show(cancellationTokenSource.Token);
     }
