@@ -1,5 +1,4 @@
 using Sporty.Maui.Extensions;
-using System.Collections;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls.PlatformConfiguration;
@@ -54,7 +53,7 @@ public partial class ScoreRugbyLeagueGamePage
         // "TRY" instead.
         if (!e.ScoreType.StartsWith("More", StringComparison.OrdinalIgnoreCase))
         {
-            PlayerPicker.ItemsSource = (IList)_vm.LoadPlayersForTeamSheet(e.TeamId);
+            PlayerPicker.ItemsSource = _vm.LoadPlayersForTeamSheet(e.TeamId);
             // Resetting to -1 means any pick the official makes raises SelectedIndexChanged, even
             // the same player as last time.
             PlayerPicker.SelectedIndex = -1; // reset the picker

@@ -488,7 +488,7 @@ public class PointPageViewModel : BaseViewModel
         // period.
         if (PeriodValues.Count > 1)
         {
-            point.Period = (int)period;
+            point.Period = period;
         }
 
         // save the data

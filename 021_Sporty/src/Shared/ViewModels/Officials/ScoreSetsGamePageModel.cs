@@ -401,7 +401,7 @@ namespace Sporty.Shared.ViewModels.Officials
                 PlayerNumberName = (playerPosition.ToUpper() + " " + player?.Name).Trim(),
                 PlayerName = player?.Name,
                 PlayerPosition = playerPosition.ToUpper(),
-                GameEventMinute = (int)minutes,
+                GameEventMinute = minutes,
                 MemberId = memberId ?? player?.MemberId,
                 Period = period
             };
