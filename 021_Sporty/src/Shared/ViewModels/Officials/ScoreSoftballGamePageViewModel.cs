@@ -795,7 +795,7 @@ public class ScoreSoftballGamePageViewModel : BaseScoreGamePageModel
 			}
 			else
 			{
-				if (Setting.Innings == 24)
+				if (Setting.Innings == GarmeRen.AppSettings.MaxSoftballInnings)
 				{
 					return;
 				}
