@@ -174,11 +174,11 @@ namespace Sporty.Shared.Managers
         {
             var profile = await _apiClient.GetUserProfileAsync();
 
-            // Zero stands for the default role when the organisation API is not called or fails.
-            SpeedwayRole speedwayRole = 0;
+            // None stands for the default role when the organisation API is not called or fails.
+            SpeedwayRole speedwayRole = SpeedwayRole.None;
             int? speedwayLicenceId = null;
             var speedwayAdditionalLicences = new List<Sporty.Api.Speedway.Response.SpeedwayAdditionalLicence>();
-            PriteDexRole priteDexRole = 0;
+            PriteDexRole priteDexRole = PriteDexRole.None;
             int? priteDexLicenceId = null;
             var priteDexAdditionalLicences = new List<Sporty.Api.PriteDex.Response.PriteDexAdditionalLicence>();
             string? profileUrl = null;
@@ -309,9 +309,9 @@ namespace Sporty.Shared.Managers
 
             // One request per form id, awaited in turn; a null licence is skipped, and a thrown
             // error stops the loop and reaches the caller.
-            foreach (var orgId in orgFormIds)
+            foreach (var orgFormId in orgFormIds)
             {
-                var licence = await _mimevoApiClient.LicenceAsync(licenceId.Value, orgId);
+                var licence = await _mimevoApiClient.LicenceAsync(licenceId.Value, orgFormId);
 
                 if (licence != null)
                 {

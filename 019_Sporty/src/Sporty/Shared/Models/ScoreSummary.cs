@@ -280,13 +280,13 @@ public class ScoreSummary : BindableModel
     {
         // A point for a period that was not built, such as a future period, is dropped without
         // notice.
-        var score = Periods.FirstOrDefault(x => x.Round == point.Period);
-        if (score is null)
+        var scoringPeriod = Periods.FirstOrDefault(x => x.Round == point.Period);
+        if (scoringPeriod is null)
         {
             return;
         }
 
-        score.AddPoint(side, point);
+        scoringPeriod.AddPoint(side, point);
         // Only the totals are raised here. Match-score properties are not re-notified when a point
         // is added.
         OnPropertyChanged("HomeScore");
@@ -520,9 +520,9 @@ public class ScoreSummary : BindableModel
         {
             var period = Periods.OrderBy(x => x.Round).LastOrDefault();
             // Only the highest round is searched, whatever the display order. Rows with a zero or
-            // negative value are ignored. (TeamSide)99 is returned when
+            // negative value are ignored. TeamSide.None is returned when
             // there are no periods or no positive scoring row.
-            return period?.Scores.LastOrDefault(x => x.Point.PointValue > 0)?.ScoringSide ?? (TeamSide)99;
+            return period?.Scores.LastOrDefault(x => x.Point.PointValue > 0)?.ScoringSide ?? TeamSide.None;
         }
     }
 

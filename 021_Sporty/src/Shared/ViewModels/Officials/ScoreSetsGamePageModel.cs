@@ -149,8 +149,7 @@ namespace Sporty.Shared.ViewModels.Officials
                 // collapses.
                 ShowHidePeriodCommand.Execute(scoringPeriod);
                 var teamId = bits[0].EqualsAny("h") ? Fixture.HomeTeamId : Fixture.AwayTeamId;
-                var currentMinute = CurrentMinute;
-                var page = new PointPage(Fixture.Id, teamId, currentMinute, "GOAL", period, "GS");
+                var page = new PointPage(Fixture.Id, teamId, CurrentMinute, "GOAL", period, "GS");
                 // The handler reloads from the local store and then pushes the live score. Any
                 // failure, including from the upload, is swallowed so that it cannot surface from
                 // the event raised by the page.
@@ -402,7 +401,7 @@ namespace Sporty.Shared.ViewModels.Officials
                 PlayerNumberName = (playerPosition.ToUpper() + " " + player?.Name).Trim(),
                 PlayerName = player?.Name,
                 PlayerPosition = playerPosition.ToUpper(),
-                GameEventMinute = (int)minutes,
+                GameEventMinute = minutes,
                 MemberId = memberId ?? player?.MemberId,
                 Period = period
             };
@@ -454,12 +453,12 @@ namespace Sporty.Shared.ViewModels.Officials
 
         public void LoadPoints()
         {
-            var points = _unitOfWork.OfficialsStore.GetTeamFixturePoints(Fixture.Id, Fixture.HomeTeamId);
-            var points1 = _unitOfWork.OfficialsStore.GetTeamFixturePoints(Fixture.Id, Fixture.AwayTeamId);
+            var homePoints = _unitOfWork.OfficialsStore.GetTeamFixturePoints(Fixture.Id, Fixture.HomeTeamId);
+            var awayPoints = _unitOfWork.OfficialsStore.GetTeamFixturePoints(Fixture.Id, Fixture.AwayTeamId);
             // Setting the summary to null first forces a change notification even if the new
             // instance would compare equal to the old one.
             ScoreSummary = null;
-            ScoreSummary = new ScoreSummary(Fixture, points, points1, Fixture.CurrentPeriod, false, ScoreOrder.Backwards);
+            ScoreSummary = new ScoreSummary(Fixture, homePoints, awayPoints, Fixture.CurrentPeriod, false, ScoreOrder.Backwards);
             // Listeners are told again after a two-second delay, presumably so the rebuilt list is
             // laid out before they react.
             _deviceHelpers.DispatchDelayed(TimeSpan.FromSeconds(2), () => PointsChanged?.Invoke(this, EventArgs.Empty));

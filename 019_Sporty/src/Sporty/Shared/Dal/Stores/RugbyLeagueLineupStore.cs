@@ -28,7 +28,7 @@ public class RugbyLeagueLineupStore : GenericStore<RugbyLeagueLineupStore, Rugby
         // A missing fixture falls back to sport type 0, so an unknown fixture id returns an empty
         // lineup rather than throwing.
         var fixture = Connection.Table<Fixture>().FirstOrDefault(f => f.Id == fixtureId);
-        var isRugbyLeague = (fixture?.SportType ?? 0).IsRugbyLeague();
+        var isRugbyLeague = (fixture?.SportType ?? GarmeRen.General.SportType.Unknown).IsRugbyLeague();
         if (!isRugbyLeague)
         {
             return [];
@@ -36,8 +36,7 @@ public class RugbyLeagueLineupStore : GenericStore<RugbyLeagueLineupStore, Rugby
 
         // Returns stored rows only; no defaults are created here, so the result can be empty for a
         // rugby league fixture with nothing saved yet.
-        var dbData = Table.Where(x => x.FixtureId == fixtureId).ToArray();
-        return dbData;
+        return Table.Where(x => x.FixtureId == fixtureId).ToArray();
     }
 
     /// <summary>
@@ -50,7 +49,7 @@ public class RugbyLeagueLineupStore : GenericStore<RugbyLeagueLineupStore, Rugby
         // Non-rugby-league and unknown fixtures return empty before any defaults are written, so
         // this method never inserts rows for other sports.
         var fixture = Connection.Table<Fixture>().FirstOrDefault(f => f.Id == fixtureId);
-        var isRugbyLeague = (fixture?.SportType ?? 0).IsRugbyLeague();
+        var isRugbyLeague = (fixture?.SportType ?? GarmeRen.General.SportType.Unknown).IsRugbyLeague();
         if (!isRugbyLeague)
         {
             return [];
