@@ -10,7 +10,8 @@ namespace Sporty.Shared.Pages.Officials;
 
 public partial class TeamSheetPageReadOnly : ContentPage
 {
-    private readonly TeamSheetPageViewModel _vm;
+    // The page's BindingContext, so each constructor that sets a TeamSheetPageViewModel there gives it to the page.
+    private TeamSheetPageViewModel _vm => BindingContext as TeamSheetPageViewModel;
     private bool _hasLoaded;
     private Func<TeamSheetMemberDto, Task> _playerSelected;
 
@@ -28,12 +29,10 @@ public partial class TeamSheetPageReadOnly : ContentPage
             NavigationPage.SetBackButtonTitle(this, "Back");
         }
 
-        _vm = new TeamSheetPageViewModel(fixtureId, teamId, false)
+        BindingContext = new TeamSheetPageViewModel(fixtureId, teamId, false)
         {
             HideIfDraftSubmission = true
         };
-
-        BindingContext = _vm;
 
         Title = "Game Day Team";
 
