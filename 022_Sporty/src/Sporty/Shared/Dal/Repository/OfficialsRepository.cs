@@ -418,19 +418,12 @@ namespace Sporty.Shared.Dal.Repository
         }
 
         /// <summary>
-        /// The batch is inserted in one transaction. If any row fails, the exception is swallowed
-        /// and the whole batch is rolled back, so none of the fixtures are added and the caller is
-        /// not told.
+        /// The batch is inserted in one transaction. If any row fails, the whole batch is rolled
+        /// back and the exception reaches the caller.
         /// </summary>
         public void AddFixtures(ICollection<Fixture> fixture)
         {
-            try
-            {
-                Connection.InsertAll(fixture, true);
-            }
-            catch
-            {
-            }
+            Connection.InsertAll(fixture, true);
         }
 
         /// <summary>
