@@ -423,7 +423,14 @@ namespace Sporty.Shared.Dal.Repository
         /// </summary>
         public void AddFixtures(ICollection<Fixture> fixture)
         {
-            Connection.InsertAll(fixture, true);
+            try
+            {
+                Connection.InsertAll(fixture, true);
+            }
+            catch
+            {
+                throw;
+            }
         }
 
         /// <summary>
