@@ -181,6 +181,21 @@ public class PriteDexTests : PriteDexPhone
         Assert.Contains("label \"Valid To\"", P.Until(screen, "label \"Valid To\""));
     }
 
+    // The race date moved later and then earlier: valid until follows it to the day after the race each time.
+    [Fact]
+    public void ValidUntilFollowsAnEarlierRaceDate()
+    {
+        var screen = KimsLicence("Issue PNR (Infringement)");
+        var raceDate = P.No(screen, "date ");
+        var validUntil = P.No(screen[screen.IndexOf("label \"Valid until\"")..], "date ");
+        var race = DateTime.Today.AddDays(3);
+        screen = P.Run($"type {raceDate} {race:yyyy-MM-dd}");
+        Assert.Contains($"{validUntil}. date {race.AddDays(1):yyyy-MM-dd}", screen);
+        race = race.AddDays(-2);
+        screen = P.Run($"type {raceDate} {race:yyyy-MM-dd}");
+        Assert.Contains($"{validUntil}. date {race.AddDays(1):yyyy-MM-dd}", screen);
+    }
+
     // A random check result (gear test passed) is sent and confirmed.
     [Fact]
     public void OfficialAddsACheckResult()
