@@ -20,15 +20,15 @@ public class MultipleChoiceQuestionRenderer() : QuestionRenderBase(QuestionType.
             Spacing = 5
         };
         stackLayout.Children.Add(new SpTitleField { Title = question.QuestionText, IsRequired = question.IsRequired });
-        // The selection is reset on every render, so any saved choices are not restored and all
-        // boxes start unchecked.
-        question.ArrayAnswer = [];
+        // Saved choices are kept and their boxes start ticked; a question with none starts empty.
+        question.ArrayAnswer ??= [];
         foreach (var opt in question.Options)
         {
             var multipleChoice = new SpCheckBox()
             {
                 Title = opt.Name,
                 IsEnabled = isEnabled,
+                IsChecked = question.ArrayAnswer.Contains(opt.Id),
             };
             multipleChoice.CheckChanged += (_, args) =>
             {

@@ -32,16 +32,16 @@ namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers
                 Title = question.QuestionText
             });
 
-            // ArrayAnswer is always replaced with an empty list, so earlier selections are dropped
-            // and no box starts ticked.
-            question.ArrayAnswer = new System.Collections.Generic.List<string>();
+            // Earlier selections are kept and their boxes start ticked; with none, an empty list.
+            question.ArrayAnswer = question.ArrayAnswer ?? new System.Collections.Generic.List<string>();
 
             foreach (var opt in question.Options)
             {
                 var checkbox = new SpCheckBox
                 {
                     Title = opt.Name,
-                    IsEnabled = isEnabled
+                    IsEnabled = isEnabled,
+                    IsChecked = question.ArrayAnswer.Contains(opt.Id)
                 };
 
                 // Ids are added on tick and removed on untick, so list order follows the order of
