@@ -1,3 +1,4 @@
+using GarmeRen.Speedway.Models;
 using GarmeRen.SportyForms;
 using GarmeRen.SportyForms.Enums;
 using Sporty.Shared.Views.DynamicForms.QuestionRenderers;
@@ -31,5 +32,19 @@ public class DynamicFormTests
         boxes = ((StackLayout)renderer.CreateView(question, [], true)).Children.OfType<SpCheckBox>().ToArray();
         Assert.Equal(["1", "3"], question.ArrayAnswer);
         Assert.Equal([true, false, true], boxes.Select(b => b.IsChecked));
+    }
+
+    // A driver added; the form drawn again lists the driver.
+    [Fact]
+    public void ASpeedwayDriverComesBackWhenTheFormIsDrawnAgain()
+    {
+        var question = new SportyFormQuestion { Id = 2, QuestionText = "Drivers", QuestionType = QuestionType.SpeedwayDriver, IsArray = true };
+        var renderer = new SpeedwayDriverQuestionRenderer();
+        ((SpDriverField)renderer.CreateView(question, [], true)).AddDriverLicence(new BasicDriverLicence(4001, "Sid", "Speed"));
+        Assert.Equal("4001", question.Answer);
+
+        var field = (SpDriverField)renderer.CreateView(question, [], true);
+        Assert.Equal(["4001 Sid Speed"], field.Names.Select(d => $"{d.LicenceId} {d.FullName}"));
+        Assert.Equal("4001", question.Answer);
     }
 }

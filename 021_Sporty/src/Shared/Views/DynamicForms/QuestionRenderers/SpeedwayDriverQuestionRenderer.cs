@@ -74,13 +74,13 @@ namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers
             }
             field.Names.CollectionChanged += (sender, args) =>
             {
-                // The answer keeps only licence IDs, so the "name (id)" form read on load is not
-                // written back.
+                // The answer keeps only licence IDs; the array keeps each driver in the
+                // "name (id)" form read on load.
                 List<string> licenceIds = field.Names.Select(x => x.LicenceId.ToString()).ToList();
 
                 // ArrayAnswer and Answer are both rewritten on every add or remove and stay in
                 // step.
-                question.ArrayAnswer = licenceIds;
+                question.ArrayAnswer = field.Names.Select(x => $"{x.FullName} ({x.LicenceId})").ToList();
                 question.Answer = string.Join(",", licenceIds);
             };
 

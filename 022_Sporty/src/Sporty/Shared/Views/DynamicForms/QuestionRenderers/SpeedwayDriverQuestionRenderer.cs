@@ -73,11 +73,12 @@ namespace Sporty.Shared.Views.DynamicForms.QuestionRenderers
       }
 
       // Subscribed after preloading, so loaded drivers do not rewrite the answer. Each later
-      // change replaces it with licence IDs only, e.g. IDs 12 and 34 give "12,34".
+      // change replaces it with licence IDs only, e.g. IDs 12 and 34 give "12,34", and the array
+      // with each driver in the "A B (1234)" form read above.
       driverField.Names.CollectionChanged += (sender, args) =>
       {
         var licenceIdBasedList = driverField.Names.Select(x => x.LicenceId.ToString()).ToList();
-        question.ArrayAnswer = licenceIdBasedList;
+        question.ArrayAnswer = driverField.Names.Select(x => $"{x.FullName} ({x.LicenceId})").ToList();
         question.Answer = string.Join(",", licenceIdBasedList);
       };
 
