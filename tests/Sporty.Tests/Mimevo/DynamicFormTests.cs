@@ -12,7 +12,8 @@ namespace Sporty.Tests.Mimevo;
 [Collection("Db")]
 public class DynamicFormTests
 {
-    static DynamicFormTests() => Start.Phone.Run("show");
+    // The app's services, as the renderers find them (another test may have set its own).
+    public DynamicFormTests() => Start.Phone.Run("show");
 
     // Two of three choices ticked; drawn again, both stay in the answer and their boxes start ticked.
     [Fact]
