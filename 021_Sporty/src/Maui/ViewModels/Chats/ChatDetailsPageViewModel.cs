@@ -565,8 +565,8 @@ public class ChatDetailsPageViewModel : BindableModel
 
             if (!success)
             {
-                // This removal runs on a thread-pool thread, not the main thread.
-                Messages.Remove(message);
+                // The send runs on a thread-pool thread, so the removal is sent back to the main thread.
+                _deviceHelpers.BeginInvokeOnMainThread(() => Messages.Remove(message));
             }
         });
     }
