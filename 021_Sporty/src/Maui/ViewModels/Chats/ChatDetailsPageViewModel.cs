@@ -812,7 +812,8 @@ public class ChatDetailsPageViewModel : BindableModel
                     TeamChat.TeamId);
             }
 
-            // Max throws when Messages is empty. The listener starts from the latest
+            // Max over the nullable LastUpdatedDate gives null when Messages is empty, and the
+            // listener then takes every message. Otherwise it starts from the latest
             // LastUpdatedDate, so only later changes arrive through the callbacks.
             _firestoreService.ListenForFirestoreMessageChanges(TeamChat.TeamId, Messages.Max(m => m.LastUpdatedDate));
             _firestoreService.ListenForFirestoreStatusChanges(TeamChat.TeamId);
