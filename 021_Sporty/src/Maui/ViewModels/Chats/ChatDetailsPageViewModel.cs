@@ -565,8 +565,8 @@ public class ChatDetailsPageViewModel : BindableModel
 
             if (!success)
             {
-                // This removal runs on a thread-pool thread, not the main thread.
-                Messages.Remove(message);
+                // The send runs on a thread-pool thread, so the removal is sent back to the main thread.
+                _deviceHelpers.BeginInvokeOnMainThread(() => Messages.Remove(message));
             }
         });
     }
@@ -812,7 +812,8 @@ public class ChatDetailsPageViewModel : BindableModel
                     TeamChat.TeamId);
             }
 
-            // Max throws when Messages is empty. The listener starts from the latest
+            // Max over the nullable LastUpdatedDate gives null when Messages is empty, and the
+            // listener then takes every message. Otherwise it starts from the latest
             // LastUpdatedDate, so only later changes arrive through the callbacks.
             _firestoreService.ListenForFirestoreMessageChanges(TeamChat.TeamId, Messages.Max(m => m.LastUpdatedDate));
             _firestoreService.ListenForFirestoreStatusChanges(TeamChat.TeamId);

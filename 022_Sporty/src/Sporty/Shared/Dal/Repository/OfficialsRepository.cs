@@ -418,9 +418,8 @@ namespace Sporty.Shared.Dal.Repository
         }
 
         /// <summary>
-        /// The batch is inserted in one transaction. If any row fails, the exception is swallowed
-        /// and the whole batch is rolled back, so none of the fixtures are added and the caller is
-        /// not told.
+        /// The batch is inserted in one transaction. If any row fails, the whole batch is rolled
+        /// back and the exception reaches the caller.
         /// </summary>
         public void AddFixtures(ICollection<Fixture> fixture)
         {
@@ -430,6 +429,7 @@ namespace Sporty.Shared.Dal.Repository
             }
             catch
             {
+                throw;
             }
         }
 
